@@ -1,0 +1,11 @@
+using SybeNix.Runtime.Code.BusinessLogic.Base;
+
+namespace SybeNix.Main.Attributes
+{
+    public interface IPromotedAttributesContext
+    {
+        DBObjectBase ItemToEdit { get; }
+
+        string GetLiveAttributeValue(string attributeName);
+    }
+}

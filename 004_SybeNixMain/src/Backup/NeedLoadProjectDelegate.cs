@@ -1,0 +1,6 @@
+using ZetaLongPaths;
+
+namespace SybeNix.Main.Backup
+{
+    public delegate void NeedLoadProjectDelegate(ZlpFileOrDirectoryInfo filePath);
+}

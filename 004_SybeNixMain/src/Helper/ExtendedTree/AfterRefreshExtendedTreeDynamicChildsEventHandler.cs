@@ -1,0 +1,5 @@
+namespace SybeNix.Main.Helper.ExtendedTree
+{
+    public delegate void AfterRefreshExtendedTreeDynamicChildsEventHandler(
+        object sender, AfterRefreshExtendedTreeDynamicChildrenEventArgs e);
+}

@@ -1,0 +1,9 @@
+namespace SybeNix.Main.Helper.ExtendedTree
+{
+    public enum ExtendedTreeDropOperationType
+    {
+        MoveIntoAsChild,
+        ReorderAsSiblingBefore,
+        ReorderAsSiblingAfter,
+    }
+}

@@ -1,0 +1,4 @@
+namespace SybeNix.Main.Helper.ExtendedTree
+{
+    public delegate void ExtendedTreeTraverser(ExtendedTreeTraverseInfo traverseInfo);
+}

@@ -1,0 +1,7 @@
+namespace SybeNix.Main.Helper.ExtendedTree
+{
+    public interface IExtendedTreeTraverser
+    {
+        void TraverseNode(ExtendedTreeTraverseInfo info);
+    }
+}

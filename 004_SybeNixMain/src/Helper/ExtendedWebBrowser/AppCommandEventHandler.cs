@@ -1,0 +1,4 @@
+namespace SybeNix.Main.Helper.ExtendedWebBrowser
+{
+    public delegate void AppCommandEventHandler(object sender, AppCommandEventArgs e);
+}

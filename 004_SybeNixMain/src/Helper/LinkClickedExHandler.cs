@@ -1,0 +1,4 @@
+namespace SybeNix.Main.Helper
+{
+    public delegate void LinkClickedExHandler(object sender, LinkClickedExEventArgs args);
+}

@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+
+namespace SybeNix.Main.Helper.Progress
+{
+    public delegate void NeedCenterWindowDelegate(Form formToCenter);
+}

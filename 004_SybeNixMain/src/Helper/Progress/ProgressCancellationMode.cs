@@ -1,0 +1,9 @@
+namespace SybeNix.Main.Helper.Progress
+{
+    public enum ProgressCancellationMode
+    {
+        Cancelable = 0,
+        NotCancelable = 1
+    }
+    ;
+}

@@ -1,0 +1,9 @@
+namespace SybeNix.Main.Helper
+{
+    public enum WaitCursorUsage
+    {
+        Use = 0,
+        DoNotUse
+    }
+    ;
+}

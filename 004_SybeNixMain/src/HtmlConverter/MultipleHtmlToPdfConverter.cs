@@ -1,0 +1,10 @@
+namespace SybeNix.Main.HtmlConverter
+{
+	/// <summary>
+	/// Converter with menu.
+	/// </summary>
+	public sealed class MultipleHtmlToPdfConverter
+	{
+
+	}
+}

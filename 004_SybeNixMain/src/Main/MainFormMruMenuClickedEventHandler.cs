@@ -1,0 +1,4 @@
+namespace SybeNix.Main.Main
+{
+    public delegate void MainFormMruMenuClickedEventHandler(object sender, MainFormMruMenuClickedEventArgs e);
+}

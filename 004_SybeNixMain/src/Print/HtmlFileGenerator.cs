@@ -1,0 +1,4 @@
+namespace SybeNix.Main.Print
+{
+    public delegate HtmlFileGeneratorResult HtmlFileGenerator();
+}

@@ -1,0 +1,7 @@
+namespace SybeNix.Main.Print
+{
+    public enum HtmlRenderMode
+    {
+        PrintToPaper = 0,
+    }
+}

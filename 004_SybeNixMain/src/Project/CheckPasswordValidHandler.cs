@@ -1,0 +1,4 @@
+namespace SybeNix.Main.Project
+{
+    public delegate bool CheckPasswordValidHandler(string userName, string password);
+}

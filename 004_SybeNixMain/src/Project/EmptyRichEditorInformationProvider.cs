@@ -1,0 +1,18 @@
+using FenviTec.Runtime.Configuration;
+
+namespace SybeNix.Main.Project
+{
+    /// <summary>
+    /// Variant that provides no text modules.
+    /// </summary>
+    public class EmptyRichEditorInformationProvider : RichEditorInformationProvider
+    {
+        /// <summary>
+        /// Returns null, not an empty array.
+        /// </summary>
+        public override TextModuleInfo[] GetTextModules()
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace SybeNix.Main.TemporaryFiles
+{
+    public interface ITemporaryFile
+    {
+        void Delete();
+    }
+}

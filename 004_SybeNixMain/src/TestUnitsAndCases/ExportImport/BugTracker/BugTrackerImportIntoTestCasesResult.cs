@@ -1,0 +1,15 @@
+using SybeNix.Runtime.Code.BusinessLogic.Categories;
+using SybeNix.Runtime.Code.BusinessLogic.ProjectVersions;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
+
+namespace SybeNix.Main.TestUnitsAndCases.ExportImport.BugTracker
+{
+    /// <summary>
+    /// Outcome of an import run. Only the number of imported issues is reported.
+    /// </summary>
+    class BugTrackerImportIntoTestCasesResult
+    {
+        public int ImportedIssuesCount { get; set; }
+    }
+}

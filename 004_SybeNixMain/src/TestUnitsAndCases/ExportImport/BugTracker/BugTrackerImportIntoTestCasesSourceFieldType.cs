@@ -1,0 +1,9 @@
+namespace SybeNix.Main.TestUnitsAndCases.ExportImport.BugTracker
+{
+    public enum BugTrackerImportIntoTestCasesSourceFieldType
+    {
+        Field,
+        Macro,
+        Text,
+    }
+}

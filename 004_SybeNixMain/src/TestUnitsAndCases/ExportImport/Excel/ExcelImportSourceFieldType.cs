@@ -1,0 +1,9 @@
+namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Excel
+{
+    public enum ExcelImportSourceFieldType
+    {
+        Field,
+        Macro,
+        Text,
+    }
+}

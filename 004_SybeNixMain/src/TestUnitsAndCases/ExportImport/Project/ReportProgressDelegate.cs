@@ -1,0 +1,4 @@
+namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Project
+{
+    public delegate void ReportProgressDelegate(string text);
+}

@@ -1,0 +1,9 @@
+namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Tfs
+{
+    public enum TfsImportSourceFieldType
+    {
+        Field,
+        Macro,
+        Text,
+    }
+}

@@ -1,0 +1,13 @@
+namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Universal
+{
+    public enum TestCaseUniversalExportMode
+    {
+        Xls,
+
+        Xlsx,
+
+        Xml,
+
+        Csv,
+    }
+}

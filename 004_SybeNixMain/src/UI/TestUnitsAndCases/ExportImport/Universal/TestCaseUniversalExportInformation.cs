@@ -1,0 +1,20 @@
+using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
+using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestUnits;
+
+namespace SybeNix.Main.UI.TestUnitsAndCases.ExportImport.Universal
+{
+    /// <summary>
+    /// Input to Export. ParentTestUnit and TestCase pick the scope to export, and Columns picks
+    /// which fields are written.
+    /// </summary>
+    public class TestCaseUniversalExportInformation
+    {
+        public Project SybeNixProject { get; set; }
+        public TestUnit ParentTestUnit { get; set; }
+        public TestCase TestCase { get; set; }
+        public string ExportFilePath { get; set; }
+        public TestCaseUniversalExportMode ExportMode { get; set; }
+        public TestCaseUniversalExportColumn[] Columns { get; set; }
+    }
+}

@@ -1,0 +1,258 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Net;
+using System.Text;
+using BugTrackerApi.Common;
+using Zeta.EnterpriseLibrary.Common;
+using Zeta.EnterpriseLibrary.Data.Base;
+using Zeta.EnterpriseLibrary.Data.Caching;
+using Zeta.EnterpriseLibrary.Tools;
+using SybeNix.BugTrackerRuntime.BusinessObjects;
+using SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider;
+using SybeNix.BugTrackerRuntime.Module;
+using SybeNix.Runtime.Code.BusinessObjects.Attachments;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
+using SybeNix.Runtime.Code.Common;
+using SybeNix.Runtime.Code.ThreadPooling;
+
+#endregion
+
+namespace SybeNix.BugTrackerRuntime.BusinessLogic
+{
+    /// <summary>
+    /// Pulls notes added in the bug tracker since the last check into the linked planned test
+    /// cases, and keeps the outcome and the check time in the project's dynamic settings.
+    /// </summary>
+    public class BugTrackerImportController
+    {
+        #region Constructors
+
+        public BugTrackerImportController(Project project)
+        {
+            _project = project;
+        }
+
+        #endregion
+
+        public const string SettingsKeyImportedFromBugTracker = @"imported-from-bugtracker";
+        public const string SettingsKeyBugTrackerImportDate = @"bugtracker-import-date";
+
+        private const string SettingsKeyBugTrackerLastCheckForModifiedBugTrackerIssues =
+            @"bugtracker-last-check-for-modified-bug-tracker-issues";
+
+        private const string SettingsKeyBugTrackerLastCheckForModifiedBugTrackerIssuesResult =
+            @"bugtracker-last-check-for-modified-bug-tracker-issues-result";
+
+        private readonly Project _project;
+
+        /// <summary>
+        /// The stored check date is read before the check and only overwritten after it succeeds;
+        /// if the check throws or is cancelled, neither the result nor the date is saved, so the
+        /// next run covers the same window again.
+        /// </summary>
+        public BugTrackerModificationResult CheckForModifiedBugTrackerIssues(BugTrackerModuleBase bugTrackerModule,
+                                                                             IWebProxy proxy,
+                                                                             IAsynchronousCancel cancel)
+        {
+            var modificationResult = new BugTrackerModificationResult();
+
+            var lastCheckDate = lastCheckDateForModifiedBugTrackerIssues;
+            doCheckForModifiedBugTrackerIssues(bugTrackerModule, proxy, cancel, modificationResult, lastCheckDate);
+
+            lastCheckResult = modificationResult;
+            // Local time is stored here and later compared directly with note dates, so both sides
+            // must use the same time zone.
+            lastCheckDateForModifiedBugTrackerIssues = DateTime.Now;
+
+            return modificationResult;
+        }
+
+        public bool HasLastCheckResult
+        {
+            get { return GetLastCheckResult() != null; }
+        }
+
+        public BugTrackerModificationResult GetLastCheckResult()
+        {
+            return lastCheckResult;
+        }
+
+        #region Persisting of Check-Result
+
+        /// <summary>
+        /// Persisted as an XML string in the project settings; assigning null clears the entry, and
+        /// an empty or missing entry reads back as null.
+        /// </summary>
+        private BugTrackerModificationResult lastCheckResult
+        {
+            set
+            {
+                _project.Settings.DynamicSettings[SettingsKeyBugTrackerLastCheckForModifiedBugTrackerIssuesResult] =
+                    value == null ? null : value.SerializeToString();
+            }
+            get
+            {
+                var serialized =
+                    _project.Settings.DynamicSettings[SettingsKeyBugTrackerLastCheckForModifiedBugTrackerIssuesResult]
+                        as string;
+                if (string.IsNullOrEmpty(serialized))
+                {
+                    return null;
+                }
+
+                var modificationResult = new BugTrackerModificationResult();
+                modificationResult.DeserializeFromString(serialized);
+                return modificationResult;
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// The date condition in the query is commented out, so every bug tracker item is loaded on
+        /// each run and only the note dates filter what gets imported.
+        /// </summary>
+        private void doCheckForModifiedBugTrackerIssues(BugTrackerModuleBase bugTrackerModule, IWebProxy proxy,
+                                                        IAsynchronousCancel cancel, BugTrackerModificationResult result,
+                                                        DateTime lastCheckDate)
+        {
+            string sqlItem1;
+
+            IAdoNetQuerier querier = _project.DataQuerier;
+            sqlItem1 = "SELECT * \r\n" +
+                       "\t\t\t\t\t\t\tFROM [BugTrackerItems]" +
+                       "\r\n--\t\t\t\t\t\t\tWHERE [DateCreated]>=@D";
+            IAdoNetParameterCollection parameters = _project.DataQuerier.CreateParameterCollection(
+                _project.DataQuerier.CreateParameter("@D", lastCheckDate));
+            DataTable dataTable = querier.ExecuteTable(sqlItem1, parameters,
+                                                       new DataCacheInformation(new[] {"BugTrackerItems"}));
+            var bugTrackerItems =
+                new BugTrackerItemCollection(
+                    DBObjectsManagerBase.LoadArrayFromTable<BugTrackerItem>(null, dataTable));
+
+            // When no items exist, result.Items stays as the caller created it, and no empty array
+            // is assigned.
+            if (bugTrackerItems.Count > 0)
+            {
+                var items = new List<BugTrackerModificationResultItem>();
+
+                foreach (BugTrackerItem bugTrackerItem in bugTrackerItems)
+                {
+                    // Cancellation is checked per item and per note; notes already appended to a
+                    // description in memory but not yet stored are lost when it throws.
+                    AsynchronousCancelHelper.CheckThrowCancel(cancel);
+
+                    PlannedTestCaseResultItem plannedTestCaseResultItem = bugTrackerItem.PlannedTestCaseResultItem;
+                    PlannedTestCase plannedTestCase = plannedTestCaseResultItem == null
+                                                          ? null
+                                                          : plannedTestCaseResultItem.PlannedTestCase;
+                    // Items whose result item or planned test case is missing are skipped without
+                    // counting them.
+                    if (plannedTestCaseResultItem != null && plannedTestCase != null)
+                    {
+                        BugTrackerModuleBase.GetBugTrackerApiInstance(bugTrackerModule,
+                                                                      plannedTestCaseResultItem, null, proxy,
+                                                                      out BugTrackerApi.Common.BugTrackerApi btApi,
+                                                                      out PlannedTestCaseResultItemPropertyGridProvider
+                                                                          propertyGridProvider,
+                                                                      out Dictionary<string, string>
+                                                                          advancedSettings);
+
+                        var info = new NoteQueryInformation {BugID = bugTrackerItem.IssueID};
+                        NoteQueryResult[] noteQueryResults = btApi.GetNotesForIssue(info);
+
+                        bool foundNotes = false;
+                        if (noteQueryResults != null)
+                        {
+                            foreach (NoteQueryResult noteQueryResult in noteQueryResults)
+                            {
+                                AsynchronousCancelHelper.CheckThrowCancel(cancel);
+
+                                // Inclusive comparison: a note stamped exactly at the previous
+                                // check time is imported again on the next run.
+                                if (noteQueryResult.Date >= lastCheckDate)
+                                {
+                                    string formattedOneBugTrackerNote =
+                                        formatOneOneForDescription(noteQueryResult);
+
+                                    // Each note is appended, never replaced, so importing the same
+                                    // note twice duplicates it in the description.
+                                    plannedTestCase.Description += formattedOneBugTrackerNote;
+
+                                    var item = new BugTrackerModificationResultItem
+                                                   {
+                                                       BugTrackerDate = noteQueryResult.Date,
+                                                       BugTrackerReporter = noteQueryResult.ReporterRealName,
+                                                       BugTrackerText = noteQueryResult.NoteText,
+                                                       PlannedTestCaseResultItemID =
+                                                           plannedTestCaseResultItem.ID,
+                                                       BugID = noteQueryResult.BugID
+                                                   };
+                                    items.Add(item);
+
+                                    foundNotes = true;
+                                    result.ImportedNoteCount++;
+                                }
+                            }
+                        }
+
+                        // Both objects are stored only when at least one note matched, so
+                        // unchanged test cases are not written.
+                        if (foundNotes)
+                        {
+                            plannedTestCase.DynamicSettings[SettingsKeyImportedFromBugTracker] = true;
+                            plannedTestCase.DynamicSettings[SettingsKeyBugTrackerImportDate] = DateTime.Now;
+                            plannedTestCase.Store();
+
+                            plannedTestCaseResultItem.DynamicSettings[SettingsKeyImportedFromBugTracker] = true;
+                            plannedTestCaseResultItem.DynamicSettings[SettingsKeyBugTrackerImportDate] = DateTime.Now;
+                            plannedTestCaseResultItem.Store();
+                        }
+                    }
+                }
+
+                result.Items = items.ToArray();
+            }
+        }
+
+        /// <summary>
+        /// Produces one HTML block per note: a bold header with the general date/time pattern and
+        /// the HTML-encoded reporter name, then the note text as multi-line HTML.
+        /// </summary>
+        private static string formatOneOneForDescription(NoteQueryResult note)
+        {
+            var result = new StringBuilder();
+
+            result.AppendLine(string.Format("<p><b>{0:g}, {1}:</b></p>", note.Date,
+                                            WebUtility.HtmlEncode(note.ReporterRealName)));
+            result.AppendLine(HtmlHelper.FormatMultiLine(note.NoteText));
+
+            return result.ToString();
+        }
+
+
+        #region Persisting of LastCheckDate
+
+        /// <summary>
+        /// Stored as a DateTime in the project settings; what a missing value converts to is left
+        /// to ConvertHelper.ToDateTime.
+        /// </summary>
+        protected DateTime lastCheckDateForModifiedBugTrackerIssues
+        {
+            set { _project.Settings.DynamicSettings[SettingsKeyBugTrackerLastCheckForModifiedBugTrackerIssues] = value; }
+            get
+            {
+                return
+                    ConvertHelper.ToDateTime(
+                        _project.Settings.DynamicSettings[SettingsKeyBugTrackerLastCheckForModifiedBugTrackerIssues]);
+            }
+        }
+
+        #endregion
+    }
+}

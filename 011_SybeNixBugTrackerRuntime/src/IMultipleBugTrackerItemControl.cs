@@ -1,0 +1,19 @@
+#region
+
+using SybeNix.BugTrackerRuntime.BusinessLogic;
+using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
+
+#endregion
+
+namespace SybeNix.BugTrackerRuntime
+{
+    /// <summary>
+    /// Control for showing the several bug tracker items of one test result.
+    /// </summary>
+    public interface IMultipleBugTrackerItemControl
+    {
+        BugTrackerItemCollection Items { get; set; }
+
+        void Initialize(PlannedTestCaseResultItem ptcri);
+    }
+}

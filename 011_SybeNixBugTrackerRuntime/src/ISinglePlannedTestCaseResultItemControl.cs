@@ -1,0 +1,21 @@
+#region
+
+using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
+
+#endregion
+
+namespace SybeNix.BugTrackerRuntime
+{
+    /// <summary>
+    /// Control for one test result that holds its bug tracker ID and whether it is added to the
+    /// tracker automatically.
+    /// </summary>
+    public interface ISinglePlannedTestCaseResultItemControl
+    {
+        bool WantAutomaticallyAddToBugTracker { get; set; }
+
+        int BugTrackerID { get; set; }
+
+        void Initialize(PlannedTestCaseResultItem ptcri);
+    }
+}

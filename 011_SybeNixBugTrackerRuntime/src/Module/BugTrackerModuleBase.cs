@@ -1,0 +1,520 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Net;
+using BugTrackerApi.Common;
+using SybeNix.BugTrackerRuntime.BusinessLogic;
+using SybeNix.BugTrackerRuntime.BusinessObjectProperties;
+using SybeNix.BugTrackerRuntime.BusinessObjects;
+using SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider;
+using SybeNix.Runtime.Code.AppHost;
+using SybeNix.Runtime.Code.BusinessObjects.Attachments;
+using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestContainers;
+using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
+using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestPlans;
+using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestResults;
+using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestRuns;
+using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
+using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestUnits;
+using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
+using SybeNix.Runtime.Code.Helper;
+using Zeta.EnterpriseLibrary.Logging;
+
+namespace SybeNix.BugTrackerRuntime.Module
+{
+	/// <summary>
+	/// Base for bug tracker modules. Builds tracker API clients from project, user, test and result
+	/// settings, and records filed issues locally through BugTrackerItemManager.
+	/// </summary>
+	public abstract class BugTrackerModuleBase : IBugTrackerModuleBase
+	{
+		public BugTrackerItemManager BugTrackerItemManager { get; private set; }
+		#region CTOR
+
+		protected BugTrackerModuleBase(Project project)
+		{
+			BugTrackerItemManager = new BugTrackerItemManager(project);
+		}
+
+		#endregion
+
+        #region public virtual BugTrackerPropertyGridProviderBase GetPropertyGridProvider(IDynamicSettingsProvider settings)
+
+		/// <summary>
+		/// Maps a settings object to its property grid provider by runtime type, testing each type
+		/// in turn so the first match wins. Any other type throws, and null throws
+		/// ArgumentNullException.
+		/// </summary>
+		public virtual BugTrackerPropertyGridProviderBase GetPropertyGridProvider(IDynamicSettingsProvider settings)
+		{
+			if (settings == null)
+				throw new ArgumentNullException("settings");
+
+		    #region Projekt
+
+		    if (settings is Project)
+			{
+				return new ProjectPropertyGridProvider(this, settings);
+			}
+            #endregion
+
+            #region TestContainer
+
+			else if (settings is TestContainer)
+			{
+				return new TestContainerPropertyGridProvider(this, settings);
+			}
+			#endregion
+
+            #region TestPlan
+
+			else if (settings is TestPlan)
+			{
+				return new TestPlanPropertyGridProvider(this, settings);
+			}
+			#endregion
+
+            #region PlannedTestCaseResultItem
+
+			else if (settings is PlannedTestCaseResultItem)
+			{
+				return new PlannedTestCaseResultItemPropertyGridProvider(this, settings);
+			}
+			#endregion
+
+            #region TestResult
+
+			else if (settings is TestResult)
+			{
+				return new TestResultPropertyGridProvider(this, settings);
+			}
+			#endregion
+
+            #region TestRun
+
+			else if (settings is TestRun)
+			{
+				return new TestRunPropertyGridProvider(this, settings);
+			}
+			#endregion
+
+			#region User
+
+			else if (settings is User)
+			{
+				return new UserPropertyGridProvider(this, settings);
+			}
+			#endregion
+
+			#region TestUnit
+
+			else if (settings is TestUnit)
+			{
+				return new TestUnitPropertyGridProvider(this, settings);
+			}
+			#endregion
+
+			throw new Exception(string.Format("[BugTrackerModule] Check parameter 'settings' (of type '{0}').", settings.GetType()));
+		}
+		#endregion
+
+        #region public void ExtractInformation(PlannedTestCaseResultItem ptcri, out string summary, out string description, out AttachmentCollection attachments)
+
+		/// <summary>
+		/// Collects what is filed as a new issue: the planned test case title as summary and the
+		/// result description without HTML tags or entities, trimmed. Attachments are never null;
+		/// an empty collection stands in for none.
+		/// </summary>
+		public void ExtractInformation(PlannedTestCaseResultItem ptcri, out string summary, out string description, out AttachmentCollection attachments)
+		{
+			PlannedTestCase pt = ptcri.PlannedTestCase;
+			summary = pt.TitleIntelligent;
+
+			description = SybeNixHtmlHelper.CleanupHtmlEntities(SybeNixHtmlHelper.StripHtmlTags(ptcri.Description));
+
+			if (!string.IsNullOrEmpty(description))
+			{
+				description = description.Trim();
+			}
+
+			AttachmentCollection attachmentsResult = ptcri.Attachments;
+
+			if (attachmentsResult != null && attachmentsResult.Count > 0)
+			{
+				attachments = attachmentsResult;
+			}
+			else
+			{
+				attachments = new AttachmentCollection();
+			}
+		}
+		#endregion
+
+        #region public void DoAddBugTrackerItem(PlannedTestCaseResultItem plannedTestCaseResultItem, string summary, string description, AttachmentCollection attachments, Dictionary<string, string> advancedSettings, IWebProxy proxy)
+
+		/// <summary>
+		/// Files a new issue and then stores a local BugTrackerItem linking its IDs to the result
+		/// item. If AddIssue throws, nothing is stored locally.
+		/// </summary>
+		public void DoAddBugTrackerItem(PlannedTestCaseResultItem plannedTestCaseResultItem, string summary, string description, AttachmentCollection attachments, Dictionary<string, string> advancedSettings, IWebProxy proxy)
+		{
+			BugTrackerApi.Common.BugTrackerApi bt;
+			PlannedTestCaseResultItemPropertyGridProvider rtchProvider;
+			Dictionary<string, string> ads;
+			GetBugTrackerApiInstance(this, plannedTestCaseResultItem, advancedSettings, proxy, out bt, out rtchProvider, out ads);
+
+			// The caller's advancedSettings go into the issue unexpanded, while the API settings
+			// get the merged and expanded copy.
+			IssueInformation newIssueInformation = new IssueInformation
+			{
+				ProjectID = rtchProvider.LookupBugTrackerProjectID()
+                ,Summary = summary
+				,Description = description
+				,AdvancedSettings = advancedSettings
+                ,Attachments = getAttachments(attachments)
+			};
+
+			IssueResult issueResult = bt.AddIssue(newIssueInformation);
+
+			BugTrackerItem bugTrackerItem = BugTrackerItemManager.CreateNewBugTrackerItem();
+			bugTrackerItem.IssueID = issueResult.IssueID;
+			bugTrackerItem.AlternativeIssueID = issueResult.AlternativeIssueID;
+			bugTrackerItem.PlannedTestCaseResultItemID = plannedTestCaseResultItem.ID;
+            // The creator is taken from the current host project, not from the result item's
+            // project.
+            bugTrackerItem.UserSamNameCreated = Host.Current.CurrentProject.Settings.CurrentUserSamName;
+			bugTrackerItem.Store();
+		}
+
+		/// <summary>
+		/// Gathers settings for one result item. Advanced settings come from the caller or else the
+		/// result item, merged with the test result's settings, and are expanded before use.
+		/// User-level credentials win over result-item ones; author credentials come only from the
+		/// user.
+		/// </summary>
+		internal static void GetBugTrackerApiInstance(BugTrackerModuleBase bugTrackerModuleBase, PlannedTestCaseResultItem plannedTestCaseResultItem, Dictionary<string, string> advancedSettings, IWebProxy proxy, out BugTrackerApi.Common.BugTrackerApi bt, out PlannedTestCaseResultItemPropertyGridProvider rtchProvider, out Dictionary<string, string> ads)
+        {
+            rtchProvider = new PlannedTestCaseResultItemPropertyGridProvider(bugTrackerModuleBase, plannedTestCaseResultItem);
+            ProjectPropertyGridProvider projectConfigProvider = new ProjectPropertyGridProvider(bugTrackerModuleBase, plannedTestCaseResultItem.Project);
+            UserPropertyGridProvider userProvider = new UserPropertyGridProvider(bugTrackerModuleBase, plannedTestCaseResultItem.Project.Settings.CurrentUser);
+
+            TestResultPropertyGridProvider trProvider = new TestResultPropertyGridProvider(bugTrackerModuleBase, plannedTestCaseResultItem.TestResult);
+            Dictionary<string, string> bugTrackerAdvancedSettings = advancedSettings ?? rtchProvider.LookupBugTrackerAdvancedSettings();
+
+            bugTrackerAdvancedSettings = BugTrackerPropertyGridProviderBase.MergeAdvancedSettings(trProvider.BugTrackerAdvancedSettings.AdvancedSettings, bugTrackerAdvancedSettings);
+
+            // Zunächst Platzhalter ersetzen:
+            ads = ExpandPlaceHolders(bugTrackerAdvancedSettings);
+
+			string btUserName = ExpandPlaceHolders(userProvider.LookupBugTrackerUserName() ?? rtchProvider.LookupBugTrackerUserName());
+			string btPassword = ExpandPlaceHolders(userProvider.LookupBugTrackerPassword() ?? rtchProvider.LookupBugTrackerPassword());
+			string btAuthorUserName = ExpandPlaceHolders(userProvider.LookupBugTrackerAuthorUserName());
+			string btAuthorPassword = ExpandPlaceHolders(userProvider.LookupBugTrackerAuthorPassword());
+			
+			BugTrackerApiSettings btSettings = new BugTrackerApiSettings
+                {
+                    UserName = btUserName,
+                    Password = btPassword,
+					AuthorUserName = btAuthorUserName,
+					AuthorPassword = btAuthorPassword,
+                    WebServiceUrl = ExpandPlaceHolders(projectConfigProvider.BugTrackerWebServiceUrl),
+                    Type = projectConfigProvider.BugtrackerType, 
+                    TokenString = ExpandPlaceHolders(projectConfigProvider.BugTrackerSecurityToken),
+                    AdvancedSettings = ads,
+					Proxy = proxy,
+					Logging = (string x) => LogCentral.Current.LogInfo(string.Format("[BT-API] {0}", x)),
+                };
+
+            bt = new BugTrackerApi.Common.BugTrackerApi(btSettings);
+        }
+
+        /// <summary>
+        /// Returns null, not an empty array, when there are no attachments. Each file is read fully
+        /// into memory, so a missing file throws and stops the whole add.
+        /// </summary>
+        private static BugTrackerApi.Common.Attachment[] getAttachments(ICollection<SybeNix.Runtime.Code.BusinessObjects.Attachments.Attachment> attachments)
+		{
+			if (attachments == null || attachments.Count <= 0)
+			{
+				return null;
+			}
+
+			List<BugTrackerApi.Common.Attachment> result = new List<BugTrackerApi.Common.Attachment>();
+
+			foreach (var attachment in attachments)
+			{
+				result.Add(new BugTrackerApi.Common.Attachment()
+				{
+					FileName = attachment.UserReadableName
+					,FileContent = File.ReadAllBytes(attachment.FilePath.FullName)
+				});
+			}
+
+			return result.ToArray();
+		}
+		#endregion
+
+        #region public void DoUpdateBugTrackerItem(BugTrackerItem bugTrackerItem, string description, Dictionary<string, string> advancedSettings, IWebProxy proxy)
+
+		/// <summary>
+		/// Adds a note to the issue already linked to this item, using its stored IssueID.
+		/// </summary>
+		public void DoUpdateBugTrackerItem(BugTrackerItem bugTrackerItem, string description, Dictionary<string, string> advancedSettings, IWebProxy proxy)
+		{
+			this.DoUpdateBugTrackerItem(bugTrackerItem.PlannedTestCaseResultItem, bugTrackerItem.IssueID, description, advancedSettings, proxy);
+		}
+
+		/// <summary>
+		/// Adds the description as a note on an existing issue. Unlike adding an issue, the note
+		/// carries the merged and expanded advanced settings.
+		/// </summary>
+		public void DoUpdateBugTrackerItem(PlannedTestCaseResultItem plannedTestCaseResultItem, int issueId, string description, Dictionary<string, string> advancedSettings, IWebProxy proxy)
+		{
+			BugTrackerApi.Common.BugTrackerApi bt;
+			PlannedTestCaseResultItemPropertyGridProvider rtchProvider;
+			Dictionary<string, string> ads;
+			GetBugTrackerApiInstance(this, plannedTestCaseResultItem, advancedSettings, proxy, out bt, out rtchProvider, out ads);
+
+			NoteInformation newNoteInformation = new NoteInformation()
+				{
+					BugID = issueId
+					,Note = description
+					,AdvancedSettings = ads
+				};
+
+			bt.AddNote(newNoteInformation);
+		}
+		#endregion
+
+        #region public static Dictionary<string, string> ExpandPlaceHolders(Dictionary<string, string> advancedSettings)
+
+		/// <summary>
+		/// Returns a new dictionary with every value expanded and the same keys. Null input throws
+		/// on Keys.
+		/// </summary>
+		public static Dictionary<string, string> ExpandPlaceHolders(Dictionary<string, string> advancedSettings)
+		{
+			Dictionary<string, string> result = new Dictionary<string, string>();
+
+			foreach (var key in advancedSettings.Keys)
+			{
+				result.Add(key, ExpandPlaceHolders(advancedSettings[key]));
+			}
+
+			return result;
+		}
+        #endregion
+
+        #region public static string ExpandPlaceHolders(string text)
+
+		/// <summary>
+		/// Null and empty text come back unchanged. Otherwise the host method does the expansion,
+		/// and a result that is not a string becomes null.
+		/// </summary>
+		public static string ExpandPlaceHolders(string text)
+		{
+			if (string.IsNullOrEmpty(text))
+			{
+				return text;
+			}
+			object result = SybeNix.Runtime.Code.AppHost.Host.Current.ExecuteMethod("ExpandCommonBugTrackerPlaceHolders", text);
+
+			return result as string;
+		}
+		#endregion
+
+        #region public bool IsEnabled
+
+		public bool IsEnabled
+		{
+			get
+			{
+				// The project must be loaded before its IsActive setting is read. A null value
+				// from the provider would throw on the cast to bool.
+				return Host.Current.CurrentProject.IsLoaded && (bool)GetDiscreteValue(DiscreteBugTrackerItem.IsActive, SybeNix.Runtime.Code.AppHost.Host.Current.CurrentProject);
+			}
+		}
+		#endregion
+
+        #region public object GetDiscreteValue(DiscreteBugTrackerItem key, object scopeElement)
+
+		/// <summary>
+		/// scopeElement must be an IDynamicSettingsProvider, and a PlannedTestCaseResultItem for
+		/// BugTrackerItems, or the cast throws. The URL values come back with placeholders
+		/// expanded.
+		/// </summary>
+		public object GetDiscreteValue(DiscreteBugTrackerItem key, object scopeElement)
+		{
+			var dispProvider = (IDynamicSettingsProvider)scopeElement;
+
+			switch (key)
+			{
+				#region case DiscreteBugTrackerItem.IsActive
+
+				case DiscreteBugTrackerItem.IsActive:
+					ProjectPropertyGridProvider ppgpIsActive = new ProjectPropertyGridProvider(this, dispProvider);
+					return ppgpIsActive.BugTrackerIsActive;
+				#endregion
+
+				#region case DiscreteBugTrackerItem.RootUrl
+
+				case DiscreteBugTrackerItem.RootUrl:
+					ProjectPropertyGridProvider ppgpRootUrl = new ProjectPropertyGridProvider(this, dispProvider);
+					return ExpandPlaceHolders(ppgpRootUrl.BugTrackerRootUrl);
+				#endregion
+
+				#region case DiscreteBugTrackerItem.RawTicketUrl
+
+				case DiscreteBugTrackerItem.RawTicketUrl:
+					ProjectPropertyGridProvider ppgpRawTicketUrl = new ProjectPropertyGridProvider(this, dispProvider);
+					return ExpandPlaceHolders(ppgpRawTicketUrl.BugTrackerRawTicketUrl);
+				#endregion
+
+				#region case DiscreteBugTrackerItem.RawProjectUrl
+
+				case DiscreteBugTrackerItem.RawProjectUrl:
+					ProjectPropertyGridProvider ppgpRawProjectUrl = new ProjectPropertyGridProvider(this, dispProvider);
+					return ExpandPlaceHolders(ppgpRawProjectUrl.BugTrackerRawProjectUrl);
+				#endregion
+
+				#region case DiscreteBugTrackerItem.BugTrackerItems
+
+				case DiscreteBugTrackerItem.BugTrackerItems:
+                    PlannedTestCaseResultItem plannedTestCaseResultItem = (PlannedTestCaseResultItem)dispProvider;
+                    return BugTrackerItemManager.GetBugTrackerItemsForObject(plannedTestCaseResultItem);
+				#endregion
+
+				default:
+					throw new ArgumentOutOfRangeException("key");
+			}
+		}
+		#endregion
+
+		#region public string GetProjectStartPageUrl(IDynamicSettingsProvider dsp)
+
+		/// <summary>
+		/// The URL template comes from the current project, but the project ID is looked up through
+		/// dsp. An empty string comes back when no template is set.
+		/// </summary>
+		public string GetProjectStartPageUrl(IDynamicSettingsProvider dsp)
+		{
+			string rawProjectUrl = GetDiscreteValue(DiscreteBugTrackerItem.RawProjectUrl, Host.Current.CurrentProject) as string;
+
+			if (!string.IsNullOrEmpty(rawProjectUrl))
+			{
+				PlannedTestCaseResultItemPropertyGridProvider provider = new PlannedTestCaseResultItemPropertyGridProvider(this, dsp);
+
+				rawProjectUrl = rawProjectUrl.Replace("{ProjectID}", provider.LookupBugTrackerProjectID().ToString(CultureInfo.InvariantCulture));
+			}
+			else
+			{
+				rawProjectUrl = string.Empty;
+			}
+
+			return rawProjectUrl;
+		}
+		#endregion
+
+		#region public string GetBugTrackerStartPageUrl()
+
+		public string GetBugTrackerStartPageUrl()
+		{
+		    var rootUrl = GetDiscreteValue(DiscreteBugTrackerItem.RootUrl, Host.Current.CurrentProject) as string;
+		    if (string.IsNullOrEmpty(rootUrl))
+			{
+				rootUrl = string.Empty;
+			}
+			return rootUrl;
+		}
+		#endregion
+
+		#region public string GetBugTicketUrl(int issueID)
+
+		/// <summary>
+		/// The issue ID goes through the API's TranslateIssueID before replacing {BugID}. The API
+		/// instance is built even when no ticket URL template exists.
+		/// </summary>
+		public string GetBugTicketUrl(int issueID)
+		{
+			BugTrackerApi.Common.BugTrackerApi bt = getGeneralBugTrackerApi(null, null);
+
+			string rawTicketUrl = GetDiscreteValue(DiscreteBugTrackerItem.RawTicketUrl, Host.Current.CurrentProject) as string;
+
+			if (!string.IsNullOrEmpty(rawTicketUrl))
+			{
+				rawTicketUrl = rawTicketUrl.Replace("{BugID}", bt.TranslateIssueID(0, issueID, null));
+			}
+			else
+			{
+				rawTicketUrl = string.Empty;
+			}
+
+			return rawTicketUrl;
+		}
+        #endregion
+
+        #region private BugTrackerApi.Common.BugTrackerApi getGeneralBugTrackerApi(Dictionary<string, string> advancedSettings, IWebProxy proxy)
+
+        /// <summary>
+        /// Builds an API client from the current project alone, with no test result context.
+        /// Credentials fall back to project-level ones instead of result-item ones.
+        /// </summary>
+        private BugTrackerApi.Common.BugTrackerApi getGeneralBugTrackerApi(Dictionary<string, string> advancedSettings, IWebProxy proxy)
+        {
+            Project project = Host.Current.CurrentProject;
+
+            ProjectPropertyGridProvider projectConfigProvider = new ProjectPropertyGridProvider(this, project);
+            UserPropertyGridProvider userProvider = new UserPropertyGridProvider(this, project.Settings.CurrentUser);
+
+            string btUserName = ExpandPlaceHolders(userProvider.LookupBugTrackerUserName() ?? projectConfigProvider.LookupBugTrackerUserName());
+            string btPassword = ExpandPlaceHolders(userProvider.LookupBugTrackerPassword() ?? projectConfigProvider.LookupBugTrackerPassword());
+			string btAuthorUserName = ExpandPlaceHolders(userProvider.LookupBugTrackerAuthorUserName());
+			string btAuthorPassword = ExpandPlaceHolders(userProvider.LookupBugTrackerAuthorPassword());
+
+			BugTrackerApiSettings btSettings = new BugTrackerApiSettings
+            {
+                UserName = btUserName,
+                Password = btPassword,
+				AuthorUserName = btAuthorUserName,
+				AuthorPassword = btAuthorPassword,
+                WebServiceUrl = ExpandPlaceHolders(projectConfigProvider.BugTrackerWebServiceUrl),
+				Type = projectConfigProvider.BugtrackerType,
+				TokenString = ExpandPlaceHolders(projectConfigProvider.BugTrackerSecurityToken),
+				AdvancedSettings = advancedSettings,
+				Proxy = proxy,
+				Logging = (string x) => LogCentral.Current.LogInfo(string.Format("[BT-API] {0}", x)),
+            };
+
+            return new BugTrackerApi.Common.BugTrackerApi(btSettings);
+        }
+        #endregion
+
+		#region public bool AllowMultipleBugsPerTestCase { get; }
+
+		public bool AllowMultipleBugsPerTestCase
+		{
+			get
+			{
+				// The cast holds because a Project always yields a ProjectPropertyGridProvider.
+				ProjectPropertyGridProvider projProvider = (ProjectPropertyGridProvider) this.GetPropertyGridProvider(Host.Current.CurrentProject);
+				return projProvider.AllowMultipleBugsPerTestCase;
+			}
+		}
+		#endregion
+
+		#region public bool EnableImportFromBugTracker { get; }
+
+		public bool EnableImportFromBugTracker
+		{
+			get
+			{
+				var projProvider = (ProjectPropertyGridProvider)this.GetPropertyGridProvider(Host.Current.CurrentProject);
+				return projProvider.EnableImportFromBugTracker;
+			}
+		}
+
+		#endregion
+	}
+}
