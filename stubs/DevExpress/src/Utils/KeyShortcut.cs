@@ -1,0 +1,12 @@
+// Stand-in for DevExpress Utils: a keyboard shortcut.
+using System.Windows.Forms;
+
+namespace DevExpress.Utils {
+    public class KeyShortcut {
+        public static readonly KeyShortcut Empty = new KeyShortcut(Keys.None);
+        public KeyShortcut(Keys key) { Key = key; }
+        public Keys Key { get; }
+        public bool IsExist => Key != Keys.None;
+        public override string ToString() => IsExist ? new KeysConverter().ConvertToString(Key) : string.Empty;
+    }
+}

@@ -1,0 +1,95 @@
+// Stand-in for DevExpress XtraEditors: list boxes over ListBox and CheckedListBox.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors {
+    public enum CheckMode { Multiple, Single }
+
+    public class BaseListBoxControl : ListBox {
+        public BaseListBoxControl() {
+            Appearance = new AppearanceObject().BindTo(this);
+            IntegralHeight = false;
+        }
+
+        public AppearanceObject Appearance { get; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public BorderStyles BorderStyle { get; set; }
+    }
+
+    public class ListBoxControl : BaseListBoxControl {
+    }
+
+    /// <summary>A checked list whose items are CheckedListBoxItems; checks stay in the items.</summary>
+    public class CheckedListBoxControl : CheckedListBox {
+        bool syncing;
+
+        public CheckedListBoxControl() {
+            Appearance = new AppearanceObject().BindTo(this);
+            IntegralHeight = false;
+            Items.Changed += (s, e) => Rebuild();
+            base.ItemCheck += OnBaseItemCheck;
+        }
+
+        public AppearanceObject Appearance { get; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public new CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
+        public CheckStyles CheckStyle { get; set; }
+        public CheckMode CheckMode { get; set; }
+
+        public new event Controls.ItemCheckEventHandler ItemCheck;
+        public event ItemCheckingEventHandler ItemChecking;
+
+        public new IList<CheckedListBoxItem> CheckedItems => Items.Where(i => i.CheckState == CheckState.Checked).ToList();
+        public int CheckedItemsCount => CheckedItems.Count;
+
+        public new bool GetItemChecked(int index) => Items[index].CheckState == CheckState.Checked;
+        public CheckState GetItemCheckState(int index) => Items[index].CheckState;
+        public new void SetItemChecked(int index, bool value) => SetItemCheckState(index, value ? CheckState.Checked : CheckState.Unchecked);
+
+        public new void SetItemCheckState(int index, CheckState state) {
+            if (index >= 0 && index < base.Items.Count) base.SetItemCheckState(index, state);
+        }
+
+        public void CheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, true); }
+        public void UnCheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, false); }
+
+        /// <summary>The values of the checked items.</summary>
+        public List<object> GetChecks() => CheckedItems.Select(i => i.Value).ToList();
+
+        public void SetChecks(IEnumerable<object> values) {
+            var set = values?.ToList() ?? new List<object>();
+            for (int i = 0; i < Items.Count; i++) SetItemChecked(i, set.Contains(Items[i].Value));
+        }
+
+        void OnBaseItemCheck(object sender, System.Windows.Forms.ItemCheckEventArgs e) {
+            if (syncing) return;
+            var item = Items[e.Index];
+            var checking = new ItemCheckingEventArgs(e.Index, e.NewValue, e.CurrentValue);
+            ItemChecking?.Invoke(this, checking);
+            if (checking.Cancel || !item.Enabled) { e.NewValue = e.CurrentValue; return; }
+            e.NewValue = checking.NewValue;
+            item.CheckState = e.NewValue;
+            if (CheckMode == CheckMode.Single && e.NewValue == CheckState.Checked) {
+                syncing = true;
+                for (int i = 0; i < Items.Count; i++)
+                    if (i != e.Index && Items[i].CheckState != CheckState.Unchecked) { Items[i].CheckState = CheckState.Unchecked; base.SetItemCheckState(i, CheckState.Unchecked); }
+                syncing = false;
+            }
+            ItemCheck?.Invoke(this, new Controls.ItemCheckEventArgs(e.Index, e.NewValue));
+        }
+
+        void Rebuild() {
+            syncing = true;
+            BeginUpdate();
+            base.Items.Clear();
+            foreach (var i in Items) base.Items.Add(i, i.CheckState);
+            EndUpdate();
+            syncing = false;
+        }
+    }
+}
