@@ -58,13 +58,7 @@ namespace DevExpress.XtraEditors {
         public void CheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, true); }
         public void UnCheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, false); }
 
-        /// <summary>The values of the checked items.</summary>
-        public List<object> GetChecks() => CheckedItems.Select(i => i.Value).ToList();
-
-        public void SetChecks(IEnumerable<object> values) {
-            var set = values?.ToList() ?? new List<object>();
-            for (int i = 0; i < Items.Count; i++) SetItemChecked(i, set.Contains(Items[i].Value));
-        }
+        public string GetItemText(int index) => Items[index].ToString();
 
         void OnBaseItemCheck(object sender, System.Windows.Forms.ItemCheckEventArgs e) {
             if (syncing) return;

@@ -1,0 +1,106 @@
+// Stand-in for DevExpress XtraTab: a tab control over TabControl whose pages can be hidden.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraTab {
+    public class PageAppearance {
+        public AppearanceObject Header { get; } = new AppearanceObject();
+        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
+        public AppearanceObject PageClient { get; } = new AppearanceObject();
+    }
+
+    public class XtraTabControl : TabControl {
+        DefaultBoolean showTabHeader = DefaultBoolean.Default;
+        TabPage lastPage;
+
+        public XtraTabControl() {
+            AppearancePage.Header.Changed += (s, e) => { if (AppearancePage.Header.Options.UseFont) Font = AppearancePage.Header.Font; };
+        }
+
+        public PageAppearance AppearancePage { get; } = new PageAppearance();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        public event TabPageChangedEventHandler SelectedPageChanged;
+        public event TabPageChangingEventHandler SelectedPageChanging;
+
+        public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
+        public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
+
+        /// <summary>False hides the row of tab headers.</summary>
+        public DefaultBoolean ShowTabHeader {
+            get => showTabHeader;
+            set {
+                showTabHeader = value;
+                if (value == DefaultBoolean.False) { Appearance = TabAppearance.FlatButtons; ItemSize = new Size(0, 1); SizeMode = TabSizeMode.Fixed; }
+                else { Appearance = TabAppearance.Normal; SizeMode = TabSizeMode.Normal; }
+            }
+        }
+
+        protected override void OnSelecting(TabControlCancelEventArgs e) {
+            base.OnSelecting(e);
+            var args = new TabPageChangingEventArgs(lastPage as XtraTabPage, e.TabPage as XtraTabPage);
+            SelectedPageChanging?.Invoke(this, args);
+            e.Cancel = args.Cancel;
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e) {
+            base.OnSelectedIndexChanged(e);
+            var prev = lastPage;
+            lastPage = SelectedTab;
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev as XtraTabPage, SelectedTab as XtraTabPage));
+        }
+    }
+
+    public class XtraTabPage : TabPage {
+        int hiddenIndex = -1;
+        XtraTabControl hiddenFrom;
+
+        public XtraTabPage() {
+            Appearance = new PageAppearance();
+        }
+
+        public PageAppearance Appearance { get; }
+        public Image Image { get; set; }
+        public bool PageEnabled { get => Enabled; set => Enabled = value; }
+        public string Tooltip { get; set; }
+
+        /// <summary>A hidden page leaves its tab control and comes back at its place.</summary>
+        public bool PageVisible {
+            get => hiddenFrom == null;
+            set {
+                if (value == PageVisible) return;
+                if (!value) {
+                    if (!(Parent is XtraTabControl owner)) return;
+                    hiddenFrom = owner;
+                    hiddenIndex = owner.TabPages.IndexOf(this);
+                    owner.TabPages.Remove(this);
+                }
+                else {
+                    var owner = hiddenFrom;
+                    hiddenFrom = null;
+                    owner.TabPages.Insert(Math.Min(hiddenIndex, owner.TabPages.Count), this);
+                }
+            }
+        }
+    }
+
+    public class TabPageChangedEventArgs : EventArgs {
+        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
+        public XtraTabPage PrevPage { get; }
+        public XtraTabPage Page { get; }
+    }
+
+    public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
+
+    public class TabPageChangingEventArgs : CancelEventArgs {
+        public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
+        public XtraTabPage PrevPage { get; }
+        public XtraTabPage Page { get; }
+    }
+
+    public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
+}
