@@ -1,0 +1,7 @@
+// Stand-in for the COM interface stdole.IUnknown.
+namespace stdole
+{
+    public interface IUnknown
+    {
+    }
+}

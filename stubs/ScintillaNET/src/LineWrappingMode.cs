@@ -1,0 +1,10 @@
+// Stand-in for ScintillaNET.LineWrappingMode.
+namespace ScintillaNET
+{
+    public enum LineWrappingMode
+    {
+        None,
+        Word,
+        Char
+    }
+}
