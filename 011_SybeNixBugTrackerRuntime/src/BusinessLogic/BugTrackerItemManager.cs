@@ -2,11 +2,11 @@ using System.Data;
 
 
 
-using Ralvenor.EnterpriseLibrary.Data;
+using Ralvenor.VoyagerLibrary.Data;
 
-using Ralvenor.EnterpriseLibrary.Data.Caching;
+using Ralvenor.VoyagerLibrary.Data.Caching;
 
-using Ralvenor.EnterpriseLibrary.Data.Base;
+using Ralvenor.VoyagerLibrary.Data.Base;
 
 
 

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Xml;
-using Zeta.EnterpriseLibrary.Common;
+using Ralvenor.VoyagerLibrary.Common;
 
 #endregion
 

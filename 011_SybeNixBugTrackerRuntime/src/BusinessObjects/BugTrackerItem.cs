@@ -3,8 +3,8 @@ using System.Data;
 using SybeNix.Runtime.Code.AppHost;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
-using Ralvenor.EnterpriseLibrary.Data;
-using Ralvenor.EnterpriseLibrary.Data.Caching;
+using Ralvenor.VoyagerLibrary.Data;
+using Ralvenor.VoyagerLibrary.Data.Caching;
 using SybeNix.BugTrackerRuntime.Properties;
 
 namespace SybeNix.BugTrackerRuntime.BusinessObjects

@@ -20,7 +20,7 @@ using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestUnits;
 using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 using SybeNix.Runtime.Code.Helper;
-using Zeta.EnterpriseLibrary.Logging;
+using Ralvenor.VoyagerLibrary.Logging;
 
 namespace SybeNix.BugTrackerRuntime.Module
 {

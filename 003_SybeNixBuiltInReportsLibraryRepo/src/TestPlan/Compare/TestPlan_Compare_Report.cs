@@ -25,7 +25,7 @@ using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using SybeNix.Runtime.Code.ThreadPooling;
-using Ralvenor.VoyagerLibrary.Core.Common;
+using Ralvenor.VoyagerLibrary.Common;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
 
 namespace SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Compare

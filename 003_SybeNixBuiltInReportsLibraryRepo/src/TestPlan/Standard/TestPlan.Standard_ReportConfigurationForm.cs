@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using ExtendedControlsLibrary;
 using ExtendedControlsLibrary.General.Base;
-using Ralvenor.VoyagerLibrary.Core.Common;
+using Ralvenor.VoyagerLibrary.Common;
 using SybeNix.BuiltInReportsLibrary.Reports.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;

@@ -5,7 +5,7 @@ using DevExpress.XtraEditors.Controls;
 using ExtendedControlsLibrary.General.Base;
 using MoreLinq;
 using Newtonsoft.Json;
-using Ralvenor.VoyagerLibrary.Core.Tools.Storage;
+using Ralvenor.VoyagerLibrary.Tools.Storage;
 using SybeNix.BuiltInReportsLibrary.Reports.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;

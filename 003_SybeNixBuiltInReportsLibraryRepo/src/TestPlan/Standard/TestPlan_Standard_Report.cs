@@ -17,8 +17,8 @@ namespace SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Standard
     using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings.Report;
     using DevExpress.XtraCharts;
     using DevExpress.XtraReports.UI;
-    using Ralvenor.VoyagerLibrary.Core.Logging;
-    using Ralvenor.VoyagerLibrary.Core.Tools.Storage;    
+    using Ralvenor.VoyagerLibrary.Logging;
+    using Ralvenor.VoyagerLibrary.Tools.Storage;    
     using System.Linq;
     using System.Windows.Forms;
     using System.Text.RegularExpressions;
@@ -28,8 +28,8 @@ namespace SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Standard
     using SybeNix.RuntimeBase.Code.Sys;
     using SybeNix.Runtime.Code.Helper;
     using ExtendedControlsLibrary.Skinning.CustomFilterControl;
-    using Ralvenor.VoyagerLibrary.Core.Common;
-    using Ralvenor.VoyagerLibrary.Core.WinForms;
+    using Ralvenor.VoyagerLibrary.Common;
+    using Ralvenor.VoyagerLibrary.WinForms;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
     using static MoreLinq.Extensions.ForEachExtension;
 
@@ -174,8 +174,8 @@ namespace SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Standard
                 // A null Result falls back to the project's empty-result name. This lets the
                 // colour lookup below still find a test result.
                 string resultString = dr["Result"] as string ?? TestResult.GetEmpty(project).Name;
-                int count = Ralvenor.VoyagerLibrary.Core.Common.ConvertHelper.ToInt32(dr["Count"]);
-                double percent = Ralvenor.VoyagerLibrary.Core.Common.ConvertHelper.ToDouble(dr["Percent"], System.Globalization.NumberStyles.Number | System.Globalization.NumberStyles.AllowExponent);
+                int count = Ralvenor.VoyagerLibrary.Common.ConvertHelper.ToInt32(dr["Count"]);
+                double percent = Ralvenor.VoyagerLibrary.Common.ConvertHelper.ToDouble(dr["Percent"], System.Globalization.NumberStyles.Number | System.Globalization.NumberStyles.AllowExponent);
                 // The argument is the legend text. For example, 42.5 percent, result "Passed" and
                 // count 17 give "42.50% Passed (17)". The result name is first cut to at most 25
                 // characters by MakeMaxLength.

@@ -11,7 +11,7 @@
   using SybeNix.RuntimeBase.Code.Sys;
   using SybeNix.Runtime.Code.BusinessLogic.Projects;
   using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
-  using Ralvenor.VoyagerLibrary.Core.Tools.Storage;
+  using Ralvenor.VoyagerLibrary.Tools.Storage;
 
   namespace SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Standard;
 

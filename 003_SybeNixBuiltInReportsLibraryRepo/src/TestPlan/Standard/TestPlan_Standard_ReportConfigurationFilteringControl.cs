@@ -14,7 +14,7 @@
   using SybeNix.Runtime.Code.BusinessLogic.Projects;
   using SybeNix.BuiltInReportsLibrary.Reports.Base;
   using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
-  using Ralvenor.VoyagerLibrary.Core.Tools.Storage;
+  using Ralvenor.VoyagerLibrary.Tools.Storage;
 
   namespace SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Standard;
 

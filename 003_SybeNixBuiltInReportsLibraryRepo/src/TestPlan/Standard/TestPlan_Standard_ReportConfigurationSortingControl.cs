@@ -13,7 +13,7 @@ using SybeNix.BuiltInReportsLibrary.Reports.TestRun.Standard;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using SybeNix.RuntimeBase.Code.Sys;
-using Ralvenor.VoyagerLibrary.Core.Tools.Storage;
+using Ralvenor.VoyagerLibrary.Tools.Storage;
 
 namespace SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Standard
 {

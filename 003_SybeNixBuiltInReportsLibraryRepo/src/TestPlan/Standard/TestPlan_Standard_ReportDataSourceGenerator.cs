@@ -7,8 +7,8 @@ using SybeNix.BuiltInReportsLibrary.Reports.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.Repositories;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
-using Ralvenor.VoyagerLibrary.Core.Tools.String;
-using Ralvenor.VoyagerLibrary.Core.WinForms.Common;
+using Ralvenor.VoyagerLibrary.Tools.String;
+using Ralvenor.VoyagerLibrary.WinForms.Common;
 using SybeNix.BuiltInReportsLibrary.Reports.TestRun.Standard;
 
 namespace SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Standard

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Ralvenor.VoyagerLibrary.Core.Tools.Storage;
+using Ralvenor.VoyagerLibrary.Tools.Storage;
 
 namespace SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Standard
 {

@@ -72,7 +72,7 @@ public partial class TestRun_Standard_ReportConfigurationColumnSelectControl : E
     {
         base.FillItemToControls();
 
-        var cfgString = Ralvenor.VoyagerLibrary.Core.Tools.Storage.PersistanceHelper.RestoreValue(TestRun_Standard_ReportKnownDicKeys.FormConfigDetailColumns) as string;
+        var cfgString = Ralvenor.VoyagerLibrary.Tools.Storage.PersistanceHelper.RestoreValue(TestRun_Standard_ReportKnownDicKeys.FormConfigDetailColumns) as string;
 
         // Missing or malformed stored text leaves the default checks and the hide-rows box
         // untouched.
@@ -122,7 +122,7 @@ public partial class TestRun_Standard_ReportConfigurationColumnSelectControl : E
         // The same JSON goes to this run's parameters and to persisted storage for the next
         // session.
         _parameters[TestRun_Standard_ReportKnownDicKeys.FormConfigDetailColumns] = storeString;
-        Ralvenor.VoyagerLibrary.Core.Tools.Storage.PersistanceHelper.SaveValue(TestRun_Standard_ReportKnownDicKeys.FormConfigDetailColumns, storeString);
+        Ralvenor.VoyagerLibrary.Tools.Storage.PersistanceHelper.SaveValue(TestRun_Standard_ReportKnownDicKeys.FormConfigDetailColumns, storeString);
     }
 
     private void detailColumnsCheckListBox_SelectedValueChanged(object sender, EventArgs e)

@@ -61,7 +61,7 @@ public partial class TestRun_Standard_ReportConfigurationFilteringControl : Exte
     {
         base.FillItemToControls();
 
-        var cfgString = Ralvenor.VoyagerLibrary.Core.Tools.Storage.PersistanceHelper.RestoreValue(TestRun_Standard_ReportKnownDicKeys.FormConfigFilter) as string;
+        var cfgString = Ralvenor.VoyagerLibrary.Tools.Storage.PersistanceHelper.RestoreValue(TestRun_Standard_ReportKnownDicKeys.FormConfigFilter) as string;
 
         if (SybeNix.RuntimeBase.Code.Sys.JsonHelper.IsValidJson(cfgString))
         {
@@ -97,7 +97,7 @@ public partial class TestRun_Standard_ReportConfigurationFilteringControl : Exte
 
         var storeString = Newtonsoft.Json.JsonConvert.SerializeObject(storeConfig);
         _parameters[TestRun_Standard_ReportKnownDicKeys.FormConfigFilter] = storeString;
-        Ralvenor.VoyagerLibrary.Core.Tools.Storage.PersistanceHelper.SaveValue(TestRun_Standard_ReportKnownDicKeys.FormConfigFilter, storeString);
+        Ralvenor.VoyagerLibrary.Tools.Storage.PersistanceHelper.SaveValue(TestRun_Standard_ReportKnownDicKeys.FormConfigFilter, storeString);
     }
 
     /// <summary>

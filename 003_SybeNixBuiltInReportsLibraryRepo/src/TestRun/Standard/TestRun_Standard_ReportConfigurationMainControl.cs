@@ -12,7 +12,7 @@ using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using ExtendedControlsLibrary;
 using ExtendedControlsLibrary.General.Base;
 using ExtendedControlsLibrary.General.UIUpdating;
-using Ralvenor.VoyagerLibrary.Core.Tools.Storage;
+using Ralvenor.VoyagerLibrary.Tools.Storage;
 using MoreLinq;
 using SybeNix.RuntimeBase.Code.Sys;
 

@@ -14,7 +14,7 @@ using MoreLinq.Extensions;
 
 using Newtonsoft.Json;
 
-using Ralvenor.VoyagerLibrary.Core.Tools.Storage;
+using Ralvenor.VoyagerLibrary.Tools.Storage;
 
 using SybeNix.BuiltInReportsLibrary.Reports.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;

@@ -26,7 +26,7 @@ namespace SybeNix.BuiltInReportsLibrary.Reports.TestRun.Standard
         {
           bool result = true;
           // The dialog is shown blocking on the UI thread, so result is set before it is returned.
-          Ralvenor.VoyagerLibrary.Core.WinForms.Common.FormHelper.InvokeBlockingOnUiThread((Control)window, () =>
+          Ralvenor.VoyagerLibrary.WinForms.Common.FormHelper.InvokeBlockingOnUiThread((Control)window, () =>
           {
             using var form = new TestRun_Standard_ReportConfigurationForm();
             form.Initialize(report, project, user, parameters);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ExtendedControlsLibrary.Specialized.MessageBox;
-using RalvenorAsync;
+using ZetaAsync;
 using SybeNix.AppVersion;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.Helper.Base;

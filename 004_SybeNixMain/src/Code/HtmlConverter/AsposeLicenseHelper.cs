@@ -1,4 +1,4 @@
-using Ralvenor.EnterpriseLibrary;
+using Ralvenor.VoyagerLibrary;
 using System;
 using System.Text;
 

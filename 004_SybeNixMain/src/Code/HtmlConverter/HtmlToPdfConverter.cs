@@ -1,5 +1,5 @@
-using Ralvenor.EnterpriseLibrary;
-using Ralvenor.EnterpriseLibrary.Common.IO;
+using Ralvenor.VoyagerLibrary;
+using Ralvenor.VoyagerLibrary.Common.IO;
 using System.Text;
 using System.IO;
 using Aspose.Words;

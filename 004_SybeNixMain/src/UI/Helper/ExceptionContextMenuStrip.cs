@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Ralvenor.EnterpriseLibrary;
+using Ralvenor.VoyagerLibrary;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
@@ -35,7 +35,7 @@ namespace SybeNix.Main.UI.Helper
 
         void detailedErrorMessageToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var msg = Ralvenor.EnterpriseLibrary.Logging.Logger.MakeTraceMessage(_exception);
+            var msg = Ralvenor.VoyagerLibrary.Logging.Logger.MakeTraceMessage(_exception);
 
             using (var dlg = new TextBoxForm())
             {
@@ -61,13 +61,13 @@ namespace SybeNix.Main.UI.Helper
             };
 
             // The archive holds two text files: the exception trace and the system environment.
-            var compressStringsInfo = new Ralvenor.EnterpriseLibrary.Common.IO.Compression.CompressStringsInfo();
-            compressStringsInfo.AddString(Ralvenor.EnterpriseLibrary.Logging.Logger.MakeTraceMessage(_exception), "error-message.txt");
-            compressStringsInfo.AddString(Ralvenor.EnterpriseLibrary.Logging.LoggingInformation.All, "system-environment.txt");
+            var compressStringsInfo = new Ralvenor.VoyagerLibrary.Common.IO.Compression.CompressStringsInfo();
+            compressStringsInfo.AddString(Ralvenor.VoyagerLibrary.Logging.Logger.MakeTraceMessage(_exception), "error-message.txt");
+            compressStringsInfo.AddString(Ralvenor.VoyagerLibrary.Logging.LoggingInformation.All, "system-environment.txt");
 
             // The compressed bytes become the attachment content. ReportItemsForm shows the report
             // and handles sending.
-            transferInfo.FileContent = Ralvenor.EnterpriseLibrary.Common.IO.Compression.CompressionHelper.CompressStrings(compressStringsInfo);
+            transferInfo.FileContent = Ralvenor.VoyagerLibrary.Common.IO.Compression.CompressionHelper.CompressStrings(compressStringsInfo);
 
             using (var dlg = new ReportItemsForm(transferInfo))
             {

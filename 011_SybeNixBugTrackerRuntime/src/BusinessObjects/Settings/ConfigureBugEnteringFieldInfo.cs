@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.Xml;
-using Zeta.EnterpriseLibrary.Common;
-using Zeta.EnterpriseLibrary.Windows.Sorting;
+using Ralvenor.VoyagerLibrary.Common;
+using ZetaAsync;
 using SybeNix.BugTrackerRuntime.BusinessObjectProperties;
-using Zeta.EnterpriseLibrary.Tools;
-using Zeta.EnterpriseLibrary.Common.Collections;
+using Ralvenor.VoyagerLibrary.Tools;
+using Ralvenor.VoyagerLibrary.Common.Collections;
 using SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider;
 using BugTrackerApi.Common;
 

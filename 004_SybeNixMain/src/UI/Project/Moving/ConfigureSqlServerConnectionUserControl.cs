@@ -7,11 +7,11 @@ using System.Data.Sql;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using Zeta.EnterpriseLibrary.Common;
-using Zeta.EnterpriseLibrary.Tools;
-using Zeta.EnterpriseLibrary.Windows;
-using Zeta.EnterpriseLibrary.Windows.Common;
-using Zeta.EnterpriseLibrary.Windows.Persistance;
+using Ralvenor.VoyagerLibrary.Common;
+using Ralvenor.VoyagerLibrary.Tools;
+using Ralvenor.VoyagerLibrary.WinForms;
+using Ralvenor.VoyagerLibrary.WinForms.Common;
+using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 using SybeNix.Main.UI.Helper.Base;
 using SybeNix.Runtime.Code.BusinessObjects.Projects.Moving;
 

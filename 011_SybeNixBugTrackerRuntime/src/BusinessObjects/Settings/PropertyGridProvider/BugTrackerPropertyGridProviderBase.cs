@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
-using Zeta.EnterpriseLibrary.Common;
+using Ralvenor.VoyagerLibrary.Common;
 using SybeNix.BugTrackerRuntime.Module;
 using SybeNix.Runtime.Code.BusinessObjects.Projects;
 using SybeNix.Runtime.Code.Helper;

@@ -1,14 +1,14 @@
 using System;
 using System.ComponentModel;
-using Zeta.EnterpriseLibrary.Tools;
+using Ralvenor.VoyagerLibrary.Tools;
 using BugTrackerApi.Common;
 using SybeNix.BugTrackerRuntime.Module;
 using SybeNix.Runtime.Code.BusinessObjects.Projects;
 using SybeNix.Runtime.Code.Localization;
 using SybeNix.Runtime.Code.Helper;
 using SybeNix.BugTrackerRuntime.BusinessObjectProperties;
-using Zeta.EnterpriseLibrary.Common;
-using Zeta.EnterpriseLibrary.Common.Windows;
+using Ralvenor.VoyagerLibrary.Common;
+using Ralvenor.VoyagerLibrary.WinForms.Common;
 
 namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider
 {
@@ -586,7 +586,7 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvide
                     {
                         // The "[BT-API CDB]" prefix marks log lines that come from placeholder
                         // settings, as opposed to "[BT-API TTGRB]" from TryToGetRealisticBtas.
-                        Zeta.EnterpriseLibrary.Logging.LogCentral.Current.LogInfo(string.Format("[BT-API CDB] {0}", s));
+                        Ralvenor.VoyagerLibrary.Logging.LogCentral.Current.LogInfo(string.Format("[BT-API CDB] {0}", s));
                     }
             };
         }
@@ -612,7 +612,7 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvide
                     {
                         // The prefix differs from CreateDummyBtas so the log shows which kind of
                         // settings produced each line.
-                        Zeta.EnterpriseLibrary.Logging.LogCentral.Current.LogInfo(string.Format("[BT-API TTGRB] {0}", s));
+                        Ralvenor.VoyagerLibrary.Logging.LogCentral.Current.LogInfo(string.Format("[BT-API TTGRB] {0}", s));
                     }
             };
 

@@ -1,5 +1,5 @@
 using BugTrackerApi.Common;
-using Zeta.EnterpriseLibrary.Common;
+using Ralvenor.VoyagerLibrary.Common;
 using SybeNix.BugTrackerRuntime.Module;
 using SybeNix.Runtime.Code.BusinessObjects.Projects;
 using SybeNix.Runtime.Code.Localization;

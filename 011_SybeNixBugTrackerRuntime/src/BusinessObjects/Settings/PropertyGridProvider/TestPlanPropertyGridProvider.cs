@@ -1,4 +1,4 @@
-using Zeta.EnterpriseLibrary.Common;
+using Ralvenor.VoyagerLibrary.Common;
 using SybeNix.BugTrackerRuntime.BusinessObjectProperties;
 using SybeNix.BugTrackerRuntime.Module;
 using SybeNix.Runtime.Code.BusinessObjects.Projects;

@@ -1,9 +1,9 @@
 using SybeNix.BugTrackerRuntime.Module;
 using SybeNix.Runtime.Code.BusinessObjects.Projects;
 using SybeNix.BugTrackerRuntime.Properties;
-using Zeta.EnterpriseLibrary;
+using Ralvenor.VoyagerLibrary;
 using SybeNix.Runtime.Code.Helper;
-using Zeta.EnterpriseLibrary.Common;
+using Ralvenor.VoyagerLibrary.Common;
 using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 using System.ComponentModel;
 

@@ -2,7 +2,7 @@ using DevExpress.XtraBars;
 using ExtendedControlsLibrary.Specialized.MessageBox;
 using System;
 using System.Windows.Forms;
-using RalvenorAsync;
+using ZetaAsync;
 using SybeNix.AppVersion;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.Clipboard;

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Zeta.EnterpriseLibrary.Windows.Common;
+using Ralvenor.VoyagerLibrary.WinForms.Common;
 using SybeNix.Main.UI.Main.LeftTree.TreeItemHolders;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessObjects.UserManagement;

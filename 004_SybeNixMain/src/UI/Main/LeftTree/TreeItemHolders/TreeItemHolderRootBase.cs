@@ -2,7 +2,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using SybeNix.Main.Code.AppHost;
 using SybeNix.Main.UI.Helper.ExtendedTree;
-using Zeta.EnterpriseLibrary.Windows.Sorting;
+using ZetaAsync;
 
 namespace SybeNix.Main.UI.Main.LeftTree.TreeItemHolders
 {

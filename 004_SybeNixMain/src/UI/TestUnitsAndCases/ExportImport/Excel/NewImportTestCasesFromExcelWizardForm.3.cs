@@ -9,9 +9,9 @@ using DevExpress.XtraVerticalGrid.Events;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraWizard;
-using Zeta.EnterpriseLibrary;
-using Zeta.EnterpriseLibrary.Logging;
-using Zeta.EnterpriseLibrary.Windows;
+using Ralvenor.VoyagerLibrary;
+using Ralvenor.VoyagerLibrary.Logging;
+using Ralvenor.VoyagerLibrary.WinForms;
 
 using SybeNix.Main.UI.Helper.Base;
 using SybeNix.Runtime.Code.Business.Framework;

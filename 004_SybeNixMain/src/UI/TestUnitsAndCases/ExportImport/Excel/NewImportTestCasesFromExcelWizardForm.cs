@@ -19,10 +19,10 @@ using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestUnits;
 using SybeNix.Runtime.Code.DBAccess.TestUnitsAndCases.TestCases;
-using Zeta.EnterpriseLibrary.Common;
-using Zeta.EnterpriseLibrary.Data;
-using Zeta.EnterpriseLibrary.Tools.Storage;
-using Zeta.EnterpriseLibrary.Windows.Persistance;
+using Ralvenor.VoyagerLibrary.Common;
+using Ralvenor.VoyagerLibrary.Data;
+using Ralvenor.VoyagerLibrary.Tools.Storage;
+using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 namespace SybeNix.Main.UI.TestUnitsAndCases.ExportImport.Excel
 {
 	public partial class NewImportTestCasesFromExcelWizardForm : SybeNix.Main.UI.Helper.Base.ExtendedFormBase

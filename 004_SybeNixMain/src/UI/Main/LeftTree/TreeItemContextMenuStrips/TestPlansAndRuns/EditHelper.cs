@@ -5,7 +5,7 @@ namespace SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips.TestPlansAndRu
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
     using DevExpress.XtraTreeList.Nodes;
-    using Zeta.EnterpriseLibrary.Windows.Sorting;
+    using ZetaAsync;
     using AppHost = SybeNix.Main.Code.AppHost;
     using SybeNix.Main.UI.Helper.Base;
     using SybeNix.Main.UI.Helper.ExtendedTree;
@@ -656,7 +656,7 @@ namespace SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips.TestPlansAndRu
         public static void AddTestCasesToTestPlan(TreeItemHolderBase tih)
         {
             DialogResult dlgResult;
-            Zeta.EnterpriseLibrary.Common.Collections.ITree<TestUnitOrCaseOrVariantHolder> selectedItems;
+            Ralvenor.VoyagerLibrary.Common.Collections.ITree<TestUnitOrCaseOrVariantHolder> selectedItems;
             TestCaseVariantValueCollectionCollection selectedVariantValues;
             // The cast throws if the holder does not hold a test plan.
             var testPlan = (TestPlan)tih.Item;

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using Zeta.EnterpriseLibrary.Windows.Common;
+using Ralvenor.VoyagerLibrary.WinForms.Common;
 using SybeNix.Main.Code.AppHost;
 using SybeNix.Main.Code.Clipboard;
 using SybeNix.Main.Reporting.TreeItemContextMenuStripsInformation;

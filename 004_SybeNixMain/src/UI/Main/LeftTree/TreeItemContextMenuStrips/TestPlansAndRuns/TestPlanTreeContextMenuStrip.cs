@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList.Nodes;
-using Zeta.EnterpriseLibrary.Windows.Common;
-using Zeta.EnterpriseLibrary.Windows.Sorting;
+using Ralvenor.VoyagerLibrary.WinForms.Common;
+using ZetaAsync;
 using SybeNix.Main.Code.AppHost;
 using SybeNix.Main.Code.Clipboard;
 using SybeNix.Main.Reporting;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using Zeta.EnterpriseLibrary.Windows.Sorting;
+using ZetaAsync;
 using SybeNix.Main.Code;
 using SybeNix.Main.Code.AppHost;
 using SybeNix.Main.Code.CommandRouting;

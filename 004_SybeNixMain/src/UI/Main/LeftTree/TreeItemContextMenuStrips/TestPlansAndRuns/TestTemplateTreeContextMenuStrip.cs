@@ -6,8 +6,8 @@ using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
 using SybeNix.Main.Code.AppHost;
 using SybeNix.Main.Reporting.TreeItemContextMenuStripsInformation;
 using SybeNix.Main.Reporting.TreeItemContextMenuStripsInformation.TestPlansAndRuns.TestTemplate;
-using Zeta.EnterpriseLibrary.Common.Collections;
-using Zeta.EnterpriseLibrary.Windows.Common;
+using Ralvenor.VoyagerLibrary.Common.Collections;
+using Ralvenor.VoyagerLibrary.WinForms.Common;
 using SybeNix.Main.Code.Clipboard;
 using SybeNix.Main.UI.Main.LeftTree.TreeItemHolders.TestPlansAndRuns;
 

@@ -13,12 +13,12 @@ using SybeNix.Main.UI.TestUnitsAndCases.TestCases;
 using SybeNix.Main.UI.TestUnitsAndCases.ExportImport.Tfs;
 using SybeNix.Main.UI.Helper.Progress;
 using SybeNix.Main.Properties;
-using Zeta.EnterpriseLibrary.Common.IO;
+using Ralvenor.VoyagerLibrary.Common.IO;
 using SybeNix.Main.UI.Helper.Base;
 using SybeNix.Runtime.Code.BusinessObjects.Locking;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 using System.Windows.Forms;
-using Zeta.EnterpriseLibrary.Windows.Sorting;
+using ZetaAsync;
 
 
 namespace SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips.TestUnitsAndCases

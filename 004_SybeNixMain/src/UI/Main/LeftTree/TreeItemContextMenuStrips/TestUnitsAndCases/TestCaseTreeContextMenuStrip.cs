@@ -18,7 +18,7 @@ using SybeNix.Main.Reporting.Enums;
 using SybeNix.Main.UI.Dialogs.Common;
 using SybeNix.Main.UI.Login;
 using SybeNix.Main.UI.Main.Generation;
-using Zeta.EnterpriseLibrary.Windows.Common;
+using Ralvenor.VoyagerLibrary.WinForms.Common;
 using SybeNix.Main.UI.Main.Generation.GenerationPlannedTestCases;
 using SybeNix.Main.Code.Configuration;
 using SybeNix.Main.UI.Dialogs.SybeNixObjectModel.TestCases.CompareVariants;

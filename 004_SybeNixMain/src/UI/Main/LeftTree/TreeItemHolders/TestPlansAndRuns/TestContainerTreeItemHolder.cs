@@ -6,7 +6,7 @@ using SybeNix.Main.UI.Main.LeftTree.TreeItemHolders;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips;
 using SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips.TestPlansAndRuns;
-using Zeta.EnterpriseLibrary.Windows.Sorting;
+using ZetaAsync;
 using SybeNix.Main.Code.CommandRouting;
 using SybeNix.Runtime.Code.BusinessObjects.Projects;
 using SybeNix.Runtime.Code.BusinessObjects.UserManagement;

@@ -1,6 +1,6 @@
 using System;
 using DevExpress.XtraTreeList.Nodes;
-using Zeta.EnterpriseLibrary.Tools;
+using Ralvenor.VoyagerLibrary.Tools;
 using SybeNix.DynamicScripting.Code.TemplateScripting;
 using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.Common;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns;

@@ -8,7 +8,7 @@ using SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips.TestPlansAndRuns;
 using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestUnits;
 using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestPlans;
 using SybeNix.RuntimeWindowsMain.Code.UI;
-using Zeta.EnterpriseLibrary.Windows.Sorting;
+using ZetaAsync;
 
 namespace SybeNix.Main.UI.Main.LeftTree.TreeItemHolders.TestPlansAndRuns
 {
@@ -194,7 +194,7 @@ namespace SybeNix.Main.UI.Main.LeftTree.TreeItemHolders.TestPlansAndRuns
 		/// DoUpdateNodeStateImage above clears the image.
 		/// </summary>
 		internal override void UpdateNodeStateImage(object threadPoolManager,
-			Zeta.EnterpriseLibrary.Windows.Sorting.AsynchronousMode asynchronous)
+			ZetaAsync.AsynchronousMode asynchronous)
 		{
 		}
 

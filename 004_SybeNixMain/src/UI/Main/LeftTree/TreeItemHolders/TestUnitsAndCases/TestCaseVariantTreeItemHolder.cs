@@ -2,7 +2,7 @@ using System;
 
 using DevExpress.XtraTreeList.Nodes;
 
-using Zeta.EnterpriseLibrary.Windows.Sorting;
+using ZetaAsync;
 using SybeNix.Main.Code.CommandRouting;
 using SybeNix.Runtime.Code.BusinessLogic;
 using SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips;

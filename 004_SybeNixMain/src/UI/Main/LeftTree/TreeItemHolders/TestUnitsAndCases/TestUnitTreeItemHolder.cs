@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using SybeNix.Main.Code.CommandRouting;
 using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
 using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
-using Zeta.EnterpriseLibrary.Windows.Sorting;
+using ZetaAsync;
 using SybeNix.Main.UI.Helper.ExtendedTree;
 using SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips.TestUnitsAndCases;
 using SybeNix.RuntimeWindowsMain.Code.UI;
