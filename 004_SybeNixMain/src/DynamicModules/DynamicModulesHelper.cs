@@ -8,7 +8,6 @@ namespace SybeNix.Main.DynamicModules
     using Main.AppHost;
     using Main.Helper.Progress;
     using ZetaLongPaths;
-    using ZetaLongPaths.Extensions;
     using System.Threading;
 
     /// <summary>

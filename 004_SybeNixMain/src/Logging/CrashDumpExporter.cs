@@ -4,7 +4,6 @@ namespace SybeNix.Main.Logging
     using System.Collections.Generic;
     using Ralvenor.VoyagerLibrary.Logging;
     using ZetaLongPaths;
-    using ZetaLongPaths.Extensions;
 
     /// <summary>
     /// Crash-Dump-Exporter.

@@ -6,7 +6,6 @@ namespace SybeNix.Main.Logging
     using Ralvenor.VoyagerLibrary.Logging;
     using System.Runtime.InteropServices;
     using ZetaLongPaths;
-    using ZetaLongPaths.Extensions;
 
     /// <summary>
     /// Event-Log-Exporter.
