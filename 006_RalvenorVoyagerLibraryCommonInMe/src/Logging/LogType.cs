@@ -1,0 +1,11 @@
+namespace Ralvenor.VoyagerLibrary.Logging
+{
+    public enum LogType
+    {
+        Debug,
+        Info,
+        Warning,
+        Error,
+        Fatal
+    }
+}
