@@ -1,0 +1,8 @@
+namespace Ralvenor.VoyagerLibrary.WinForms.Common
+{
+    public enum AsyncMode
+    {
+        Synchronous,
+        Asynchronous
+    }
+}
