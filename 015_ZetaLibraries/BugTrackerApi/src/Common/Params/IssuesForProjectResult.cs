@@ -1,0 +1,9 @@
+using BugTrackerApi.Common.Objects;
+
+namespace BugTrackerApi.Common.Params
+{
+    public class IssuesForProjectResult
+    {
+        public ZbtIssue[] Issues { get; set; }
+    }
+}

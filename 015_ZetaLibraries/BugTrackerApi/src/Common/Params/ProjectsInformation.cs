@@ -1,0 +1,6 @@
+namespace BugTrackerApi.Common.Params
+{
+    public class ProjectsInformation : ParamsBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using BugTrackerApi.Common.Objects;
+
+namespace BugTrackerApi.Common.Params
+{
+    public class ProjectsResult
+    {
+        public ZbtProject[] Infos { get; set; }
+    }
+}
