@@ -178,7 +178,6 @@ namespace ZetaColorEditor.Runtime
             {
                 var swatch = new Button { BackColor = color, Size = new Size(24, 24), FlatStyle = FlatStyle.Flat, Margin = new Padding(1) };
                 swatch.Click += (s, e) => SelectedColor = color;
-                swatch.DoubleClick += (s, e) => { SelectedColor = color; DialogResult = DialogResult.OK; };
                 _swatches.Controls.Add(swatch);
                 last = swatch;
             }

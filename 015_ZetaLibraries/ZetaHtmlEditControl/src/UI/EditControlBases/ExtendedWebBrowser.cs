@@ -20,6 +20,7 @@ namespace ZetaHtmlEditControl.UI.EditControlBases
             Multiline = true;
             AcceptsReturn = true;
             AcceptsTab = true;
+            MaxLength = int.MaxValue;
             WordWrap = true;
             ScrollBars = ScrollBars.Vertical;
         }
