@@ -1,0 +1,83 @@
+namespace SybeNix.Runtime.Code.AppHost
+{
+    using System;
+    using System.Diagnostics;
+    using System.IO;
+    using System.Reflection;
+    using Ralvenor.VoyagerLibrary.Data.Caching;
+    using SybeNix.Runtime.Code.BusinessLogic.Projects;
+
+    /// <summary>
+    /// The program that runs the runtime: it owns the current project and the per-user folders,
+    /// and tells its listeners when its state changes. One instance per process, set into
+    /// CurrentInstance at start.
+    /// </summary>
+    public abstract class Host
+    {
+        public static Host CurrentInstance { get; set; }
+
+        public static Host Current => CurrentInstance;
+
+        public static string EntryAssemblyLocation => (Assembly.GetEntryAssembly() ?? typeof(Host).Assembly).Location;
+
+        public abstract Project CurrentProject { get; }
+
+        public virtual HostOptions Options => (this as RuntimeAppBaseHost)?.Options;
+
+        public abstract bool IsLoggingActivated { get; }
+
+        public abstract IntPtr MainFormHandle { get; }
+
+        public virtual bool WantParseCommandLine => false;
+
+        /// <summary>
+        /// The data cache of the current project's database.
+        /// </summary>
+        public virtual DataCacheManager CacheManager => CurrentProject?.DataQuerier?.CacheManager;
+
+        /// <summary>
+        /// The user's own folder for the program's settings, logs and projects.
+        /// </summary>
+        public virtual DirectoryInfo CurrentUserStorageBaseFolderPath =>
+            new DirectoryInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SybeNix"));
+
+        public DirectoryInfo MiscSettingsFolderPath => new DirectoryInfo(Path.Combine(CurrentUserStorageBaseFolderPath.FullName, "Settings"));
+
+        public DirectoryInfo ProjectsFolder => new DirectoryInfo(Path.Combine(CurrentUserStorageBaseFolderPath.FullName, "Projects"));
+
+        public event EventHandler<HostStateChangedEventArgs> HostStateChanged;
+
+        public abstract object ExecuteMethod(string methodName, params object[] arguments);
+
+        public abstract void NotifyAboutException(Exception x);
+
+        public virtual Process ShellExecute(string url)
+        {
+            return Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+        }
+
+        public virtual Project ManufactureNewProject()
+        {
+            return new Project(ProjectContext.Create(this));
+        }
+
+        protected virtual void InitializeInstance()
+        {
+            MiscSettingsFolderPath.Create();
+            ProjectsFolder.Create();
+        }
+
+        protected virtual void ExitInstance()
+        {
+            if (CurrentProject != null && CurrentProject.IsLoaded)
+            {
+                CurrentProject.Close(null, true);
+            }
+        }
+
+        protected virtual void OnStateChanged(HostStateChangedEventArgs args)
+        {
+            HostStateChanged?.Invoke(this, args);
+        }
+    }
+}

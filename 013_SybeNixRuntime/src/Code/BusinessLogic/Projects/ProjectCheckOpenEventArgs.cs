@@ -1,0 +1,13 @@
+namespace SybeNix.Runtime.Code.BusinessLogic.Projects
+{
+    using System;
+
+    /// <summary>
+    /// Asks the handlers of Project.CheckOpen whether the project may open; it opens only when a
+    /// handler sets Success.
+    /// </summary>
+    public class ProjectCheckOpenEventArgs : EventArgs
+    {
+        public bool Success { get; set; }
+    }
+}

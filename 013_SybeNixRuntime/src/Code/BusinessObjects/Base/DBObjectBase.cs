@@ -1,0 +1,112 @@
+namespace SybeNix.Runtime.Code.BusinessObjects.Base
+{
+    using System;
+    using System.Data;
+    using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.AppHost;
+    using SybeNix.Runtime.Code.BusinessLogic.Projects;
+    using SybeNix.Runtime.Properties;
+
+    /// <summary>
+    /// One row of one table of the project's database, keyed by its integer [ID]. A derived class
+    /// names its table, reads its fields in Load(DataRow), writes them in Store(DataRow) and, in
+    /// Store(), writes its row through an updater and then calls base.Store().
+    /// </summary>
+    public abstract class DBObjectBase
+    {
+        protected int _id;
+
+        public int ID
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+
+        public DateTime DateCreated { get; set; }
+
+        public DateTime DateModified { get; set; }
+
+        /// <summary>
+        /// The manager that loaded or created this object; null for an object loaded without one.
+        /// </summary>
+        public DBObjectsManagerBase OwningManager { get; set; }
+
+        /// <summary>
+        /// The project of the owning manager, else the host's current project.
+        /// </summary>
+        public Project Project => OwningManager?.Project ?? Host.Current?.CurrentProject;
+
+        public abstract string TableName { get; }
+
+        public abstract string ShortTableName { get; }
+
+        public abstract string UserReadableObjectType { get; }
+
+        public static bool IsNullOrEmpty(DBObjectBase obj)
+        {
+            return obj == null || obj.ID <= 0;
+        }
+
+        /// <summary>
+        /// Prefixes the object's Title, or else its Name, with "Copy of".
+        /// </summary>
+        public static void MakeCopyOfTitle(DBObjectBase obj)
+        {
+            var property = obj.GetType().GetProperty("Title") ?? obj.GetType().GetProperty("Name");
+            if (property != null && property.CanWrite && property.PropertyType == typeof(string))
+            {
+                property.SetValue(obj, string.Format(Resources.DBObjectBase_MakeCopyOfTitle, property.GetValue(obj)));
+            }
+        }
+
+        /// <summary>
+        /// One past the highest [OrderPosition] in the table of the given type, in the current
+        /// project, so that a new item goes last.
+        /// </summary>
+        public static int GetOrderPositionForNewItem(Type type)
+        {
+            var tableName = ((DBObjectBase)Activator.CreateInstance(type)).TableName;
+            var value = Host.Current.CurrentProject.DataQuerier.ExecuteValue(
+                string.Format("SELECT MAX([OrderPosition]) FROM [{0}]", tableName), null);
+            return DBHelper.ReadField(value, 0) + 1;
+        }
+
+        public virtual void Load(DataRow row)
+        {
+            _id = DBHelper.ReadField(row["ID"], 0);
+            DateCreated = DBHelper.ReadField(row["DateCreated"], DateTime.MinValue);
+            DateModified = DBHelper.ReadField(row["DateModified"], DateTime.MinValue);
+        }
+
+        /// <summary>
+        /// Called by a derived Store() after its row is written: objects of this table kept in the
+        /// project's caches are dropped.
+        /// </summary>
+        public virtual void Store()
+        {
+            Project?.ApplicationCacheManager.Invalidate(TableName);
+        }
+
+        protected virtual void Store(DataRow row)
+        {
+            if (row["DateCreated"] is DBNull)
+            {
+                DateCreated = DateTime.Now;
+                row["DateCreated"] = DBHelper.WriteField(DateCreated);
+            }
+        }
+
+        public virtual void Delete()
+        {
+            if (!IsNullOrEmpty(this))
+            {
+                var querier = Project.DataQuerier;
+                querier.ExecuteNonQuery(
+                    string.Format("DELETE FROM [{0}] WHERE [ID]=@ID", TableName),
+                    querier.CreateParameterCollection(querier.CreateParameter("@ID", ID)));
+                Project.ApplicationCacheManager.Invalidate(TableName);
+                _id = 0;
+            }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+namespace SybeNix.Runtime.Properties {
+    using System.Globalization;
+    using System.Resources;
+
+    internal class Resources {
+        private static ResourceManager resourceMan;
+
+        internal static ResourceManager ResourceManager =>
+            resourceMan ?? (resourceMan = new ResourceManager("SybeNix.Runtime.Properties.Resources", typeof(Resources).Assembly));
+
+        internal static CultureInfo Culture { get; set; }
+
+        internal static string DBObjectBase_MakeCopyOfTitle => ResourceManager.GetString("DBObjectBase_MakeCopyOfTitle", Culture);
+
+        internal static string Project_CreateNew_FolderHoldsAProject => ResourceManager.GetString("Project_CreateNew_FolderHoldsAProject", Culture);
+
+        internal static string Project_Load_NoProjectInFolder => ResourceManager.GetString("Project_Load_NoProjectInFolder", Culture);
+    }
+}

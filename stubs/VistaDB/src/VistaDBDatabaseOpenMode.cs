@@ -1,0 +1,12 @@
+// Stand-in for VistaDB's VistaDBDatabaseOpenMode: how a database file is opened.
+namespace VistaDB
+{
+    public enum VistaDBDatabaseOpenMode
+    {
+        ExclusiveReadWrite,
+        ExclusiveReadOnly,
+        NonexclusiveReadWrite,
+        NonexclusiveReadOnly,
+        SharedReadOnly
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.IO;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
+
+namespace SybeNix.Tests.Runtime
+{
+    /// <summary>
+    /// A new project in a folder of its own under the temp folder, loaded, and deleted afterwards.
+    /// </summary>
+    public sealed class ProjectFolder : IDisposable
+    {
+        public ProjectFolder()
+        {
+            Folder = new DirectoryInfo(Path.Combine(Path.GetTempPath(), "sybenix-test-" + Guid.NewGuid().ToString("N")));
+            Project.CreateNew(Folder);
+            Project = new Project();
+            Project.Load(Folder);
+        }
+
+        public DirectoryInfo Folder { get; }
+
+        public Project Project { get; }
+
+        public void Dispose()
+        {
+            Project.Close(null, false);
+            VistaDB.Provider.VistaDBConnection.ClearAllPools();
+            Folder.Delete(true);
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
+using Xunit;
+
+namespace SybeNix.Tests.Runtime
+{
+    public class ProjectTests
+    {
+        [Fact]
+        public void A_created_project_opens_again_with_the_settings_it_stored()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                Assert.True(Project.IsValidFolderPath(folder.Folder.FullName));
+                Assert.True(folder.Project.Settings.IsVistaDBDatabase);
+                folder.Project.Settings.SetValue("UseTestVariants", true);
+                folder.Project.Close(null, true);
+                Assert.False(folder.Project.IsLoaded);
+
+                folder.Project.Load(folder.Folder);
+
+                Assert.True(folder.Project.IsLoaded);
+                Assert.True(folder.Project.Settings.GetValue("UseTestVariants", false));
+            }
+        }
+
+        [Fact]
+        public void A_project_that_no_check_allows_does_not_open()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                folder.Project.Close(null, false);
+                folder.Project.CheckOpen.Add((sender, e) => { });
+
+                Assert.Throws<OperationCanceledException>(() => folder.Project.Load(folder.Folder));
+                Assert.False(folder.Project.IsLoaded);
+            }
+        }
+    }
+}
