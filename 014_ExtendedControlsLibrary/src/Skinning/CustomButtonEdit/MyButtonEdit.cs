@@ -1,0 +1,26 @@
+using System.ComponentModel;
+
+namespace ExtendedControlsLibrary.Skinning.CustomButtonEdit
+{
+    /// <summary>
+    /// The program's text field with buttons.
+    /// </summary>
+    public class MyButtonEdit : DevExpress.XtraEditors.ButtonEdit
+    {
+        private bool _bold;
+
+        /// <summary>
+        /// Shows the text in the bold standard font.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool Bold
+        {
+            get => _bold;
+            set
+            {
+                _bold = value;
+                Font = value ? SkinHelper.StandardFontBold : SkinHelper.StandardFont;
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace ExtendedControlsLibrary.Skinning.CustomCheckEdit
+{
+    /// <summary>
+    /// The program's check box.
+    /// </summary>
+    public class MyCheckEdit : DevExpress.XtraEditors.CheckEdit
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ExtendedControlsLibrary.Skinning.CustomHyperLinkEdit
+{
+    /// <summary>
+    /// The program's hyperlink field.
+    /// </summary>
+    public class MyHyperLinkEdit : DevExpress.XtraEditors.HyperLinkEdit
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ExtendedControlsLibrary.Skinning.CustomLabelEdit
+{
+    /// <summary>
+    /// The program's label.
+    /// </summary>
+    public class MyLabelControl : DevExpress.XtraEditors.LabelControl
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ExtendedControlsLibrary.Skinning.CustomListBox
+{
+    /// <summary>
+    /// The program's list box.
+    /// </summary>
+    public class MyListBoxControl : DevExpress.XtraEditors.ListBoxControl
+    {
+    }
+}

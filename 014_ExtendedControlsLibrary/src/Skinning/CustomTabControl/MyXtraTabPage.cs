@@ -1,0 +1,9 @@
+namespace ExtendedControlsLibrary.Skinning.CustomTabControl
+{
+    /// <summary>
+    /// A page of MyXtraTabControl.
+    /// </summary>
+    public class MyXtraTabPage : DevExpress.XtraTab.XtraTabPage
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ExtendedControlsLibrary.Skinning.CustomWizard
+{
+    /// <summary>
+    /// The program's wizard; its pages bring their own titles, so the wizard shows none.
+    /// </summary>
+    public class NoHeaderWizardControl : DevExpress.XtraWizard.WizardControl
+    {
+    }
+}
