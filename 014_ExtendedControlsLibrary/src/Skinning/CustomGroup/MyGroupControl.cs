@@ -8,12 +8,12 @@ namespace ExtendedControlsLibrary.Skinning.CustomGroup
     /// </summary>
     public class MyGroupControl : DevExpress.XtraEditors.GroupControl
     {
-        private static readonly Padding InnerPadding = new Padding(6);
+        private const int InnerPadding = 6;
 
         private bool _hasPadding;
 
         /// <summary>
-        /// Keeps the controls in the group off its border.
+        /// Keeps the controls in the group off its border and caption.
         /// </summary>
         [DefaultValue(false)]
         public bool HasPadding
@@ -21,8 +21,11 @@ namespace ExtendedControlsLibrary.Skinning.CustomGroup
             get => _hasPadding;
             set
             {
+                if (_hasPadding == value) return;
+
+                var d = value ? InnerPadding : -InnerPadding;
+                Padding = new Padding(Padding.Left + d, Padding.Top + d, Padding.Right + d, Padding.Bottom + d);
                 _hasPadding = value;
-                Padding = value ? InnerPadding : Padding.Empty;
             }
         }
     }
