@@ -20,7 +20,6 @@ using ExtendedControlsLibrary.Specialized.MessageBox;
 using ExtendedControlsLibrary.StandardForm;
 using HttpServer;
 using Microsoft.Win32;
-using Zeta.RichControlCenter;
 using Ralvenor.VoyagerLibrary.Common;
 using Ralvenor.VoyagerLibrary.Logging;
 using Ralvenor.VoyagerLibrary.Logging.Code;

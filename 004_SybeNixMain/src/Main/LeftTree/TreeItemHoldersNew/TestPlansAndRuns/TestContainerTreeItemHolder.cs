@@ -28,7 +28,6 @@ using SybeNix.Main.Main.RightArea.Dashboard.Filler;
 using SybeNix.Main.Main.RightArea.DashboardLegacy;
 using SybeNix.Main.Main.LeftTree.TreeItemHolders;
 using ZetaAsync;
-using DomainSpecificNaming;
 using SybeNix.Runtime.Code.Passthru;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestCaseTemplates;
 using SybeNix.Sys.Runtime.BusinessLogic;
