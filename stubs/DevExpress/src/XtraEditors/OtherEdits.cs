@@ -129,6 +129,7 @@ namespace DevExpress.XtraEditors {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemHyperLinkEdit();
 
         public event OpenLinkEventHandler OpenLink;
+        public bool AllowAutoWidth { get; set; }
 
         protected override void ShowValueCore(object value) => Link.Text = !string.IsNullOrEmpty(Properties.Caption) ? Properties.Caption : Convert.ToString(value);
         protected override void OnInnerChanged() { }

@@ -13,6 +13,7 @@ namespace DevExpress.XtraEditors {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
 
         public bool EnterMoveNextControl { get; set; }
+        public bool UseOptimizedRendering { get; set; }
 
         TextBoxBase Box => Inner as TextBoxBase;
 

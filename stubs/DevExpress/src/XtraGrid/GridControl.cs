@@ -269,8 +269,4 @@ namespace DevExpress.XtraGrid {
     public class ViewRepositoryCollection : Collection<BaseView> {
         public void AddRange(BaseView[] views) { foreach (var v in views) Add(v); }
     }
-
-    public class RepositoryItemCollection : Collection<RepositoryItem> {
-        public void AddRange(RepositoryItem[] items) { foreach (var i in items) Add(i); }
-    }
 }

@@ -4,6 +4,8 @@ using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
 
 namespace DevExpress.XtraGrid {
+    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+
     public class GridSummaryItem {
         public GridSummaryItem() { }
         public GridSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat) { SummaryType = summaryType; FieldName = fieldName; DisplayFormat = displayFormat; }

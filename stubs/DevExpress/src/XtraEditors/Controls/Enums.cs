@@ -11,3 +11,7 @@ namespace DevExpress.XtraEditors.Controls {
 namespace DevExpress.XtraEditors.Controls {
     public enum ShowDropDown { Never, SingleClick, DoubleClick }
 }
+
+namespace DevExpress.XtraEditors.Controls {
+    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused, DoubleClick }
+}

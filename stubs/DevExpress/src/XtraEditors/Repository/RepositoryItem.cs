@@ -1,5 +1,6 @@
 // Stand-in for DevExpress XtraEditors.Repository: the settings of an editor (its Properties).
 using System;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -55,5 +56,9 @@ namespace DevExpress.XtraEditors.Repository {
 
         public void BeginUpdate() => BeginInit();
         public void EndUpdate() => EndInit();
+    }
+
+    public class RepositoryItemCollection : Collection<RepositoryItem> {
+        public void AddRange(RepositoryItem[] items) { foreach (var i in items) Add(i); }
     }
 }

@@ -97,8 +97,6 @@ namespace DevExpress.XtraGrid.Columns {
         public override string ToString() => Caption;
     }
 
-    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
-
     public class GridColumnSortInfo {
         public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder) { Column = column; SortOrder = sortOrder; }
         public GridColumn Column { get; }
