@@ -38,6 +38,9 @@ namespace DevExpress.Utils {
         public bool Rounded { get; set; }
 
         public void SetToolTip(Control control, string text) => toolTip.SetToolTip(control, text);
+        public void SetTitle(Control control, string title) { }
+        public void SetToolTipIconType(Control control, ToolTipIconType type) { }
+        public void SetAllowHtmlText(Control control, DefaultBoolean allow) { }
         public void SetSuperTip(Control control, SuperToolTip superTip) => toolTip.SetToolTip(control, superTip?.ToString());
         public void HideHint() => toolTip.Hide(toolTip.Tag as IWin32Window ?? new Form());
 

@@ -75,6 +75,7 @@ namespace DevExpress.XtraEditors {
         protected override void OnEditValueChanged() {
             base.OnEditValueChanged();
             ValueChanged?.Invoke(this, EventArgs.Empty);
+            Properties.RaiseValueChanged(this);
         }
 
         decimal Clamp(decimal v) => Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, v));
@@ -139,6 +140,7 @@ namespace DevExpress.XtraEditors {
         void OpenLinkNow() {
             var e = new OpenLinkEventArgs(EditValue);
             OpenLink?.Invoke(this, e);
+            Properties.RaiseOpenLink(this, e);
             if (e.Handled || e.EditValue == null) return;
             try { Process.Start(Convert.ToString(e.EditValue)); } catch (Exception) { }
         }

@@ -9,7 +9,14 @@ namespace DevExpress.XtraTreeList {
         readonly TreeList owner;
         readonly List<TreeListNode> nodes = new List<TreeListNode>();
 
-        internal TreeListMultiSelection(TreeList owner) { this.owner = owner; }
+        readonly bool detached;
+
+        internal TreeListMultiSelection(TreeList owner, bool attached) { this.owner = owner; detached = !attached; }
+
+        /// <summary>A plain list of nodes, apart from the tree's own selection.</summary>
+        public TreeListMultiSelection(TreeList owner) : this(owner, false) { }
+
+        void Changed() { if (!detached) owner.OnSelectionChanged(); }
 
         public int Count => nodes.Count;
         public TreeListNode this[int index] => nodes[index];
@@ -17,24 +24,24 @@ namespace DevExpress.XtraTreeList {
 
         public void Add(TreeListNode node) {
             if (node == null || nodes.Contains(node)) return;
-            if (!owner.OptionsSelection.MultiSelect) nodes.Clear();
+            if (!detached && !owner.OptionsSelection.MultiSelect) nodes.Clear();
             nodes.Add(node);
-            owner.OnSelectionChanged();
+            Changed();
         }
 
-        public void Remove(TreeListNode node) { if (nodes.Remove(node)) owner.OnSelectionChanged(); }
+        public void Remove(TreeListNode node) { if (nodes.Remove(node)) Changed(); }
         public void AddRemove(TreeListNode node) { if (Contains(node)) Remove(node); else Add(node); }
-        public void Clear() { if (nodes.Count == 0) return; nodes.Clear(); owner.OnSelectionChanged(); }
+        public void Clear() { if (nodes.Count == 0) return; nodes.Clear(); Changed(); }
 
         public void Add(IEnumerable<TreeListNode> list) {
             foreach (var n in list) if (n != null && !nodes.Contains(n)) nodes.Add(n);
-            owner.OnSelectionChanged();
+            Changed();
         }
 
         internal void Set(TreeListNode node) {
             nodes.Clear();
             if (node != null) nodes.Add(node);
-            owner.OnSelectionChanged();
+            Changed();
         }
 
         public IEnumerator<TreeListNode> GetEnumerator() => nodes.ToList().GetEnumerator();

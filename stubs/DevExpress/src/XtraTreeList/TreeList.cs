@@ -27,7 +27,7 @@ namespace DevExpress.XtraTreeList {
         public TreeList() {
             Nodes = new TreeListNodes(this, null);
             Columns = new TreeListColumnCollection(this);
-            Selection = new TreeListMultiSelection(this);
+            Selection = new TreeListMultiSelection(this, true);
             NodesIterator = new TreeListNodesIterator(this);
             HideSelection = false;
             FullRowSelect = true;

@@ -17,13 +17,21 @@ namespace DevExpress.XtraEditors.Controls {
             Tag = tag; SuperTip = superTip;
         }
 
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            EditorButtonImageOptions imageOptions, KeyShortcut shortcut, AppearanceObject appearance, AppearanceObject appearanceHovered,
+            AppearanceObject appearancePressed, AppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip,
+            ToolTipAnchor toolTipAnchor) : this(kind) {
+            Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft;
+            ImageOptions = imageOptions ?? new EditorButtonImageOptions(); Shortcut = shortcut; ToolTip = toolTip; Tag = tag; SuperTip = superTip;
+        }
+
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; }
         public int Width { get; set; } = -1;
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public bool IsLeft { get; set; }
-        public EditorButtonImageOptions ImageOptions { get; } = new EditorButtonImageOptions();
+        public EditorButtonImageOptions ImageOptions { get; private set; } = new EditorButtonImageOptions();
         public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public KeyShortcut Shortcut { get; set; }
         public string ToolTip { get; set; }

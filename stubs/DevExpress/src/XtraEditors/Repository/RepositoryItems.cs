@@ -68,6 +68,7 @@ namespace DevExpress.XtraEditors.Repository {
         public bool AutoComplete { get; set; } = true;
         public bool Sorted { get => sorted; set { sorted = value; OnPropertiesChanged(); } }
         public bool CycleOnDblClick { get; set; } = true;
+        public int ActionButtonIndex { get; set; }
     }
 
     public class RepositoryItemImageComboBox : RepositoryItemComboBox {
@@ -85,6 +86,14 @@ namespace DevExpress.XtraEditors.Repository {
         public bool SelectAllItemVisible { get; set; } = true;
         public string SelectAllItemCaption { get; set; } = "(Select All)";
         public int DropDownRows { get; set; } = 7;
+
+        /// <summary>Fills the items with the values of a flags enumeration.</summary>
+        public void SetFlags(Type enumType) {
+            Items.BeginUpdate();
+            Items.Clear();
+            foreach (var v in Enum.GetValues(enumType)) if (Convert.ToInt64(v) != 0) Items.Add(new CheckedListBoxItem(v, v.ToString()));
+            Items.EndUpdate();
+        }
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit {
@@ -95,6 +104,8 @@ namespace DevExpress.XtraEditors.Repository {
         public decimal MaxValue { get => maxValue; set { maxValue = value; OnPropertiesChanged(); } }
         public decimal Increment { get => increment; set { increment = value; OnPropertiesChanged(); } }
         public bool IsFloatValue { get => isFloatValue; set { isFloatValue = value; OnPropertiesChanged(); } }
+        public event EventHandler ValueChanged;
+        internal void RaiseValueChanged(object sender) => ValueChanged?.Invoke(sender, EventArgs.Empty);
     }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit {
@@ -128,12 +139,16 @@ namespace DevExpress.XtraEditors.Repository {
         public HorzAlignment GlyphAlignment { get; set; }
         public VertAlignment GlyphVerticalAlignment { get; set; }
         public bool AutoWidth { get; set; }
+        public Image PictureChecked { get; set; }
+        public Image PictureUnchecked { get; set; }
     }
 
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit {
         public string Caption { get; set; }
         public Color LinkColor { get; set; }
         public bool SingleClick { get; set; }
+        public event OpenLinkEventHandler OpenLink;
+        internal void RaiseOpenLink(object sender, OpenLinkEventArgs e) => OpenLink?.Invoke(sender, e);
     }
 
     public class RepositoryItemPictureEdit : RepositoryItem {
@@ -143,6 +158,7 @@ namespace DevExpress.XtraEditors.Repository {
         public bool ShowMenu { get; set; } = true;
         public bool ShowZoomSubMenu { get; set; }
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
+        public double ZoomAccelerationFactor { get; set; } = 1;
     }
 
     public class RepositoryItemMarqueeProgressBar : RepositoryItem {

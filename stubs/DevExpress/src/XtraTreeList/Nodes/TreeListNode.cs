@@ -88,7 +88,12 @@ namespace DevExpress.XtraTreeList.Nodes {
 
     /// <summary>The children of a node (or the roots of the tree), kept in step with the TreeView.</summary>
     public class TreeListNodes : Collection<TreeListNode> {
+        readonly bool detached;
+
         internal TreeListNodes(TreeList treeList, TreeListNode parentNode) { TreeList = treeList; ParentNode = parentNode; }
+
+        /// <summary>A plain list of nodes that stay where they are in the tree.</summary>
+        public TreeListNodes(TreeList treeList) : this(treeList, null) { detached = true; }
 
         public TreeList TreeList { get; }
         public TreeListNode ParentNode { get; }
@@ -100,6 +105,7 @@ namespace DevExpress.XtraTreeList.Nodes {
         public TreeListNode Add(object[] nodeData) => TreeList.AppendNode(nodeData, ParentNode);
 
         protected override void InsertItem(int index, TreeListNode item) {
+            if (detached) { base.InsertItem(index, item); return; }
             item.Owner = this;
             base.InsertItem(index, item);
             ViewNodes.Insert(Math.Min(index, ViewNodes.Count), item.ViewNode);
@@ -109,6 +115,7 @@ namespace DevExpress.XtraTreeList.Nodes {
         protected override void RemoveItem(int index) {
             var node = this[index];
             base.RemoveItem(index);
+            if (detached) return;
             node.ViewNode.Remove();
             TreeList.OnNodeRemoved(node);
         }
@@ -116,6 +123,7 @@ namespace DevExpress.XtraTreeList.Nodes {
         protected override void ClearItems() {
             var old = this.ToList();
             base.ClearItems();
+            if (detached) return;
             ViewNodes.Clear();
             foreach (var n in old) TreeList.OnNodeRemoved(n);
         }

@@ -50,6 +50,8 @@ namespace DevExpress.XtraGrid.Views.Base {
         public void Focus() => GridControl?.Focus();
 
         public abstract void RefreshData();
+        public virtual object GetRow(int rowHandle) => null;
+        public virtual int DataRowCount => 0;
         internal abstract void OnDataSourceChanged();
     }
 
@@ -90,7 +92,7 @@ namespace DevExpress.XtraGrid.Views.Base {
         public event EventHandler Layout;
 
         public int RowCount => rows.Count;
-        public int DataRowCount => rows.Count;
+        public override int DataRowCount => rows.Count;
 
         internal PropertyDescriptor GetFieldProperty(string fieldName) => string.IsNullOrEmpty(fieldName) ? null : fields.Find(fieldName, true);
 
@@ -161,7 +163,7 @@ namespace DevExpress.XtraGrid.Views.Base {
         public int GetDataSourceRowIndex(int rowHandle) => ViewRowHandleToDataSourceIndex(rowHandle);
         public int GetRowHandle(int dataSourceIndex) { var i = rows.IndexOf(dataSourceIndex); return i >= 0 ? i : GridControl.InvalidRowHandle; }
 
-        public object GetRow(int rowHandle) => IsDataRow(rowHandle) ? list[rows[rowHandle]] : null;
+        public override object GetRow(int rowHandle) => IsDataRow(rowHandle) ? list[rows[rowHandle]] : null;
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);

@@ -42,6 +42,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
         public Rectangle Bounds { get; }
         public GridColumn Column { get; }
         public bool Handled { get; set; }
+        public Utils.Drawing.ObjectInfoArgs Info { get; } = new Utils.Drawing.ObjectInfoArgs();
     }
 
     public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);

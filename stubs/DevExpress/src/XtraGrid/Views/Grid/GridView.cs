@@ -116,6 +116,9 @@ namespace DevExpress.XtraGrid.Views.Grid {
 
         internal void RaisePopupMenuShowing(PopupMenuShowingEventArgs e) => PopupMenuShowing?.Invoke(this, e);
 
+        public bool IsCellSelect => OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect;
+        public object GetGroupRowValue(int rowHandle, GridColumn column) => GetRowCellValue(rowHandle, column);
+
         public GridHitInfo CalcHitInfo(System.Drawing.Point point) {
             var info = new GridHitInfo();
             var grid = GridControl;
