@@ -50,6 +50,10 @@ namespace DevExpress.Utils {
             return new Font(f.FontFamily, Math.Max(1f, f.Size + fontSizeDelta), f.Style | fontStyleDelta);
         }
 
+        public void FillRectangle(XtraEditors.Drawing.GraphicsCache cache, Rectangle bounds) {
+            using (var b = new SolidBrush(backColor.IsEmpty ? SystemColors.Window : backColor)) cache.Graphics.FillRectangle(b, bounds);
+        }
+
         /// <summary>Puts the settings that Windows Forms knows onto a control.</summary>
         public void ApplyTo(Control control) {
             if (control == null) return;

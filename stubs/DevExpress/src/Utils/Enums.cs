@@ -9,3 +9,7 @@ namespace DevExpress.Utils {
     public enum ToolTipAnchor { Default, Object, Cursor }
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
 }
+
+namespace DevExpress.Utils {
+    public enum GroupElementLocation { Default, BeforeText, AfterText }
+}

@@ -6,14 +6,33 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Drawing;
+using DevExpress.XtraEditors.ViewInfo;
+using System.Drawing;
 
 namespace DevExpress.XtraEditors {
     public enum CheckMode { Multiple, Single }
 
+    /// <summary>A list box whose items its view info's painter draws.</summary>
     public class BaseListBoxControl : ListBox {
+        BaseStyleControlViewInfo viewInfo;
+
         public BaseListBoxControl() {
             Appearance = new AppearanceObject().BindTo(this);
             IntegralHeight = false;
+            DrawMode = DrawMode.OwnerDrawFixed;
+        }
+
+        protected virtual BaseStyleControlViewInfo CreateViewInfo() => new BaseListBoxViewInfo(this);
+
+        protected override void OnDrawItem(DrawItemEventArgs e) {
+            base.OnDrawItem(e);
+            if (e.Index < 0 || e.Index >= Items.Count) return;
+            if (viewInfo == null) viewInfo = CreateViewInfo();
+            var selected = (e.State & DrawItemState.Selected) != 0;
+            var appearance = new AppearanceObject { Font = e.Font, ForeColor = selected ? SystemColors.HighlightText : ForeColor, BackColor = selected ? SystemColors.Highlight : BackColor };
+            var args = new ListBoxItemObjectInfoArgs(new GraphicsCache(e.Graphics), e.Bounds, appearance, GetItemText(Items[e.Index]), e.State);
+            ((viewInfo as BaseListBoxViewInfo)?.ItemPainter ?? new ListBoxItemPainter()).Draw(args);
         }
 
         public AppearanceObject Appearance { get; }
