@@ -101,7 +101,7 @@ namespace SybeNix.ClientSetup
 				if (File.Exists(filepath))
 				{
 					// ReSharper disable once UseNameofExpression
-					string value = ConfigurationManager.OpenExeConfiguration(filepath).AppSettings.Settings["alternativeSettingsFolderPath"]?.Value;
+					string value = ConfigurationManager.OpenExeConfiguration(applicationsFolderPath + @"sybenix-core.exe").AppSettings.Settings["alternativeSettingsFolderPath"]?.Value;
 					if (string.IsNullOrEmpty(value))
 					{
 						//We need to set this value

@@ -2,7 +2,7 @@ using System;
 using System.ServiceProcess;
 using System.Windows.Forms;
 using System.Diagnostics;
-using SybeNixSetupHelperLibrary;
+using Helper = SybeNixSetupHelperLibrary.Helper;
 
 namespace SybeNix.ClientSetup
 {
