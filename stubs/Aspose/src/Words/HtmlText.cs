@@ -1,4 +1,4 @@
-// Stand-in helper for Aspose.Words' HTML import: the text of an HTML fragment, line by line.
+// Part of the Aspose.Words stand-in, for HTML import: the text of an HTML fragment, line by line.
 using System.Net;
 using System.Text.RegularExpressions;
 

@@ -1,4 +1,4 @@
-// Stand-in helper for Aspose.Words' field handling: finds MERGEFIELD fields, turning Word's complex fields into simple ones, and replaces a field by text.
+// Part of the Aspose.Words stand-in, for its fields: finds MERGEFIELD fields, turning Word's complex fields into simple ones, and replaces a field by text.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-in helper for Aspose.Words' PDF output: writes lines of text as a plain PDF (Helvetica, A4, wrapped and paged).
+// Part of the Aspose.Words stand-in, for PDF output: writes lines of text as a plain PDF (Helvetica, A4, wrapped and paged).
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
