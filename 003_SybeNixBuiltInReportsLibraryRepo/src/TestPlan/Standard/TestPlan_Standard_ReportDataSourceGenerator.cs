@@ -7,7 +7,6 @@ using SybeNix.BuiltInReportsLibrary.Reports.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.Repositories;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
-using Ralvenor.VoyagerLibrary.Tools.String;
 using Ralvenor.VoyagerLibrary.WinForms.Common;
 using SybeNix.BuiltInReportsLibrary.Reports.TestRun.Standard;
 
