@@ -39,7 +39,7 @@ namespace Ralvenor.VoyagerLibrary.Tools
             }
         }
 
-        public static object DeserializeFromString(string text, bool ignoreErrors = false)
+        public static object DeserializeFromString(this string text, bool ignoreErrors = false)
         {
             if (string.IsNullOrEmpty(text)) return null;
             try

@@ -7,5 +7,7 @@ namespace ZetaLongPaths
 
         public static bool SafeExists(this ZlpFileInfo filePath) =>
             filePath != null && ZlpSafeFileOperations.SafeFileExists(filePath.FullName);
+
+        public static void SafeDelete(this ZlpDirectoryInfo folderPath) => ZlpSafeFileOperations.SafeDeleteDirectory(folderPath);
     }
 }

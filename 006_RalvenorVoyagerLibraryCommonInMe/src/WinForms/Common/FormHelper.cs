@@ -10,7 +10,7 @@ namespace Ralvenor.VoyagerLibrary.WinForms.Common
         /// Runs the action on the control's UI thread and waits for it; directly when already there
         /// or when the control has no handle yet.
         /// </summary>
-        public static void SyncInvoke(Control control, Action action)
+        public static void SyncInvoke(this Control control, Action action)
         {
             if (control != null && control.IsHandleCreated && control.InvokeRequired) control.Invoke(action);
             else action();
@@ -19,7 +19,7 @@ namespace Ralvenor.VoyagerLibrary.WinForms.Common
         /// <summary>
         /// Queues the action on the control's UI thread without waiting.
         /// </summary>
-        public static void AsyncInvoke(Control control, Action action)
+        public static void AsyncInvoke(this Control control, Action action)
         {
             if (control != null && control.IsHandleCreated && !control.IsDisposed) control.BeginInvoke(action);
             else action();

@@ -16,7 +16,7 @@ namespace Ralvenor.VoyagerLibrary.WinForms.Common
         private readonly Cursor _oldCursor;
         private readonly List<Control> _disabledControls = new List<Control>();
 
-        public WaitCursor(Control control, WaitCursorOption option = WaitCursorOption.Default)
+        public WaitCursor(Control control = null, WaitCursorOption option = WaitCursorOption.Default)
         {
             _target = control?.FindForm() ?? control;
             if (_target == null || _target.IsDisposed || _target.InvokeRequired) _target = null;
