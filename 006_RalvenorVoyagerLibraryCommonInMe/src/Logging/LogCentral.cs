@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -12,15 +13,16 @@ namespace Ralvenor.VoyagerLibrary.Logging
 {
     /// <summary>
     /// Writes the program's log lines into one log file under the user's application-data folder.
-    /// The log file path and the lowest level written are read from the logging configuration
-    /// file (appSettings keys "logFilePath" and "logLevel"), found through
-    /// <see cref="FindConfigurationFilePath"/>, else the program's own configuration file.
+    /// Warnings and errors are always written; the logging configuration file (found through
+    /// <see cref="FindConfigurationFilePath"/>, else the program's own configuration file) can
+    /// lower the level (appSettings key "logLevel") and move the file ("logFilePath").
     /// </summary>
     public sealed class LogCentral
     {
         private readonly object _lock = new object();
         private string _logFilePath;
-        private LogType _minimumLevel = LogType.Info;
+        private LogType _minimumLevel = LogType.Warning;
+        private Dictionary<string, string> _settings = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private bool _configured;
 
         public static LogCentral Current { get; } = new LogCentral();
@@ -29,22 +31,48 @@ namespace Ralvenor.VoyagerLibrary.Logging
 
         /// <summary>
         /// Replaces each %NAME% by the environment variable NAME or, where none is set, by the
-        /// special folder of that name: "%ApplicationData%\Logs" gives "/home/u/.config/Logs".
-        /// Unknown names stay as they are.
+        /// special folder of that name, and each ${SpecialFolder.NAME} by that special folder, with
+        /// ${SpecialFolder.ExecutingAssembly} the program's folder: "%ApplicationData%\Logs" gives
+        /// "/home/u/.config/Logs". Unknown names stay as they are.
         /// </summary>
         public static string ExpandFilePathMacros(string filePath)
         {
             if (string.IsNullOrEmpty(filePath)) return filePath;
 
+            filePath = Regex.Replace(filePath, @"\$\{SpecialFolder\.([^}]+)\}", m => specialFolder(m.Groups[1].Value) ?? m.Value);
             return Regex.Replace(filePath, "%([^%]+)%", m =>
             {
-                var name = m.Groups[1].Value;
-                var value = Environment.GetEnvironmentVariable(name);
-                if (!string.IsNullOrEmpty(value)) return value;
-                return Enum.TryParse(name, true, out Environment.SpecialFolder folder)
-                    ? Environment.GetFolderPath(folder)
-                    : m.Value;
+                var value = Environment.GetEnvironmentVariable(m.Groups[1].Value);
+                return !string.IsNullOrEmpty(value) ? value : specialFolder(m.Groups[1].Value) ?? m.Value;
             });
+        }
+
+        private static string specialFolder(string name)
+        {
+            if (string.Equals(name, "ExecutingAssembly", StringComparison.OrdinalIgnoreCase))
+                return Path.GetDirectoryName((Assembly.GetEntryAssembly() ?? typeof(LogCentral).Assembly).Location);
+            return Enum.TryParse(name, true, out Environment.SpecialFolder folder) ? Environment.GetFolderPath(folder) : null;
+        }
+
+        /// <summary>
+        /// The lowest level written to the log file.
+        /// </summary>
+        public LogType MinimumLevel
+        {
+            get
+            {
+                configure();
+                return _minimumLevel;
+            }
+        }
+
+        /// <summary>
+        /// A value of the logging configuration's appSettings, or null.
+        /// </summary>
+        public string GetConfigurationValue(string key)
+        {
+            configure();
+            lock (_lock) return _settings.TryGetValue(key, out var value) ? value : null;
         }
 
         public string LogFilePath
@@ -126,7 +154,8 @@ namespace Ralvenor.VoyagerLibrary.Logging
                 _configured = true;
 
                 _logFilePath = defaultLogFilePath();
-                _minimumLevel = LogType.Info;
+                _minimumLevel = LogType.Warning;
+                _settings = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
                 var configFilePath = findConfigurationFilePath();
                 if (string.IsNullOrEmpty(configFilePath) || !File.Exists(configFilePath)) return;
@@ -138,6 +167,7 @@ namespace Ralvenor.VoyagerLibrary.Logging
                     {
                         var key = (string)add.Attribute("key");
                         var value = (string)add.Attribute("value");
+                        if (key != null) _settings[key] = value;
                         if (string.Equals(key, "logFilePath", StringComparison.OrdinalIgnoreCase) && !string.IsNullOrEmpty(value))
                             _logFilePath = Path.GetFullPath(ExpandFilePathMacros(value));
                         else if (string.Equals(key, "logLevel", StringComparison.OrdinalIgnoreCase) &&

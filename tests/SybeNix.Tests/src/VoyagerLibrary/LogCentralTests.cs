@@ -51,6 +51,7 @@ namespace SybeNix.Tests.VoyagerLibrary
 
             Assert.Equal("/srv/projects/Standard", LogCentral.ExpandFilePathMacros("%SYBENIX_TEST_ROOT%/Standard"));
             Assert.Equal(appData + "/SybeNix", LogCentral.ExpandFilePathMacros("%ApplicationData%/SybeNix"));
+            Assert.Equal(appData + "/SybeNix", LogCentral.ExpandFilePathMacros("${SpecialFolder.ApplicationData}/SybeNix"));
             Assert.Equal("%NoSuchMacro%/x", LogCentral.ExpandFilePathMacros("%NoSuchMacro%/x"));
         }
     }
