@@ -12,7 +12,7 @@ using Ralvenor.VoyagerLibrary.Data.Base;
 
 using SybeNix.Runtime.Code.BusinessObjects;
 
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 
 
 

@@ -10,7 +10,7 @@ using SybeNix.BugTrackerRuntime.BusinessObjects;
 using SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider;
 using SybeNix.Runtime.Code.AppHost;
 using SybeNix.Runtime.Code.BusinessObjects.Attachments;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestContainers;
 using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
 using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestPlans;

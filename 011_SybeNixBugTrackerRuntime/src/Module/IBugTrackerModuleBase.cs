@@ -8,7 +8,7 @@ using SybeNix.BugTrackerRuntime.BusinessObjectProperties;
 using SybeNix.BugTrackerRuntime.BusinessObjects;
 using SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider;
 using SybeNix.Runtime.Code.BusinessObjects.Attachments;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
 
 #endregion

@@ -2,10 +2,11 @@ namespace SybeNix.Runtime.Code.AppHost
 {
     using System;
     using System.Diagnostics;
-    using System.IO;
     using System.Reflection;
     using Ralvenor.VoyagerLibrary.Data.Caching;
+    using Ralvenor.VoyagerLibrary.Tools.Storage;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
+    using ZetaLongPaths;
 
     /// <summary>
     /// The program that runs the runtime: it owns the current project and the per-user folders,
@@ -38,12 +39,22 @@ namespace SybeNix.Runtime.Code.AppHost
         /// <summary>
         /// The user's own folder for the program's settings, logs and projects.
         /// </summary>
-        public virtual DirectoryInfo CurrentUserStorageBaseFolderPath =>
-            new DirectoryInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SybeNix"));
+        public virtual ZlpDirectoryInfo CurrentUserStorageBaseFolderPath =>
+            new ZlpDirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).CombineDirectory("SybeNix");
 
-        public DirectoryInfo MiscSettingsFolderPath => new DirectoryInfo(Path.Combine(CurrentUserStorageBaseFolderPath.FullName, "Settings"));
+        public ZlpDirectoryInfo MiscSettingsFolderPath => CurrentUserStorageBaseFolderPath.CombineDirectory("Settings");
 
-        public DirectoryInfo ProjectsFolder => new DirectoryInfo(Path.Combine(CurrentUserStorageBaseFolderPath.FullName, "Projects"));
+        public ZlpDirectoryInfo ProjectsFolder => CurrentUserStorageBaseFolderPath.CombineDirectory("Projects");
+
+        /// <summary>
+        /// Settings shared by all users of the program.
+        /// </summary>
+        public abstract IPersistentPairStorage GlobalPersistentStorage { get; }
+
+        /// <summary>
+        /// Settings of the current user.
+        /// </summary>
+        public abstract IPersistentPairStorage UserPersistentStorage { get; }
 
         public event EventHandler<HostStateChangedEventArgs> HostStateChanged;
 
@@ -63,8 +74,8 @@ namespace SybeNix.Runtime.Code.AppHost
 
         protected virtual void InitializeInstance()
         {
-            MiscSettingsFolderPath.Create();
-            ProjectsFolder.Create();
+            MiscSettingsFolderPath.CheckCreate();
+            ProjectsFolder.CheckCreate();
         }
 
         protected virtual void ExitInstance()

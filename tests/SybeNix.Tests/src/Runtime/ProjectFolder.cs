@@ -1,5 +1,5 @@
 using System;
-using System.IO;
+using ZetaLongPaths;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 
 namespace SybeNix.Tests.Runtime
@@ -11,13 +11,13 @@ namespace SybeNix.Tests.Runtime
     {
         public ProjectFolder()
         {
-            Folder = new DirectoryInfo(Path.Combine(Path.GetTempPath(), "sybenix-test-" + Guid.NewGuid().ToString("N")));
+            Folder = new ZlpDirectoryInfo(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sybenix-test-" + Guid.NewGuid().ToString("N")));
             Project.CreateNew(Folder);
             Project = new Project();
             Project.Load(Folder);
         }
 
-        public DirectoryInfo Folder { get; }
+        public ZlpDirectoryInfo Folder { get; }
 
         public Project Project { get; }
 

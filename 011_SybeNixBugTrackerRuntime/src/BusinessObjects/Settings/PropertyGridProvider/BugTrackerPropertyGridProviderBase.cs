@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Text;
 using Ralvenor.VoyagerLibrary.Common;
 using SybeNix.BugTrackerRuntime.Module;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.Helper;
 using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
 using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestUnits;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using Ralvenor.VoyagerLibrary.Tools;
 using BugTrackerApi.Common;
 using SybeNix.BugTrackerRuntime.Module;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.Localization;
 using SybeNix.Runtime.Code.Helper;
 using SybeNix.BugTrackerRuntime.BusinessObjectProperties;

@@ -1,7 +1,7 @@
 using BugTrackerApi.Common;
 using Ralvenor.VoyagerLibrary.Common;
 using SybeNix.BugTrackerRuntime.Module;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.Localization;
 using SybeNix.BugTrackerRuntime.BusinessObjectProperties;
 

@@ -1,6 +1,6 @@
 using BugTrackerApi.Common;
 using SybeNix.BugTrackerRuntime.Module;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.Localization;
 using SybeNix.BugTrackerRuntime.BusinessObjectProperties;
 

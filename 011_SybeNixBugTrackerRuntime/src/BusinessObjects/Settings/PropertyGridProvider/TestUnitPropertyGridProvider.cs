@@ -1,5 +1,5 @@
 using SybeNix.BugTrackerRuntime.Module;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using BugTrackerApi.Common;
 using Ralvenor.VoyagerLibrary.Common;
 using SybeNix.BugTrackerRuntime.BusinessObjectProperties;

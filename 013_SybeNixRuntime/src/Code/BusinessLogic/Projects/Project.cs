@@ -4,6 +4,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using System.IO;
     using System.Linq;
     using System.Xml.Linq;
+    using ZetaLongPaths;
     using SybeNix.Runtime.Code.AppHost;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
@@ -53,13 +54,13 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
 
         public bool IsEmpty => !IsLoaded;
 
-        public DirectoryInfo BaseFolderPath { get; private set; }
+        public ZlpDirectoryInfo BaseFolderPath { get; private set; }
 
         public string BaseFolderPathFlat => BaseFolderPath?.FullName;
 
-        public DirectoryInfo AttachmentsBaseFolderPath => new DirectoryInfo(Path.Combine(BaseFolderPath.FullName, AttachmentsFolderName));
+        public ZlpDirectoryInfo AttachmentsBaseFolderPath => BaseFolderPath.CombineDirectory(AttachmentsFolderName);
 
-        public FileInfo ConfigFilePath => GetConfigFilePath(BaseFolderPath);
+        public ZlpFileInfo ConfigFilePath => GetConfigFilePath(BaseFolderPath);
 
         public string Name => BaseFolderPath?.Name;
 
@@ -68,23 +69,21 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         /// <summary>
         /// The folder's first *.ztproj file, or where a new one goes.
         /// </summary>
-        public static FileInfo GetConfigFilePath(DirectoryInfo folder)
+        public static ZlpFileInfo GetConfigFilePath(ZlpDirectoryInfo folder)
         {
-            var path = Directory.Exists(folder.FullName)
-                ? Directory.GetFiles(folder.FullName, "*" + FixConfigFileExtension).FirstOrDefault()
-                : null;
-            return new FileInfo(path ?? Path.Combine(folder.FullName, FixConfigFileName));
+            return (folder.Exists ? folder.GetFiles("*" + FixConfigFileExtension).FirstOrDefault() : null) ??
+                   folder.CombineFile(FixConfigFileName);
         }
 
         public static bool IsValidFolderPath(string folderPath)
         {
-            return !string.IsNullOrWhiteSpace(folderPath) && IsValidFolderPath(new DirectoryInfo(folderPath));
+            return !string.IsNullOrWhiteSpace(folderPath) && IsValidFolderPath(new ZlpDirectoryInfo(folderPath));
         }
 
-        public static bool IsValidFolderPath(DirectoryInfo folder)
+        public static bool IsValidFolderPath(ZlpDirectoryInfo folder)
         {
-            return folder != null && Directory.Exists(folder.FullName) &&
-                   (File.Exists(Path.Combine(folder.FullName, FixVistaDBFileName)) || GetConfigFilePath(folder).Exists);
+            return folder != null && folder.Exists &&
+                   (folder.CombineFile(FixVistaDBFileName).Exists || GetConfigFilePath(folder).Exists);
         }
 
         public static bool IsValidDatabaseFilePath(string filePath)
@@ -104,15 +103,14 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         /// Makes a new project in the folder: its configuration file, its attachments folder and
         /// its VistaDB database with the schema.
         /// </summary>
-        public static void CreateNew(DirectoryInfo folder)
+        public static void CreateNew(ZlpDirectoryInfo folder)
         {
             if (IsValidFolderPath(folder))
             {
                 throw new IOException(string.Format(Properties.Resources.Project_CreateNew_FolderHoldsAProject, folder.FullName));
             }
 
-            folder.Create();
-            folder.CreateSubdirectory(AttachmentsFolderName);
+            folder.CombineDirectory(AttachmentsFolderName).CheckCreate();
             new XDocument(new XElement("SybeNixProject")).Save(GetConfigFilePath(folder).FullName);
 
             string schema;
@@ -122,7 +120,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
                 schema = reader.ReadToEnd();
             }
 
-            DataQuerier.ForVistaDBFile(Path.Combine(folder.FullName, FixVistaDBFileName)).ExecuteNonQuery(schema);
+            DataQuerier.ForVistaDBFile(folder.CombineFile(FixVistaDBFileName).FullName).ExecuteNonQuery(schema);
         }
 
         /// <summary>
@@ -138,7 +136,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         /// Opens the project in the folder. The CheckOpen handlers, if any, must allow it, else the
         /// project is closed again and OperationCanceledException thrown.
         /// </summary>
-        public void Load(DirectoryInfo folder)
+        public void Load(ZlpDirectoryInfo folder)
         {
             if (!IsValidFolderPath(folder))
             {
@@ -156,10 +154,9 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             }
 
             BaseFolderPath = folder;
-            var configFile = ConfigFilePath;
-            var connectionString = configFile.Exists ? XDocument.Load(configFile.FullName).Root?.Element("ConnectionString")?.Value : null;
-            DataQuerier = string.IsNullOrWhiteSpace(connectionString)
-                ? DataQuerier.ForVistaDBFile(Path.Combine(folder.FullName, FixVistaDBFileName))
+            var connectionString = ProjectHelper.GetSqlServerConnectionString(folder);
+            DataQuerier = connectionString == null
+                ? DataQuerier.ForVistaDBFile(folder.CombineFile(FixVistaDBFileName).FullName)
                 : DataQuerier.ForSqlServer(connectionString);
             Settings = new ProjectSettings(this);
 
@@ -179,7 +176,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
 
         public void Load(string folderPath)
         {
-            Load(new DirectoryInfo(folderPath));
+            Load(new ZlpDirectoryInfo(folderPath));
         }
 
         /// <summary>
