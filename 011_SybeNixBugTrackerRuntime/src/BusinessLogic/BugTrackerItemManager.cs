@@ -82,7 +82,7 @@ namespace SybeNix.BugTrackerRuntime.BusinessLogic
 		{
 			// The querier comes from the host's current project, not from the project passed to
 			// the constructor, so queries follow whichever project is current when called.
-			IAdoNetQuerier querier = AppHost.Host.Current.CurrentProject.DataQuerier;
+			IAdoNetQuerier querier = Host.Current.CurrentProject.DataQuerier;
 
 			string query = 
 				@"SELECT *
@@ -112,7 +112,7 @@ namespace SybeNix.BugTrackerRuntime.BusinessLogic
         /// <returns>A BugTrackerItem object</returns>
 		public BugTrackerItem GetBugTrackerItemsByBugId(int bugId, PlannedTestCaseResultItem ptcri)
 		{
-			IAdoNetQuerier querier = AppHost.Host.Current.CurrentProject.DataQuerier;
+			IAdoNetQuerier querier = Host.Current.CurrentProject.DataQuerier;
 
 			// Created through CreateNewBugTrackerItem rather than directly so the item carries
 			// this manager as its owner.
@@ -150,7 +150,7 @@ namespace SybeNix.BugTrackerRuntime.BusinessLogic
         /// <returns>A BugTrackerItem object</returns>
 		public BugTrackerItem GetBugTrackerItemById(int bugTrackerItemID)
 		{
-			IAdoNetQuerier querier = AppHost.Host.Current.CurrentProject.DataQuerier;
+			IAdoNetQuerier querier = Host.Current.CurrentProject.DataQuerier;
 
 			BugTrackerItem retVal = CreateNewBugTrackerItem();
 

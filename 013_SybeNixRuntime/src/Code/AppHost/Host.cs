@@ -5,6 +5,8 @@ namespace SybeNix.Runtime.Code.AppHost
     using System.Reflection;
     using Ralvenor.VoyagerLibrary.Data.Caching;
     using Ralvenor.VoyagerLibrary.Tools.Storage;
+    using SybeNix.PlugInConnector.Common;
+    using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using ZetaLongPaths;
 
@@ -28,6 +30,16 @@ namespace SybeNix.Runtime.Code.AppHost
         public abstract bool IsLoggingActivated { get; }
 
         public abstract IntPtr MainFormHandle { get; }
+
+        /// <summary>
+        /// What plug-ins are given to reach the program; most often the host itself.
+        /// </summary>
+        public abstract IPlugInHost PlugInHost { get; set; }
+
+        /// <summary>
+        /// Serves the images of HTML texts; null where no web server runs.
+        /// </summary>
+        public abstract IInlineImageUrlConverter InlineImageUrlConverter { get; }
 
         public virtual bool WantParseCommandLine => false;
 
