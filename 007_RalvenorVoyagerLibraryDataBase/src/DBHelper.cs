@@ -37,7 +37,7 @@ namespace Ralvenor.VoyagerLibrary.Data
             return (T)Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
         }
 
-        public static string ReadFieldString(object value)
+        public static string ReadFieldString(this object value)
         {
             return ReadField(value, string.Empty);
         }

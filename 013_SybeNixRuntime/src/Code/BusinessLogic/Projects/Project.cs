@@ -8,6 +8,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using SybeNix.Runtime.Code.AppHost;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
+    using SybeNix.Runtime.Code.ThreadPooling;
 
     /// <summary>
     /// A project: a folder holding its configuration file (*.ztproj), its attachments and, unless
@@ -180,9 +181,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         }
 
         /// <summary>
-        /// Closes the project, storing its settings first when storeSettings is set.
+        /// Closes the project, storing its settings first when storeSettings is set. Nothing of the
+        /// close waits on background work yet, so it runs to its end whatever cancel says.
         /// </summary>
-        public void Close(object cancel, bool storeSettings)
+        public void Close(IAsynchronousCancel cancel, bool storeSettings)
         {
             if (!IsLoaded)
             {
