@@ -12,6 +12,8 @@ namespace SybeNix.Runtime.Properties {
 
         internal static string DBObjectBase_MakeCopyOfTitle => ResourceManager.GetString("DBObjectBase_MakeCopyOfTitle", Culture);
 
+        internal static string DynamicObjectsManager_UnknownTable => ResourceManager.GetString("DynamicObjectsManager_UnknownTable", Culture);
+
         internal static string NotApplicableException_Message => ResourceManager.GetString("NotApplicableException_Message", Culture);
 
         internal static string Project_CreateNew_FolderHoldsAProject => ResourceManager.GetString("Project_CreateNew_FolderHoldsAProject", Culture);

@@ -77,7 +77,7 @@ namespace SybeNix.Tests.Runtime
 
                 suite.Store();
                 Assert.True(suite.ID > 0);
-                Assert.Equal("Login", manager.GetSuiteByID(suite.ID).Title);
+                Assert.Equal("Login", ((Suite)folder.Project.LoadDynamicDBObject(suite.ID, "TestSuits")).Title);
 
                 suite.Title = "Logout";
                 suite.Store();

@@ -8,6 +8,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using SybeNix.Runtime.Code.AppHost;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
+    using SybeNix.Runtime.Code.BusinessObjects.Base;
     using SybeNix.Runtime.Code.ThreadPooling;
 
     /// <summary>
@@ -122,6 +123,32 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             }
 
             DataQuerier.ForVistaDBFile(folder.CombineFile(FixVistaDBFileName).FullName).ExecuteNonQuery(schema);
+        }
+
+        /// <summary>
+        /// The object of the given table ([TableName] or [ShortTableName]) with the given ID, or
+        /// null when there is none.
+        /// </summary>
+        public DBObjectBase LoadDynamicDBObject(int id, string tableName)
+        {
+            return new DynamicObjectsManager(this).Load(id, tableName);
+        }
+
+        /// <summary>
+        /// A short ID of this project, the same whenever it is opened: made when first asked for
+        /// and stored in its settings.
+        /// </summary>
+        public string GetUniqueIDShort()
+        {
+            var id = Settings.GetValue<string>("UniqueID", null);
+            if (id == null)
+            {
+                id = Guid.NewGuid().ToString("N").Substring(0, 12);
+                Settings.SetValue("UniqueID", id);
+                Settings.Store();
+            }
+
+            return id;
         }
 
         /// <summary>

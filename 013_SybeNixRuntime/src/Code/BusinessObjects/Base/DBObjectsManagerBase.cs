@@ -1,5 +1,6 @@
 namespace SybeNix.Runtime.Code.BusinessObjects.Base
 {
+    using System;
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data.Caching;
@@ -44,15 +45,28 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
         protected T GetByID<T>(int id)
             where T : DBObjectBase, new()
         {
-            var tableName = new T().TableName;
-            return Project.ApplicationCacheManager.GetOrAdd(tableName, tableName + "#" + id, () =>
+            return (T)GetByID(typeof(T), id);
+        }
+
+        protected DBObjectBase GetByID(Type type, int id)
+        {
+            var tableName = ((DBObjectBase)Activator.CreateInstance(type)).TableName;
+            return Project.ApplicationCacheManager.GetOrAdd(tableName, type.FullName + "#" + id, () =>
             {
                 var querier = Project.DataQuerier;
-                var table = querier.ExecuteTable(
+                var row = querier.ExecuteRow(
                     string.Format("SELECT * FROM [{0}] WHERE [ID]=@ID", tableName),
                     querier.CreateParameterCollection(querier.CreateParameter("@ID", id)),
                     new DataCacheInformation(tableName));
-                return LoadArrayFromTable<T>(table).FirstOrDefault();
+                if (row.RowState == DataRowState.Detached)
+                {
+                    return null;
+                }
+
+                var item = (DBObjectBase)Activator.CreateInstance(type);
+                item.OwningManager = this;
+                item.Load(row);
+                return item;
             });
         }
     }
