@@ -17,5 +17,13 @@ namespace SybeNix.Runtime.Properties {
         internal static string Project_CreateNew_FolderHoldsAProject => ResourceManager.GetString("Project_CreateNew_FolderHoldsAProject", Culture);
 
         internal static string Project_Load_NoProjectInFolder => ResourceManager.GetString("Project_Load_NoProjectInFolder", Culture);
+
+        internal static string TestUnit_UserReadableObjectType => ResourceManager.GetString("TestUnit_UserReadableObjectType", Culture);
+
+        internal static string TestCase_UserReadableObjectType => ResourceManager.GetString("TestCase_UserReadableObjectType", Culture);
+
+        internal static string TestCaseVariant_UserReadableObjectType => ResourceManager.GetString("TestCaseVariant_UserReadableObjectType", Culture);
+
+        internal static string TestCase_TitleIntelligent_Untitled => ResourceManager.GetString("TestCase_TitleIntelligent_Untitled", Culture);
     }
 }

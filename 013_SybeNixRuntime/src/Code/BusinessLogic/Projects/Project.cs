@@ -8,6 +8,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using SybeNix.Runtime.Code.AppHost;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
     using SybeNix.Runtime.Code.ThreadPooling;
 
     /// <summary>
@@ -31,9 +33,15 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public Project(ProjectContext context)
         {
             Context = context;
+            TestUnitManager = new TestUnitManager(this);
+            TestCaseManager = new TestCaseManager(this);
         }
 
         public ProjectContext Context { get; }
+
+        public TestUnitManager TestUnitManager { get; }
+
+        public TestCaseManager TestCaseManager { get; }
 
         public ProjectEventHandlers<ProjectCheckOpenEventArgs> CheckOpen { get; } = new ProjectEventHandlers<ProjectCheckOpenEventArgs>();
 

@@ -26,6 +26,9 @@ CREATE TABLE [TestSuits] (
     [DateModified] DATETIME NULL,
     [OrderPosition] INT NULL,
     [ParentHierarchyIDs] NVARCHAR(1024) NULL,
+    [ParentHierarchyOrderPositions] NVARCHAR(1024) NULL,
+    [HeadingNumber] NVARCHAR(255) NULL,
+    [ParentTestSuitID] INT NULL,
     [Title] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL
 );
@@ -36,6 +39,9 @@ CREATE TABLE [TestCases] (
     [DateModified] DATETIME NULL,
     [OrderPosition] INT NULL,
     [ParentHierarchyIDs] NVARCHAR(1024) NULL,
+    [ParentHierarchyOrderPositions] NVARCHAR(1024) NULL,
+    [HeadingNumber] NVARCHAR(255) NULL,
+    [TestSuitID] INT NULL,
     [Title] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL,
     [TestStepsDescription] NTEXT NULL,
@@ -49,7 +55,10 @@ CREATE TABLE [TestCaseVariants] (
     [DateModified] DATETIME NULL,
     [OrderPosition] INT NULL,
     [ParentHierarchyIDs] NVARCHAR(1024) NULL,
+    [ParentHierarchyOrderPositions] NVARCHAR(1024) NULL,
+    [HeadingNumber] NVARCHAR(255) NULL,
     [TestCaseID] INT NULL,
+    [IsPrimary] BIT NULL,
     [TestStepsDescription] NTEXT NULL,
     [PrerequisitesDescription] NTEXT NULL,
     [ExpectedResultsDescription] NTEXT NULL

@@ -1,0 +1,151 @@
+namespace SybeNix.Runtime.Code.BusinessLogic.OrderPositions
+{
+    using System;
+    using System.Data;
+    using System.Linq;
+    using Ralvenor.VoyagerLibrary.Data;
+    using Ralvenor.VoyagerLibrary.Data.Caching;
+    using ZetaAsync;
+    using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
+    using SybeNix.Runtime.Code.BusinessObjects.Base;
+
+    /// <summary>
+    /// A business object that stands in a tree: it keeps its [OrderPosition] among its siblings,
+    /// the path of its parents ([ParentHierarchyIDs]), their order positions
+    /// ([ParentHierarchyOrderPositions]) and its [HeadingNumber]. A derived class names its
+    /// parent, children and root siblings, and reads and writes its own fields.
+    /// </summary>
+    public abstract class OrderPositionExtendedDBObjectBase : DBObjectBase, IOrderPositionExtended
+    {
+        public int OrderPosition { get; set; }
+
+        public string ParentHierarchyIDs { get; private set; }
+
+        public string ParentHierarchyOrderPositions { get; set; }
+
+        public string HeadingNumber { get; set; }
+
+        public string FullOwnHierarchyOrderPositions =>
+            ParentHierarchyOrderPositions + OrderPositionHelper.FormatOrderPosition(OrderPosition);
+
+        public int SiblingIndex => OrderPositionHelper.GetSiblingIndex(this);
+
+        public abstract IOrderPositionExtended ParentOrderPositionItem { get; }
+
+        public abstract IOrderPositionExtended[] ChildOrderPositionItems { get; }
+
+        /// <summary>
+        /// The items beside this one when it has no parent.
+        /// </summary>
+        protected abstract IOrderPositionExtended[] RootOrderPositionItems { get; }
+
+        public IOrderPositionExtended[] SiblingOrderPositionItems =>
+            ParentOrderPositionItem?.ChildOrderPositionItems ?? RootOrderPositionItems;
+
+        public abstract int ParentHierarchyItemID { get; }
+
+        public virtual HierarchyRootType RootType => HierarchyRootType.TestUnitRoot;
+
+        public virtual bool DoParticipateInResultCumulation => true;
+
+        int IOrderPositionExtended.OrderPositionExtendedItemID => ID;
+
+        string IOrderPositionExtended.OrderPositionExtendedItemTypeName => GetType().Name;
+
+        string IOrderPositionExtended.OrderPositionExtendedItemTableName => TableName;
+
+        int IHierarchy.HierarchyItemID => ID;
+
+        string IHierarchy.HierarchyItemTypeName => GetType().Name;
+
+        IHierarchy IHierarchy.ParentHierarchyItem => ParentOrderPositionItem;
+
+        IHierarchy[] IHierarchy.ChildHierarchyItems => ChildOrderPositionItems.Cast<IHierarchy>().ToArray();
+
+        /// <summary>
+        /// Takes the given item as the new parent; one that can't be a parent of this item makes
+        /// it a root item, where the type allows that.
+        /// </summary>
+        protected abstract void SetParent(IHierarchy parent);
+
+        public void RecalculateParentHierarchyIDs()
+        {
+            ParentHierarchyIDs = HierarchyHelper.RecalculateParentHierarchyIDs(this);
+        }
+
+        /// <summary>
+        /// Stores the new parent, then the new paths of everything below.
+        /// </summary>
+        public void SetAndStoreNewParent(IHierarchy parent, AsynchronousMode asynchronousMode)
+        {
+            SetParent(parent);
+            Store();
+            HierarchyHelper.StoreChildHierarchyItems(this);
+        }
+
+        public void StoreOrderPosition(OrderPositionStoreInformation storeInformation)
+        {
+            OrderPositionHelper.StoreOrderPosition(this);
+        }
+
+        public void RecalculateParentHierarchyOrderPositions(AsynchronousMode asynchronousMode)
+        {
+            OrderPositionHelper.RecalculateParentHierarchyOrderPositions(this);
+        }
+
+        public void RecalculateChildHierarchyOrderPositions(AsynchronousMode asynchronousMode)
+        {
+            OrderPositionHelper.RecalculateAndStoreChildHierarchyOrderPositions(this);
+        }
+
+        public void RecalculateHeadingNumbers(AsynchronousMode asynchronousMode, Action successfullyFinished)
+        {
+            OrderPositionHelper.RecalculateAndStoreHeadingNumbers(this);
+            successfullyFinished?.Invoke();
+        }
+
+        public void StoreParentHierarchyOrderPositionsAndHeadingNumbers(AsynchronousMode asynchronousMode)
+        {
+            OrderPositionHelper.StoreParentHierarchyOrderPositionsAndHeadingNumber(this);
+        }
+
+        public override void Load(DataRow row)
+        {
+            base.Load(row);
+            OrderPosition = DBHelper.ReadField(row["OrderPosition"], 0);
+            ParentHierarchyIDs = DBHelper.ReadFieldString(row["ParentHierarchyIDs"]);
+            ParentHierarchyOrderPositions = DBHelper.ReadFieldString(row["ParentHierarchyOrderPositions"]);
+            HeadingNumber = DBHelper.ReadFieldString(row["HeadingNumber"]);
+        }
+
+        /// <summary>
+        /// Writes the object's row, adding it when the object is new.
+        /// </summary>
+        public override void Store()
+        {
+            var querier = Project.DataQuerier;
+            using (var updater = querier.CreateUpdater())
+            {
+                updater.Open(new DataCacheInformation(TableName), string.Format("SELECT * FROM [{0}] WHERE [ID]=@ID", TableName),
+                    querier.CreateParameterCollection(querier.CreateParameter("@ID", ID)));
+                Store(updater.CheckGetOrAddNewRow());
+                updater.Update(ref _id, TableName);
+            }
+
+            base.Store();
+        }
+
+        protected override void Store(DataRow row)
+        {
+            base.Store(row);
+            RecalculateParentHierarchyIDs();
+            OrderPositionHelper.RecalculateParentHierarchyOrderPositions(this);
+            row["OrderPosition"] = DBHelper.WriteField(OrderPosition);
+            row["ParentHierarchyIDs"] = DBHelper.WriteField(ParentHierarchyIDs);
+            row["ParentHierarchyOrderPositions"] = DBHelper.WriteField(ParentHierarchyOrderPositions);
+            row["HeadingNumber"] = DBHelper.WriteField(HeadingNumber);
+            DateModified = DateTime.Now;
+            row["DateModified"] = DBHelper.WriteField(DateModified);
+        }
+    }
+}

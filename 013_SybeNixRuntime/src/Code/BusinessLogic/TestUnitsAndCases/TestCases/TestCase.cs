@@ -1,0 +1,147 @@
+namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
+{
+    using System.Data;
+    using System.Linq;
+    using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
+    using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
+    using SybeNix.Runtime.Properties;
+
+    /// <summary>
+    /// A test case of the library, in one test unit, with its variants (one of them primary).
+    /// </summary>
+    public class TestCase : OrderPositionExtendedDBObjectBase
+    {
+        public string Title { get; set; }
+
+        public string Description { get; set; }
+
+        public string TestStepsDescription { get; set; }
+
+        public string PrerequisitesDescription { get; set; }
+
+        public string ExpectedResultsDescription { get; set; }
+
+        public int TestUnitID { get; set; }
+
+        public override string TableName => "TestCases";
+
+        public override string ShortTableName => "TC";
+
+        public override string UserReadableObjectType => Resources.TestCase_UserReadableObjectType;
+
+        public TestUnit TestUnit
+        {
+            get { return TestUnitID > 0 ? Project.TestUnitManager.GetTestUnitByID(TestUnitID) : null; }
+            set { TestUnitID = value?.ID ?? 0; }
+        }
+
+        public TestCaseVariantCollection Variants =>
+            IsNullOrEmpty(this) ? new TestCaseVariantCollection() : Project.TestCaseManager.GetTestCaseVariantsByTestCase(this);
+
+        /// <summary>
+        /// The variant marked primary, else the first one; null when there is none.
+        /// </summary>
+        public TestCaseVariant PrimaryVariant
+        {
+            get
+            {
+                var variants = Variants;
+                return variants.FirstOrDefault(variant => variant.IsPrimary) ?? variants.FirstOrDefault();
+            }
+        }
+
+        public bool HasMoreThanOneVariant => Variants.Count > 1;
+
+        public bool IsEmpty => IsNullOrEmpty(this);
+
+        public string TitleIntelligent =>
+            string.IsNullOrEmpty(Title) ? string.Format(Resources.TestCase_TitleIntelligent_Untitled, ID) : Title;
+
+        /// <summary>
+        /// The path of the test unit the case stands in.
+        /// </summary>
+        public string VisualParentPath => TestUnit?.VisualPath ?? string.Empty;
+
+        public override IOrderPositionExtended ParentOrderPositionItem => TestUnit;
+
+        public override IOrderPositionExtended[] ChildOrderPositionItems => Variants.Cast<IOrderPositionExtended>().ToArray();
+
+        protected override IOrderPositionExtended[] RootOrderPositionItems => new IOrderPositionExtended[] { this };
+
+        public override int ParentHierarchyItemID => TestUnitID;
+
+        public override HierarchyRootType RootType => HierarchyRootType.TestUnitsAndCases;
+
+        protected override void SetParent(IHierarchy parent)
+        {
+            if (parent is TestUnit testUnit)
+            {
+                TestUnit = testUnit;
+            }
+        }
+
+        public void StoreIfEmpty()
+        {
+            if (IsEmpty)
+            {
+                Store();
+            }
+        }
+
+        /// <summary>
+        /// Reads the case's row again, dropping changes not stored.
+        /// </summary>
+        public void Reload()
+        {
+            var querier = Project.DataQuerier;
+            var table = querier.ExecuteTable("SELECT * FROM [TestCases] WHERE [ID]=@ID",
+                querier.CreateParameterCollection(querier.CreateParameter("@ID", ID)));
+            if (table.Rows.Count > 0)
+            {
+                Load(table.Rows[0]);
+            }
+        }
+
+        public override void Load(DataRow row)
+        {
+            base.Load(row);
+            Title = DBHelper.ReadFieldString(row["Title"]);
+            Description = DBHelper.ReadFieldString(row["Description"]);
+            TestStepsDescription = DBHelper.ReadFieldString(row["TestStepsDescription"]);
+            PrerequisitesDescription = DBHelper.ReadFieldString(row["PrerequisitesDescription"]);
+            ExpectedResultsDescription = DBHelper.ReadFieldString(row["ExpectedResultsDescription"]);
+            TestUnitID = DBHelper.ReadField(row["TestSuitID"], 0);
+        }
+
+        protected override void Store(DataRow row)
+        {
+            base.Store(row);
+            row["Title"] = DBHelper.WriteField(Title);
+            row["Description"] = DBHelper.WriteField(Description);
+            row["TestStepsDescription"] = DBHelper.WriteField(TestStepsDescription);
+            row["PrerequisitesDescription"] = DBHelper.WriteField(PrerequisitesDescription);
+            row["ExpectedResultsDescription"] = DBHelper.WriteField(ExpectedResultsDescription);
+            row["TestSuitID"] = DBHelper.WriteField(TestUnitID);
+        }
+
+        /// <summary>
+        /// Deletes the case with its variants.
+        /// </summary>
+        public override void Delete()
+        {
+            foreach (var variant in Variants)
+            {
+                variant.Delete();
+            }
+
+            base.Delete();
+        }
+
+        public override string ToString()
+        {
+            return TitleIntelligent;
+        }
+    }
+}

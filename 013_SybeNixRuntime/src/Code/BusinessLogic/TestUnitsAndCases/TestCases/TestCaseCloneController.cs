@@ -1,0 +1,43 @@
+namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
+{
+    using System.Linq;
+    using SybeNix.Runtime.Code.BusinessLogic.Attributes;
+    using SybeNix.Runtime.Code.BusinessLogic.Projects;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
+
+    /// <summary>
+    /// Copies test cases with their variants, into the same or another project.
+    /// </summary>
+    public static class TestCaseCloneController
+    {
+        /// <summary>
+        /// A stored copy of the case and its variants, last in the given unit.
+        /// </summary>
+        public static TestCase DeepClone(TestCase source, Project project, TestUnit parent, AttributeMaterialization attributeMaterialization)
+        {
+            var clone = project.TestCaseManager.CreateNewTestCase();
+            clone.Title = source.Title;
+            clone.Description = source.Description;
+            clone.TestStepsDescription = source.TestStepsDescription;
+            clone.PrerequisitesDescription = source.PrerequisitesDescription;
+            clone.ExpectedResultsDescription = source.ExpectedResultsDescription;
+            clone.TestUnit = parent;
+            clone.OrderPosition = parent.ChildTestCases.Select(testCase => testCase.OrderPosition).DefaultIfEmpty(-1).Max() + 1;
+            clone.Store();
+
+            foreach (var sourceVariant in source.Variants)
+            {
+                var variant = project.TestCaseManager.CreateNewTestCaseVariant();
+                variant.TestCase = clone;
+                variant.IsPrimary = sourceVariant.IsPrimary;
+                variant.OrderPosition = sourceVariant.OrderPosition;
+                variant.TestStepsDescription = sourceVariant.TestStepsDescription;
+                variant.PrerequisitesDescription = sourceVariant.PrerequisitesDescription;
+                variant.ExpectedResultsDescription = sourceVariant.ExpectedResultsDescription;
+                variant.Store();
+            }
+
+            return clone;
+        }
+    }
+}

@@ -1,0 +1,77 @@
+namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
+{
+    using System.Data;
+    using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
+    using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
+    using SybeNix.Runtime.Properties;
+
+    /// <summary>
+    /// One variant of a test case: its own steps, prerequisites and expected results.
+    /// </summary>
+    public class TestCaseVariant : OrderPositionExtendedDBObjectBase
+    {
+        public int TestCaseID { get; set; }
+
+        public bool IsPrimary { get; set; }
+
+        public string TestStepsDescription { get; set; }
+
+        public string PrerequisitesDescription { get; set; }
+
+        public string ExpectedResultsDescription { get; set; }
+
+        public override string TableName => "TestCaseVariants";
+
+        public override string ShortTableName => "TCV";
+
+        public override string UserReadableObjectType => Resources.TestCaseVariant_UserReadableObjectType;
+
+        public TestCase TestCase
+        {
+            get { return TestCaseID > 0 ? Project.TestCaseManager.GetTestCaseByID(TestCaseID) : null; }
+            set { TestCaseID = value?.ID ?? 0; }
+        }
+
+        public override IOrderPositionExtended ParentOrderPositionItem => TestCase;
+
+        public override IOrderPositionExtended[] ChildOrderPositionItems => new IOrderPositionExtended[0];
+
+        protected override IOrderPositionExtended[] RootOrderPositionItems => new IOrderPositionExtended[] { this };
+
+        public override int ParentHierarchyItemID => TestCaseID;
+
+        protected override void SetParent(IHierarchy parent)
+        {
+            if (parent is TestCase testCase)
+            {
+                TestCase = testCase;
+            }
+        }
+
+        public override void Load(DataRow row)
+        {
+            base.Load(row);
+            TestCaseID = DBHelper.ReadField(row["TestCaseID"], 0);
+            IsPrimary = DBHelper.ReadField(row["IsPrimary"], false);
+            TestStepsDescription = DBHelper.ReadFieldString(row["TestStepsDescription"]);
+            PrerequisitesDescription = DBHelper.ReadFieldString(row["PrerequisitesDescription"]);
+            ExpectedResultsDescription = DBHelper.ReadFieldString(row["ExpectedResultsDescription"]);
+        }
+
+        protected override void Store(DataRow row)
+        {
+            base.Store(row);
+            row["TestCaseID"] = DBHelper.WriteField(TestCaseID);
+            row["IsPrimary"] = DBHelper.WriteField(IsPrimary);
+            row["TestStepsDescription"] = DBHelper.WriteField(TestStepsDescription);
+            row["PrerequisitesDescription"] = DBHelper.WriteField(PrerequisitesDescription);
+            row["ExpectedResultsDescription"] = DBHelper.WriteField(ExpectedResultsDescription);
+        }
+
+        public override string ToString()
+        {
+            return UserReadableObjectType;
+        }
+    }
+}

@@ -1,0 +1,114 @@
+namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
+{
+    using System.Data;
+    using System.Linq;
+    using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
+    using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
+    using SybeNix.Runtime.Properties;
+
+    /// <summary>
+    /// A test unit (a folder of the test case library): child test units first, then its test
+    /// cases. Root units have no parent.
+    /// </summary>
+    public class TestUnit : OrderPositionExtendedDBObjectBase
+    {
+        public string Title { get; set; }
+
+        public string Description { get; set; }
+
+        public int ParentTestUnitID { get; set; }
+
+        public override string TableName => "TestSuits";
+
+        public override string ShortTableName => "TS";
+
+        public override string UserReadableObjectType => Resources.TestUnit_UserReadableObjectType;
+
+        /// <summary>
+        /// The parent unit, null for a root unit.
+        /// </summary>
+        public TestUnit Parent
+        {
+            get { return ParentTestUnitID > 0 ? Project.TestUnitManager.GetTestUnitByID(ParentTestUnitID) : null; }
+            set { ParentTestUnitID = value?.ID ?? 0; }
+        }
+
+        public TestUnitCollection ChildTestUnits => Project.TestUnitManager.GetChildTestUnits(this);
+
+        public TestCaseCollection ChildTestCases => Project.TestCaseManager.GetTestCasesByTestUnit(this);
+
+        public bool HasChildTestUnits => !IsNullOrEmpty(this) && Project.TestUnitManager.CountChildTestUnits(this) > 0;
+
+        public bool HasChildTestCases => !IsNullOrEmpty(this) && Project.TestCaseManager.CountTestCasesByTestUnit(this) > 0;
+
+        /// <summary>
+        /// The titles from the root unit down to this one, e.g. "Login / Passwords".
+        /// </summary>
+        public string VisualPath => Parent == null ? Title : Parent.VisualPath + " / " + Title;
+
+        public override IOrderPositionExtended ParentOrderPositionItem => Parent;
+
+        public override IOrderPositionExtended[] ChildOrderPositionItems =>
+            IsNullOrEmpty(this)
+                ? new IOrderPositionExtended[0]
+                : ChildTestUnits.Cast<IOrderPositionExtended>().Concat(ChildTestCases).ToArray();
+
+        protected override IOrderPositionExtended[] RootOrderPositionItems =>
+            Project.TestUnitManager.GetRootTestUnits().Cast<IOrderPositionExtended>().ToArray();
+
+        public override int ParentHierarchyItemID => ParentTestUnitID;
+
+        public override HierarchyRootType RootType => HierarchyRootType.None;
+
+        protected override void SetParent(IHierarchy parent)
+        {
+            Parent = parent as TestUnit;
+        }
+
+        public override void Load(DataRow row)
+        {
+            base.Load(row);
+            Title = DBHelper.ReadFieldString(row["Title"]);
+            Description = DBHelper.ReadFieldString(row["Description"]);
+            ParentTestUnitID = DBHelper.ReadField(row["ParentTestSuitID"], 0);
+        }
+
+        protected override void Store(DataRow row)
+        {
+            base.Store(row);
+            row["Title"] = DBHelper.WriteField(Title);
+            row["Description"] = DBHelper.WriteField(Description);
+            row["ParentTestSuitID"] = ParentTestUnitID > 0 ? (object)ParentTestUnitID : System.DBNull.Value;
+        }
+
+        /// <summary>
+        /// Deletes the unit with its child units and its test cases.
+        /// </summary>
+        public override void Delete()
+        {
+            if (IsNullOrEmpty(this))
+            {
+                return;
+            }
+
+            foreach (var child in ChildTestUnits)
+            {
+                child.Delete();
+            }
+
+            foreach (var testCase in ChildTestCases)
+            {
+                testCase.Delete();
+            }
+
+            base.Delete();
+        }
+
+        public override string ToString()
+        {
+            return Title;
+        }
+    }
+}

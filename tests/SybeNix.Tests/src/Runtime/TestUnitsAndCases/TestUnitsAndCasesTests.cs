@@ -1,0 +1,153 @@
+using System.Linq;
+using SybeNix.Runtime.Code.BusinessLogic.Attributes;
+using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
+using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
+using Xunit;
+using ZetaAsync;
+
+namespace SybeNix.Tests.Runtime.TestUnitsAndCases
+{
+    public class TestUnitsAndCasesTests
+    {
+        private static TestUnit addUnit(Project project, TestUnit parent, string title, int orderPosition)
+        {
+            var unit = project.TestUnitManager.CreateNewTestUnit();
+            unit.Parent = parent;
+            unit.Title = title;
+            unit.OrderPosition = orderPosition;
+            unit.Store();
+            return unit;
+        }
+
+        private static TestCase addCase(Project project, TestUnit parent, string title, int orderPosition)
+        {
+            var testCase = project.TestCaseManager.CreateNewTestCase();
+            testCase.TestUnit = parent;
+            testCase.Title = title;
+            testCase.OrderPosition = orderPosition;
+            testCase.Store();
+
+            var variant = project.TestCaseManager.CreateNewTestCaseVariant();
+            variant.TestCase = testCase;
+            variant.IsPrimary = true;
+            variant.TestStepsDescription = "Steps of " + title;
+            variant.Store();
+            return testCase;
+        }
+
+        [Fact]
+        public void Units_and_cases_are_stored_loaded_and_deleted_with_everything_below_them()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var login = addUnit(project, null, "Login", 0);
+                var passwords = addUnit(project, login, "Passwords", 0);
+                var testCase = addCase(project, passwords, "Wrong password", 0);
+
+                project.Close(null, false);
+                project.Load(folder.Folder);
+
+                var loaded = project.TestUnitManager.GetRootTestUnits().Single();
+                Assert.Equal("Login", loaded.Title);
+                var child = loaded.ChildTestUnits.Single();
+                Assert.Equal("Login / Passwords", child.VisualPath);
+                var loadedCase = child.ChildTestCases.Single();
+                Assert.Equal("Wrong password", loadedCase.Title);
+                Assert.Equal("Steps of Wrong password", loadedCase.PrimaryVariant.TestStepsDescription);
+                Assert.Equal(HierarchyHelper.RecalculateMyHierarchyIDs(child), loadedCase.ParentHierarchyIDs);
+
+                loaded.Delete();
+
+                Assert.False(project.TestUnitManager.HasRootTestUnits);
+                Assert.Null(project.TestUnitManager.GetTestUnitByID(passwords.ID));
+                Assert.Null(project.TestCaseManager.GetTestCaseByID(testCase.ID));
+                Assert.Empty(project.DataQuerier.ExecuteTable("SELECT * FROM [TestCaseVariants]").Rows);
+            }
+        }
+
+        [Fact]
+        public void Moving_a_unit_up_stores_the_new_order_and_heading_numbers()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var a = addUnit(project, null, "A", 0);
+                var b = addUnit(project, null, "B", 1);
+                var c = addUnit(project, null, "C", 2);
+                addCase(project, c, "In C", 0);
+
+                // As the tree does after a move: positions by display order, then numbering.
+                IOrderPositionExtended[] shown = { c, a, b };
+                for (var i = 0; i < shown.Length; ++i)
+                {
+                    shown[i].OrderPosition = i;
+                    shown[i].StoreOrderPosition(new OrderPositionStoreInformation { AsynchronousMode = AsynchronousMode.Synchronous });
+                }
+
+                foreach (var item in shown)
+                {
+                    item.RecalculateHeadingNumbers(AsynchronousMode.Synchronous, null);
+                }
+
+                var roots = project.TestUnitManager.GetRootTestUnits();
+                Assert.Equal(new[] { "C", "A", "B" }, roots.Select(unit => unit.Title));
+                Assert.Equal(new[] { "1", "2", "3" }, roots.Select(unit => unit.HeadingNumber));
+                var inC = roots[0].ChildTestCases.Single();
+                Assert.Equal("1.1", inC.HeadingNumber);
+                Assert.Equal(roots[0].FullOwnHierarchyOrderPositions, inC.ParentHierarchyOrderPositions);
+            }
+        }
+
+        [Fact]
+        public void Moving_a_unit_to_another_parent_rewrites_the_paths_below_it()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var target = addUnit(project, null, "Target", 0);
+                var moved = addUnit(project, null, "Moved", 1);
+                var inner = addUnit(project, moved, "Inner", 0);
+                var testCase = addCase(project, inner, "Deep case", 0);
+
+                ((IHierarchy)moved).SetAndStoreNewParent(target, AsynchronousMode.Synchronous);
+
+                Assert.Equal("Target", project.TestUnitManager.GetRootTestUnits().Single().Title);
+                Assert.Equal(moved.ID, target.ChildTestUnits.Single().ID);
+                var loadedCase = project.TestCaseManager.GetTestCaseByID(testCase.ID);
+                Assert.Equal(new[] { "Target", "Moved", "Inner" },
+                    HierarchyHelper.SplitHierarchyIDs(loadedCase.ParentHierarchyIDs)
+                        .Select(id => project.TestUnitManager.GetTestUnitByID(HierarchyHelper.SplitHierarchyID(id).Item1).Title));
+                Assert.StartsWith(HierarchyHelper.RecalculateMyHierarchyIDs(target),
+                    loadedCase.PrimaryVariant.ParentHierarchyIDs);
+
+                ((IHierarchy)moved).SetAndStoreNewParent(null, AsynchronousMode.Synchronous);
+                Assert.Equal(2, project.TestUnitManager.GetRootTestUnits().Count);
+            }
+        }
+
+        [Fact]
+        public void Copying_a_unit_into_itself_copies_its_cases_and_variants_once()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var unit = addUnit(project, null, "Unit", 0);
+                addUnit(project, unit, "Child", 0);
+                addCase(project, unit, "Case", 0);
+
+                var copy = TestUnitCloneController.DeepClone(null, new[] { unit }, project, unit, AttributeMaterialization.Reluctant).Single();
+
+                Assert.Equal(unit.ID, copy.Parent.ID);
+                Assert.Equal(new[] { "Child", "Unit" }, unit.ChildTestUnits.Select(child => child.Title));
+                Assert.Equal("Child", copy.ChildTestUnits.Single().Title);
+                var copiedCase = copy.ChildTestCases.Single();
+                Assert.Equal("Steps of Case", copiedCase.PrimaryVariant.TestStepsDescription);
+                Assert.NotEqual(unit.ChildTestCases.Single().ID, copiedCase.ID);
+            }
+        }
+    }
+}
