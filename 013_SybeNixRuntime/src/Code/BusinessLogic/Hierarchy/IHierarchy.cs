@@ -3,9 +3,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Hierarchy
     using ZetaAsync;
 
     /// <summary>
-    /// An item of the project tree with one parent and its children. ParentHierarchyIDs holds the
-    /// IDs of all its parents, root first, as stored in the [ParentHierarchyIDs] column, so that a
-    /// subtree is found with LIKE on its prefix.
+    /// An item that stands in a tree of parents and children, e.g. a test unit with its child
+    /// units and cases. ParentHierarchyIDs keeps the path from the root down to the parent.
     /// </summary>
     public interface IHierarchy
     {
