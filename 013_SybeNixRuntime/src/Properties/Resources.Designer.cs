@@ -15,5 +15,13 @@ namespace SybeNix.Runtime.Properties {
         internal static string Project_CreateNew_FolderHoldsAProject => ResourceManager.GetString("Project_CreateNew_FolderHoldsAProject", Culture);
 
         internal static string Project_Load_NoProjectInFolder => ResourceManager.GetString("Project_Load_NoProjectInFolder", Culture);
+
+        internal static string LicensingManager_GetLicenseText_Unlicensed => ResourceManager.GetString("LicensingManager_GetLicenseText_Unlicensed", Culture);
+
+        internal static string LicensingManager_GetLicenseText_InvalidKey => ResourceManager.GetString("LicensingManager_GetLicenseText_InvalidKey", Culture);
+
+        internal static string BooleanLocalizedConverter_True => ResourceManager.GetString("BooleanLocalizedConverter_True", Culture);
+
+        internal static string BooleanLocalizedConverter_False => ResourceManager.GetString("BooleanLocalizedConverter_False", Culture);
     }
 }

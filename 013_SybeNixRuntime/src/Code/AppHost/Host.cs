@@ -6,6 +6,7 @@ namespace SybeNix.Runtime.Code.AppHost
     using Ralvenor.VoyagerLibrary.Data.Caching;
     using Ralvenor.VoyagerLibrary.Tools.Storage;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
+    using SybeNix.Runtime.Code.ThreadPooling;
     using ZetaLongPaths;
 
     /// <summary>
@@ -41,6 +42,11 @@ namespace SybeNix.Runtime.Code.AppHost
         /// </summary>
         public virtual ZlpDirectoryInfo CurrentUserStorageBaseFolderPath =>
             new ZlpDirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).CombineDirectory("SybeNix");
+
+        /// <summary>
+        /// Runs the program's background work.
+        /// </summary>
+        public ThreadPoolManager ThreadPoolManager => ThreadPoolManager.Instance;
 
         public ZlpDirectoryInfo MiscSettingsFolderPath => CurrentUserStorageBaseFolderPath.CombineDirectory("Settings");
 

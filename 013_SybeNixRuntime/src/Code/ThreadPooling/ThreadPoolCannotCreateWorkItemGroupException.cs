@@ -1,0 +1,12 @@
+namespace SybeNix.Runtime.Code.ThreadPooling
+{
+    using System;
+
+    public class ThreadPoolCannotCreateWorkItemGroupException : Exception
+    {
+        public ThreadPoolCannotCreateWorkItemGroupException(string message)
+            : base(message)
+        {
+        }
+    }
+}
