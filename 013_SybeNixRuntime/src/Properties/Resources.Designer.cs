@@ -23,5 +23,19 @@ namespace SybeNix.Runtime.Properties {
         internal static string BooleanLocalizedConverter_True => ResourceManager.GetString("BooleanLocalizedConverter_True", Culture);
 
         internal static string BooleanLocalizedConverter_False => ResourceManager.GetString("BooleanLocalizedConverter_False", Culture);
+
+        internal static string FormattingHelperLanguageAware_FormatAgo_JustNow => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_JustNow", Culture);
+
+        internal static string FormattingHelperLanguageAware_FormatAgo_OneMinute => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_OneMinute", Culture);
+
+        internal static string FormattingHelperLanguageAware_FormatAgo_Minutes => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_Minutes", Culture);
+
+        internal static string FormattingHelperLanguageAware_FormatAgo_OneHour => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_OneHour", Culture);
+
+        internal static string FormattingHelperLanguageAware_FormatAgo_Hours => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_Hours", Culture);
+
+        internal static string FormattingHelperLanguageAware_FormatAgo_Yesterday => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_Yesterday", Culture);
+
+        internal static string FormattingHelperLanguageAware_FormatAgo_Days => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_Days", Culture);
     }
 }

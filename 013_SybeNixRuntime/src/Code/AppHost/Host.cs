@@ -5,6 +5,7 @@ namespace SybeNix.Runtime.Code.AppHost
     using System.Reflection;
     using Ralvenor.VoyagerLibrary.Data.Caching;
     using Ralvenor.VoyagerLibrary.Tools.Storage;
+    using SybeNix.PlugInConnector.Common;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Code.ThreadPooling;
     using ZetaLongPaths;
@@ -42,6 +43,11 @@ namespace SybeNix.Runtime.Code.AppHost
         /// </summary>
         public virtual ZlpDirectoryInfo CurrentUserStorageBaseFolderPath =>
             new ZlpDirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).CombineDirectory("SybeNix");
+
+        /// <summary>
+        /// What plug-ins loaded by the program talk to.
+        /// </summary>
+        public virtual IPlugInHost PlugInHost { get; set; }
 
         /// <summary>
         /// Runs the program's background work.

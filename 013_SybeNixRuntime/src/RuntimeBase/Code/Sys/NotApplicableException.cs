@@ -1,0 +1,12 @@
+namespace SybeNix.RuntimeBase.Code.Sys
+{
+    using System;
+
+    /// <summary>
+    /// Thrown by a member that has no meaning in the program it runs in (e.g. a data cache in the
+    /// scheduler).
+    /// </summary>
+    public class NotApplicableException : Exception
+    {
+    }
+}
