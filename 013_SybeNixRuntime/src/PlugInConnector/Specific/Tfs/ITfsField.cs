@@ -1,0 +1,9 @@
+namespace SybeNix.PlugInConnector.Specific.Tfs
+{
+    public interface ITfsField
+    {
+        string Name { get; }
+
+        object Value { get; }
+    }
+}

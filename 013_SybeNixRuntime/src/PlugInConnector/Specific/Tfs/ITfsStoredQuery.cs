@@ -1,0 +1,7 @@
+namespace SybeNix.PlugInConnector.Specific.Tfs
+{
+    public interface ITfsStoredQuery
+    {
+        string Name { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace SybeNix.PlugInConnector.Specific.Tfs
+{
+    public interface ITfsWorkItemType
+    {
+        string Name { get; }
+    }
+}
