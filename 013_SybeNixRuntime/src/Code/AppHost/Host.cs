@@ -8,6 +8,7 @@ namespace SybeNix.Runtime.Code.AppHost
     using SybeNix.PlugInConnector.Common;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
+    using SybeNix.Runtime.Code.ThreadPooling;
     using ZetaLongPaths;
 
     /// <summary>
@@ -53,6 +54,11 @@ namespace SybeNix.Runtime.Code.AppHost
         /// </summary>
         public virtual ZlpDirectoryInfo CurrentUserStorageBaseFolderPath =>
             new ZlpDirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).CombineDirectory("SybeNix");
+
+        /// <summary>
+        /// Runs the program's background work.
+        /// </summary>
+        public ThreadPoolManager ThreadPoolManager => ThreadPoolManager.Instance;
 
         public ZlpDirectoryInfo MiscSettingsFolderPath => CurrentUserStorageBaseFolderPath.CombineDirectory("Settings");
 
