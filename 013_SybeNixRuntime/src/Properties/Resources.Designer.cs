@@ -17,5 +17,27 @@ namespace SybeNix.Runtime.Properties {
         internal static string Project_CreateNew_FolderHoldsAProject => ResourceManager.GetString("Project_CreateNew_FolderHoldsAProject", Culture);
 
         internal static string Project_Load_NoProjectInFolder => ResourceManager.GetString("Project_Load_NoProjectInFolder", Culture);
+
+        internal static string PlannedTestCase_UserReadableObjectType => ResourceManager.GetString("PlannedTestCase_UserReadableObjectType", Culture);
+
+        internal static string PlannedTestCaseResultItem_UserReadableObjectType => ResourceManager.GetString("PlannedTestCaseResultItem_UserReadableObjectType", Culture);
+
+        internal static string PlannedTestCaseVariant_UserReadableObjectType => ResourceManager.GetString("PlannedTestCaseVariant_UserReadableObjectType", Culture);
+
+        internal static string PlannedTestUnit_UserReadableObjectType => ResourceManager.GetString("PlannedTestUnit_UserReadableObjectType", Culture);
+
+        internal static string TestContainer_UserReadableObjectType => ResourceManager.GetString("TestContainer_UserReadableObjectType", Culture);
+
+        internal static string TestEnvironment_UserReadableObjectType => ResourceManager.GetString("TestEnvironment_UserReadableObjectType", Culture);
+
+        internal static string TestPlan_UserReadableObjectType => ResourceManager.GetString("TestPlan_UserReadableObjectType", Culture);
+
+        internal static string TestResult_Empty_Name => ResourceManager.GetString("TestResult_Empty_Name", Culture);
+
+        internal static string TestResult_UserReadableObjectType => ResourceManager.GetString("TestResult_UserReadableObjectType", Culture);
+
+        internal static string TestRun_UserReadableObjectType => ResourceManager.GetString("TestRun_UserReadableObjectType", Culture);
+
+        internal static string TestRunManager_AutoGeneratePartialResult_Partially => ResourceManager.GetString("TestRunManager_AutoGeneratePartialResult_Partially", Culture);
     }
 }

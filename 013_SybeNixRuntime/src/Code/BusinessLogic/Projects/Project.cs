@@ -8,6 +8,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using SybeNix.Runtime.Code.AppHost;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
 
     /// <summary>
     /// A project: a folder holding its configuration file (*.ztproj), its attachments and, unless
@@ -30,9 +35,24 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public Project(ProjectContext context)
         {
             Context = context;
+            TestContainerManager = new TestContainerManager(this);
+            TestPlanManager = new TestPlanManager(this);
+            TestRunManager = new TestRunManager(this);
+            TestEnvironmentManager = new TestEnvironmentManager(this);
+            TestResultManager = new TestResultManager(this);
         }
 
         public ProjectContext Context { get; }
+
+        public TestContainerManager TestContainerManager { get; }
+
+        public TestPlanManager TestPlanManager { get; }
+
+        public TestRunManager TestRunManager { get; }
+
+        public TestEnvironmentManager TestEnvironmentManager { get; }
+
+        public TestResultManager TestResultManager { get; }
 
         public ProjectEventHandlers<ProjectCheckOpenEventArgs> CheckOpen { get; } = new ProjectEventHandlers<ProjectCheckOpenEventArgs>();
 

@@ -62,7 +62,12 @@ CREATE TABLE [TestContainers] (
     [OrderPosition] INT NULL,
     [ParentHierarchyIDs] NVARCHAR(1024) NULL,
     [Name] NVARCHAR(1024) NULL,
-    [Description] NTEXT NULL
+    [Description] NTEXT NULL,
+    [ParentTestContainerID] INT NULL,
+    [IsActive] BIT NULL,
+    [IsArchive] BIT NULL,
+    [IsPackage] BIT NULL,
+    [DoParticipateInResultCumulation] BIT NULL
 );
 
 CREATE TABLE [TestEnvironments] (
@@ -72,7 +77,9 @@ CREATE TABLE [TestEnvironments] (
     [OrderPosition] INT NULL,
     [ParentHierarchyIDs] NVARCHAR(1024) NULL,
     [Name] NVARCHAR(1024) NULL,
-    [Description] NTEXT NULL
+    [Description] NTEXT NULL,
+    [TestPlanID] INT NULL,
+    [PredefinedTestEnvironmentID] INT NULL
 );
 
 CREATE TABLE [TestPlans] (
@@ -82,7 +89,8 @@ CREATE TABLE [TestPlans] (
     [OrderPosition] INT NULL,
     [ParentHierarchyIDs] NVARCHAR(1024) NULL,
     [Name] NVARCHAR(1024) NULL,
-    [Description] NTEXT NULL
+    [Description] NTEXT NULL,
+    [TestContainerID] INT NULL
 );
 
 CREATE TABLE [TestRuns] (
@@ -92,7 +100,14 @@ CREATE TABLE [TestRuns] (
     [OrderPosition] INT NULL,
     [ParentHierarchyIDs] NVARCHAR(1024) NULL,
     [Name] NVARCHAR(1024) NULL,
-    [Description] NTEXT NULL
+    [Description] NTEXT NULL,
+    [TestPlanID] INT NULL,
+    [TestEnvironmentID] INT NULL,
+    [State] INT NULL,
+    [DateStarted] DATETIME NULL,
+    [DateFinished] DATETIME NULL,
+    [ValidFrom] DATETIME NULL,
+    [ValidTo] DATETIME NULL
 );
 
 CREATE TABLE [RunnableTestSuits] (
@@ -102,7 +117,11 @@ CREATE TABLE [RunnableTestSuits] (
     [OrderPosition] INT NULL,
     [ParentHierarchyIDs] NVARCHAR(1024) NULL,
     [TestSuitTitle] NVARCHAR(1024) NULL,
-    [TestSuitDescription] NTEXT NULL
+    [TestSuitDescription] NTEXT NULL,
+    [TestPlanID] INT NULL,
+    [TestRunID] INT NULL,
+    [ParentRunnableTestSuitID] INT NULL,
+    [TestSuitID] INT NULL
 );
 
 CREATE TABLE [RunnableTestCases] (
@@ -116,7 +135,13 @@ CREATE TABLE [RunnableTestCases] (
     [TestCaseDescription] NTEXT NULL,
     [TestCaseTestStepsDescription] NTEXT NULL,
     [TestCasePrerequisitesDescription] NTEXT NULL,
-    [TestCaseExpectedResultsDescription] NTEXT NULL
+    [TestCaseExpectedResultsDescription] NTEXT NULL,
+    [TestPlanID] INT NULL,
+    [TestRunID] INT NULL,
+    [RunnableTestSuitID] INT NULL,
+    [TestCaseID] INT NULL,
+    [TestCaseEstimatedDuration] BIGINT NULL,
+    [IsQuick] BIT NULL
 );
 
 CREATE TABLE [RunnableTestCaseVariants] (
@@ -127,7 +152,12 @@ CREATE TABLE [RunnableTestCaseVariants] (
     [ParentHierarchyIDs] NVARCHAR(1024) NULL,
     [TestCaseTestStepsDescription] NTEXT NULL,
     [TestCasePrerequisitesDescription] NTEXT NULL,
-    [TestCaseExpectedResultsDescription] NTEXT NULL
+    [TestCaseExpectedResultsDescription] NTEXT NULL,
+    [RunnableTestCaseID] INT NULL,
+    [TestCaseVariantID] INT NULL,
+    [IsPrimary] BIT NULL,
+    [ElementName] NVARCHAR(1024) NULL,
+    [TemplateRunnableTestCaseVariantID] INT NULL
 );
 
 CREATE TABLE [RunnableTestCaseResultItems] (
@@ -136,7 +166,12 @@ CREATE TABLE [RunnableTestCaseResultItems] (
     [DateModified] DATETIME NULL,
     [OrderPosition] INT NULL,
     [ParentHierarchyIDs] NVARCHAR(1024) NULL,
-    [Description] NTEXT NULL
+    [Description] NTEXT NULL,
+    [RunnableTestCaseVariantID] INT NULL,
+    [TestResultID] INT NULL,
+    [TestingUserSamName] NVARCHAR(255) NULL,
+    [DateTested] DATETIME NULL,
+    [Duration] BIGINT NULL
 );
 
 CREATE TABLE [ReqFolders] (
@@ -176,4 +211,43 @@ CREATE TABLE [TAGS] (
     [OwningID] INT NULL,
     [OwningType] NVARCHAR(255) NULL,
     [Tag] NVARCHAR(255) NULL
+);
+
+CREATE TABLE [TestResults] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [OrderPosition] INT NULL,
+    [Name] NVARCHAR(255) NULL,
+    [ShortName] NVARCHAR(50) NULL,
+    [Mode] INT NULL,
+    [ImageKey] NVARCHAR(50) NULL,
+    [IsSelectableByEndUser] BIT NULL,
+    [TextColor] NVARCHAR(20) NULL,
+    [ChartColor] NVARCHAR(20) NULL,
+    [Image] IMAGE NULL
+);
+
+INSERT INTO [TestResults] ([OrderPosition], [Name], [ShortName], [Mode], [ImageKey], [IsSelectableByEndUser], [TextColor], [ChartColor]) VALUES (1, 'Passed', 'OK', 2, 'success', 1, '#008000', '#5CB85C');
+INSERT INTO [TestResults] ([OrderPosition], [Name], [ShortName], [Mode], [ImageKey], [IsSelectableByEndUser], [TextColor], [ChartColor]) VALUES (2, 'Passed with remarks', 'OK*', 3, 'partially', 1, '#B8860B', '#F0AD4E');
+INSERT INTO [TestResults] ([OrderPosition], [Name], [ShortName], [Mode], [ImageKey], [IsSelectableByEndUser], [TextColor], [ChartColor]) VALUES (3, 'Failed', 'ERR', 4, 'failure', 1, '#C00000', '#D9534F');
+INSERT INTO [TestResults] ([OrderPosition], [Name], [ShortName], [Mode], [ImageKey], [IsSelectableByEndUser], [TextColor], [ChartColor]) VALUES (4, 'Not applicable', 'N/A', 1, 'none', 1, '#808080', '#AAAAAA');
+
+CREATE TABLE [PredefinedTestEnvironments] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [OrderPosition] INT NULL,
+    [Name] NVARCHAR(1024) NULL,
+    [Description] NTEXT NULL
+);
+
+CREATE TABLE [RunnableTestCaseResultItemDetails] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [OrderPosition] INT NULL,
+    [RunnableTestCaseResultItemID] INT NULL,
+    [TestResultID] INT NULL,
+    [Description] NTEXT NULL
 );

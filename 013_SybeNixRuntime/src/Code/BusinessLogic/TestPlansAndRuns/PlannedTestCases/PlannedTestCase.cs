@@ -1,0 +1,181 @@
+namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
+{
+    using System;
+    using System.Data;
+    using System.Linq;
+    using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
+    using SybeNix.Runtime.Properties;
+
+    /// <summary>
+    /// A test case as planned in a planned test unit: the test case's texts as they were when it
+    /// was planned, the tester's remarks for all its variants, and its planned variants.
+    /// </summary>
+    public class PlannedTestCase : TestPlansAndRunsObjectBase, ITestResultAware
+    {
+        public string TestCaseTitle { get; set; }
+
+        public string Title
+        {
+            get { return TestCaseTitle; }
+            set { TestCaseTitle = value; }
+        }
+
+        public string TitleIntelligent => string.IsNullOrEmpty(TestCaseTitle) ? UserReadableObjectType : TestCaseTitle;
+
+        public string TestCaseDescription { get; set; }
+
+        public string TestCaseTestStepsDescription { get; set; }
+
+        public string TestCasePrerequisitesDescription { get; set; }
+
+        public string TestCaseExpectedResultsDescription { get; set; }
+
+        public TimeSpan TestCaseEstimatedDuration { get; set; }
+
+        public string DescriptionRaw { get; set; }
+
+        public string Description
+        {
+            get { return DescriptionRaw; }
+            set { DescriptionRaw = value; }
+        }
+
+        /// <summary>
+        /// Whether the case is performed as a quick test case (a table of steps).
+        /// </summary>
+        public bool IsQuick { get; set; }
+
+        public int TestCaseID { get; set; }
+
+        public int TestPlanID { get; set; }
+
+        public TestPlan TestPlan
+        {
+            get { return Project.TestPlanManager.GetTestPlanByID(TestPlanID); }
+            set { TestPlanID = value?.ID ?? 0; }
+        }
+
+        public int TestRunID { get; set; }
+
+        public TestRun TestRun
+        {
+            get { return Project.TestRunManager.GetTestRunByID(TestRunID); }
+            set { TestRunID = value?.ID ?? 0; }
+        }
+
+        public int PlannedTestUnitID { get; set; }
+
+        public PlannedTestUnit PlannedTestUnit
+        {
+            get { return Project.TestRunManager.GetPlannedTestUnitByID(PlannedTestUnitID); }
+            set { PlannedTestUnitID = value?.ID ?? 0; }
+        }
+
+        public bool IsTemplateContext => TestRunID <= 0;
+
+        public PlannedTestCaseVariantCollection PlannedTestCaseVariants =>
+            new PlannedTestCaseVariantCollection(Project.TestRunManager.LoadWhere<PlannedTestCaseVariant>("RunnableTestCaseID", ID));
+
+        /// <summary>
+        /// The variant marked primary, else the first.
+        /// </summary>
+        public PlannedTestCaseVariant PrimaryVariant
+        {
+            get
+            {
+                var variants = PlannedTestCaseVariants;
+                return variants.FirstOrDefault(v => v.IsPrimary) ?? variants.FirstOrDefault();
+            }
+        }
+
+        public override string TableName => "RunnableTestCases";
+
+        public override string UserReadableObjectType => Resources.PlannedTestCase_UserReadableObjectType;
+
+        public TestResultCumulationInfo GetCumulatedTestResult(int maxCacheAgeSeconds = -1)
+        {
+            return TestResultCumulationCache.Get(this, maxCacheAgeSeconds, () => PlannedTestCaseVariants.Cumulate(Project));
+        }
+
+        /// <summary>
+        /// Copies the case with its variants into the planned test unit (of a run or a template).
+        /// </summary>
+        public PlannedTestCase CopyTo(PlannedTestUnit plannedTestUnit)
+        {
+            var copy = Project.TestRunManager.CreateNewPlannedTestCase();
+            copy.TestCaseTitle = TestCaseTitle;
+            copy.TestCaseDescription = TestCaseDescription;
+            copy.TestCaseTestStepsDescription = TestCaseTestStepsDescription;
+            copy.TestCasePrerequisitesDescription = TestCasePrerequisitesDescription;
+            copy.TestCaseExpectedResultsDescription = TestCaseExpectedResultsDescription;
+            copy.TestCaseEstimatedDuration = TestCaseEstimatedDuration;
+            copy.DescriptionRaw = DescriptionRaw;
+            copy.IsQuick = IsQuick;
+            copy.TestCaseID = TestCaseID;
+            copy.TestPlanID = plannedTestUnit.TestPlanID;
+            copy.TestRunID = plannedTestUnit.TestRunID;
+            copy.PlannedTestUnitID = plannedTestUnit.ID;
+            copy.Store();
+            foreach (var variant in PlannedTestCaseVariants)
+            {
+                variant.CopyTo(copy);
+            }
+
+            return copy;
+        }
+
+        public override void Load(DataRow row)
+        {
+            base.Load(row);
+            TestCaseTitle = DBHelper.ReadFieldString(row["TestCaseTitle"]);
+            TestCaseDescription = DBHelper.ReadFieldString(row["TestCaseDescription"]);
+            TestCaseTestStepsDescription = DBHelper.ReadFieldString(row["TestCaseTestStepsDescription"]);
+            TestCasePrerequisitesDescription = DBHelper.ReadFieldString(row["TestCasePrerequisitesDescription"]);
+            TestCaseExpectedResultsDescription = DBHelper.ReadFieldString(row["TestCaseExpectedResultsDescription"]);
+            TestCaseEstimatedDuration = TimeSpan.FromTicks(DBHelper.ReadField(row["TestCaseEstimatedDuration"], 0L));
+            DescriptionRaw = DBHelper.ReadFieldString(row["Description"]);
+            IsQuick = DBHelper.ReadField(row["IsQuick"], false);
+            TestCaseID = DBHelper.ReadField(row["TestCaseID"], 0);
+            TestPlanID = DBHelper.ReadField(row["TestPlanID"], 0);
+            TestRunID = DBHelper.ReadField(row["TestRunID"], 0);
+            PlannedTestUnitID = DBHelper.ReadField(row["RunnableTestSuitID"], 0);
+        }
+
+        protected override void Store(DataRow row)
+        {
+            base.Store(row);
+            row["TestCaseTitle"] = DBHelper.WriteField(TestCaseTitle);
+            row["TestCaseDescription"] = DBHelper.WriteField(TestCaseDescription);
+            row["TestCaseTestStepsDescription"] = DBHelper.WriteField(TestCaseTestStepsDescription);
+            row["TestCasePrerequisitesDescription"] = DBHelper.WriteField(TestCasePrerequisitesDescription);
+            row["TestCaseExpectedResultsDescription"] = DBHelper.WriteField(TestCaseExpectedResultsDescription);
+            row["TestCaseEstimatedDuration"] = TestCaseEstimatedDuration.Ticks;
+            row["Description"] = DBHelper.WriteField(DescriptionRaw);
+            row["IsQuick"] = IsQuick;
+            row["TestCaseID"] = WriteID(TestCaseID);
+            row["TestPlanID"] = WriteID(TestPlanID);
+            row["TestRunID"] = WriteID(TestRunID);
+            row["RunnableTestSuitID"] = WriteID(PlannedTestUnitID);
+        }
+
+        public override void Delete()
+        {
+            foreach (var variant in PlannedTestCaseVariants)
+            {
+                variant.Delete();
+            }
+
+            base.Delete();
+        }
+
+        public override string ToString()
+        {
+            return TitleIntelligent;
+        }
+    }
+}

@@ -1,0 +1,164 @@
+namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
+{
+    using System.Collections.Generic;
+    using System.Data;
+    using System.Linq;
+    using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
+    using SybeNix.Runtime.Properties;
+
+    /// <summary>
+    /// One variant of a planned test case, the thing a tester gives a result: in a test run it
+    /// holds its own result item; in a plan's template it shows the result that wins over the
+    /// plan's counted runs.
+    /// </summary>
+    public class PlannedTestCaseVariant : TestPlansAndRunsObjectBase, ITestResultAware
+    {
+        private PlannedTestCaseResultItem _resultItem;
+
+        public int PlannedTestCaseID { get; set; }
+
+        public PlannedTestCase PlannedTestCase
+        {
+            get { return Project.TestRunManager.GetPlannedTestCaseByID(PlannedTestCaseID); }
+            set { PlannedTestCaseID = value?.ID ?? 0; }
+        }
+
+        public int TestCaseVariantID { get; set; }
+
+        /// <summary>
+        /// In a run: the template variant it was copied from.
+        /// </summary>
+        public int TemplatePlannedTestCaseVariantID { get; set; }
+
+        public string TestCaseTestStepsDescription { get; set; }
+
+        public string TestCasePrerequisitesDescription { get; set; }
+
+        public string TestCaseExpectedResultsDescription { get; set; }
+
+        public bool IsPrimary { get; set; }
+
+        public string ElementName { get; set; }
+
+        public bool IsTemplateContext => PlannedTestCase?.IsTemplateContext ?? true;
+
+        /// <summary>
+        /// The variant's result item (a new one, not stored yet, where none was given); for a
+        /// template variant the one that wins over the plan's counted runs.
+        /// </summary>
+        public PlannedTestCaseResultItem ResultItem
+        {
+            get
+            {
+                if (_resultItem == null)
+                {
+                    if (IsTemplateContext)
+                    {
+                        var runIDs = new HashSet<int>(PlannedTestCase.TestPlan.GetCumulatedTestRuns(false).Select(r => r.ID));
+                        SetWinningResultItem(Project.TestRunManager.LoadWhere<PlannedTestCaseVariant>("TemplateRunnableTestCaseVariantID", ID)
+                            .Where(v => runIDs.Contains(v.PlannedTestCase.TestRunID)));
+                    }
+                    else
+                    {
+                        _resultItem = Project.TestRunManager.LoadWhere<PlannedTestCaseResultItem>("RunnableTestCaseVariantID", ID).FirstOrDefault()
+                                      ?? NewResultItem();
+                    }
+                }
+
+                return _resultItem;
+            }
+        }
+
+        public override string TableName => "RunnableTestCaseVariants";
+
+        public override string UserReadableObjectType => Resources.PlannedTestCaseVariant_UserReadableObjectType;
+
+        /// <summary>
+        /// Over several runs the result given last wins; where no run has one, the item of the
+        /// latest of them (or a new one) stands, with no result.
+        /// </summary>
+        public void SetWinningResultItem(IEnumerable<PlannedTestCaseVariant> runVariants)
+        {
+            var items = runVariants.Select(v => v.ResultItem).ToList();
+            _resultItem = items.Where(i => !i.IsEmpty && i.TestResult.Mode != TestResultMode.Empty)
+                              .OrderBy(i => i.DateTested).ThenBy(i => i.ID).LastOrDefault()
+                          ?? items.LastOrDefault()
+                          ?? NewResultItem();
+        }
+
+        public TestResultCumulationInfo GetCumulatedTestResult(int maxCacheAgeSeconds = -1)
+        {
+            return TestResultCumulationInfo.Create(ResultItem.TestResult);
+        }
+
+        public PlannedTestCaseVariant CopyTo(PlannedTestCase plannedTestCase)
+        {
+            var copy = Project.TestRunManager.CreateNewPlannedTestCaseVariant();
+            copy.PlannedTestCaseID = plannedTestCase.ID;
+            copy.TestCaseVariantID = TestCaseVariantID;
+            copy.TemplatePlannedTestCaseVariantID = plannedTestCase.IsTemplateContext ? 0 : ID;
+            copy.TestCaseTestStepsDescription = TestCaseTestStepsDescription;
+            copy.TestCasePrerequisitesDescription = TestCasePrerequisitesDescription;
+            copy.TestCaseExpectedResultsDescription = TestCaseExpectedResultsDescription;
+            copy.IsPrimary = IsPrimary;
+            copy.ElementName = ElementName;
+            copy.Store();
+            return copy;
+        }
+
+        private PlannedTestCaseResultItem NewResultItem()
+        {
+            var item = Project.TestRunManager.CreateNewPlannedTestCaseResultItem();
+            item.PlannedTestCaseVariantID = ID;
+            return item;
+        }
+
+        public override void Load(DataRow row)
+        {
+            base.Load(row);
+            PlannedTestCaseID = DBHelper.ReadField(row["RunnableTestCaseID"], 0);
+            TestCaseVariantID = DBHelper.ReadField(row["TestCaseVariantID"], 0);
+            TemplatePlannedTestCaseVariantID = DBHelper.ReadField(row["TemplateRunnableTestCaseVariantID"], 0);
+            TestCaseTestStepsDescription = DBHelper.ReadFieldString(row["TestCaseTestStepsDescription"]);
+            TestCasePrerequisitesDescription = DBHelper.ReadFieldString(row["TestCasePrerequisitesDescription"]);
+            TestCaseExpectedResultsDescription = DBHelper.ReadFieldString(row["TestCaseExpectedResultsDescription"]);
+            IsPrimary = DBHelper.ReadField(row["IsPrimary"], false);
+            ElementName = DBHelper.ReadFieldString(row["ElementName"]);
+        }
+
+        protected override void Store(DataRow row)
+        {
+            base.Store(row);
+            row["RunnableTestCaseID"] = WriteID(PlannedTestCaseID);
+            row["TestCaseVariantID"] = WriteID(TestCaseVariantID);
+            row["TemplateRunnableTestCaseVariantID"] = WriteID(TemplatePlannedTestCaseVariantID);
+            row["TestCaseTestStepsDescription"] = DBHelper.WriteField(TestCaseTestStepsDescription);
+            row["TestCasePrerequisitesDescription"] = DBHelper.WriteField(TestCasePrerequisitesDescription);
+            row["TestCaseExpectedResultsDescription"] = DBHelper.WriteField(TestCaseExpectedResultsDescription);
+            row["IsPrimary"] = IsPrimary;
+            row["ElementName"] = DBHelper.WriteField(ElementName);
+        }
+
+        /// <summary>
+        /// Deletes the variant with the result items given to it.
+        /// </summary>
+        public override void Delete()
+        {
+            foreach (var item in Project.TestRunManager.LoadWhere<PlannedTestCaseResultItem>("RunnableTestCaseVariantID", ID))
+            {
+                item.Delete();
+            }
+
+            base.Delete();
+            _resultItem = null;
+        }
+
+        public override string ToString()
+        {
+            return string.IsNullOrEmpty(ElementName) ? PlannedTestCase?.TitleIntelligent ?? UserReadableObjectType : ElementName;
+        }
+    }
+}

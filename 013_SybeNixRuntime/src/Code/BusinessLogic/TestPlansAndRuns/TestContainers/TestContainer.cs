@@ -1,0 +1,136 @@
+namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
+{
+    using System.Data;
+    using System.Linq;
+    using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
+    using SybeNix.Runtime.Properties;
+
+    /// <summary>
+    /// A folder of test plans and of further test containers; an archive folder holds plans no
+    /// longer in use, a package one is handed on as a whole.
+    /// </summary>
+    public class TestContainer : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware
+    {
+        public string Name { get; set; }
+
+        public string Title
+        {
+            get { return Name; }
+            set { Name = value; }
+        }
+
+        public string TitleIntelligent => string.IsNullOrEmpty(Name) ? UserReadableObjectType : Name;
+
+        public string DescriptionRaw { get; set; }
+
+        public int ParentTestContainerID { get; set; }
+
+        public TestContainer Parent
+        {
+            get { return Project.TestContainerManager.GetTestContainerByID(ParentTestContainerID); }
+            set { ParentTestContainerID = value?.ID ?? 0; }
+        }
+
+        public bool IsActive { get; set; } = true;
+
+        public bool IsArchive { get; set; }
+
+        public bool IsPackage { get; set; }
+
+        /// <summary>
+        /// Whether the plans in here count when the results of the containers above are cumulated.
+        /// </summary>
+        public bool DoParticipateInResultCumulation { get; set; } = true;
+
+        public TestContainerTypes TestContainerType => IsArchive ? TestContainerTypes.Archive : TestContainerTypes.TestContainer;
+
+        public TestContainerCollection ChildTestContainers =>
+            new TestContainerCollection(Project.TestContainerManager.LoadWhere<TestContainer>("ParentTestContainerID", ID));
+
+        public TestPlanCollection ChildTestPlans =>
+            new TestPlanCollection(Project.TestPlanManager.LoadWhere<TestPlan>("TestContainerID", ID));
+
+        public TestContainerCollection ChildTestContainersDeepFlat =>
+            new TestContainerCollection(ChildTestContainers.SelectMany(c => new[] { c }.Concat(c.ChildTestContainersDeepFlat)));
+
+        public TestPlanCollection ChildTestPlansDeepFlat =>
+            new TestPlanCollection(ChildTestPlans.Concat(ChildTestContainers.SelectMany(c => c.ChildTestPlansDeepFlat)));
+
+        public TestRunCollection ChildTestRunsDeepFlat =>
+            new TestRunCollection(ChildTestPlansDeepFlat.SelectMany(p => p.TestRuns));
+
+        public override string TableName => "TestContainers";
+
+        public override string UserReadableObjectType => Resources.TestContainer_UserReadableObjectType;
+
+        /// <summary>
+        /// The variants of the plans in here and in the child containers that take part in the
+        /// cumulation.
+        /// </summary>
+        public PlannedTestCaseVariantCollection GetAllPlannedTestCaseVariantsDeepFlat(ItemGetInformation information)
+        {
+            return new PlannedTestCaseVariantCollection(
+                ChildTestPlans.SelectMany(p => p.GetAllPlannedTestCaseVariantsDeepFlat(information)).Concat(
+                    ChildTestContainers.Where(c => c.DoParticipateInResultCumulation)
+                        .SelectMany(c => c.GetAllPlannedTestCaseVariantsDeepFlat(information))));
+        }
+
+        public TestResultCumulationInfo GetCumulatedTestResult(int maxCacheAgeSeconds = -1)
+        {
+            return TestResultCumulationCache.Get(this, maxCacheAgeSeconds,
+                () => GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()).Cumulate(Project));
+        }
+
+        public override void Load(DataRow row)
+        {
+            base.Load(row);
+            Name = DBHelper.ReadFieldString(row["Name"]);
+            DescriptionRaw = DBHelper.ReadFieldString(row["Description"]);
+            ParentTestContainerID = DBHelper.ReadField(row["ParentTestContainerID"], 0);
+            IsActive = DBHelper.ReadField(row["IsActive"], true);
+            IsArchive = DBHelper.ReadField(row["IsArchive"], false);
+            IsPackage = DBHelper.ReadField(row["IsPackage"], false);
+            DoParticipateInResultCumulation = DBHelper.ReadField(row["DoParticipateInResultCumulation"], true);
+        }
+
+        protected override void Store(DataRow row)
+        {
+            base.Store(row);
+            row["Name"] = DBHelper.WriteField(Name);
+            row["Description"] = DBHelper.WriteField(DescriptionRaw);
+            row["ParentTestContainerID"] = WriteID(ParentTestContainerID);
+            row["IsActive"] = IsActive;
+            row["IsArchive"] = IsArchive;
+            row["IsPackage"] = IsPackage;
+            row["DoParticipateInResultCumulation"] = DoParticipateInResultCumulation;
+        }
+
+        /// <summary>
+        /// Deletes the container with its child containers and plans.
+        /// </summary>
+        public override void Delete()
+        {
+            foreach (var container in ChildTestContainers)
+            {
+                container.Delete();
+            }
+
+            foreach (var plan in ChildTestPlans)
+            {
+                plan.Delete();
+            }
+
+            base.Delete();
+        }
+
+        public override string ToString()
+        {
+            return TitleIntelligent;
+        }
+    }
+}

@@ -1,0 +1,168 @@
+using System.Linq;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
+using Xunit;
+
+namespace SybeNix.Tests.Runtime.TestPlansAndRuns
+{
+    public class TestPlansAndRunsTests
+    {
+        /// <summary>
+        /// A plan in a folder whose template holds one unit with one test case of one variant.
+        /// </summary>
+        private static TestPlan makePlan(Project project)
+        {
+            var container = project.TestContainerManager.CreateNewTestContainer();
+            container.Name = "Release 1";
+            container.Store();
+
+            var plan = project.TestPlanManager.CreateNewTestPlan();
+            plan.Name = "Smoke test";
+            plan.TestContainer = container;
+            plan.Store();
+
+            var unit = project.TestRunManager.CreateNewPlannedTestUnit();
+            unit.Title = "Login";
+            unit.TestPlan = plan;
+            unit.Store();
+
+            var testCase = project.TestRunManager.CreateNewPlannedTestCase();
+            testCase.TestCaseTitle = "Log in with a valid password";
+            testCase.TestPlan = plan;
+            testCase.PlannedTestUnit = unit;
+            testCase.Store();
+
+            var variant = project.TestRunManager.CreateNewPlannedTestCaseVariant();
+            variant.PlannedTestCase = testCase;
+            variant.IsPrimary = true;
+            variant.Store();
+            return plan;
+        }
+
+        private static TestRun startRun(TestPlan plan, string environment)
+        {
+            var run = plan.Project.TestRunManager.CreateNewTestRun();
+            run.Name = "Run in " + environment;
+            run.TestPlan = plan;
+            run.CheckSetEnvironment(environment);
+            run.FillFromTemplate();
+            run.Start();
+            return run;
+        }
+
+        private static void giveResult(TestRun run, string resultName)
+        {
+            var item = run.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()).Single().ResultItem;
+            item.TestResult = run.Project.TestResultManager.GetTestResultByName(resultName);
+            item.Store();
+        }
+
+        private static TestResult resultOf(TestPlan plan)
+        {
+            return plan.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()).Single().ResultItem.TestResult;
+        }
+
+        [Fact]
+        public void PlanRunAndResultAreStoredAndReadBack()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var plan = makePlan(project);
+                var run = startRun(plan, "Windows");
+
+                var variant = run.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()).Single();
+                Assert.False(variant.IsTemplateContext);
+                Assert.Equal("Log in with a valid password", variant.PlannedTestCase.TestCaseTitle);
+                Assert.Equal(TestResultMode.Empty, variant.ResultItem.TestResult.Mode);
+                Assert.Equal(1, run.TestEnvironment.GetActiveTestRunCount());
+
+                var item = variant.ResultItem;
+                item.TestResult = project.TestResultManager.GetTestResultByName("Failed");
+                item.Description = "The button does not react.";
+                item.TestingUserSamName = "jdoe";
+                item.Store();
+                run.Finish();
+
+                var reopened = new Project();
+                reopened.Load(folder.Folder);
+                var readBack = reopened.TestRunManager.GetPlannedTestCaseResultItemByID(item.ID);
+                Assert.Equal("Failed", readBack.TestResult.Name);
+                Assert.Equal("The button does not react.", readBack.Description);
+                Assert.Equal("jdoe", readBack.TestingUserSamName);
+                Assert.NotEqual(System.DateTime.MinValue, readBack.DateTested);
+                Assert.Equal("Run in Windows", readBack.PlannedTestCase.TestRun.Name);
+                Assert.Equal(TestRunState.Finished, readBack.PlannedTestCase.TestRun.State);
+                Assert.Equal("Smoke test", reopened.TestContainerManager.GetRootTestContainers().Single().ChildTestPlans.Single().Name);
+                reopened.Close(null, false);
+
+                run.Delete();
+                Assert.Null(project.TestRunManager.GetPlannedTestCaseResultItemByID(item.ID));
+                Assert.Single(plan.TemplateAllPlannedTestCases);
+            }
+        }
+
+        [Fact]
+        public void CumulationModeChoosesTheRunsWhoseResultWins()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var plan = makePlan(project);
+                var first = startRun(plan, "Windows");
+                giveResult(first, "Failed");
+                first.Finish();
+                startRun(plan, "Linux");
+
+                project.TestRunManager.CumulationMode = TestRunCumulationMode.Latest;
+                Assert.Equal(TestResultMode.Empty, resultOf(plan).Mode);
+
+                project.TestRunManager.CumulationMode = TestRunCumulationMode.LatestFinished;
+                Assert.Equal("Failed", resultOf(plan).Name);
+
+                var second = plan.TestRuns.Last();
+                giveResult(second, "Passed");
+                project.TestRunManager.CumulationMode = TestRunCumulationMode.All;
+                Assert.Equal("Passed", resultOf(plan).Name);
+                Assert.Equal(2, plan.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation { ItemGetMethod = ItemGetMethod.FromTestRuns }).Count);
+                Assert.Equal("Passed", plan.GetCumulatedTestResult(0).TestResult.Name);
+            }
+        }
+
+        [Fact]
+        public void CumulatedResultWeighsTheResultsBelow()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var results = project.TestResultManager;
+                var passed = results.GetTestResultByName("Passed");
+                var failed = results.GetTestResultByName("Failed");
+                var notApplicable = results.GetTestResultByName("Not applicable");
+                var empty = TestResult.GetEmpty(project);
+
+                TestResult cumulate(TestRunCumulationMode mode, params TestResult[] items) =>
+                    TestResultCumulationInfo.Cumulate(project, items, mode).TestResult;
+
+                Assert.Same(failed, cumulate(TestRunCumulationMode.Latest, passed, failed, empty));
+                Assert.Equal(TestResultMode.Partially, cumulate(TestRunCumulationMode.Latest, passed, empty).Mode);
+                Assert.Same(passed, cumulate(TestRunCumulationMode.Latest, passed, notApplicable));
+                Assert.Same(notApplicable, cumulate(TestRunCumulationMode.Latest, notApplicable, notApplicable));
+                Assert.Same(passed, cumulate(TestRunCumulationMode.UnknownIsOk, passed, empty));
+                Assert.Same(failed, cumulate(TestRunCumulationMode.UnknownIsError, passed, empty));
+                Assert.Same(empty, cumulate(TestRunCumulationMode.Latest));
+
+                var info = TestResultCumulationInfo.Cumulate(project, new[] { passed, passed, failed, empty }, TestRunCumulationMode.Latest);
+                Assert.Equal(2, info.Counts[passed]);
+                Assert.Equal(1, info.GetCount(TestResultMode.Failure));
+                Assert.Equal(1, info.GetCount(TestResultMode.Empty));
+                Assert.Equal(4, info.TotalCount);
+            }
+        }
+    }
+}
