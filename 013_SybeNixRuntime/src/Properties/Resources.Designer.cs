@@ -39,5 +39,13 @@ namespace SybeNix.Runtime.Properties {
         internal static string TestRun_UserReadableObjectType => ResourceManager.GetString("TestRun_UserReadableObjectType", Culture);
 
         internal static string TestRunManager_AutoGeneratePartialResult_Partially => ResourceManager.GetString("TestRunManager_AutoGeneratePartialResult_Partially", Culture);
+
+        internal static string TestUnit_UserReadableObjectType => ResourceManager.GetString("TestUnit_UserReadableObjectType", Culture);
+
+        internal static string TestCase_UserReadableObjectType => ResourceManager.GetString("TestCase_UserReadableObjectType", Culture);
+
+        internal static string TestCaseVariant_UserReadableObjectType => ResourceManager.GetString("TestCaseVariant_UserReadableObjectType", Culture);
+
+        internal static string TestCase_TitleIntelligent_Untitled => ResourceManager.GetString("TestCase_TitleIntelligent_Untitled", Culture);
     }
 }

@@ -13,6 +13,9 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
+    using SybeNix.Runtime.Code.ThreadPooling;
 
     /// <summary>
     /// A project: a folder holding its configuration file (*.ztproj), its attachments and, unless
@@ -40,6 +43,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             TestRunManager = new TestRunManager(this);
             TestEnvironmentManager = new TestEnvironmentManager(this);
             TestResultManager = new TestResultManager(this);
+            TestUnitManager = new TestUnitManager(this);
+            TestCaseManager = new TestCaseManager(this);
         }
 
         public ProjectContext Context { get; }
@@ -53,6 +58,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public TestEnvironmentManager TestEnvironmentManager { get; }
 
         public TestResultManager TestResultManager { get; }
+
+        public TestUnitManager TestUnitManager { get; }
+
+        public TestCaseManager TestCaseManager { get; }
 
         public ProjectEventHandlers<ProjectCheckOpenEventArgs> CheckOpen { get; } = new ProjectEventHandlers<ProjectCheckOpenEventArgs>();
 
@@ -200,9 +209,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         }
 
         /// <summary>
-        /// Closes the project, storing its settings first when storeSettings is set.
+        /// Closes the project, storing its settings first when storeSettings is set. Nothing of the
+        /// close waits on background work yet, so it runs to its end whatever cancel says.
         /// </summary>
-        public void Close(object cancel, bool storeSettings)
+        public void Close(IAsynchronousCancel cancel, bool storeSettings)
         {
             if (!IsLoaded)
             {
