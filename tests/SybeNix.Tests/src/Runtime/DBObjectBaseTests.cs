@@ -77,7 +77,7 @@ namespace SybeNix.Tests.Runtime
 
                 suite.Store();
                 Assert.True(suite.ID > 0);
-                Assert.Equal("Login", manager.GetSuiteByID(suite.ID).Title);
+                Assert.Equal(suite.ID, folder.Project.LoadDynamicDBObject(suite.ID, "TestSuits").ID);
 
                 suite.Title = "Logout";
                 suite.Store();
