@@ -1,0 +1,111 @@
+namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults
+{
+    using System.Drawing;
+    using System.Data;
+    using System.IO;
+    using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.Projects;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
+    using SybeNix.Runtime.Properties;
+
+    /// <summary>
+    /// One of the results a tester may give a test case (passed, failed, ...), defined per
+    /// project, with its colours, image and the mode that cumulation weighs.
+    /// </summary>
+    public class TestResult : TestPlansAndRunsObjectBase
+    {
+        private const string EmptyKey = "TestResult#Empty";
+        private const string NullKey = "TestResult#Null";
+
+        public string Name { get; set; }
+
+        public string ShortName { get; set; }
+
+        public TestResultMode Mode { get; set; }
+
+        public string ImageKey { get; set; }
+
+        public Image Image { get; set; }
+
+        public bool IsSelectableByEndUser { get; set; } = true;
+
+        public TestResultColorInfo TextColorInfo { get; } = new TestResultColorInfo(Color.Black);
+
+        public TestResultColorInfo ChartColorInfo { get; } = new TestResultColorInfo(Color.Gray);
+
+        /// <summary>
+        /// The tree image key: the one set, else the one of the mode.
+        /// </summary>
+        public string ImageKeyIntelligent => string.IsNullOrEmpty(ImageKey) ? TestResultController.GetImageKey(Mode) : ImageKey;
+
+        /// <summary>
+        /// A test run may be closed only when all its items have a result that is not empty.
+        /// </summary>
+        public bool IsClosable => Mode != TestResultMode.Empty;
+
+        public override string TableName => "TestResults";
+
+        public override string UserReadableObjectType => Resources.TestResult_UserReadableObjectType;
+
+        /// <summary>
+        /// The result of an item not tested yet; not stored, one per project.
+        /// </summary>
+        public static TestResult GetEmpty(Project project)
+        {
+            return project.ApplicationCacheManager.GetOrAdd("TestResults#Sentinel", EmptyKey,
+                () => new TestResult { Name = Resources.TestResult_Empty_Name, ShortName = string.Empty, Mode = TestResultMode.Empty });
+        }
+
+        /// <summary>
+        /// Stands for no result chosen at all, as opposed to the empty result; not stored.
+        /// </summary>
+        public static TestResult GetNull(Project project)
+        {
+            return project.ApplicationCacheManager.GetOrAdd("TestResults#Sentinel", NullKey,
+                () => new TestResult { Name = string.Empty, ShortName = string.Empty, Mode = TestResultMode.Empty });
+        }
+
+        public override void Load(DataRow row)
+        {
+            base.Load(row);
+            Name = DBHelper.ReadFieldString(row["Name"]);
+            ShortName = DBHelper.ReadFieldString(row["ShortName"]);
+            Mode = DBHelper.ReadField(row["Mode"], TestResultMode.Empty);
+            ImageKey = DBHelper.ReadFieldString(row["ImageKey"]);
+            IsSelectableByEndUser = DBHelper.ReadField(row["IsSelectableByEndUser"], true);
+            TextColorInfo.ColorHtml = DBHelper.ReadFieldString(row["TextColor"]);
+            ChartColorInfo.ColorHtml = DBHelper.ReadFieldString(row["ChartColor"]);
+            var bytes = DBHelper.ReadField<byte[]>(row["Image"], null);
+            Image = bytes == null || bytes.Length == 0 ? null : Image.FromStream(new MemoryStream(bytes));
+        }
+
+        protected override void Store(DataRow row)
+        {
+            base.Store(row);
+            row["Name"] = DBHelper.WriteField(Name);
+            row["ShortName"] = DBHelper.WriteField(ShortName);
+            row["Mode"] = (int)Mode;
+            row["ImageKey"] = DBHelper.WriteField(ImageKey);
+            row["IsSelectableByEndUser"] = IsSelectableByEndUser;
+            row["TextColor"] = TextColorInfo.ColorHtml;
+            row["ChartColor"] = ChartColorInfo.ColorHtml;
+            if (Image == null)
+            {
+                row["Image"] = System.DBNull.Value;
+            }
+            else
+            {
+                using (var stream = new MemoryStream())
+                {
+                    new Bitmap(Image).Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                    row["Image"] = stream.ToArray();
+                }
+            }
+        }
+
+        public override string ToString()
+        {
+            return Name;
+        }
+    }
+}

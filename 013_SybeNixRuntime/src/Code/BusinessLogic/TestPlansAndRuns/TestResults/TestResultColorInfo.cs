@@ -1,0 +1,28 @@
+namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults
+{
+    using System.Drawing;
+
+    /// <summary>
+    /// One colour of a test result, stored as an HTML colour ("#RRGGBB").
+    /// </summary>
+    public class TestResultColorInfo
+    {
+        public TestResultColorInfo(Color color)
+        {
+            Color = color;
+        }
+
+        public Color Color { get; set; }
+
+        public string ColorHtml
+        {
+            get { return ColorTranslator.ToHtml(NormalizedColor); }
+            set { Color = string.IsNullOrEmpty(value) ? Color.Empty : ColorTranslator.FromHtml(value); }
+        }
+
+        /// <summary>
+        /// The colour without transparency and as plain RGB, black where none is set.
+        /// </summary>
+        public Color NormalizedColor => Color.IsEmpty ? Color.Black : Color.FromArgb(255, Color.R, Color.G, Color.B);
+    }
+}
