@@ -37,6 +37,24 @@ namespace DevExpress.XtraEditors {
         public event InitNodeEventHandler InitNode;
 
         public string FilterString { get => text.Text; set => text.Text = value ?? string.Empty; }
+        public object SourceControl { get; set; }
+
+        /// <summary>Filters the source: a DataView gets the filter as its row filter.</summary>
+        public void ApplyFilter() {
+            if (SourceControl is System.Data.DataView view) view.RowFilter = ToRowFilter(FilterString);
+        }
+
+        /// <summary>The filter in the DataView row filter language: functions become LIKE and IS NULL tests.</summary>
+        internal static string ToRowFilter(string filter) {
+            if (string.IsNullOrWhiteSpace(filter)) return string.Empty;
+            const string arg = @"\(\s*(\[[^\]]+\])\s*,\s*'((?:[^']|'')*)'\s*\)";
+            var s = Regex.Replace(filter, "Contains" + arg, "$1 LIKE '%$2%'", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, "StartsWith" + arg, "$1 LIKE '$2%'", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, "EndsWith" + arg, "$1 LIKE '%$2'", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"IsNullOrEmpty\(\s*(\[[^\]]+\])\s*\)", "($1 IS NULL OR $1 = '')", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"(\[[^\]]+\])\s+Is\s+Null", "$1 IS NULL", RegexOptions.IgnoreCase);
+            return s;
+        }
 
         /// <summary>Counts the conditions (joined by And / Or) as the root's sub nodes.</summary>
         void OnFilterChanged() {

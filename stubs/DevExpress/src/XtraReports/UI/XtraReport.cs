@@ -1,0 +1,108 @@
+// Stand-in for DevExpress XtraReports.UI: bands and the report, which fills its bands from the data and shows the result as text.
+using System;
+using System.Collections;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.XtraPrinting.Control;
+using DevExpress.XtraReports.Parameters;
+
+namespace DevExpress.XtraReports.UI {
+    public class Band : XRControl {
+    }
+
+    public class TopMarginBand : Band { }
+    public class BottomMarginBand : Band { }
+    public class PageHeaderBand : Band { }
+    public class PageFooterBand : Band { }
+    public class ReportHeaderBand : Band { }
+    public class ReportFooterBand : Band { }
+    public class DetailBand : Band { }
+
+    public class BandCollection : Collection<Band> {
+        readonly XtraReportBase owner;
+        internal BandCollection(XtraReportBase owner) { this.owner = owner; }
+        public void AddRange(Band[] bands) { foreach (var b in bands) Add(b); }
+        public Band this[string name] => this.FirstOrDefault(b => b.Name == name);
+        protected override void InsertItem(int index, Band item) { item.Parent = owner; base.InsertItem(index, item); }
+    }
+
+    /// <summary>Bands over a data source: the detail band prints once per row, detail report bands per row of their own data.</summary>
+    public class XtraReportBase : Band {
+        public XtraReportBase() { Bands = new BandCollection(this); }
+
+        public BandCollection Bands { get; }
+        public object DataSource { get; set; }
+        public string DataMember { get; set; } = string.Empty;
+        public string FilterString { get; set; }
+        public int Level { get; set; }
+
+        internal IList GetRows(object parentRow) {
+            var source = DataSource ?? (parentRow != null && !string.IsNullOrEmpty(DataMember) ? GetField(parentRow, DataMember) : null);
+            if (source == null) return parentRow == null ? new object[] { null } : new[] { parentRow };
+            return ListBindingHelper.GetList(source, DataSource != null ? DataMember : null) as IList ?? new[] { source };
+        }
+
+        internal override void Render(StringBuilder output, object row, int depth) {
+            T Band<T>() where T : Band => Bands.OfType<T>().FirstOrDefault();
+            Band<TopMarginBand>()?.Render(output, row, depth);
+            Band<ReportHeaderBand>()?.Render(output, row, depth);
+            Band<PageHeaderBand>()?.Render(output, row, depth);
+            foreach (var r in GetRows(row)) {
+                Band<DetailBand>()?.Render(output, r, depth);
+                foreach (var sub in Bands.OfType<DetailReportBand>().OrderBy(b => b.Level)) sub.Render(output, r, depth + 1);
+            }
+            Band<ReportFooterBand>()?.Render(output, row, depth);
+            Band<PageFooterBand>()?.Render(output, row, depth);
+            Band<BottomMarginBand>()?.Render(output, row, depth);
+        }
+    }
+
+    public class DetailReportBand : XtraReportBase {
+    }
+
+    public class XtraReport : XtraReportBase {
+        string document;
+
+        public XRControlStyleSheet StyleSheet { get; } = new XRControlStyleSheet();
+        public ParameterCollection Parameters { get; } = new ParameterCollection();
+        public bool RequestParameters { get; set; } = true;
+        public string DisplayName { get; set; }
+        public bool Landscape { get; set; }
+        public System.Drawing.Printing.Margins Margins { get; set; } = new System.Drawing.Printing.Margins(100, 100, 100, 100);
+
+        /// <summary>Runs a report method named by a control's script, with the control and the event's arguments.</summary>
+        internal void RunScript(string name, object sender, CancelEventArgs e) {
+            var method = GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            method?.Invoke(this, new object[] { sender, e });
+        }
+
+        /// <summary>Fills the bands from the data and keeps the result as the document's text.</summary>
+        public void CreateDocument() {
+            var output = new StringBuilder();
+            Render(output, null, 0);
+            document = output.ToString();
+        }
+
+        public string DocumentText {
+            get {
+                if (document == null) CreateDocument();
+                return document;
+            }
+        }
+
+        public void ShowPreview() => Preview().Show();
+        public DialogResult ShowPreviewDialog() => Preview().ShowDialog();
+
+        Form Preview() {
+            var form = new Form { Text = DisplayName ?? Name ?? GetType().Name, Width = 800, Height = 600 };
+            var view = new PrintControl { Dock = DockStyle.Fill };
+            form.Controls.Add(view);
+            view.ShowDocument(() => { CreateDocument(); return document; });
+            return form;
+        }
+    }
+}
