@@ -1,12 +1,12 @@
 using ExtendedControlsLibrary.General.UIUpdating;
+using ExtendedControlsLibrary.Skinning.CustomForm;
 
 namespace ExtendedControlsLibrary.General.Base
 {
     /// <summary>
-    /// Base of the program's dialogs: fill the lists, then the item's values into the controls,
-    /// and on OK the controls back into the item; DoUpdateUI sets enabled states and texts.
+    /// A dialog whose DoUpdateUI sets enabled states and texts, run by PerformUpdateUI.
     /// </summary>
-    public class DevExpressXtraFormBase : DevExpress.XtraEditors.XtraForm
+    public class DevExpressXtraFormBase : MyForm
     {
         private readonly UIUpdateGuard _updateGuard = new UIUpdateGuard();
 
@@ -18,18 +18,6 @@ namespace ExtendedControlsLibrary.General.Base
         {
             if (DesignModeHelper.IsDesignMode || IsDisposed) return;
             _updateGuard.Perform(DoUpdateUI, information);
-        }
-
-        protected virtual void InitiallyFillLists()
-        {
-        }
-
-        protected virtual void FillItemToControls()
-        {
-        }
-
-        protected virtual void FillControlsToItem()
-        {
         }
     }
 }

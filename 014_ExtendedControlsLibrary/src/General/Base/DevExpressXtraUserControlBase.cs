@@ -1,12 +1,12 @@
 using ExtendedControlsLibrary.General.UIUpdating;
+using ExtendedControlsLibrary.Skinning.CustomUserControl;
 
 namespace ExtendedControlsLibrary.General.Base
 {
     /// <summary>
-    /// Base of the program's editing controls; its form calls the fill methods in the order of
-    /// DevExpressXtraFormBase.
+    /// An editing control whose DoUpdateUI sets enabled states and texts, run by PerformUpdateUI.
     /// </summary>
-    public class DevExpressXtraUserControlBase : DevExpress.XtraEditors.XtraUserControl
+    public class DevExpressXtraUserControlBase : MyUserControl
     {
         private readonly UIUpdateGuard _updateGuard = new UIUpdateGuard();
 
@@ -18,18 +18,6 @@ namespace ExtendedControlsLibrary.General.Base
         {
             if (DesignModeHelper.IsDesignMode || IsDisposed) return;
             _updateGuard.Perform(DoUpdateUI, information);
-        }
-
-        public virtual void InitiallyFillLists()
-        {
-        }
-
-        public virtual void FillItemToControls()
-        {
-        }
-
-        public virtual void FillControlsToItem()
-        {
         }
     }
 }
