@@ -13,14 +13,21 @@ namespace DevExpress.XtraTab {
         public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
+    public class XtraTabPageCollection : TabControl.TabPageCollection {
+        public XtraTabPageCollection(TabControl owner) : base(owner) { }
+        public new XtraTabPage this[int index] => (XtraTabPage)base[index];
+    }
+
     public class XtraTabControl : TabControl {
         DefaultBoolean showTabHeader = DefaultBoolean.Default;
         TabPage lastPage;
 
         public XtraTabControl() {
+            TabPages = new XtraTabPageCollection(this);
             AppearancePage.Header.Changed += (s, e) => { if (AppearancePage.Header.Options.UseFont) Font = AppearancePage.Header.Font; };
         }
 
+        public new XtraTabPageCollection TabPages { get; }
         public PageAppearance AppearancePage { get; } = new PageAppearance();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 

@@ -9,4 +9,9 @@ namespace DevExpress.Utils.Drawing {
         public Rectangle Bounds { get; set; }
         public Graphics Graphics { get; set; }
     }
+
+    public class FooterCellInfoArgs : ObjectInfoArgs {
+        public object Value { get; set; }
+        public string DisplayText { get; set; }
+    }
 }

@@ -111,6 +111,22 @@ namespace DevExpress.XtraEditors.Repository {
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit {
     }
 
+    public class RepositoryItemTimeSpanEdit : RepositoryItemTimeEdit {
+        public DateTime TouchUIMinValue { get; set; }
+        public DateTime TouchUIMaxValue { get; set; }
+    }
+
+    /// <summary>Shows rich text (here HTML) as its plain text.</summary>
+    public class RepositoryItemRichTextEdit : RepositoryItem {
+        public bool ShowCaretInReadOnly { get; set; } = true;
+        public XtraRichEdit.DocumentFormat DocumentFormat { get; set; }
+
+        public override string GetDisplayText(object editValue) {
+            var text = base.GetDisplayText(editValue);
+            return DocumentFormat == XtraRichEdit.DocumentFormat.Html ? System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(text, "<[^>]*>", " ")).Trim() : text;
+        }
+    }
+
     public class RepositoryItemDateEdit : RepositoryItemPopupBase {
         DateTime minValue = DateTime.MinValue, maxValue = DateTime.MaxValue;
 

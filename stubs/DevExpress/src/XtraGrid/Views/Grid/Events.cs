@@ -48,9 +48,9 @@ namespace DevExpress.XtraGrid.Views.Grid {
     public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
 
     public class FooterCellCustomDrawEventArgs : EventArgs {
-        public FooterCellCustomDrawEventArgs(GridColumn column, object info) { Column = column; Info = info; }
+        public FooterCellCustomDrawEventArgs(GridColumn column, Utils.Drawing.ObjectInfoArgs info) { Column = column; Info = info; }
         public GridColumn Column { get; }
-        public object Info { get; }
+        public Utils.Drawing.ObjectInfoArgs Info { get; }
         public bool Handled { get; set; }
     }
 
