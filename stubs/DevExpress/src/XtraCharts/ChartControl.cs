@@ -1,23 +1,26 @@
-// Stand-in for DevExpress XtraCharts: a chart control handing its series on to the DataVisualization chart.
+// Stand-in for DevExpress XtraCharts: a chart control that draws its first series itself, as pie/doughnut slices or bars (Mono's DataVisualization chart is not implemented).
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.Utils;
-using DV = System.Windows.Forms.DataVisualization.Charting;
 
 namespace DevExpress.XtraCharts {
-    public class ChartControl : DV.Chart, ISupportInitialize {
+    public class ChartControl : Control, ISupportInitialize {
+        static readonly Color[] DefaultColors = { Color.SteelBlue, Color.IndianRed, Color.SeaGreen, Color.Goldenrod, Color.MediumPurple, Color.Gray };
         readonly ChartModel model = new ChartModel();
 
         public ChartControl() {
-            ChartAreas.Add(new DV.ChartArea("Default"));
-            model.Series.Changed += (s, e) => Rebuild();
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
+            BackColor = SystemColors.Window;
+            model.Series.Changed += (s, e) => Invalidate();
         }
 
-        public new SeriesCollection Series => model.Series;
-        public new Legend Legend => model.Legend;
+        public SeriesCollection Series => model.Series;
+        public Legend Legend => model.Legend;
         public PaletteRepository PaletteRepository => model.PaletteRepository;
-        public string PaletteName { get => model.PaletteName; set { model.PaletteName = value; Rebuild(); } }
+        public string PaletteName { get => model.PaletteName; set { model.PaletteName = value; Invalidate(); } }
         public SeriesTemplate SeriesTemplate => model.SeriesTemplate;
         public BorderOptions BorderOptions => model.BorderOptions;
         public Diagram Diagram { get => model.Diagram; set => model.Diagram = value; }
@@ -25,31 +28,51 @@ namespace DevExpress.XtraCharts {
 
         public void ClearCache() => Invalidate();
         public void BeginInit() { }
-        public void EndInit() => Rebuild();
+        public void EndInit() => Invalidate();
 
-        /// <summary>Draws each series as a DataVisualization series, its points coloured from the palette in turn.</summary>
-        void Rebuild() {
-            base.Series.Clear();
-            base.Legends.Clear();
-            if (model.Legend.Visibility != DefaultBoolean.False) base.Legends.Add(new DV.Legend("Default"));
+        Color ColorOf(SeriesPoint p, int index) {
+            if (!p.Color.IsEmpty) return p.Color;
             var palette = model.PaletteRepository[model.PaletteName];
-            foreach (var s in model.Series) {
-                var type = s.View?.Type ?? ViewType.Bar;
-                var ds = new DV.Series(string.IsNullOrEmpty(s.Name) ? "Series" + base.Series.Count : s.Name) {
-                    ChartType = type == ViewType.Doughnut ? DV.SeriesChartType.Doughnut : type == ViewType.Pie ? DV.SeriesChartType.Pie : DV.SeriesChartType.Column,
-                    IsValueShownAsLabel = s.LabelsVisibility == DefaultBoolean.True,
-                    ChartArea = "Default"
-                };
-                if (s.View is DoughnutSeriesView d) ds["DoughnutRadius"] = Math.Max(1, 100 - d.HoleRadiusPercent).ToString();
-                for (int i = 0; i < s.Points.Count; i++) {
-                    var p = s.Points[i];
-                    var idx = ds.Points.AddXY(p.Argument, p.Value);
-                    var dp = ds.Points[idx];
-                    if (s.LabelsVisibility == DefaultBoolean.True && s.Label != null) dp.Label = s.Label.Format(p);
-                    if (!p.Color.IsEmpty) dp.Color = p.Color;
-                    else if (palette != null && palette.Count > 0) dp.Color = palette[i % palette.Count].Color;
-                }
-                base.Series.Add(ds);
+            return palette != null && palette.Count > 0 ? palette[index % palette.Count].Color : DefaultColors[index % DefaultColors.Length];
+        }
+
+        protected override void OnPaint(PaintEventArgs e) {
+            base.OnPaint(e);
+            var s = model.Series.FirstOrDefault();
+            var area = Rectangle.Inflate(ClientRectangle, -8, -8);
+            if (s == null || s.Points.Count == 0 || area.Width < 2 || area.Height < 2) return;
+            var g = e.Graphics;
+            g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+            if (s.View is PieSeriesView) DrawPie(g, s, area);
+            else DrawBars(g, s, area);
+        }
+
+        void DrawPie(Graphics g, Series s, Rectangle area) {
+            var total = s.Points.Sum(p => Math.Max(0, p.Value));
+            if (total <= 0) return;
+            var size = Math.Min(area.Width, area.Height);
+            var box = new Rectangle(area.X + (area.Width - size) / 2, area.Y + (area.Height - size) / 2, size, size);
+            float start = -90;
+            for (int i = 0; i < s.Points.Count; i++) {
+                var sweep = (float)(360 * Math.Max(0, s.Points[i].Value) / total);
+                if (sweep <= 0) continue;
+                using (var b = new SolidBrush(ColorOf(s.Points[i], i))) g.FillPie(b, box, start, sweep);
+                start += sweep;
+            }
+            if (s.View is DoughnutSeriesView d) {
+                var hole = (int)(size * d.HoleRadiusPercent / 100.0);
+                using (var b = new SolidBrush(BackColor)) g.FillEllipse(b, box.X + (size - hole) / 2, box.Y + (size - hole) / 2, hole, hole);
+            }
+        }
+
+        void DrawBars(Graphics g, Series s, Rectangle area) {
+            var max = Math.Max(1e-9, s.Points.Max(p => Math.Abs(p.Value)));
+            var w = area.Width / (float)s.Points.Count;
+            for (int i = 0; i < s.Points.Count; i++) {
+                var h = (float)(area.Height * Math.Abs(s.Points[i].Value) / max);
+                using (var b = new SolidBrush(ColorOf(s.Points[i], i))) g.FillRectangle(b, area.X + i * w + w * 0.1f, area.Bottom - h, w * 0.8f, h);
+                if (s.LabelsVisibility == DefaultBoolean.True && s.Label != null)
+                    TextRenderer.DrawText(g, s.Label.Format(s.Points[i]), Font, new Point((int)(area.X + i * w), (int)(area.Bottom - h - Font.Height)), ForeColor);
             }
         }
     }

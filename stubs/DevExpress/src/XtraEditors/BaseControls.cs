@@ -109,6 +109,11 @@ namespace DevExpress.XtraEditors {
             Inner.AccessibleDescription = Properties.AccessibleDescription;
         }
 
+        protected override void OnHandleCreated(EventArgs e) {
+            base.OnHandleCreated(e);
+            ApplyProperties();
+        }
+
         protected override void OnGotFocus(EventArgs e) {
             base.OnGotFocus(e);
             Inner.Focus();
