@@ -1,9 +1,10 @@
 namespace ExtendedControlsLibrary.Skinning.CustomSplitContainer
 {
     /// <summary>
-    /// The program's split container.
+    /// The program's plain split container (the Windows Forms one, whose splitter state the
+    /// program persists).
     /// </summary>
-    public class MySimpleSplitContainerControl : DevExpress.XtraEditors.SplitContainerControl
+    public class MySimpleSplitContainerControl : System.Windows.Forms.SplitContainer
     {
     }
 }
