@@ -1,0 +1,11 @@
+// Stand-in for DevExpress Utils.Extensions: helper extensions over sequences.
+using System;
+using System.Collections.Generic;
+
+namespace DevExpress.Utils.Extensions {
+    public static class EnumerableExtensions {
+        public static void ForEach<T>(this IEnumerable<T> source, Action<T> action) {
+            foreach (var item in source) action(item);
+        }
+    }
+}
