@@ -60,8 +60,23 @@ namespace DevExpress.XtraEditors {
         }
     }
 
-    /// <summary>A button that opens its drop-down control (a popup menu) from its arrow or, without a Click handler, from any click.</summary>
+    /// <summary>A button with an arrow on its right that opens its drop-down control (a popup menu); the rest of it clicks, or opens the menu too when nobody handles Click.</summary>
     public class DropDownButton : SimpleButton {
+        int clickHandlers;
+
+        public new event EventHandler Click {
+            add { clickHandlers++; base.Click += value; }
+            remove { clickHandlers--; base.Click -= value; }
+        }
+
+        bool onArrow;
+
+        protected override void OnClick(EventArgs e) {
+            if (onArrow) return;
+            base.OnClick(e);
+            if (clickHandlers <= 0) ShowDropDown();
+        }
+
         public IDXDropDownControl DropDownControl { get; set; }
         public DropDownArrowStyle DropDownArrowStyle { get; set; }
         public IDXMenuManager MenuManager { get; set; }
@@ -72,12 +87,13 @@ namespace DevExpress.XtraEditors {
         public void ShowDropDown() => DropDownControl?.Show(this, new Point(0, Height));
 
         protected override void OnMouseUp(MouseEventArgs e) {
-            if (DropDownArrowStyle != DropDownArrowStyle.Hide && e.Button == MouseButtons.Left && e.X >= Width - ArrowWidth && DropDownControl != null) {
-                ArrowButtonClick?.Invoke(this, EventArgs.Empty);
-                ShowDropDown();
-                return;
-            }
+            var arrow = DropDownArrowStyle != DropDownArrowStyle.Hide && e.Button == MouseButtons.Left && e.X >= Width - ArrowWidth && DropDownControl != null;
+            onArrow = arrow;
             base.OnMouseUp(e);
+            onArrow = false;
+            if (!arrow) return;
+            ArrowButtonClick?.Invoke(this, EventArgs.Empty);
+            ShowDropDown();
         }
 
         protected override void OnPaint(PaintEventArgs e) {
