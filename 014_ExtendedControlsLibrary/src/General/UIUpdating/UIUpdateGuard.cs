@@ -5,7 +5,7 @@ namespace ExtendedControlsLibrary.General.UIUpdating
     /// update while it runs (a child control updating its form, which updates the child) is
     /// dropped, so updates chain without looping.
     /// </summary>
-    public sealed class UIUpdateGuard
+    internal sealed class UIUpdateGuard
     {
         private bool _updating;
 
