@@ -82,10 +82,7 @@ namespace DevExpress.XtraGrid {
             syncing = true;
             Columns.Clear();
             foreach (var c in view.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex)) {
-                DataGridViewColumn col = c.ColumnEdit is RepositoryItemCheckEdit || (c.ColumnEdit == null && c.ColumnType == typeof(bool))
-                    ? new DataGridViewCheckBoxColumn()
-                    : c.ColumnEdit is RepositoryItemPictureEdit ? new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom }
-                    : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                DataGridViewColumn col = CreateColumn(c);
                 col.HeaderText = c.OptionsColumn.ShowCaption ? c.Caption : string.Empty;
                 col.Name = c.Name ?? c.FieldName;
                 col.Tag = c;
@@ -104,6 +101,22 @@ namespace DevExpress.XtraGrid {
             ApplyViewOptions();
             syncing = false;
             OnViewDataChanged();
+        }
+
+        /// <summary>A check box, image or combo box column for those editors, else a text column.</summary>
+        static DataGridViewColumn CreateColumn(GridColumn c) {
+            switch (c.ColumnEdit) {
+                case RepositoryItemCheckEdit _: return new DataGridViewCheckBoxColumn();
+                case RepositoryItemPictureEdit _: return new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
+                case RepositoryItemImageComboBox ic:
+                    return new DataGridViewComboBoxColumn { DataSource = ic.Items.ToList(), DisplayMember = "Description", ValueMember = "Value", DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing };
+                case RepositoryItemComboBox cb:
+                    var combo = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing };
+                    combo.Items.AddRange(cb.Items.Select(i => (object)Convert.ToString(i)).Distinct().ToArray());
+                    return combo;
+                case null when c.ColumnType == typeof(bool): return new DataGridViewCheckBoxColumn();
+                default: return new DataGridViewTextBoxColumn();
+            }
         }
 
         void ApplyViewOptions() {
@@ -174,7 +187,11 @@ namespace DevExpress.XtraGrid {
             var c = ColumnAt(e.ColumnIndex);
             if (!(mainView is ColumnView view) || c == null) return;
             var value = view.GetRowCellValue(e.RowIndex, c);
-            e.Value = Columns[e.ColumnIndex] is DataGridViewTextBoxColumn ? view.GetDisplayText(c, value) : value is DBNull ? null : value;
+            switch (Columns[e.ColumnIndex]) {
+                case DataGridViewTextBoxColumn _: e.Value = view.GetDisplayText(c, value); break;
+                case DataGridViewComboBoxColumn combo when combo.DataSource == null: e.Value = value == null || value is DBNull ? null : Convert.ToString(value); break;
+                default: e.Value = value is DBNull ? null : value; break;
+            }
         }
 
         protected override void OnCellValuePushed(DataGridViewCellValueEventArgs e) {
