@@ -4,7 +4,6 @@ namespace SybeNix.Main.Backup
     using Ralvenor.VoyagerLibrary.Tools;
     using Ralvenor.VoyagerLibrary.Common;
     using SybeNix.Main.ResourceHelper;
-    using Ralvenor.VoyagerLibrary.Legacy;
     using SybeNix.Runtime.Code.BackupAndRestore.Backup;
     using SybeNix.RuntimeBase.Code.Sys;
     using ZetaLongPaths;

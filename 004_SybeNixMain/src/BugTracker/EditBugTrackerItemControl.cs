@@ -17,7 +17,6 @@ using ExtendedControlsLibrary.Skinning.CustomMemoEdit;
 using ExtendedControlsLibrary.Skinning.CustomTextEdit;
 using Ralvenor.VoyagerLibrary.Common;
 using Ralvenor.VoyagerLibrary.Common.Collections;
-using Ralvenor.VoyagerLibrary.Common.Logging;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Attachments;
 using SybeNix.Runtime.Code.BusinessLogic.BugTracker.Properties;

@@ -20,7 +20,6 @@ using SybeNix.Runtime.Code.BusinessLogic.Chaining;
 using SybeNix.Runtime.Code.BusinessLogic.Reviews;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using Ralvenor.VoyagerLibrary.Common;
-using Ralvenor.VoyagerLibrary.Legacy;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 
 namespace SybeNix.Main.Chaining

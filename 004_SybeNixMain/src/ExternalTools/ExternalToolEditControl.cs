@@ -5,7 +5,6 @@ using DevExpress.XtraEditors.Controls;
 using ExtendedControlsLibrary;
 using MoreLinq;
 using Ralvenor.VoyagerLibrary.Common.Collections;
-using Ralvenor.VoyagerLibrary.Common.Xml;
 using ZetaLongPaths;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.Helper.Base;

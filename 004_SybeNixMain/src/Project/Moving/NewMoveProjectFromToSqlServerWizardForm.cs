@@ -14,7 +14,6 @@ using DevExpress.XtraWizard;
 using ExtendedControlsLibrary.Specialized.MessageBox;
 using MoreLinq;
 using Ralvenor.VoyagerLibrary.Logging;
-using Ralvenor.VoyagerLibrary.Logging.Runtime;
 using Ralvenor.VoyagerLibrary.Tools.Storage;
 using Ralvenor.VoyagerLibrary.WinForms.Common;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;

@@ -22,7 +22,6 @@ using SybeNix.Main.TestUnitsAndCases.TestCases;
 using Ralvenor.VoyagerLibrary.Tools;
 using SybeNix.Main.Attachments.AttachmentsHelper;
 using DevExpress.XtraBars;
-using Ralvenor.VoyagerLibrary.Tools.FileTools;
 using SybeNix.Runtime.Code.BusinessLogic.Attachments;
 using SybeNix.Runtime.Code.BusinessLogic.Users;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;

@@ -41,8 +41,6 @@ using SybeNix.Main.TestUnitsAndCases.TestUnits.Actions.DetachCopy;
 using SybeNix.Main.TestUnitsAndCases.TestVariantPresets;
 using SybeNix.Main.TestUnitsAndCases.TestVariants;
 using Ralvenor.VoyagerLibrary.Common;
-using Ralvenor.VoyagerLibrary.Common.Loc;
-using Ralvenor.VoyagerLibrary.WinForms.ExtensionMethods;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 using global::SybeNix.Runtime.Code.BusinessLogic.Creator;
 #endregion

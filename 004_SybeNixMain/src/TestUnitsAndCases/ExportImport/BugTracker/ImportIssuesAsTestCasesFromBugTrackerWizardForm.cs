@@ -45,7 +45,6 @@ using SybeNix.Main.Helper.Base;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using Ralvenor.VoyagerLibrary.Common;
 using Ralvenor.VoyagerLibrary.Tools.Storage;
-using Ralvenor.VoyagerLibrary.WinForms.ExceptionHandling.Report;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 using SybeNix.Main.Helper.TestUnitsAndCases;
 

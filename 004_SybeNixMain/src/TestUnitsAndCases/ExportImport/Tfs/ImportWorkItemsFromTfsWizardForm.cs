@@ -22,7 +22,6 @@ using SybeNix.Runtime.Code.BusinessLogic.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 using Ralvenor.VoyagerLibrary.Common;
-using Ralvenor.VoyagerLibrary.Common.BusinessLogicBase;
 using Ralvenor.VoyagerLibrary.Common.Collections;
 using Ralvenor.VoyagerLibrary.Common.IO;
 using Ralvenor.VoyagerLibrary.Logging;
