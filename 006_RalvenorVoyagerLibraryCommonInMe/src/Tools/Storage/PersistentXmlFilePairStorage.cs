@@ -87,7 +87,17 @@ namespace Ralvenor.VoyagerLibrary.Tools.Storage
         {
             var values = new Dictionary<string, object>();
             if (string.IsNullOrEmpty(FilePath) || !File.Exists(FilePath)) return values;
-            foreach (var pair in XDocument.Load(FilePath).Root?.Elements("pair") ?? Enumerable.Empty<XElement>())
+            XDocument document;
+            try
+            {
+                document = XDocument.Load(FilePath);
+            }
+            catch (System.Xml.XmlException x)
+            {
+                System.Diagnostics.Trace.TraceWarning("Ignoring unreadable settings file '{0}': {1}", FilePath, x.Message);
+                return values;
+            }
+            foreach (var pair in document.Root?.Elements("pair") ?? Enumerable.Empty<XElement>())
             {
                 var name = (string)pair.Attribute("name");
                 if (name != null) values[name] = readValue((string)pair.Attribute("type"), pair.Value);
