@@ -16,6 +16,8 @@ namespace SybeNix.Runtime.Properties {
 
         internal static string NotApplicableException_Message => ResourceManager.GetString("NotApplicableException_Message", Culture);
 
+        internal static string ProjectMover_Move_CopyingTable => ResourceManager.GetString("ProjectMover_Move_CopyingTable", Culture);
+
         internal static string Project_CreateNew_FolderHoldsAProject => ResourceManager.GetString("Project_CreateNew_FolderHoldsAProject", Culture);
 
         internal static string Project_Load_NoProjectInFolder => ResourceManager.GetString("Project_Load_NoProjectInFolder", Culture);

@@ -45,6 +45,11 @@ namespace VistaDB.Provider
             SqliteConnection.ClearAllPools();
         }
 
+        public override DataTable GetSchema(string collectionName)
+        {
+            return Inner.GetSchema(collectionName);
+        }
+
         public override void Open()
         {
             Inner.Open();

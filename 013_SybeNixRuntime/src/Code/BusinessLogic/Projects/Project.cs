@@ -113,16 +113,24 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             }
 
             folder.CombineDirectory(AttachmentsFolderName).CheckCreate();
-            new XDocument(new XElement("SybeNixProject")).Save(GetConfigFilePath(folder).FullName);
+            ProjectHelper.SetSqlServerConnectionString(folder, null);
 
-            string schema;
-            using (var stream = typeof(Project).Assembly.GetManifestResourceStream(SchemaResourceName))
-            using (var reader = new StreamReader(stream))
+            DataQuerier.ForVistaDBFile(folder.CombineFile(FixVistaDBFileName).FullName).ExecuteNonQuery(Schema);
+        }
+
+        /// <summary>
+        /// The SQL that makes the tables of a project's database.
+        /// </summary>
+        internal static string Schema
+        {
+            get
             {
-                schema = reader.ReadToEnd();
+                using (var stream = typeof(Project).Assembly.GetManifestResourceStream(SchemaResourceName))
+                using (var reader = new StreamReader(stream))
+                {
+                    return reader.ReadToEnd();
+                }
             }
-
-            DataQuerier.ForVistaDBFile(folder.CombineFile(FixVistaDBFileName).FullName).ExecuteNonQuery(schema);
         }
 
         /// <summary>

@@ -57,6 +57,23 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         }
 
         /// <summary>
+        /// Writes the SQL Server connection string into the folder's configuration file; null for
+        /// the folder's VistaDB file.
+        /// </summary>
+        internal static void SetSqlServerConnectionString(ZlpDirectoryInfo folder, string connectionString)
+        {
+            var configFile = Project.GetConfigFilePath(folder);
+            var config = configFile.Exists ? XDocument.Load(configFile.FullName) : new XDocument(new XElement("SybeNixProject"));
+            config.Root.Elements("ConnectionString").Remove();
+            if (connectionString != null)
+            {
+                config.Root.Add(new XElement("ConnectionString", connectionString));
+            }
+
+            config.Save(configFile.FullName);
+        }
+
+        /// <summary>
         /// The SQL Server connection string in the folder's configuration file, or null.
         /// </summary>
         internal static string GetSqlServerConnectionString(ZlpDirectoryInfo folder)
