@@ -79,6 +79,10 @@ namespace SybeNix.Tests.Runtime
                 Assert.True(suite.ID > 0);
                 Assert.Equal("Login", ((Suite)folder.Project.LoadDynamicDBObject(suite.ID, "TestSuits")).Title);
 
+                suite.Title = "Logoff";
+                suite.Reload();
+                Assert.Equal("Login", suite.Title);
+
                 suite.Title = "Logout";
                 suite.Store();
                 var loaded = manager.GetSuiteByID(suite.ID);

@@ -96,6 +96,37 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
             }
         }
 
+        public void StoreIfEmpty()
+        {
+            if (IsNullOrEmpty(this))
+            {
+                Store();
+            }
+        }
+
+        /// <summary>
+        /// Reads the object's row again, dropping unstored changes; a deleted row leaves it empty.
+        /// </summary>
+        public void Reload()
+        {
+            if (!IsNullOrEmpty(this))
+            {
+                var querier = Project.DataQuerier;
+                Load(querier.ExecuteRow(
+                    string.Format("SELECT * FROM [{0}] WHERE [ID]=@ID", TableName),
+                    querier.CreateParameterCollection(querier.CreateParameter("@ID", ID)),
+                    null));
+            }
+        }
+
+        /// <summary>
+        /// Makes the object new again, so that Store writes it as a new row (e.g. for a copy).
+        /// </summary>
+        public void ResetID()
+        {
+            _id = 0;
+        }
+
         public virtual void Delete()
         {
             if (!IsNullOrEmpty(this))
