@@ -1,22 +1,24 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.OrderPositions
 {
     using System;
-    using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using ZetaAsync;
+    using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
+    using SybeNix.Runtime.Code.BusinessLogic.Projects;
 
     /// <summary>
-    /// An item of the project tree ordered among its siblings, whose position in the whole tree
-    /// (ParentHierarchyOrderPositions) and heading number ("2.1.3") follow from its parents'.
+    /// An ordered item of a tree that also keeps where it stands in the whole tree: the order
+    /// positions of its parents (for sorting a flat list in tree order) and its heading number
+    /// (e.g. "2.1.3").
     /// </summary>
-    public interface IOrderPositionExtended
+    public interface IOrderPositionExtended : IOrderPosition, IHierarchy
     {
+        Project Project { get; }
+
         int OrderPositionExtendedItemID { get; }
 
         string OrderPositionExtendedItemTypeName { get; }
 
         string OrderPositionExtendedItemTableName { get; }
-
-        Project Project { get; }
 
         IOrderPositionExtended ParentOrderPositionItem { get; }
 
