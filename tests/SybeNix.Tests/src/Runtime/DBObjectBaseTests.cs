@@ -1,96 +1,35 @@
-using System.Data;
-using Ralvenor.VoyagerLibrary.Data;
-using Ralvenor.VoyagerLibrary.Data.Caching;
-using SybeNix.Runtime.Code.BusinessLogic.Projects;
-using SybeNix.Runtime.Code.BusinessObjects.Base;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 using Xunit;
 
 namespace SybeNix.Tests.Runtime
 {
     public class DBObjectBaseTests
     {
-        /// <summary>
-        /// A business object written the way the runtime's are (see BugTrackerItem).
-        /// </summary>
-        private class Suite : DBObjectBase
-        {
-            public string Title { get; set; }
-
-            public override string TableName => "TestSuits";
-
-            public override string ShortTableName => "TS";
-
-            public override string UserReadableObjectType => "Test unit";
-
-            public override void Load(DataRow row)
-            {
-                base.Load(row);
-                Title = DBHelper.ReadFieldString(row["Title"]);
-            }
-
-            public override void Store()
-            {
-                var querier = Project.DataQuerier;
-                using (var updater = querier.CreateUpdater())
-                {
-                    updater.Open(new DataCacheInformation(TableName), "SELECT * FROM [TestSuits] WHERE [ID]=@ID",
-                        querier.CreateParameterCollection(querier.CreateParameter("@ID", ID)));
-                    Store(updater.CheckGetOrAddNewRow());
-                    updater.Update(ref _id, TableName);
-                }
-
-                base.Store();
-            }
-
-            protected override void Store(DataRow row)
-            {
-                base.Store(row);
-                row["Title"] = DBHelper.WriteField(Title);
-            }
-        }
-
-        private class SuiteManager : DBObjectsManagerBase
-        {
-            public SuiteManager(Project project)
-                : base(project)
-            {
-            }
-
-            public Suite GetSuiteByID(int id) => GetByID<Suite>(id);
-
-            public Suite[] GetSuitesByTitle(string title)
-            {
-                var querier = Project.DataQuerier;
-                return LoadArrayFromTable<Suite>(querier.ExecuteTable("SELECT * FROM [TestSuits] WHERE [Title]=@Title",
-                    querier.CreateParameterCollection(querier.CreateParameter("@Title", title)),
-                    new DataCacheInformation("TestSuits")));
-            }
-        }
-
         [Fact]
         public void A_business_object_is_stored_loaded_changed_and_deleted_in_the_project_database()
         {
             using (var folder = new ProjectFolder())
             {
-                var manager = new SuiteManager(folder.Project);
-                var suite = new Suite { OwningManager = manager, Title = "Login" };
+                var manager = folder.Project.TestUnitManager;
+                var unit = manager.CreateNewTestUnit();
+                unit.Title = "Login";
 
-                suite.Store();
-                Assert.True(suite.ID > 0);
-                Assert.Equal("Login", ((Suite)folder.Project.LoadDynamicDBObject(suite.ID, "TestSuits")).Title);
+                unit.Store();
+                Assert.True(unit.ID > 0);
+                Assert.Equal("Login", ((TestUnit)folder.Project.LoadDynamicDBObject(unit.ID, "TestSuits")).Title);
 
-                suite.Title = "Logoff";
-                suite.Reload();
-                Assert.Equal("Login", suite.Title);
+                unit.Title = "Logoff";
+                unit.Reload();
+                Assert.Equal("Login", unit.Title);
 
-                suite.Title = "Logout";
-                suite.Store();
-                var loaded = manager.GetSuiteByID(suite.ID);
+                unit.Title = "Logout";
+                unit.Store();
+                var loaded = manager.GetTestUnitByID(unit.ID);
                 Assert.Equal("Logout", loaded.Title);
                 Assert.NotEqual(default, loaded.DateCreated);
 
                 loaded.Delete();
-                Assert.Null(manager.GetSuiteByID(suite.ID));
+                Assert.Null(manager.GetTestUnitByID(unit.ID));
             }
         }
 
@@ -99,13 +38,21 @@ namespace SybeNix.Tests.Runtime
         {
             using (var folder = new ProjectFolder())
             {
-                var manager = new SuiteManager(folder.Project);
-                new Suite { OwningManager = manager, Title = "O'Brien' OR '1'='1" }.Store();
-                new Suite { OwningManager = manager, Title = "Other" }.Store();
+                var manager = folder.Project.TestUnitManager;
+                const string title = "O'Brien' OR '1'='1";
+                var unit = manager.CreateNewTestUnit();
+                unit.Title = title;
+                unit.Store();
+                var other = manager.CreateNewTestUnit();
+                other.Title = "Other";
+                other.Store();
 
-                var found = manager.GetSuitesByTitle("O'Brien' OR '1'='1");
+                var querier = folder.Project.DataQuerier;
+                var found = manager.LoadArrayFromTable<TestUnit>(querier.ExecuteTable("SELECT * FROM [TestSuits] WHERE [Title]=@Title",
+                    querier.CreateParameterCollection(querier.CreateParameter("@Title", title))));
 
                 Assert.Single(found);
+                Assert.Equal(unit.ID, found[0].ID);
                 Assert.Same(manager, found[0].OwningManager);
             }
         }
