@@ -37,5 +37,7 @@ namespace SybeNix.Runtime.Properties {
         internal static string FormattingHelperLanguageAware_FormatAgo_Yesterday => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_Yesterday", Culture);
 
         internal static string FormattingHelperLanguageAware_FormatAgo_Days => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_Days", Culture);
+
+        internal static string RenderScope_EmptyDatePlaceholder => ResourceManager.GetString("RenderScope_EmptyDatePlaceholder", Culture);
     }
 }
