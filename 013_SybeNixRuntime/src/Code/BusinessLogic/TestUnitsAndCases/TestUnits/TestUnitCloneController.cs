@@ -41,7 +41,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
         private static TestUnit deepClone(IAsynchronousCancel cancel, TestUnit source, Project project, TestUnit parent,
             AttributeMaterialization attributeMaterialization)
         {
-            if (cancel != null && cancel.IsCancelled)
+            if (cancel != null && cancel.WantCancel)
             {
                 throw new OperationCanceledException();
             }
