@@ -164,5 +164,38 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 Assert.Equal(4, info.TotalCount);
             }
         }
+
+        [Fact]
+        public void DashboardGridListsEveryRunResultAndCountsThem()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var plan = makePlan(project);
+                var first = startRun(plan, "Windows");
+                giveResult(first, "Failed");
+                var second = startRun(plan, "Linux");
+                giveResult(second, "Passed");
+
+                var info = new DashboardFillInformation(project) { ObjectToDisplay = plan };
+                info.Grid.AddCumulatedTableColumns(true);
+                var variants = plan.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation
+                {
+                    ItemGetMethod = ItemGetMethod.FromTestRuns,
+                    IgnoreTestRunCumulationSettings = true,
+                    AdHocCache = info.Grid.AdHocCache
+                });
+                info.Grid.AddCumulatedRows(null, variants, plan, true, out _, true);
+
+                var rows = info.Grid.CumulatedTable.Rows.Cast<System.Data.DataRow>().ToList();
+                Assert.Equal(new[] { "Failed", "Passed" }, rows.Select(r => (string)r["Result"]).OrderBy(r => r));
+                Assert.Equal(new[] { "Linux", "Windows" }, rows.Select(r => (string)r["Environment"]).OrderBy(r => r));
+                Assert.Equal("Smoke test / Run in Windows / Login", rows.Single(r => (string)r["Environment"] == "Windows")["Path"]);
+
+                var distinct = info.Grid.DistinctTestResultsTable.Rows.Cast<System.Data.DataRow>().ToList();
+                Assert.Equal(new[] { "Passed", "Failed" }, distinct.Select(r => (string)r["Result"]));
+                Assert.All(distinct, r => Assert.Equal(50.0, (double)r["Percent"]));
+            }
+        }
     }
 }

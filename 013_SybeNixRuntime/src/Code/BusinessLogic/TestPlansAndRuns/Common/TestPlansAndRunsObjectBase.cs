@@ -118,6 +118,14 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common
             return id > 0 ? (object)id : DBNull.Value;
         }
 
+        /// <summary>
+        /// The parent path and the title joined by " / ".
+        /// </summary>
+        protected static string CombineVisualPath(string parentPath, string title)
+        {
+            return string.IsNullOrEmpty(parentPath) ? title : parentPath + " / " + title;
+        }
+
         protected static object WriteDate(DateTime date)
         {
             return date == DateTime.MinValue ? (object)DBNull.Value : date;

@@ -4,6 +4,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.Path;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
@@ -15,7 +16,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     /// A test case as planned in a planned test unit: the test case's texts as they were when it
     /// was planned, the tester's remarks for all its variants, and its planned variants.
     /// </summary>
-    public class PlannedTestCase : TestPlansAndRunsObjectBase, ITestResultAware
+    public class PlannedTestCase : TestPlansAndRunsObjectBase, ITestResultAware, IVisualPathProvider
     {
         public string TestCaseTitle { get; set; }
 
@@ -92,6 +93,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
                 return variants.FirstOrDefault(v => v.IsPrimary) ?? variants.FirstOrDefault();
             }
         }
+
+        public string FullVisualParentPath => PlannedTestUnit?.FullVisualPath ?? string.Empty;
+
+        public string FullVisualPath => CombineVisualPath(FullVisualParentPath, TitleIntelligent);
 
         public override string TableName => "RunnableTestCases";
 

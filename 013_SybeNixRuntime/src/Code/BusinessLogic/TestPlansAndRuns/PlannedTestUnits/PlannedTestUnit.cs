@@ -4,6 +4,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.Path;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
@@ -15,7 +16,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
     /// A test unit as planned in a plan's template or copied into a test run, holding planned
     /// test cases and further planned test units.
     /// </summary>
-    public class PlannedTestUnit : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware
+    public class PlannedTestUnit : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
     {
         public string Title { get; set; }
 
@@ -67,6 +68,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
 
         public PlannedTestCaseCollection PlannedTestCases =>
             new PlannedTestCaseCollection(Project.TestRunManager.LoadWhere<PlannedTestCase>("RunnableTestSuitID", ID));
+
+        public string FullVisualParentPath => Parent?.FullVisualPath ?? (IsTemplateContext ? TestPlan?.FullVisualPath : TestRun?.FullVisualPath) ?? string.Empty;
+
+        public string FullVisualPath => CombineVisualPath(FullVisualParentPath, TitleIntelligent);
 
         public override string TableName => "RunnableTestSuits";
 

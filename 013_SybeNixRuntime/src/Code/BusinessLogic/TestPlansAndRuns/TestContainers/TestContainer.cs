@@ -3,6 +3,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.Path;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
@@ -14,7 +15,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
     /// A folder of test plans and of further test containers; an archive folder holds plans no
     /// longer in use, a package one is handed on as a whole.
     /// </summary>
-    public class TestContainer : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware
+    public class TestContainer : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
     {
         public string Name { get; set; }
 
@@ -63,6 +64,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
 
         public TestRunCollection ChildTestRunsDeepFlat =>
             new TestRunCollection(ChildTestPlansDeepFlat.SelectMany(p => p.TestRuns));
+
+        public string FullVisualParentPath => Parent?.FullVisualPath ?? string.Empty;
+
+        public string FullVisualPath => CombineVisualPath(FullVisualParentPath, TitleIntelligent);
 
         public override string TableName => "TestContainers";
 

@@ -3,6 +3,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.Path;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
@@ -14,7 +15,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments
     /// <summary>
     /// An environment of one test plan that its test runs are performed in.
     /// </summary>
-    public class TestEnvironment : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware
+    public class TestEnvironment : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
     {
         public string Name { get; set; }
 
@@ -48,6 +49,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments
         {
             return TestRuns.Count(r => r.State != TestRunState.Finished);
         }
+
+        public string FullVisualParentPath => TestPlan?.FullVisualPath ?? string.Empty;
 
         public override string TableName => "TestEnvironments";
 

@@ -3,6 +3,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.Path;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
@@ -17,7 +18,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
     /// A test plan: its template (the planned test units and cases with no test run) and the test
     /// runs made from it, each in one of its test environments.
     /// </summary>
-    public class TestPlan : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware
+    public class TestPlan : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
     {
         public string Name { get; set; }
 
@@ -58,6 +59,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
 
         public PlannedTestCaseCollection TemplateAllPlannedTestCases =>
             new PlannedTestCaseCollection(TemplateAllPlannedTestUnits.SelectMany(u => u.PlannedTestCases));
+
+        public string FullVisualParentPath => TestContainer?.FullVisualPath ?? string.Empty;
+
+        public string FullVisualPath => CombineVisualPath(FullVisualParentPath, TitleIntelligent);
 
         public override string TableName => "TestPlans";
 

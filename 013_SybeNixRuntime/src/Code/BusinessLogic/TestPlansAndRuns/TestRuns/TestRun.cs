@@ -4,6 +4,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.Path;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
@@ -16,7 +17,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
     /// One performing of a test plan in one test environment: a copy of the plan's template whose
     /// variants each get a result item.
     /// </summary>
-    public class TestRun : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware
+    public class TestRun : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
     {
         public string Name { get; set; }
 
@@ -69,6 +70,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
                 .Where(v => !v.ResultItem.IsEmpty)
                 .OrderBy(v => v.ResultItem.DateTested).ThenBy(v => v.ResultItem.ID)
                 .LastOrDefault();
+
+        public string FullVisualParentPath => TestPlan?.FullVisualPath ?? string.Empty;
+
+        public string FullVisualPath => CombineVisualPath(FullVisualParentPath, TitleIntelligent);
 
         public override string TableName => "TestRuns";
 
