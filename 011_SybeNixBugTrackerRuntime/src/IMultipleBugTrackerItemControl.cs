@@ -1,7 +1,7 @@
 #region
 
 using SybeNix.BugTrackerRuntime.BusinessLogic;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 
 #endregion
 

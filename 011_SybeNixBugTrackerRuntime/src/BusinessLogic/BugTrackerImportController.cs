@@ -16,7 +16,7 @@ using SybeNix.BugTrackerRuntime.Module;
 using SybeNix.Runtime.Code.BusinessObjects.Attachments;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 using SybeNix.Runtime.Code.Common;
 using SybeNix.Runtime.Code.ThreadPooling;
 

@@ -24,9 +24,8 @@ using SybeNix.Runtime.Code.BusinessObjects.TestsAndResults;
 
 using SybeNix.Runtime.Code.BusinessObjects.Projects.BugTracking;
 
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns;
 
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 
 
 

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using SybeNix.Runtime.Code.AppHost;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 using Ralvenor.VoyagerLibrary.Data;
 using Ralvenor.VoyagerLibrary.Data.Caching;
 using SybeNix.BugTrackerRuntime.Properties;

@@ -38,7 +38,7 @@ using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessObjects.Locking;
 using SybeNix.Runtime.Code.BusinessObjects.Notes;
 using SybeNix.Runtime.Code.BusinessObjects.Projects;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 using SybeNix.Runtime.Code.BusinessObjects.TestReports;
 using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 using SybeNix.Runtime.Code.LogHelper;

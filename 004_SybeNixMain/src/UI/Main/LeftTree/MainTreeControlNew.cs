@@ -12,7 +12,7 @@ using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessObjects.InMemoryQueueing;
 using SybeNix.Runtime.Code.BusinessObjects.Locking;
 using SybeNix.Runtime.Code.BusinessObjects.Projects;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestResults;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
 using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using SybeNix.Main.Properties;

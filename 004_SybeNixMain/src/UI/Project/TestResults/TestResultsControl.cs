@@ -14,7 +14,7 @@ using SybeNix.Main.Code.AppHost;
 using SybeNix.Main.UI.Helper.Base;
 using SybeNix.Main.UI.Project.BugReport;
 using SybeNix.Runtime.Code.BusinessObjects.Attributes;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestResults;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
 
 using SybeNix.Main.Properties;
 using SybeNix.Main.UI.Project.Shared;

@@ -2,7 +2,7 @@ using System;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 using SybeNix.Main.UI.Helper.Base;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestUnits;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
 
 namespace SybeNix.Main.UI.TestPlansAndRuns.PlannedTestUnits
 {

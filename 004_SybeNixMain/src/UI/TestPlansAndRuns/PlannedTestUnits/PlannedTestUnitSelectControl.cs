@@ -12,7 +12,7 @@ using Ralvenor.VoyagerLibrary.WinForms.Common;
 using SybeNix.Main.UI.Helper.Base;
 using SybeNix.Main.UI.Helper.ExtendedTree;
 using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestPlans;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
 using SybeNix.Main.UI.Main.LeftTree.TreeItemHoldersNew;
 using SybeNix.Main.UI.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns;
 

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using SybeNix.LegacyUi;
 using SybeNix.Main.Code.AppHost;
 using SybeNix.Main.UI.Helper.Base;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestResults;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
 
 namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
 {

@@ -2,9 +2,9 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
 {
     using System.Collections.Generic;
     using System.Linq;
-    using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
-    using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestRuns;
-    using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.Common;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.Common.TestResults;
     using SybeNix.Runtime.Code.BusinessLogic;
     using SybeNix.Runtime.Code.BusinessObjects.Base;

@@ -7,8 +7,8 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
     using SybeNix.Main.Code.AppHost;
     using SybeNix.Main.UI.Helper.Base;
     using SybeNix.Main.UI.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns;
-    using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
-    using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestRuns;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
 
     internal static class TestRunHelper
     {

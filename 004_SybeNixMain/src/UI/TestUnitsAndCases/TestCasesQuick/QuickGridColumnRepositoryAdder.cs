@@ -5,7 +5,7 @@ using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.Repository;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestResults;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
 using Ralvenor.VoyagerLibrary.Common;
 using SybeNix.Runtime.Code.BusinessObjects.Quicks.Styles;
 using SybeNix.Runtime.Code.BusinessObjects.Quicks.Styles.StyleFieldPropertyGridProviders;

@@ -6,7 +6,7 @@ using Ralvenor.VoyagerLibrary.Common;
 using SybeNix.BugTrackerRuntime.Module;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.Helper;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestUnits;
 using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
 

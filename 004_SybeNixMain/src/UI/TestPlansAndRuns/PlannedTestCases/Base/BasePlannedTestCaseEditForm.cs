@@ -23,7 +23,7 @@ using SybeNix.Runtime.Code.Test;
 using Ralvenor.VoyagerLibrary.Tools;
 using SybeNix.Main.Code.Helper;
 using SybeNix.Main.UI.TestPlansAndRuns.TestCaseProperties;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns;
 using DevExpress.XtraEditors.Controls;
 

@@ -17,7 +17,7 @@ using SybeNix.Main.UI.TestPlansAndRuns.PlannedTestCasesQuick.ForWizard;
 using SybeNix.DynamicScripting.Code.TemplateScripting;
 using SybeNix.Runtime.Code.BusinessObjects;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 

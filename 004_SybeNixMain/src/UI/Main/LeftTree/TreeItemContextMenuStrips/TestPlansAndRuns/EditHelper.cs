@@ -24,11 +24,9 @@ namespace SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips.TestPlansAndRu
     using SybeNix.Runtime.Code.BusinessObjects.Base;
     using SybeNix.Runtime.Code.BusinessObjects.Locking;
     using SybeNix.Runtime.Code.BusinessObjects.Projects;
-    using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
-    using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestContainers;
-    using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestEnvironments;
-    using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestPlans;
-    using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestRuns;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
     using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases;
     using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
     using SybeNix.Runtime.Code.BusinessObjects.UserManagement;

@@ -10,8 +10,7 @@ using SybeNix.Main.UI.Main.LeftTree.TreeItemHolders.TestPlansAndRuns;
 using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
 using DevExpress.XtraTreeList.Nodes;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestContainers;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestPlans;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
 
 namespace SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips.TestPlansAndRuns
 {

@@ -16,7 +16,6 @@ using SybeNix.Main.UI.TestPlansAndRuns.TestPlans;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessObjects.Locking;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestPlans;
 using SybeNix.Main.Properties;
 
 namespace SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips.TestPlansAndRuns

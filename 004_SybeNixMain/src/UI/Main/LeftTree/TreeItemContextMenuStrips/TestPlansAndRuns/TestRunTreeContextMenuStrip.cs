@@ -18,8 +18,6 @@ using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessObjects.Locking;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestRuns;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 
 namespace SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips.TestPlansAndRuns

@@ -1,5 +1,5 @@
 using SybeNix.Main.UI.Helper.Progress;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestUnits;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
 using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestRuns.TestRunnerInfoNS;
 using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases;
 using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;

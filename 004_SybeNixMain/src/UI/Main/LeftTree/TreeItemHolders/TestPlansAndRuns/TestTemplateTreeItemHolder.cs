@@ -5,8 +5,8 @@ using SybeNix.Main.Code.CommandRouting;
 using SybeNix.Main.Properties;
 using SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips;
 using SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips.TestPlansAndRuns;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestUnits;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestPlans;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using ZetaAsync;
 

@@ -1,8 +1,8 @@
 using System;
 using ZetaAsync;
 using SybeNix.RuntimeWindowsMain.Code.UI;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestPlans;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestUnits;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
 using DevExpress.XtraTreeList.Nodes;
 using SybeNix.Main.Code.CommandRouting;
 using SybeNix.Main.Properties;

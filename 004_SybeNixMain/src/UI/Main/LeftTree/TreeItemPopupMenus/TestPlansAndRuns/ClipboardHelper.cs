@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestPlans;
 using SybeNix.Runtime.Code.BusinessObjects.Attachments;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessObjects.Permissions;
@@ -9,16 +8,15 @@ using SybeNix.Runtime.Code.BusinessObjects.Attributes;
 using SybeNix.Runtime.Code.BusinessObjects.Tags;
 using SybeNix.Runtime.Code.BusinessObjects.Projects;
 using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestCases;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.PlannedTestUnits;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
 using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestUnits;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestRuns;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
 using SybeNix.Main.UI.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestContainers;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
 using SybeNix.Main.UI.Main.LeftTree.TreeItemHoldersNew;
 using SybeNix.Main.Code.Clipboard;
 using SybeNix.Main.Code.AppHost;
-using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
 using SybeNix.Runtime.Code.BusinessLogic.Attachments;
 using SybeNix.Runtime.Code.BusinessLogic.Attributes;
 using SybeNix.Runtime.Code.BusinessLogic.Permissions;
@@ -29,9 +27,6 @@ using ExtendedControlsLibrary.Specialized.MessageBox;
 using SybeNix.Main.UI.Helper.ExtendedTree;
 using System.Windows.Forms;
 using SybeNix.Main.Code;
-using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
-using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
-using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
 
 namespace SybeNix.Main.UI.Main.LeftTree.TreeItemPopupMenus.TestPlansAndRuns
 {
