@@ -15,6 +15,9 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
         {
         }
 
+        /// <summary>
+        /// The item with the given ID, or null.
+        /// </summary>
         public T GetByID(int id)
         {
             return this.FirstOrDefault(item => item.ID == id);
