@@ -149,5 +149,24 @@ namespace SybeNix.Tests.Runtime.TestUnitsAndCases
                 Assert.NotEqual(unit.ChildTestCases.Single().ID, copiedCase.ID);
             }
         }
+
+        [Fact]
+        public void Searching_test_cases_by_title_finds_the_text_as_written_in_tree_order()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var second = addUnit(project, null, "Second", 1);
+                var first = addUnit(project, null, "First", 0);
+                addCase(project, second, "Load 100% of users", 0);
+                addCase(project, first, "Load 100% fast", 0);
+                addCase(project, first, "Load 1000 users", 1);
+
+                var found = project.TestCaseManager.GetTestCasesDeepFlatByFilter("100%", 10);
+
+                Assert.Equal(new[] { "Load 100% fast", "Load 100% of users" }, found.Select(testCase => testCase.Title));
+                Assert.Single(project.TestCaseManager.GetTestCasesDeepFlatByFilter("load", 1));
+            }
+        }
     }
 }

@@ -42,6 +42,25 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             return new TestCaseCollection(ids.Select(GetTestCaseByID).Where(testCase => testCase != null));
         }
 
+        /// <summary>
+        /// Up to maxCount test cases of the whole library whose title holds the filter text, in
+        /// tree order.
+        /// </summary>
+        public TestCaseCollection GetTestCasesDeepFlatByFilter(string filter, int maxCount)
+        {
+            var querier = Project.DataQuerier;
+            return new TestCaseCollection(LoadArrayFromTable<TestCase>(querier.ExecuteTable(
+                string.Format("SELECT TOP {0} * FROM [TestCases] WHERE [Title] LIKE @Filter ESCAPE '\\' " +
+                              "ORDER BY [ParentHierarchyOrderPositions], [OrderPosition], [ID]", maxCount),
+                querier.CreateParameterCollection(querier.CreateParameter("@Filter", "%" + escapeLike(filter) + "%")),
+                new DataCacheInformation("TestCases"))));
+        }
+
+        private static string escapeLike(string text)
+        {
+            return (text ?? string.Empty).Replace("\\", "\\\\").Replace("%", "\\%").Replace("_", "\\_").Replace("[", "\\[");
+        }
+
         public TestCaseCollection GetTestCasesByTestUnit(TestUnit testUnit)
         {
             return new TestCaseCollection(loadByParent<TestCase>("TestCases", "TestSuitID", testUnit.ID));

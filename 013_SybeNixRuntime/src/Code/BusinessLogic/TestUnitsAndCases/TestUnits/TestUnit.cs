@@ -2,6 +2,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
 {
     using System.Data;
     using System.Linq;
+    using Ralvenor.VoyagerLibrary.Common.Collections;
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
@@ -47,6 +48,30 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
         /// The titles from the root unit down to this one, e.g. "Login / Passwords".
         /// </summary>
         public string VisualPath => Parent == null ? Title : Parent.VisualPath + " / " + Title;
+
+        /// <summary>
+        /// A tree of this unit with its child units and test cases below it.
+        /// </summary>
+        public ITree<TestUnitOrCaseOrVariantHolder> AsTree()
+        {
+            var tree = NodeTree<TestUnitOrCaseOrVariantHolder>.NewTree();
+            addTo(tree);
+            return tree;
+        }
+
+        private void addTo(INode<TestUnitOrCaseOrVariantHolder> parentNode)
+        {
+            var node = parentNode.AddChild(new TestUnitOrCaseOrVariantHolder(this));
+            foreach (var child in ChildTestUnits)
+            {
+                child.addTo(node);
+            }
+
+            foreach (var testCase in ChildTestCases)
+            {
+                node.AddChild(new TestUnitOrCaseOrVariantHolder(testCase));
+            }
+        }
 
         public override IOrderPositionExtended ParentOrderPositionItem => Parent;
 

@@ -1,0 +1,25 @@
+namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases
+{
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
+    using SybeNix.Runtime.Code.BusinessObjects.Base;
+
+    /// <summary>
+    /// One node of a selection of the test case library: a test unit, a test case or a variant.
+    /// </summary>
+    public class TestUnitOrCaseOrVariantHolder
+    {
+        public TestUnitOrCaseOrVariantHolder(DBObjectBase item)
+        {
+            Item = item;
+        }
+
+        public DBObjectBase Item { get; }
+
+        public TestUnit TestUnit => Item as TestUnit;
+
+        public TestCase TestCase => Item as TestCase;
+
+        public TestCaseVariant TestCaseVariant => Item as TestCaseVariant;
+    }
+}
