@@ -42,6 +42,8 @@ CREATE TABLE [TestCases] (
     [ParentHierarchyOrderPositions] NVARCHAR(1024) NULL,
     [HeadingNumber] NVARCHAR(255) NULL,
     [TestSuitID] INT NULL,
+    [IsQuick] BIT NULL,
+    [EstimatedDuration] BIGINT NULL,
     [Title] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL,
     [TestStepsDescription] NTEXT NULL,

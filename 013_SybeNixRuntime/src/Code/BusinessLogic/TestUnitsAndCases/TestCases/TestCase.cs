@@ -25,6 +25,13 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
 
         public int TestUnitID { get; set; }
 
+        /// <summary>
+        /// A quick test case is edited and run as rows of a grid.
+        /// </summary>
+        public bool IsQuick { get; set; }
+
+        public System.TimeSpan EstimatedDuration { get; set; }
+
         public override string TableName => "TestCases";
 
         public override string ShortTableName => "TC";
@@ -113,6 +120,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             PrerequisitesDescription = DBHelper.ReadFieldString(row["PrerequisitesDescription"]);
             ExpectedResultsDescription = DBHelper.ReadFieldString(row["ExpectedResultsDescription"]);
             TestUnitID = DBHelper.ReadField(row["TestSuitID"], 0);
+            IsQuick = DBHelper.ReadField(row["IsQuick"], false);
+            EstimatedDuration = System.TimeSpan.FromTicks(DBHelper.ReadField(row["EstimatedDuration"], 0L));
         }
 
         protected override void Store(DataRow row)
@@ -124,6 +133,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             row["PrerequisitesDescription"] = DBHelper.WriteField(PrerequisitesDescription);
             row["ExpectedResultsDescription"] = DBHelper.WriteField(ExpectedResultsDescription);
             row["TestSuitID"] = DBHelper.WriteField(TestUnitID);
+            row["IsQuick"] = DBHelper.WriteField(IsQuick);
+            row["EstimatedDuration"] = DBHelper.WriteField(EstimatedDuration.Ticks);
         }
 
         /// <summary>

@@ -21,6 +21,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             clone.TestStepsDescription = source.TestStepsDescription;
             clone.PrerequisitesDescription = source.PrerequisitesDescription;
             clone.ExpectedResultsDescription = source.ExpectedResultsDescription;
+            clone.IsQuick = source.IsQuick;
+            clone.EstimatedDuration = source.EstimatedDuration;
             clone.TestUnit = parent;
             clone.OrderPosition = parent.ChildTestCases.Select(testCase => testCase.OrderPosition).DefaultIfEmpty(-1).Max() + 1;
             clone.Store();
