@@ -9,6 +9,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
     using SybeNix.Runtime.Code.ThreadPooling;
@@ -34,11 +39,26 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public Project(ProjectContext context)
         {
             Context = context;
+            TestContainerManager = new TestContainerManager(this);
+            TestPlanManager = new TestPlanManager(this);
+            TestRunManager = new TestRunManager(this);
+            TestEnvironmentManager = new TestEnvironmentManager(this);
+            TestResultManager = new TestResultManager(this);
             TestUnitManager = new TestUnitManager(this);
             TestCaseManager = new TestCaseManager(this);
         }
 
         public ProjectContext Context { get; }
+
+        public TestContainerManager TestContainerManager { get; }
+
+        public TestPlanManager TestPlanManager { get; }
+
+        public TestRunManager TestRunManager { get; }
+
+        public TestEnvironmentManager TestEnvironmentManager { get; }
+
+        public TestResultManager TestResultManager { get; }
 
         public TestUnitManager TestUnitManager { get; }
 
