@@ -168,5 +168,28 @@ namespace SybeNix.Tests.Runtime.TestUnitsAndCases
                 Assert.Single(project.TestCaseManager.GetTestCasesDeepFlatByFilter("load", 1));
             }
         }
+
+        [Fact]
+        public void A_unit_is_referenced_by_a_plan_that_holds_a_case_below_it()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var outer = addUnit(project, null, "Outer", 0);
+                var inner = addUnit(project, outer, "Inner", 0);
+                var planned = addCase(project, inner, "Planned", 0);
+                var other = addUnit(project, null, "Other", 1);
+                var unplanned = addCase(project, other, "Unplanned", 0);
+
+                var plannedTestCase = project.TestRunManager.CreateNewPlannedTestCase();
+                plannedTestCase.TestCaseID = planned.ID;
+                plannedTestCase.Store();
+
+                Assert.True(project.TestUnitManager.HasElementOrChildrenTestPlanReferences(outer));
+                Assert.True(project.TestCaseManager.HasElementOrChildrenTestPlanReferences(planned));
+                Assert.False(project.TestUnitManager.HasElementOrChildrenTestPlanReferences(other));
+                Assert.False(project.TestCaseManager.HasElementOrChildrenTestPlanReferences(unplanned));
+            }
+        }
     }
 }

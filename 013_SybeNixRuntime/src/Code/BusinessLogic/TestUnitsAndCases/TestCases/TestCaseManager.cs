@@ -78,6 +78,16 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             return new TestCaseVariantCollection(loadByParent<TestCaseVariant>("TestCaseVariants", "TestCaseID", testCase.ID));
         }
 
+        /// <summary>
+        /// Whether a test plan or run holds the case.
+        /// </summary>
+        public bool HasElementOrChildrenTestPlanReferences(TestCase testCase)
+        {
+            var querier = Project.DataQuerier;
+            return DBHelper.ReadField(querier.ExecuteValue("SELECT COUNT(*) FROM [RunnableTestCases] WHERE [TestCaseID]=@ID",
+                querier.CreateParameterCollection(querier.CreateParameter("@ID", testCase.ID))), 0) > 0;
+        }
+
         private T[] loadByParent<T>(string tableName, string parentColumn, int parentID)
             where T : DBObjectBase, new()
         {

@@ -3,6 +3,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
     using Ralvenor.VoyagerLibrary.Data.Caching;
+    using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
 
@@ -48,6 +49,22 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
         public int CountChildTestUnits(TestUnit parent)
         {
             return count("[ParentTestSuitID]=@ParentID", parent.ID);
+        }
+
+        /// <summary>
+        /// Whether a test plan or run holds the unit, a unit below it or one of their test cases.
+        /// </summary>
+        public bool HasElementOrChildrenTestPlanReferences(TestUnit testUnit)
+        {
+            var querier = Project.DataQuerier;
+            return DBHelper.ReadField(querier.ExecuteValue(
+                "SELECT (SELECT COUNT(*) FROM [RunnableTestSuits] WHERE [TestSuitID] IN " +
+                "(SELECT [ID] FROM [TestSuits] WHERE [ID]=@ID OR [ParentHierarchyIDs] LIKE @Below)) + " +
+                "(SELECT COUNT(*) FROM [RunnableTestCases] WHERE [TestCaseID] IN " +
+                "(SELECT [ID] FROM [TestCases] WHERE [ParentHierarchyIDs] LIKE @Below))",
+                querier.CreateParameterCollection(
+                    querier.CreateParameter("@ID", testUnit.ID),
+                    querier.CreateParameter("@Below", HierarchyHelper.RecalculateMyHierarchyIDs(testUnit) + "%"))), 0) > 0;
         }
 
         private TestUnitCollection load(string condition, int parentID)
