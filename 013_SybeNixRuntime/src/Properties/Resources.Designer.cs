@@ -49,5 +49,11 @@ namespace SybeNix.Runtime.Properties {
         internal static string TestCaseVariant_UserReadableObjectType => ResourceManager.GetString("TestCaseVariant_UserReadableObjectType", Culture);
 
         internal static string TestCase_TitleIntelligent_Untitled => ResourceManager.GetString("TestCase_TitleIntelligent_Untitled", Culture);
+
+        internal static string TestVariant_UserReadableObjectType => ResourceManager.GetString("TestVariant_UserReadableObjectType", Culture);
+
+        internal static string TestVariantValue_UserReadableObjectType => ResourceManager.GetString("TestVariantValue_UserReadableObjectType", Culture);
+
+        internal static string TestCaseVariantValue_UserReadableObjectType => ResourceManager.GetString("TestCaseVariantValue_UserReadableObjectType", Culture);
     }
 }

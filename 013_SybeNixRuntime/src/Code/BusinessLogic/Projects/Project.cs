@@ -16,6 +16,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
     using SybeNix.Runtime.Code.ThreadPooling;
 
     /// <summary>
@@ -46,6 +47,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             TestResultManager = new TestResultManager(this);
             TestUnitManager = new TestUnitManager(this);
             TestCaseManager = new TestCaseManager(this);
+            TestVariantManager = new TestVariantManager(this);
         }
 
         public ProjectContext Context { get; }
@@ -63,6 +65,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public TestUnitManager TestUnitManager { get; }
 
         public TestCaseManager TestCaseManager { get; }
+
+        public TestVariantManager TestVariantManager { get; }
 
         public ProjectEventHandlers<ProjectCheckOpenEventArgs> CheckOpen { get; } = new ProjectEventHandlers<ProjectCheckOpenEventArgs>();
 

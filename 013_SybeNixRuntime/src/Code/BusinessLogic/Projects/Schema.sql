@@ -262,3 +262,26 @@ CREATE TABLE [RunnableTestCaseResultItemDetails] (
     [TestResultID] INT NULL,
     [Description] NTEXT NULL
 );
+
+CREATE TABLE [TestVariants] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [Title] NVARCHAR(1024) NULL
+);
+
+CREATE TABLE [TestVariantValues] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [TestVariantID] INT NULL,
+    [Title] NVARCHAR(1024) NULL
+);
+
+CREATE TABLE [TestCaseVariantValues] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [TestCaseVariantID] INT NULL,
+    [TestVariantValueID] INT NULL
+);

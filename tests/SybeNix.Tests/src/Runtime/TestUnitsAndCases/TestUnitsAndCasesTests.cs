@@ -5,6 +5,7 @@ using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
 using Xunit;
 using ZetaAsync;
 
@@ -189,6 +190,41 @@ namespace SybeNix.Tests.Runtime.TestUnitsAndCases
                 Assert.True(project.TestCaseManager.HasElementOrChildrenTestPlanReferences(planned));
                 Assert.False(project.TestUnitManager.HasElementOrChildrenTestPlanReferences(other));
                 Assert.False(project.TestCaseManager.HasElementOrChildrenTestPlanReferences(unplanned));
+            }
+        }
+
+        [Fact]
+        public void A_case_imported_into_another_project_keeps_its_variant_values_by_title()
+        {
+            using (var sourceFolder = new ProjectFolder())
+            using (var targetFolder = new ProjectFolder())
+            {
+                var source = sourceFolder.Project;
+                var browser = source.TestVariantManager.CreateNewTestVariant();
+                browser.Title = "Browser";
+                browser.Store();
+                foreach (var title in new[] { "Chrome", "Firefox" })
+                {
+                    var value = source.TestVariantManager.CreateNewTestVariantValue();
+                    value.TestVariant = browser;
+                    value.Title = title;
+                    value.Store();
+                }
+
+                var testCase = addCase(source, addUnit(source, null, "Unit", 0), "Case", 0);
+                var variantValue = source.TestCaseManager.CreateNewTestCaseVariantValue();
+                variantValue.TestCaseVariant = testCase.PrimaryVariant;
+                variantValue.TestVariantValue = browser.Values.Single(value => value.Title == "Firefox");
+                variantValue.Store();
+
+                var target = targetFolder.Project;
+                TestVariantCloneController.Clone(browser, target);
+                var copy = TestCaseCloneController.DeepClone(testCase, target, addUnit(target, null, "Imported", 0), AttributeMaterialization.Copies);
+
+                var copiedValue = copy.PrimaryVariant.TestVariantValues.Single();
+                Assert.Equal("Firefox", copiedValue.Name);
+                Assert.Same(target, copiedValue.Project);
+                Assert.True(target.TestVariantManager.HasElementReferences(target.TestVariantManager.GetAllTestVariants()));
             }
         }
     }

@@ -4,6 +4,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
 
     /// <summary>
     /// Copies test cases with their variants, into the same or another project.
@@ -37,6 +38,16 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
                 variant.PrerequisitesDescription = sourceVariant.PrerequisitesDescription;
                 variant.ExpectedResultsDescription = sourceVariant.ExpectedResultsDescription;
                 variant.Store();
+
+                foreach (var testVariantValue in sourceVariant.TestCaseVariantValues
+                    .Select(value => TestVariantCloneController.FindMatchingValue(value.TestVariantValue, project))
+                    .Where(value => value != null))
+                {
+                    var value = project.TestCaseManager.CreateNewTestCaseVariantValue();
+                    value.TestCaseVariant = variant;
+                    value.TestVariantValue = testVariantValue;
+                    value.Store();
+                }
             }
 
             return clone;

@@ -27,6 +27,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             return new TestCaseVariant { OwningManager = this };
         }
 
+        public TestCaseVariantValue CreateNewTestCaseVariantValue()
+        {
+            return new TestCaseVariantValue { OwningManager = this };
+        }
+
         public TestCase GetTestCaseByID(int id)
         {
             return GetByID<TestCase>(id);
@@ -78,6 +83,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             return new TestCaseVariantCollection(loadByParent<TestCaseVariant>("TestCaseVariants", "TestCaseID", testCase.ID));
         }
 
+        public TestCaseVariantValueCollection GetTestCaseVariantValues(TestCaseVariant testCaseVariant)
+        {
+            return new TestCaseVariantValueCollection(loadByParent<TestCaseVariantValue>("TestCaseVariantValues", "TestCaseVariantID", testCaseVariant.ID, "[ID]"));
+        }
+
         /// <summary>
         /// Whether a test plan or run holds the case.
         /// </summary>
@@ -88,12 +98,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
                 querier.CreateParameterCollection(querier.CreateParameter("@ID", testCase.ID))), 0) > 0;
         }
 
-        private T[] loadByParent<T>(string tableName, string parentColumn, int parentID)
+        private T[] loadByParent<T>(string tableName, string parentColumn, int parentID, string orderBy = "[OrderPosition], [ID]")
             where T : DBObjectBase, new()
         {
             var querier = Project.DataQuerier;
             return LoadArrayFromTable<T>(querier.ExecuteTable(
-                string.Format("SELECT * FROM [{0}] WHERE [{1}]=@ParentID ORDER BY [OrderPosition], [ID]", tableName, parentColumn),
+                string.Format("SELECT * FROM [{0}] WHERE [{1}]=@ParentID ORDER BY {2}", tableName, parentColumn, orderBy),
                 querier.CreateParameterCollection(querier.CreateParameter("@ParentID", parentID)),
                 new DataCacheInformation(tableName)));
         }

@@ -1,9 +1,11 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
 {
     using System.Data;
+    using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
     using SybeNix.Runtime.Properties;
 
     /// <summary>
@@ -32,6 +34,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             get { return TestCaseID > 0 ? Project.TestCaseManager.GetTestCaseByID(TestCaseID) : null; }
             set { TestCaseID = value?.ID ?? 0; }
         }
+
+        public TestCaseVariantValueCollection TestCaseVariantValues =>
+            IsNullOrEmpty(this) ? new TestCaseVariantValueCollection() : Project.TestCaseManager.GetTestCaseVariantValues(this);
+
+        public TestVariantValueCollection TestVariantValues =>
+            new TestVariantValueCollection(TestCaseVariantValues.Select(value => value.TestVariantValue).Where(value => value != null));
 
         public override IOrderPositionExtended ParentOrderPositionItem => TestCase;
 
@@ -67,6 +75,19 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             row["TestStepsDescription"] = DBHelper.WriteField(TestStepsDescription);
             row["PrerequisitesDescription"] = DBHelper.WriteField(PrerequisitesDescription);
             row["ExpectedResultsDescription"] = DBHelper.WriteField(ExpectedResultsDescription);
+        }
+
+        /// <summary>
+        /// Deletes the variant with its values.
+        /// </summary>
+        public override void Delete()
+        {
+            foreach (var value in TestCaseVariantValues)
+            {
+                value.Delete();
+            }
+
+            base.Delete();
         }
 
         public override string ToString()
