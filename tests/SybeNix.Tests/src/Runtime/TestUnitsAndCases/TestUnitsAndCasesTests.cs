@@ -5,6 +5,7 @@ using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
 using Xunit;
 using ZetaAsync;
 
@@ -147,6 +148,83 @@ namespace SybeNix.Tests.Runtime.TestUnitsAndCases
                 var copiedCase = copy.ChildTestCases.Single();
                 Assert.Equal("Steps of Case", copiedCase.PrimaryVariant.TestStepsDescription);
                 Assert.NotEqual(unit.ChildTestCases.Single().ID, copiedCase.ID);
+            }
+        }
+
+        [Fact]
+        public void Searching_test_cases_by_title_finds_the_text_as_written_in_tree_order()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var second = addUnit(project, null, "Second", 1);
+                var first = addUnit(project, null, "First", 0);
+                addCase(project, second, "Load 100% of users", 0);
+                addCase(project, first, "Load 100% fast", 0);
+                addCase(project, first, "Load 1000 users", 1);
+
+                var found = project.TestCaseManager.GetTestCasesDeepFlatByFilter("100%", 10);
+
+                Assert.Equal(new[] { "Load 100% fast", "Load 100% of users" }, found.Select(testCase => testCase.Title));
+                Assert.Single(project.TestCaseManager.GetTestCasesDeepFlatByFilter("load", 1));
+            }
+        }
+
+        [Fact]
+        public void A_unit_is_referenced_by_a_plan_that_holds_a_case_below_it()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var outer = addUnit(project, null, "Outer", 0);
+                var inner = addUnit(project, outer, "Inner", 0);
+                var planned = addCase(project, inner, "Planned", 0);
+                var other = addUnit(project, null, "Other", 1);
+                var unplanned = addCase(project, other, "Unplanned", 0);
+
+                var plannedTestCase = project.TestRunManager.CreateNewPlannedTestCase();
+                plannedTestCase.TestCaseID = planned.ID;
+                plannedTestCase.Store();
+
+                Assert.True(project.TestUnitManager.HasElementOrChildrenTestPlanReferences(outer));
+                Assert.True(project.TestCaseManager.HasElementOrChildrenTestPlanReferences(planned));
+                Assert.False(project.TestUnitManager.HasElementOrChildrenTestPlanReferences(other));
+                Assert.False(project.TestCaseManager.HasElementOrChildrenTestPlanReferences(unplanned));
+            }
+        }
+
+        [Fact]
+        public void A_case_imported_into_another_project_keeps_its_variant_values_by_title()
+        {
+            using (var sourceFolder = new ProjectFolder())
+            using (var targetFolder = new ProjectFolder())
+            {
+                var source = sourceFolder.Project;
+                var browser = source.TestVariantManager.CreateNewTestVariant();
+                browser.Title = "Browser";
+                browser.Store();
+                foreach (var title in new[] { "Chrome", "Firefox" })
+                {
+                    var value = source.TestVariantManager.CreateNewTestVariantValue();
+                    value.TestVariant = browser;
+                    value.Title = title;
+                    value.Store();
+                }
+
+                var testCase = addCase(source, addUnit(source, null, "Unit", 0), "Case", 0);
+                var variantValue = source.TestCaseManager.CreateNewTestCaseVariantValue();
+                variantValue.TestCaseVariant = testCase.PrimaryVariant;
+                variantValue.TestVariantValue = browser.Values.Single(value => value.Title == "Firefox");
+                variantValue.Store();
+
+                var target = targetFolder.Project;
+                TestVariantCloneController.Clone(browser, target);
+                var copy = TestCaseCloneController.DeepClone(testCase, target, addUnit(target, null, "Imported", 0), AttributeMaterialization.Copies);
+
+                var copiedValue = copy.PrimaryVariant.TestVariantValues.Single();
+                Assert.Equal("Firefox", copiedValue.Name);
+                Assert.Same(target, copiedValue.Project);
+                Assert.True(target.TestVariantManager.HasElementReferences(target.TestVariantManager.GetAllTestVariants()));
             }
         }
     }
