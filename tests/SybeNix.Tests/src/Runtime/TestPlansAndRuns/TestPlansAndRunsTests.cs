@@ -5,6 +5,7 @@ using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
 using Xunit;
 
@@ -195,6 +196,51 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 var distinct = info.Grid.DistinctTestResultsTable.Rows.Cast<System.Data.DataRow>().ToList();
                 Assert.Equal(new[] { "Passed", "Failed" }, distinct.Select(r => (string)r["Result"]));
                 Assert.All(distinct, r => Assert.Equal(50.0, (double)r["Percent"]));
+            }
+        }
+
+        [Fact]
+        public void PlanIsMadeFromLibraryTestUnitsAndItsRunsCarryTheVariants()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var login = project.TestUnitManager.CreateNewTestUnit();
+                login.Title = "Login";
+                login.Store();
+                var twoFactor = project.TestUnitManager.CreateNewTestUnit();
+                twoFactor.Title = "Two factors";
+                twoFactor.Parent = login;
+                twoFactor.Store();
+                var testCase = project.TestCaseManager.CreateNewTestCase();
+                testCase.Title = "Wrong code";
+                testCase.TestUnit = twoFactor;
+                testCase.Store();
+                foreach (var browser in new[] { "Firefox", "Edge" })
+                {
+                    var variant = project.TestCaseManager.CreateNewTestCaseVariant();
+                    variant.TestCase = testCase;
+                    variant.IsPrimary = browser == "Firefox";
+                    variant.TestStepsDescription = "Enter a wrong code in " + browser;
+                    variant.Store();
+                }
+
+                var plan = project.TestPlanManager.CreateNewTestPlan();
+                plan.Name = "Release 2";
+                plan.Store();
+                PlannedTestUnitCloneController.CopyFromTestUnit(login, plan, null, null, true);
+
+                var planned = plan.TemplateAllPlannedTestCases.Single();
+                Assert.Equal("Wrong code", planned.TestCaseTitle);
+                Assert.Equal(testCase.ID, planned.TestCase.ID);
+                Assert.Equal("Release 2 / Login / Two factors", planned.FullVisualParentPath);
+                Assert.Equal("Enter a wrong code in Firefox", planned.PrimaryVariant.TestCaseTestStepsDescription);
+
+                var run = startRun(plan, "Windows");
+                var runVariants = run.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation());
+                Assert.Equal(2, runVariants.Count);
+                Assert.Equal(testCase.Variants.Select(v => v.ID).OrderBy(i => i), runVariants.Select(v => v.TestCaseVariantID).OrderBy(i => i));
+                Assert.Equal(2, run.GetAllPlannedTestUnits().Count);
             }
         }
     }

@@ -10,6 +10,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
     using SybeNix.Runtime.Properties;
 
     /// <summary>
@@ -52,6 +53,15 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         public bool IsQuick { get; set; }
 
         public int TestCaseID { get; set; }
+
+        /// <summary>
+        /// The test case of the library it was planned from; null where it was made in the plan.
+        /// </summary>
+        public TestCase TestCase
+        {
+            get { return TestCaseID > 0 ? Project.TestCaseManager.GetTestCaseByID(TestCaseID) : null; }
+            set { TestCaseID = value?.ID ?? 0; }
+        }
 
         public int TestPlanID { get; set; }
 
