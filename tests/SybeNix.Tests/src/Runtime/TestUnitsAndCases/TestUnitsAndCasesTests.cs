@@ -149,5 +149,47 @@ namespace SybeNix.Tests.Runtime.TestUnitsAndCases
                 Assert.NotEqual(unit.ChildTestCases.Single().ID, copiedCase.ID);
             }
         }
+
+        [Fact]
+        public void Searching_test_cases_by_title_finds_the_text_as_written_in_tree_order()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var second = addUnit(project, null, "Second", 1);
+                var first = addUnit(project, null, "First", 0);
+                addCase(project, second, "Load 100% of users", 0);
+                addCase(project, first, "Load 100% fast", 0);
+                addCase(project, first, "Load 1000 users", 1);
+
+                var found = project.TestCaseManager.GetTestCasesDeepFlatByFilter("100%", 10);
+
+                Assert.Equal(new[] { "Load 100% fast", "Load 100% of users" }, found.Select(testCase => testCase.Title));
+                Assert.Single(project.TestCaseManager.GetTestCasesDeepFlatByFilter("load", 1));
+            }
+        }
+
+        [Fact]
+        public void A_unit_is_referenced_by_a_plan_that_holds_a_case_below_it()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var outer = addUnit(project, null, "Outer", 0);
+                var inner = addUnit(project, outer, "Inner", 0);
+                var planned = addCase(project, inner, "Planned", 0);
+                var other = addUnit(project, null, "Other", 1);
+                var unplanned = addCase(project, other, "Unplanned", 0);
+
+                var plannedTestCase = project.TestRunManager.CreateNewPlannedTestCase();
+                plannedTestCase.TestCaseID = planned.ID;
+                plannedTestCase.Store();
+
+                Assert.True(project.TestUnitManager.HasElementOrChildrenTestPlanReferences(outer));
+                Assert.True(project.TestCaseManager.HasElementOrChildrenTestPlanReferences(planned));
+                Assert.False(project.TestUnitManager.HasElementOrChildrenTestPlanReferences(other));
+                Assert.False(project.TestCaseManager.HasElementOrChildrenTestPlanReferences(unplanned));
+            }
+        }
     }
 }
