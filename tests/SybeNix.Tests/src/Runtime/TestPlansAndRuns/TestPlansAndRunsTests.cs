@@ -228,7 +228,9 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 var plan = project.TestPlanManager.CreateNewTestPlan();
                 plan.Name = "Release 2";
                 plan.Store();
-                PlannedTestUnitCloneController.CopyFromTestUnit(login, plan, null, null, true);
+                var filled = PlannedTestUnitCloneController.Fill(plan, null, null, login.AsTree());
+                Assert.True(filled.SomeWereCopied);
+                Assert.Equal("Login", filled.RootItem.Title);
 
                 var planned = plan.TemplateAllPlannedTestCases.Single();
                 Assert.Equal("Wrong code", planned.TestCaseTitle);

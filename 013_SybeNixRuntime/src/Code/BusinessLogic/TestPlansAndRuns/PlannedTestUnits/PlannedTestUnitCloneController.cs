@@ -1,48 +1,81 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
 {
+    using System.Linq;
+    using Ralvenor.VoyagerLibrary.Common.Collections;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
-    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases;
 
     /// <summary>
-    /// Plans test units of the library into a plan's template or a test run.
+    /// Plans a selection of the library (test units, test cases, variants) into a plan's
+    /// template or a test run.
     /// </summary>
     public static class PlannedTestUnitCloneController
     {
         /// <summary>
-        /// Plans the test unit (with its test cases and, where deep, the units below it) under
-        /// the parent, else at the top of the run, else of the plan's template.
+        /// Plans the selected items under the parent, else at the top of the run, else of the
+        /// plan's template: each test unit as a planned test unit, each test case with its
+        /// selected variants (all where none are selected) in the planned unit above it. Test
+        /// cases with no planned unit above them are left out; planned units that end up
+        /// holding no test case are removed again.
         /// </summary>
-        public static PlannedTestUnit CopyFromTestUnit(TestUnit source, TestPlan testPlan, TestRun testRun, PlannedTestUnit parent, bool deep)
+        public static FillTestRunWithTestUnitsAndTestCasesResult Fill(TestPlan testPlan, TestRun testRun, PlannedTestUnit parent,
+            ITree<TestUnitOrCaseOrVariantHolder> items)
+        {
+            var result = new FillTestRunWithTestUnitsAndTestCasesResult();
+            foreach (var node in items.DirectChildren.Nodes)
+            {
+                var planned = fill(testPlan, testRun, parent, node, result);
+                result.RootItem = result.RootItem ?? planned;
+            }
+
+            return result;
+        }
+
+        private static PlannedTestUnit fill(TestPlan testPlan, TestRun testRun, PlannedTestUnit parent,
+            INode<TestUnitOrCaseOrVariantHolder> node, FillTestRunWithTestUnitsAndTestCasesResult result)
         {
             var manager = testPlan.Project.TestRunManager;
-            var planned = manager.CreateNewPlannedTestUnit();
-            planned.TestUnitID = source.ID;
-            planned.Title = source.Title;
-            planned.DescriptionRaw = source.Description;
-            planned.TestPlanID = testPlan.ID;
-            planned.TestRunID = testRun?.ID ?? 0;
-            planned.ParentPlannedTestUnitID = parent?.ID ?? 0;
-            planned.Store();
-            foreach (var testCase in source.ChildTestCases)
+            var testUnit = node.Data.TestUnit;
+            if (testUnit != null)
+            {
+                var planned = manager.CreateNewPlannedTestUnit();
+                planned.TestUnitID = testUnit.ID;
+                planned.Title = testUnit.Title;
+                planned.DescriptionRaw = testUnit.Description;
+                planned.TestPlanID = testPlan.ID;
+                planned.TestRunID = testRun?.ID ?? 0;
+                planned.ParentPlannedTestUnitID = parent?.ID ?? 0;
+                planned.Store();
+                foreach (var child in node.DirectChildren.Nodes)
+                {
+                    fill(testPlan, testRun, planned, child, result);
+                }
+
+                if (planned.GetAllPlannedTestUnitsDeepFlat().All(u => u.PlannedTestCases.Count == 0))
+                {
+                    planned.Delete();
+                    result.SomeEmptyWereDeleted = true;
+                    return null;
+                }
+
+                return planned;
+            }
+
+            var testCase = node.Data.TestCase;
+            if (testCase != null && parent != null)
             {
                 var plannedTestCase = manager.CreateNewPlannedTestCase();
-                plannedTestCase.TestPlanID = planned.TestPlanID;
-                plannedTestCase.TestRunID = planned.TestRunID;
-                plannedTestCase.PlannedTestUnitID = planned.ID;
-                PlannedTestCaseFromLibraryCloneController.CopyFromTestCaseToPlannedTestCase(testCase, plannedTestCase, null);
+                plannedTestCase.TestPlanID = parent.TestPlanID;
+                plannedTestCase.TestRunID = parent.TestRunID;
+                plannedTestCase.PlannedTestUnitID = parent.ID;
+                PlannedTestCaseFromLibraryCloneController.CopyFromTestCaseToPlannedTestCase(testCase, plannedTestCase,
+                    node.DirectChildren.Nodes.Select(n => n.Data.TestCaseVariant).Where(v => v != null));
+                result.SomeWereCopied = true;
             }
 
-            if (deep)
-            {
-                foreach (var child in source.ChildTestUnits)
-                {
-                    CopyFromTestUnit(child, testPlan, testRun, planned, true);
-                }
-            }
-
-            return planned;
+            return null;
         }
     }
 }
