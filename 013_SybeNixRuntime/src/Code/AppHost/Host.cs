@@ -6,6 +6,7 @@ namespace SybeNix.Runtime.Code.AppHost
     using Ralvenor.VoyagerLibrary.Data.Caching;
     using Ralvenor.VoyagerLibrary.Tools.Storage;
     using SybeNix.PlugInConnector.Common;
+    using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Code.ThreadPooling;
     using ZetaLongPaths;
@@ -31,6 +32,16 @@ namespace SybeNix.Runtime.Code.AppHost
 
         public abstract IntPtr MainFormHandle { get; }
 
+        /// <summary>
+        /// What plug-ins are given to reach the program; most often the host itself.
+        /// </summary>
+        public abstract IPlugInHost PlugInHost { get; set; }
+
+        /// <summary>
+        /// Serves the images of HTML texts; null where no web server runs.
+        /// </summary>
+        public abstract IInlineImageUrlConverter InlineImageUrlConverter { get; }
+
         public virtual bool WantParseCommandLine => false;
 
         /// <summary>
@@ -43,11 +54,6 @@ namespace SybeNix.Runtime.Code.AppHost
         /// </summary>
         public virtual ZlpDirectoryInfo CurrentUserStorageBaseFolderPath =>
             new ZlpDirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).CombineDirectory("SybeNix");
-
-        /// <summary>
-        /// What plug-ins loaded by the program talk to.
-        /// </summary>
-        public virtual IPlugInHost PlugInHost { get; set; }
 
         /// <summary>
         /// Runs the program's background work.

@@ -10,7 +10,7 @@ namespace SybeNix.Runtime.Code.ThreadPooling
         /// </summary>
         public static void CheckThrowCancel(IAsynchronousCancel cancel)
         {
-            if (cancel != null && cancel.WantCancel)
+            if (cancel != null && cancel.IsCancelled)
             {
                 throw new OperationCanceledException();
             }

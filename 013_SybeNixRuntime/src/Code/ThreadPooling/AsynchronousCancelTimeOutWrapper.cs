@@ -21,6 +21,6 @@ namespace SybeNix.Runtime.Code.ThreadPooling
             _timeOut = timeOut;
         }
 
-        public override bool WantCancel => base.WantCancel || _watch.Elapsed >= _timeOut;
+        public override bool IsCancelled => base.IsCancelled || _watch.Elapsed >= _timeOut;
     }
 }

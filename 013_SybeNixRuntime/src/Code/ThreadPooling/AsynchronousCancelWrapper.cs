@@ -16,7 +16,7 @@ namespace SybeNix.Runtime.Code.ThreadPooling
             _wantCancel = wantCancel;
         }
 
-        public virtual bool WantCancel => _cancelled || (_wantCancel != null && _wantCancel());
+        public virtual bool IsCancelled => _cancelled || (_wantCancel != null && _wantCancel());
 
         public void Cancel()
         {

@@ -1,12 +1,12 @@
 namespace SybeNix.Runtime.Code.ThreadPooling
 {
     /// <summary>
-    /// Lets a caller stop a long operation that runs elsewhere; the operation asks WantCancel now
-    /// and then (see AsynchronousCancelHelper.CheckThrowCancel).
+    /// Lets the user stop a long operation: the operation asks it now and then and ends early once
+    /// it answers true (see AsynchronousCancelHelper.CheckThrowCancel).
     /// </summary>
     public interface IAsynchronousCancel
     {
-        bool WantCancel { get; }
+        bool IsCancelled { get; }
 
         void Cancel();
     }

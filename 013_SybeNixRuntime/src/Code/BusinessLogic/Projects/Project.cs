@@ -8,6 +8,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using SybeNix.Runtime.Code.AppHost;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
+    using SybeNix.Runtime.Code.BusinessObjects.Base;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
+    using SybeNix.Runtime.Code.ThreadPooling;
 
     /// <summary>
     /// A project: a folder holding its configuration file (*.ztproj), its attachments and, unless
@@ -30,9 +34,15 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public Project(ProjectContext context)
         {
             Context = context;
+            TestUnitManager = new TestUnitManager(this);
+            TestCaseManager = new TestCaseManager(this);
         }
 
         public ProjectContext Context { get; }
+
+        public TestUnitManager TestUnitManager { get; }
+
+        public TestCaseManager TestCaseManager { get; }
 
         public ProjectEventHandlers<ProjectCheckOpenEventArgs> CheckOpen { get; } = new ProjectEventHandlers<ProjectCheckOpenEventArgs>();
 
@@ -124,6 +134,32 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         }
 
         /// <summary>
+        /// The object of the given table ([TableName] or [ShortTableName]) with the given ID, or
+        /// null when there is none.
+        /// </summary>
+        public DBObjectBase LoadDynamicDBObject(int id, string tableName)
+        {
+            return new DynamicObjectsManager(this).Load(id, tableName);
+        }
+
+        /// <summary>
+        /// A short ID of this project, the same whenever it is opened: made when first asked for
+        /// and stored in its settings.
+        /// </summary>
+        public string GetUniqueIDShort()
+        {
+            var id = Settings.GetValue<string>("UniqueID", null);
+            if (id == null)
+            {
+                id = Guid.NewGuid().ToString("N").Substring(0, 12);
+                Settings.SetValue("UniqueID", id);
+                Settings.Store();
+            }
+
+            return id;
+        }
+
+        /// <summary>
         /// Makes the project's caches; Load does it when it has not been done.
         /// </summary>
         public void Initialize()
@@ -180,9 +216,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         }
 
         /// <summary>
-        /// Closes the project, storing its settings first when storeSettings is set.
+        /// Closes the project, storing its settings first when storeSettings is set. Nothing of the
+        /// close waits on background work yet, so it runs to its end whatever cancel says.
         /// </summary>
-        public void Close(object cancel, bool storeSettings)
+        public void Close(IAsynchronousCancel cancel, bool storeSettings)
         {
             if (!IsLoaded)
             {
