@@ -20,6 +20,35 @@ namespace SybeNix.Runtime.Properties {
 
         internal static string Project_Load_NoProjectInFolder => ResourceManager.GetString("Project_Load_NoProjectInFolder", Culture);
 
+        internal static string PlannedTestCase_UserReadableObjectType => ResourceManager.GetString("PlannedTestCase_UserReadableObjectType", Culture);
+
+        internal static string PlannedTestCaseResultItem_UserReadableObjectType => ResourceManager.GetString("PlannedTestCaseResultItem_UserReadableObjectType", Culture);
+
+        internal static string PlannedTestCaseVariant_UserReadableObjectType => ResourceManager.GetString("PlannedTestCaseVariant_UserReadableObjectType", Culture);
+
+        internal static string PlannedTestUnit_UserReadableObjectType => ResourceManager.GetString("PlannedTestUnit_UserReadableObjectType", Culture);
+
+        internal static string TestContainer_UserReadableObjectType => ResourceManager.GetString("TestContainer_UserReadableObjectType", Culture);
+
+        internal static string TestEnvironment_UserReadableObjectType => ResourceManager.GetString("TestEnvironment_UserReadableObjectType", Culture);
+
+        internal static string TestPlan_UserReadableObjectType => ResourceManager.GetString("TestPlan_UserReadableObjectType", Culture);
+
+        internal static string TestResult_Empty_Name => ResourceManager.GetString("TestResult_Empty_Name", Culture);
+
+        internal static string TestResult_UserReadableObjectType => ResourceManager.GetString("TestResult_UserReadableObjectType", Culture);
+
+        internal static string TestRun_UserReadableObjectType => ResourceManager.GetString("TestRun_UserReadableObjectType", Culture);
+
+        internal static string TestRunManager_AutoGeneratePartialResult_Partially => ResourceManager.GetString("TestRunManager_AutoGeneratePartialResult_Partially", Culture);
+
+        internal static string TestUnit_UserReadableObjectType => ResourceManager.GetString("TestUnit_UserReadableObjectType", Culture);
+
+        internal static string TestCase_UserReadableObjectType => ResourceManager.GetString("TestCase_UserReadableObjectType", Culture);
+
+        internal static string TestCaseVariant_UserReadableObjectType => ResourceManager.GetString("TestCaseVariant_UserReadableObjectType", Culture);
+
+        internal static string TestCase_TitleIntelligent_Untitled => ResourceManager.GetString("TestCase_TitleIntelligent_Untitled", Culture);
         internal static string LicensingManager_GetLicenseText_Unlicensed => ResourceManager.GetString("LicensingManager_GetLicenseText_Unlicensed", Culture);
 
         internal static string LicensingManager_GetLicenseText_InvalidKey => ResourceManager.GetString("LicensingManager_GetLicenseText_InvalidKey", Culture);
@@ -43,13 +72,5 @@ namespace SybeNix.Runtime.Properties {
         internal static string FormattingHelperLanguageAware_FormatAgo_Days => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_Days", Culture);
 
         internal static string RenderScope_EmptyDatePlaceholder => ResourceManager.GetString("RenderScope_EmptyDatePlaceholder", Culture);
-
-        internal static string TestUnit_UserReadableObjectType => ResourceManager.GetString("TestUnit_UserReadableObjectType", Culture);
-
-        internal static string TestCase_UserReadableObjectType => ResourceManager.GetString("TestCase_UserReadableObjectType", Culture);
-
-        internal static string TestCaseVariant_UserReadableObjectType => ResourceManager.GetString("TestCaseVariant_UserReadableObjectType", Culture);
-
-        internal static string TestCase_TitleIntelligent_Untitled => ResourceManager.GetString("TestCase_TitleIntelligent_Untitled", Culture);
     }
 }

@@ -10,7 +10,7 @@ namespace SybeNix.Runtime.Code.ThreadPooling
         /// </summary>
         public static void CheckThrowCancel(IAsynchronousCancel cancel)
         {
-            if (cancel != null && cancel.IsCancelled)
+            if (cancel != null && cancel.WantCancel)
             {
                 throw new OperationCanceledException();
             }

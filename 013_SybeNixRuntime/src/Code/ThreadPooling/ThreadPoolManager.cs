@@ -172,7 +172,7 @@ namespace SybeNix.Runtime.Code.ThreadPooling
         /// </summary>
         public static void CheckWantCancel(IAsynchronousCancel cancel = null)
         {
-            if (WantCancelAllForShutDown || (cancel != null && cancel.IsCancelled) ||
+            if (WantCancelAllForShutDown || (cancel != null && cancel.WantCancel) ||
                 (_currentItem != null && _currentItem.IsCanceled))
             {
                 throw new OperationCanceledException();
