@@ -9,13 +9,17 @@ namespace DevExpress.XtraTreeList {
     public enum DragNodesMode { None, Single, Multiple, Standard, Advanced }
 
     public class TreeListOptionsView {
+        bool showRoot = true, showButtons = true, showCheckBoxes;
+        internal event System.EventHandler Changed;
+        void OnChanged() => Changed?.Invoke(this, System.EventArgs.Empty);
+
         public bool ShowIndicator { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowColumns { get; set; } = true;
-        public bool ShowRoot { get; set; } = true;
-        public bool ShowButtons { get; set; } = true;
-        public bool ShowCheckBoxes { get; set; }
+        public bool ShowRoot { get => showRoot; set { showRoot = value; OnChanged(); } }
+        public bool ShowButtons { get => showButtons; set { showButtons = value; OnChanged(); } }
+        public bool ShowCheckBoxes { get => showCheckBoxes; set { showCheckBoxes = value; OnChanged(); } }
         public bool ShowFocusedFrame { get; set; } = true;
         public bool ShowIndentAsRowStyle { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }

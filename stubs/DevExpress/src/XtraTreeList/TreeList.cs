@@ -33,6 +33,7 @@ namespace DevExpress.XtraTreeList {
             FullRowSelect = true;
             ShowLines = false;
             ViewInfo = CreateViewInfo();
+            OptionsView.Changed += (s, e) => { if (initializing == 0) ApplyOptions(); };
         }
 
         internal TreeNodeCollection ViewRoots => base.Nodes;
@@ -115,7 +116,7 @@ namespace DevExpress.XtraTreeList {
         }
 
         void ApplyOptions() {
-            CheckBoxes = OptionsView.ShowCheckBoxes;
+            if (CheckBoxes != OptionsView.ShowCheckBoxes) CheckBoxes = OptionsView.ShowCheckBoxes;
             ShowRootLines = OptionsView.ShowRoot;
             ShowPlusMinus = OptionsView.ShowButtons;
             if (Appearance.SelectedRow.Options.UseFont) Font = Appearance.SelectedRow.Font;
