@@ -10,15 +10,8 @@ namespace DevExpress.LookAndFeel {
         public string SkinName { get; set; } = "DevExpress Style";
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
 
-        public string ActiveSkinName => UseDefaultLookAndFeel && this != Default ? Default.SkinName : SkinName;
 
-        public void SetSkinStyle(string skinName) {
-            SkinName = skinName;
-            Style = LookAndFeelStyle.Skin;
-            UseDefaultLookAndFeel = false;
-        }
     }
 
     public static class LookAndFeelHelper {

@@ -78,7 +78,7 @@ namespace DevExpress.Utils {
 
     public class AppearanceOptions {
         readonly AppearanceObject owner;
-        bool useFont, useForeColor, useBackColor, useBorderColor, useTextOptions, useImage;
+        bool useFont, useForeColor, useBackColor, useBorderColor, useTextOptions;
 
         internal AppearanceOptions(AppearanceObject owner) { this.owner = owner; }
 
@@ -87,11 +87,10 @@ namespace DevExpress.Utils {
         public bool UseBackColor { get => useBackColor; set { useBackColor = value; owner.OnChanged(); } }
         public bool UseBorderColor { get => useBorderColor; set { useBorderColor = value; owner.OnChanged(); } }
         public bool UseTextOptions { get => useTextOptions; set { useTextOptions = value; owner.OnChanged(); } }
-        public bool UseImage { get => useImage; set { useImage = value; owner.OnChanged(); } }
 
         internal void Assign(AppearanceOptions o) {
             useFont = o.useFont; useForeColor = o.useForeColor; useBackColor = o.useBackColor;
-            useBorderColor = o.useBorderColor; useTextOptions = o.useTextOptions; useImage = o.useImage;
+            useBorderColor = o.useBorderColor; useTextOptions = o.useTextOptions;
         }
     }
 

@@ -34,15 +34,11 @@ namespace DevExpress.Utils {
         public int InitialDelay { get => toolTip.InitialDelay; set => toolTip.InitialDelay = value; }
         public int AutoPopDelay { get => toolTip.AutoPopDelay; set => toolTip.AutoPopDelay = value; }
         public bool AllowHtmlText { get; set; }
-        public ToolTipIconType IconType { get; set; }
-        public bool Rounded { get; set; }
 
         public void SetToolTip(Control control, string text) => toolTip.SetToolTip(control, text);
         public void SetTitle(Control control, string title) { }
         public void SetToolTipIconType(Control control, ToolTipIconType type) { }
         public void SetAllowHtmlText(Control control, DefaultBoolean allow) { }
-        public void SetSuperTip(Control control, SuperToolTip superTip) => toolTip.SetToolTip(control, superTip?.ToString());
-        public void HideHint() => toolTip.Hide(toolTip.Tag as IWin32Window ?? new Form());
 
         protected override void Dispose(bool disposing) {
             if (disposing) toolTip.Dispose();

@@ -27,7 +27,6 @@ namespace DevExpress.XtraBars {
         public Image Image { get; set; }
         public Image LargeImage { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public int LargeImageIndex { get; set; } = -1;
     }
 
     public class BarItemAppearances {
@@ -64,7 +63,6 @@ namespace DevExpress.XtraBars {
         public BarItemAppearances ItemAppearance { get; } = new BarItemAppearances();
         public RibbonItemStyles RibbonStyle { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
-        public BarItemPaintStyle PaintStyle { get; set; }
 
         internal bool ShownInMenus => visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
 
@@ -94,7 +92,6 @@ namespace DevExpress.XtraBars {
 
         public BarButtonStyle ButtonStyle { get; set; }
         public PopupMenu DropDownControl { get; set; }
-        public bool ActAsDropDown { get; set; }
         public bool Down { get; set; }
     }
 
@@ -132,7 +129,6 @@ namespace DevExpress.XtraBars {
     public class BarEditItem : BarItem {
         object editValue;
         public RepositoryItem Edit { get; set; }
-        public int EditWidth { get; set; }
         public event EventHandler EditValueChanged;
         public object EditValue { get => editValue; set { editValue = value; EditValueChanged?.Invoke(this, EventArgs.Empty); } }
     }

@@ -20,9 +20,6 @@ namespace DevExpress.XtraBars {
         public int MaxItemId { get; set; }
         public object Images { get; set; }
         public object LargeImages { get; set; }
-        public bool AllowCustomization { get; set; } = true;
-        public bool AllowQuickCustomization { get; set; } = true;
-        public bool AllowShowToolbarsPopup { get; set; } = true;
         public object Controller { get; set; }
 
         public event ItemClickEventHandler ItemClick;

@@ -108,7 +108,6 @@ namespace DevExpress.XtraCharts {
         public DefaultBoolean LabelsVisibility { get; set; }
         public object Tag { get; set; }
         public object DataSource { get; set; }
-        public string ArgumentDataMember { get; set; }
         public string LegendTextPattern { get; set; }
 
         public SeriesViewBase View {

@@ -58,7 +58,6 @@ namespace DevExpress.XtraEditors {
         }
 
         protected override void ShowPopupCore() { if (!Combo.DroppedDown) Combo.DroppedDown = true; }
-        protected override void ClosePopupCore() => Combo.DroppedDown = false;
 
         protected internal override void ApplyProperties() {
             base.ApplyProperties();
@@ -149,7 +148,5 @@ namespace DevExpress.XtraEditors {
             dropDown.Closed += (s, e) => { RefreshEditValue(); OnPopupClosed(); };
             dropDown.Show(this, 0, Height);
         }
-
-        protected override void ClosePopupCore() => dropDown?.Close();
     }
 }

@@ -67,7 +67,6 @@ namespace DevExpress.XtraEditors {
         public int CheckedItemsCount => CheckedItems.Count;
 
         public new bool GetItemChecked(int index) => Items[index].CheckState == CheckState.Checked;
-        public CheckState GetItemCheckState(int index) => Items[index].CheckState;
         public new void SetItemChecked(int index, bool value) => SetItemCheckState(index, value ? CheckState.Checked : CheckState.Unchecked);
 
         public new void SetItemCheckState(int index, CheckState state) {

@@ -124,7 +124,6 @@ namespace DevExpress.XtraEditors {
         public SuperToolTip SuperTip { get; set; }
         public bool AllowHtmlString { get; set; }
         public object HtmlImages { get; set; }
-        public bool LineVisible { get; set; }
 
         public LabelAutoSizeMode AutoSizeMode {
             get => autoSizeMode;
@@ -171,7 +170,6 @@ namespace DevExpress.XtraEditors {
 
         public AppearanceObject AppearanceCaption { get; }
         public bool ShowCaption { get => showCaption; set { showCaption = value; UpdatePadding(); Invalidate(); } }
-        public Locations CaptionLocation { get; set; }
 
         void UpdatePadding() => Padding = new Padding(2, showCaption ? CaptionHeight : 2, 2, 2);
 
@@ -238,8 +236,6 @@ namespace DevExpress.XtraEditors {
 
         public AppearanceObject Appearance { get; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public bool AllowFormSkin { get; set; } = true;
-        public bool ShowMdiChildCaptionInParentTitle { get; set; }
     }
 
     public class XtraUserControl : UserControl {

@@ -137,19 +137,12 @@ namespace DevExpress.XtraEditors {
             ShowPopupCore();
         }
 
-        public void ClosePopup() {
-            if (!IsPopupOpen) return;
-            ClosePopupCore();
-            OnPopupClosed();
-        }
-
         protected void OnPopupClosed() {
             IsPopupOpen = false;
             Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal));
         }
 
         protected virtual void ShowPopupCore() { }
-        protected virtual void ClosePopupCore() { }
     }
 
     public enum PopupCloseMode { Normal, Cancel, Immediate, ButtonClick, CloseUpKey }

@@ -53,9 +53,7 @@ namespace DevExpress.XtraGrid {
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public ControlNavigator EmbeddedNavigator { get; }
-        public bool UseEmbeddedNavigator { get; set; }
         public IDXMenuManager MenuManager { get; set; }
-        public BaseView FocusedView => mainView;
         public new string DataMember { get; set; } = string.Empty;
 
         public new object DataSource {
@@ -73,7 +71,6 @@ namespace DevExpress.XtraGrid {
         public void BeginInit() { }
         public void EndInit() { OnViewColumnsChanged(); }
         public void RefreshDataSource() => mainView?.OnDataSourceChanged();
-        public void ForceInitialize() => OnViewColumnsChanged();
 
         /// <summary>Builds the grid's columns from the view's visible columns.</summary>
         internal void OnViewColumnsChanged() {

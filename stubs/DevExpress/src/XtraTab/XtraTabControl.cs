@@ -9,8 +9,6 @@ using DevExpress.Utils;
 namespace DevExpress.XtraTab {
     public class PageAppearance {
         public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
     public class XtraTabPageCollection : TabControl.TabPageCollection {
@@ -19,7 +17,6 @@ namespace DevExpress.XtraTab {
     }
 
     public class XtraTabControl : TabControl {
-        DefaultBoolean showTabHeader = DefaultBoolean.Default;
         TabPage lastPage;
 
         public XtraTabControl() {
@@ -36,16 +33,6 @@ namespace DevExpress.XtraTab {
 
         public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
         public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
-
-        /// <summary>False hides the row of tab headers.</summary>
-        public DefaultBoolean ShowTabHeader {
-            get => showTabHeader;
-            set {
-                showTabHeader = value;
-                if (value == DefaultBoolean.False) { Appearance = TabAppearance.FlatButtons; ItemSize = new Size(0, 1); SizeMode = TabSizeMode.Fixed; }
-                else { Appearance = TabAppearance.Normal; SizeMode = TabSizeMode.Normal; }
-            }
-        }
 
         protected override void OnSelecting(TabControlCancelEventArgs e) {
             base.OnSelecting(e);
@@ -72,8 +59,6 @@ namespace DevExpress.XtraTab {
 
         public PageAppearance Appearance { get; }
         public Image Image { get; set; }
-        public bool PageEnabled { get => Enabled; set => Enabled = value; }
-        public string Tooltip { get; set; }
 
         /// <summary>A hidden page leaves its tab control and comes back at its place.</summary>
         public bool PageVisible {

@@ -65,7 +65,6 @@ namespace DevExpress.XtraTreeList {
         public AppearanceObject SelectedRow { get; } = new AppearanceObject();
         public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
         public AppearanceObject Row { get; } = new AppearanceObject();
     }
 }

@@ -59,7 +59,6 @@ namespace DevExpress.XtraTreeList {
         public BorderStyles BorderStyle { get; set; }
         public TreeListColumn FocusedColumn { get; set; }
         public object DataSource { get; set; }
-        public int AllNodesCount => NodesIterator.All().Count();
 
         /// <summary>An ImageList or an ImageCollection for the node images.</summary>
         public object SelectImageList {
@@ -174,24 +173,17 @@ namespace DevExpress.XtraTreeList {
             SortIfNeeded();
         }
 
-        public void RefreshNode(TreeListNode node) => UpdateNodeText(node);
         public void LayoutChanged() => RefreshDataSource();
         public void BestFitColumns() { }
-        public void PostEditor() { }
-        public void CloseEditor() { }
 
         public new void EndUpdate() {
             base.EndUpdate();
             SortIfNeeded();
         }
 
-        public void ClearNodes() => Nodes.Clear();
         public void DeleteNode(TreeListNode node) => node?.Owner.Remove(node);
-        public void DeleteSelectedNodes() { foreach (var n in Selection.ToList()) DeleteNode(n); }
 
         public TreeListNode FindNodeByID(int id) => NodesIterator.All().FirstOrDefault(n => n.Id == id);
-        public TreeListNode FindNodeByFieldValue(string fieldName, object value) => NodesIterator.All().FirstOrDefault(n => Equals(n.GetValue(fieldName), value));
-        public List<TreeListNode> GetNodeList() => NodesIterator.All().ToList();
 
         /// <summary>Moves a node (with its children) under another node, or to the roots when that is null.</summary>
         public bool MoveNode(TreeListNode sourceNode, TreeListNode destinationNode) => MoveNode(sourceNode, destinationNode, false);
@@ -221,7 +213,6 @@ namespace DevExpress.XtraTreeList {
 
         public void MakeNodeVisible(TreeListNode node) => node?.ViewNode.EnsureVisible();
 
-        public TreeListNode TopVisibleNode => TopNode?.Tag as TreeListNode;
 
         public TreeListNode FocusedNode {
             get => focusedNode;
@@ -237,7 +228,6 @@ namespace DevExpress.XtraTreeList {
             }
         }
 
-        public void SetFocusedNode(TreeListNode node) => FocusedNode = node;
 
         internal void OnSelectionChanged() {
             foreach (var n in NodesIterator.All()) {

@@ -22,7 +22,6 @@ namespace DevExpress.XtraWizard {
         public bool AllowBack { get => allowBack; set { allowBack = value; OnStateChanged(); } }
         public bool AllowCancel { get => allowCancel; set { allowCancel = value; OnStateChanged(); } }
         public bool AllowFinish { get => allowFinish; set { allowFinish = value; OnStateChanged(); } }
-        public string DescriptionText { get; set; }
 
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); OnStateChanged(); }
         void OnStateChanged() => StateChanged?.Invoke(this, EventArgs.Empty);
@@ -32,12 +31,10 @@ namespace DevExpress.XtraWizard {
     }
 
     public class WelcomeWizardPage : BaseWizardPage {
-        public string IntroductionText { get; set; }
         public string ProceedText { get; set; }
     }
 
     public class CompletionWizardPage : BaseWizardPage {
-        public string FinishText { get; set; }
         public string ProceedText { get; set; }
     }
 

@@ -67,7 +67,6 @@ namespace DevExpress.XtraBars.Ribbon {
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public BarButtonItem ExpandCollapseItem { get; }
         public RibbonStatusBar StatusBar { get; set; }
-        public PopupMenu ApplicationButtonDropDownControl { get; set; }
         public BarAndDockingController Controller { get; set; }
         public int MaxItemId { get; set; }
         public string ApplicationCaption { get; set; } = string.Empty;

@@ -22,9 +22,6 @@ namespace DevExpress.XtraEditors.Repository {
         public event ChangingEventHandler EditValueChanging;
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool ReadOnly { get => readOnly; set { readOnly = value; OnPropertiesChanged(); } }
         public string AccessibleName { get => accessibleName; set { accessibleName = value; OnPropertiesChanged(); } }
@@ -32,9 +29,7 @@ namespace DevExpress.XtraEditors.Repository {
         public bool AutoHeight { get; set; } = true;
         public bool AllowFocused { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }
-        public string NullText { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public FormatInfo EditFormat { get; } = new FormatInfo();
         public object Tag { get; set; }
         public string Name { get; set; }
 

@@ -54,7 +54,6 @@ namespace DevExpress.XtraEditors.Repository {
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit {
         public ShowDropDown ShowDropDown { get; set; } = ShowDropDown.SingleClick;
-        public bool PopupSizeable { get; set; }
     }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase {
@@ -67,7 +66,6 @@ namespace DevExpress.XtraEditors.Repository {
         public int DropDownRows { get => dropDownRows; set { dropDownRows = value; OnPropertiesChanged(); } }
         public bool AutoComplete { get; set; } = true;
         public bool Sorted { get => sorted; set { sorted = value; OnPropertiesChanged(); } }
-        public bool CycleOnDblClick { get; set; } = true;
         public int ActionButtonIndex { get; set; }
     }
 
@@ -133,8 +131,6 @@ namespace DevExpress.XtraEditors.Repository {
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DateTime MinValue { get => minValue; set { minValue = value; OnPropertiesChanged(); } }
         public DateTime MaxValue { get => maxValue; set { maxValue = value; OnPropertiesChanged(); } }
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public bool VistaEditTime { get; set; }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem {
@@ -152,7 +148,6 @@ namespace DevExpress.XtraEditors.Repository {
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
         public object ValueGrayed { get; set; }
-        public HorzAlignment GlyphAlignment { get; set; }
         public VertAlignment GlyphVerticalAlignment { get; set; }
         public bool AutoWidth { get; set; }
         public Image PictureChecked { get; set; }
@@ -171,9 +166,6 @@ namespace DevExpress.XtraEditors.Repository {
         PictureSizeMode sizeMode;
 
         public PictureSizeMode SizeMode { get => sizeMode; set { sizeMode = value; OnPropertiesChanged(); } }
-        public bool ShowMenu { get; set; } = true;
-        public bool ShowZoomSubMenu { get; set; }
-        public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
         public double ZoomAccelerationFactor { get; set; } = 1;
     }
 
@@ -181,6 +173,5 @@ namespace DevExpress.XtraEditors.Repository {
         int speed = 100;
         public int MarqueeAnimationSpeed { get => speed; set { speed = value; OnPropertiesChanged(); } }
         public bool Stopped { get; set; }
-        public bool ShowTitle { get; set; }
     }
 }

@@ -59,7 +59,6 @@ namespace DevExpress.XtraGrid.Columns {
         public ColumnSortMode SortMode { get; set; }
         public int GroupIndex { get; set; } = -1;
         public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
-        public int ColumnHandle => AbsoluteIndex;
 
         /// <summary>The type of the column's values.</summary>
         public Type ColumnType {
@@ -108,7 +107,6 @@ namespace DevExpress.XtraGrid.Columns {
         internal GridColumnSortInfoCollection(ColumnView view) { this.view = view; }
 
         public void AddRange(GridColumnSortInfo[] infos) { foreach (var i in infos) Add(i); }
-        public void ClearAndAddRange(GridColumnSortInfo[] infos) { Clear(); AddRange(infos); }
 
         protected override void InsertItem(int index, GridColumnSortInfo item) {
             base.InsertItem(index, item);
@@ -136,12 +134,6 @@ namespace DevExpress.XtraGrid.Columns {
             var c = new GridColumn { FieldName = fieldName, Caption = fieldName };
             Add(c);
             c.Visible = true;
-            return c;
-        }
-
-        public GridColumn AddVisible(string fieldName, string caption = null) {
-            var c = AddField(fieldName);
-            if (caption != null) c.Caption = caption;
             return c;
         }
 

@@ -4,6 +4,5 @@ namespace DevExpress.XtraPrinting.Shape {
     }
 
     public class ShapeRectangle : ShapeBase {
-        public int Fillet { get; set; }
     }
 }

@@ -11,7 +11,6 @@ namespace DevExpress.XtraReports.Parameters {
         public Type Type { get; set; } = typeof(string);
         public object Value { get; set; }
         public bool Visible { get; set; } = true;
-        public bool MultiValue { get; set; }
         public LookUpSettings LookUpSettings { get; set; }
     }
 

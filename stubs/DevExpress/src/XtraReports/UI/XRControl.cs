@@ -19,7 +19,6 @@ namespace DevExpress.XtraReports.UI {
         public bool UseBackColor { get; set; } = true;
         public bool UsePadding { get; set; } = true;
         public bool UseTextAlignment { get; set; } = true;
-        public bool UseBorders { get; set; } = true;
         public bool UseBorderWidth { get; set; } = true;
         public bool UseBorderColor { get; set; } = true;
     }
@@ -73,7 +72,6 @@ namespace DevExpress.XtraReports.UI {
         public bool Visible { get; set; } = true;
         public bool WordWrap { get; set; } = true;
         public bool Multiline { get; set; }
-        public bool CanGrow { get; set; } = true;
         public bool KeepTogether { get; set; }
         public DXStringTrimming TextTrimming { get; set; }
         public string TextFormatString { get; set; }
@@ -86,7 +84,6 @@ namespace DevExpress.XtraReports.UI {
         public float BottomF => TopF + HeightF;
         public int Width { get => (int)WidthF; set => WidthF = value; }
         public int Height { get => (int)HeightF; set => HeightF = value; }
-        public RectangleF BoundsF { get => new RectangleF(LocationFloat, SizeF); set { LocationFloat = value.Location; SizeF = value.Size; } }
         public object Tag { get; set; }
 
         public event BeforePrintEventHandler BeforePrint;

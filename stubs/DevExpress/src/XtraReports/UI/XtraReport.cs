@@ -69,9 +69,7 @@ namespace DevExpress.XtraReports.UI {
 
         public XRControlStyleSheet StyleSheet { get; } = new XRControlStyleSheet();
         public ParameterCollection Parameters { get; } = new ParameterCollection();
-        public bool RequestParameters { get; set; } = true;
         public string DisplayName { get; set; }
-        public bool Landscape { get; set; }
         public System.Drawing.Printing.Margins Margins { get; set; } = new System.Drawing.Printing.Margins(100, 100, 100, 100);
 
         /// <summary>Runs a report method named by a control's script, with the control and the event's arguments.</summary>
@@ -95,7 +93,6 @@ namespace DevExpress.XtraReports.UI {
         }
 
         public void ShowPreview() => Preview().Show();
-        public DialogResult ShowPreviewDialog() => Preview().ShowDialog();
 
         Form Preview() {
             var form = new Form { Text = DisplayName ?? Name ?? GetType().Name, Width = 800, Height = 600 };

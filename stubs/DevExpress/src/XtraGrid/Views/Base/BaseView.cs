@@ -154,19 +154,15 @@ namespace DevExpress.XtraGrid.Views.Base {
         }
 
         public bool IsDataRow(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count;
-        public bool IsValidRowHandle(int rowHandle) => IsDataRow(rowHandle);
         public bool IsGroupRow(int rowHandle) => false;
         public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
         public int GroupCount => 0;
 
         public int ViewRowHandleToDataSourceIndex(int rowHandle) => IsDataRow(rowHandle) ? rows[rowHandle] : -1;
-        public int GetDataSourceRowIndex(int rowHandle) => ViewRowHandleToDataSourceIndex(rowHandle);
         public int GetRowHandle(int dataSourceIndex) { var i = rows.IndexOf(dataSourceIndex); return i >= 0 ? i : GridControl.InvalidRowHandle; }
 
         public override object GetRow(int rowHandle) => IsDataRow(rowHandle) ? list[rows[rowHandle]] : null;
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
-        public object GetFocusedRow() => GetRow(FocusedRowHandle);
-        public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
 
         object GetListSourceRowCellValue(int listIndex, GridColumn column) {
             if (column.UnboundType != UnboundColumnType.Bound) {
@@ -240,10 +236,6 @@ namespace DevExpress.XtraGrid.Views.Base {
             if (list[index] is DataRowView drv) drv.Delete();
             else list.RemoveAt(index);
             RefreshData();
-        }
-
-        public void DeleteSelectedRows() {
-            foreach (var h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h);
         }
 
         public void PopulateColumns() {

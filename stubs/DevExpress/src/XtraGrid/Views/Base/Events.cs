@@ -56,7 +56,6 @@ namespace DevExpress.XtraGrid.Views.Base {
         public object Row { get; }
         public object Value { get; set; }
         public bool IsGetData { get; }
-        public bool IsSetData => !IsGetData;
     }
 
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);

@@ -94,7 +94,6 @@ namespace DevExpress.XtraGrid.Views.Grid {
 
         public event RowCellStyleEventHandler RowCellStyle;
         public event RowStyleEventHandler RowStyle;
-        public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
         public event FooterCellCustomDrawEventHandler CustomDrawFooterCell;
         public event Data.CustomSummaryEventHandler CustomSummaryCalculate;
