@@ -22,7 +22,10 @@ namespace DevExpress.Utils {
         public Image this[string key] { get { var i = Keys.IndexOf(key); return i >= 0 ? this[i] : null; } }
     }
 
-    public class ImageCollection : Component {
+    public class ImageCollection : Component, ISupportInitialize {
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
 

@@ -53,7 +53,10 @@ namespace DevExpress.XtraBars {
         public void EndUpdate() { }
     }
 
-    public class BarAndDockingController : Component {
+    public class BarAndDockingController : Component, ISupportInitialize {
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public BarAndDockingController() { }
         public BarAndDockingController(IContainer container) { container?.Add(this); }
         public string PaintStyleName { get; set; }

@@ -13,7 +13,10 @@ namespace DevExpress.XtraBars {
         public AppearanceObject Menu { get; } = new AppearanceObject();
     }
 
-    public class PopupMenu : Component, IDXDropDownControl {
+    public class PopupMenu : Component, IDXDropDownControl, ISupportInitialize {
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         ContextMenuStrip strip;
 
         public PopupMenu() {

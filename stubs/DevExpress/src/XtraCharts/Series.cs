@@ -92,7 +92,10 @@ namespace DevExpress.XtraCharts {
         protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(this, EventArgs.Empty); }
     }
 
-    public class Series : Component {
+    public class Series : Component, ISupportInitialize {
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         SeriesViewBase view;
 
         public Series() : this(string.Empty, ViewType.Bar) { }
@@ -178,7 +181,10 @@ namespace DevExpress.XtraCharts {
     public class Diagram {
     }
 
-    public class XYDiagram : Diagram {
+    public class XYDiagram : Diagram, ISupportInitialize {
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public Axis AxisX { get; } = new Axis();
         public Axis AxisY { get; } = new Axis();
         public XYDiagramDefaultPane DefaultPane { get; } = new XYDiagramDefaultPane();

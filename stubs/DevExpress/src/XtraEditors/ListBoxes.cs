@@ -1,5 +1,6 @@
 // Stand-in for DevExpress XtraEditors: list boxes over ListBox and CheckedListBox.
 using System;
+using System.ComponentModel;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -14,7 +15,10 @@ namespace DevExpress.XtraEditors {
     public enum CheckMode { Multiple, Single }
 
     /// <summary>A list box whose items its view info's painter draws.</summary>
-    public class BaseListBoxControl : ListBox {
+    public class BaseListBoxControl : ListBox, ISupportInitialize {
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         BaseStyleControlViewInfo viewInfo;
 
         public BaseListBoxControl() {
@@ -44,7 +48,10 @@ namespace DevExpress.XtraEditors {
     }
 
     /// <summary>A checked list whose items are CheckedListBoxItems; checks stay in the items.</summary>
-    public class CheckedListBoxControl : CheckedListBox {
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize {
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         bool syncing;
 
         public CheckedListBoxControl() {

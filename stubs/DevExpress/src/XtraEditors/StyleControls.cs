@@ -131,7 +131,10 @@ namespace DevExpress.XtraEditors {
         }
     }
 
-    public class PanelControl : Panel {
+    public class PanelControl : Panel, ISupportInitialize {
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         BorderStyles borderStyle;
 
         public PanelControl() {

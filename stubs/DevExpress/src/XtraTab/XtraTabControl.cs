@@ -16,7 +16,10 @@ namespace DevExpress.XtraTab {
         public new XtraTabPage this[int index] => (XtraTabPage)base[index];
     }
 
-    public class XtraTabControl : TabControl {
+    public class XtraTabControl : TabControl, ISupportInitialize {
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         TabPage lastPage;
 
         public XtraTabControl() {

@@ -4,7 +4,10 @@ using System.ComponentModel;
 using System.Linq;
 
 namespace DevExpress.DataAccess.ObjectBinding {
-    public class ObjectDataSource : Component, IListSource {
+    public class ObjectDataSource : Component, IListSource, ISupportInitialize {
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public ObjectDataSource() { }
         public ObjectDataSource(IContainer container) { container?.Add(this); }
 

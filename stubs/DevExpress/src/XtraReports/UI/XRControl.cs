@@ -149,7 +149,7 @@ namespace DevExpress.XtraReports.UI {
         }
     }
 
-    public class XRTable : XRControl {
+    public class XRTable : XRControl, ISupportInitialize {
         public XRTable() { Rows = new RowCollection(this); }
         public RowCollection Rows { get; }
         public void BeginInit() { }

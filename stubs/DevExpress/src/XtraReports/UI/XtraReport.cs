@@ -64,7 +64,10 @@ namespace DevExpress.XtraReports.UI {
     public class DetailReportBand : XtraReportBase {
     }
 
-    public class XtraReport : XtraReportBase {
+    public class XtraReport : XtraReportBase, ISupportInitialize {
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         string document;
 
         public XRControlStyleSheet StyleSheet { get; } = new XRControlStyleSheet();
