@@ -48,7 +48,7 @@ namespace DevExpress.XtraBars {
         /// <summary>Opens the menu at a point on the screen.</summary>
         public void ShowPopup(Point screenPoint) {
             var e = new CancelEventArgs();
-            BeforePopup?.Invoke(this, e);
+            OnBeforePopup(e);
             if (e.Cancel) return;
             strip?.Dispose();
             strip = new ContextMenuStrip();
@@ -61,6 +61,8 @@ namespace DevExpress.XtraBars {
             Popup?.Invoke(this, EventArgs.Empty);
             strip.Show(screenPoint);
         }
+
+        protected virtual void OnBeforePopup(CancelEventArgs e) => BeforePopup?.Invoke(this, e);
 
         public void ShowPopup(BarManager manager, Point screenPoint) { Manager = manager; ShowPopup(screenPoint); }
 
