@@ -282,5 +282,6 @@ namespace DevExpress.XtraGrid {
 
     public class ViewRepositoryCollection : Collection<BaseView> {
         public void AddRange(BaseView[] views) { foreach (var v in views) Add(v); }
+        protected override void InsertItem(int index, BaseView item) { if (!Contains(item)) base.InsertItem(index, item); }
     }
 }
