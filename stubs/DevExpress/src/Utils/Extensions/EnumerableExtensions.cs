@@ -1,4 +1,4 @@
-// Stand-in for DevExpress Utils.Extensions: helper extensions over sequences.
+// Stand-in for DevExpress Utils.Extensions: extension methods over sequences.
 using System;
 using System.Collections.Generic;
 
