@@ -14,7 +14,7 @@ namespace DevExpress.XtraGrid.Views.Base {
     public abstract class BaseView : Component, ISupportInitialize {
         int updating;
 
-        public GridControl GridControl { get; internal set; }
+        public GridControl GridControl { get; set; }
         public string Name { get; set; }
         public object Tag { get; set; }
         public bool IsUpdating => updating > 0;
