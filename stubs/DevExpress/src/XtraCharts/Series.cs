@@ -92,7 +92,10 @@ namespace DevExpress.XtraCharts {
         protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(this, EventArgs.Empty); }
     }
 
-    public class Series : Component {
+    public class Series : Component, ISupportInitialize {
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         SeriesViewBase view;
 
         public Series() : this(string.Empty, ViewType.Bar) { }
@@ -108,7 +111,6 @@ namespace DevExpress.XtraCharts {
         public DefaultBoolean LabelsVisibility { get; set; }
         public object Tag { get; set; }
         public object DataSource { get; set; }
-        public string ArgumentDataMember { get; set; }
         public string LegendTextPattern { get; set; }
 
         public SeriesViewBase View {
@@ -179,7 +181,10 @@ namespace DevExpress.XtraCharts {
     public class Diagram {
     }
 
-    public class XYDiagram : Diagram {
+    public class XYDiagram : Diagram, ISupportInitialize {
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public Axis AxisX { get; } = new Axis();
         public Axis AxisY { get; } = new Axis();
         public XYDiagramDefaultPane DefaultPane { get; } = new XYDiagramDefaultPane();
