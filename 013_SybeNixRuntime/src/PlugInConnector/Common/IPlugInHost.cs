@@ -3,8 +3,8 @@ namespace SybeNix.PlugInConnector.Common
     using System;
 
     /// <summary>
-    /// What a plug-in reaches of the program that loaded it: logging, its objects by type or
-    /// name, and its state changes.
+    /// What a plug-in reaches of the program that loaded it: its log, its objects by name or type
+    /// ("host", "project", "mainform"), its methods and its state changes.
     /// </summary>
     public interface IPlugInHost
     {
@@ -24,8 +24,10 @@ namespace SybeNix.PlugInConnector.Common
 
         object GetObjectByName(string name);
 
+        object ExecuteMethod(string methodName, params object[] arguments);
+
         /// <summary>
-        /// Throws when the program wants a plug-in's long work to stop.
+        /// Throws when the user has asked to stop the running operation.
         /// </summary>
         void CheckAsynchronousStopProcessing();
     }
