@@ -33,7 +33,6 @@ using SybeNix.Main.Helper.Utilities;
 
 using DevExpress.XtraTab;
 using Ralvenor.VoyagerLibrary.Common;
-using Ralvenor.VoyagerLibrary.Data.Sql.Pro;
 
 #endregion
 

@@ -21,6 +21,16 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             return folderPath != null && Project.IsValidFolderPath(folderPath.FullName);
         }
 
+        public bool IsValidFolderPath(string folderPath)
+        {
+            return Project.IsValidFolderPath(folderPath);
+        }
+
+        public bool IsValidFileOrFolderPath(string path)
+        {
+            return Project.IsValidFileOrFolderPath(path);
+        }
+
         public bool IsValidFileOrFolderPath(ZlpFileOrDirectoryInfo path)
         {
             return path != null && Project.IsValidFileOrFolderPath(path.FullName);
