@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Linq;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using Xunit;
 
@@ -21,6 +23,22 @@ namespace SybeNix.Tests.Runtime
 
                 Assert.True(folder.Project.IsLoaded);
                 Assert.True(folder.Project.Settings.GetValue("UseTestVariants", false));
+            }
+        }
+
+        [Fact]
+        public void A_project_made_by_an_earlier_schema_gets_the_tables_and_columns_it_lacks_when_it_opens()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                folder.Project.DataQuerier.ExecuteNonQuery("DROP TABLE [TestResults]; DROP TABLE [TAGS]; CREATE TABLE [TAGS] ([ID] INTEGER PRIMARY KEY)");
+                folder.Project.Close(null, false);
+
+                folder.Project.Load(folder.Folder);
+
+                var querier = folder.Project.DataQuerier;
+                Assert.Equal(4L, querier.ExecuteValue("SELECT COUNT(*) FROM [TestResults]", null));
+                Assert.Contains("OwningType", querier.ExecuteTable("SELECT * FROM [TAGS]").Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             }
         }
 

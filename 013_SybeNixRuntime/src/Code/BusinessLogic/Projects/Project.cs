@@ -29,7 +29,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public const string FixConfigFileExtension = ".ztproj";
         public const string FixConfigFileName = "SybeNix" + FixConfigFileExtension;
         private const string AttachmentsFolderName = "Attachments";
-        private const string SchemaResourceName = "SybeNix.Runtime.Code.BusinessLogic.Projects.Schema.sql";
 
         public Project()
             : this(ProjectContext.Create(Host.Current))
@@ -143,23 +142,9 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             folder.CombineDirectory(AttachmentsFolderName).CheckCreate();
             ProjectHelper.SetSqlServerConnectionString(folder, null);
 
-            DataQuerier.ForVistaDBFile(folder.CombineFile(FixVistaDBFileName).FullName).ExecuteNonQuery(Schema);
+            DataQuerier.ForVistaDBFile(folder.CombineFile(FixVistaDBFileName).FullName).ExecuteNonQuery(ProjectSchema.Script);
         }
 
-        /// <summary>
-        /// The SQL that makes the tables of a project's database.
-        /// </summary>
-        internal static string Schema
-        {
-            get
-            {
-                using (var stream = typeof(Project).Assembly.GetManifestResourceStream(SchemaResourceName))
-                using (var reader = new StreamReader(stream))
-                {
-                    return reader.ReadToEnd();
-                }
-            }
-        }
 
         /// <summary>
         /// The object of the given table ([TableName] or [ShortTableName]) with the given ID, or
@@ -222,6 +207,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             DataQuerier = connectionString == null
                 ? DataQuerier.ForVistaDBFile(folder.CombineFile(FixVistaDBFileName).FullName)
                 : DataQuerier.ForSqlServer(connectionString);
+            ProjectSchema.Upgrade(DataQuerier);
             Settings = new ProjectSettings(this);
 
             if (CheckOpen.HasHandlers)

@@ -3,7 +3,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects.Moving
     using System;
     using System.Data;
     using System.Linq;
-    using System.Text.RegularExpressions;
     using SybeNix.Runtime.Code.AppHost;
     using SybeNix.Runtime.Properties;
     using ZetaLongPaths;
@@ -14,7 +13,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects.Moving
     /// </summary>
     public class ProjectMover : IDisposable
     {
-        private static readonly Regex CreateTable = new Regex(@"CREATE TABLE \[(\w+)\] \(.*?\n\);", RegexOptions.Singleline);
         private readonly IMoveConfiguration _source;
         private readonly IMoveConfiguration _destination;
         private readonly Action<string> _progress;
@@ -42,21 +40,19 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects.Moving
             var destination = _destination.DataQuerier;
             using (var connection = destination.OpenConnection())
             {
-                var existing = connection.GetSchema("Tables").Rows.Cast<DataRow>()
-                    .Select(row => (string)row["TABLE_NAME"]).ToList();
-                foreach (Match table in CreateTable.Matches(Project.Schema))
+                var existing = ProjectSchema.GetTableNames(connection);
+                foreach (var table in ProjectSchema.Tables)
                 {
-                    var tableName = table.Groups[1].Value;
-                    _progress(string.Format(Resources.ProjectMover_Move_CopyingTable, tableName));
-                    if (!existing.Contains(tableName, StringComparer.OrdinalIgnoreCase))
+                    _progress(string.Format(Resources.ProjectMover_Move_CopyingTable, table.Name));
+                    if (!existing.Contains(table.Name, StringComparer.OrdinalIgnoreCase))
                     {
-                        using (var command = destination.CreateCommand(connection, table.Value, null))
+                        using (var command = destination.CreateCommand(connection, table.CreateStatement, null))
                         {
                             command.ExecuteNonQuery();
                         }
                     }
 
-                    copyRows(connection, tableName);
+                    copyRows(connection, table.Name);
                 }
             }
         }
