@@ -42,6 +42,8 @@ CREATE TABLE [TestCases] (
     [ParentHierarchyOrderPositions] NVARCHAR(1024) NULL,
     [HeadingNumber] NVARCHAR(255) NULL,
     [TestSuitID] INT NULL,
+    [IsQuick] BIT NULL,
+    [EstimatedDuration] BIGINT NULL,
     [Title] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL,
     [TestStepsDescription] NTEXT NULL,
@@ -259,4 +261,27 @@ CREATE TABLE [RunnableTestCaseResultItemDetails] (
     [RunnableTestCaseResultItemID] INT NULL,
     [TestResultID] INT NULL,
     [Description] NTEXT NULL
+);
+
+CREATE TABLE [TestVariants] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [Title] NVARCHAR(1024) NULL
+);
+
+CREATE TABLE [TestVariantValues] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [TestVariantID] INT NULL,
+    [Title] NVARCHAR(1024) NULL
+);
+
+CREATE TABLE [TestCaseVariantValues] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [TestCaseVariantID] INT NULL,
+    [TestVariantValueID] INT NULL
 );
