@@ -21,7 +21,7 @@ namespace Ralvenor.VoyagerLibrary.Data.Base
             _querier = querier;
         }
 
-        public DataTable Table { get; private set; }
+        private DataTable Table { get; set; }
 
         public void Open(DataCacheInformation cacheInformation, string sql, IAdoNetParameterCollection parameters)
         {

@@ -9,8 +9,6 @@ namespace Ralvenor.VoyagerLibrary.Data
     /// </summary>
     public interface IAdoNetUpdater : IDisposable
     {
-        DataTable Table { get; }
-
         void Open(DataCacheInformation cacheInformation, string sql, IAdoNetParameterCollection parameters);
 
         /// <summary>

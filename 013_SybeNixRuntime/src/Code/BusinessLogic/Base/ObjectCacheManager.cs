@@ -2,7 +2,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Base
 {
     using System;
     using System.Collections.Generic;
-    using System.Linq;
 
     /// <summary>
     /// Keeps loaded business objects by key, grouped by the table they come from, so that a write
@@ -58,17 +57,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Base
             lock (_lock)
             {
                 _tables.Clear();
-            }
-        }
-
-        public int Count
-        {
-            get
-            {
-                lock (_lock)
-                {
-                    return _tables.Values.Sum(items => items.Count);
-                }
             }
         }
     }
