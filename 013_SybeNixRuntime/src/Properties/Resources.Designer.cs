@@ -55,5 +55,11 @@ namespace SybeNix.Runtime.Properties {
         internal static string TestVariantValue_UserReadableObjectType => ResourceManager.GetString("TestVariantValue_UserReadableObjectType", Culture);
 
         internal static string TestCaseVariantValue_UserReadableObjectType => ResourceManager.GetString("TestCaseVariantValue_UserReadableObjectType", Culture);
+
+        internal static string TestVariantPreset_UserReadableObjectType => ResourceManager.GetString("TestVariantPreset_UserReadableObjectType", Culture);
+
+        internal static string TestVariantPresetValueGroup_UserReadableObjectType => ResourceManager.GetString("TestVariantPresetValueGroup_UserReadableObjectType", Culture);
+
+        internal static string TestVariantPresetValue_UserReadableObjectType => ResourceManager.GetString("TestVariantPresetValue_UserReadableObjectType", Culture);
     }
 }

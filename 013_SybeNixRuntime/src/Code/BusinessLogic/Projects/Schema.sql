@@ -29,6 +29,8 @@ CREATE TABLE [TestSuits] (
     [ParentHierarchyOrderPositions] NVARCHAR(1024) NULL,
     [HeadingNumber] NVARCHAR(255) NULL,
     [ParentTestSuitID] INT NULL,
+    [DefaultTestVariantPresetID] INT NULL,
+    [EntailDefaultTestVariantPreset] BIT NULL,
     [Title] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL
 );
@@ -283,5 +285,30 @@ CREATE TABLE [TestCaseVariantValues] (
     [DateCreated] DATETIME NULL,
     [DateModified] DATETIME NULL,
     [TestCaseVariantID] INT NULL,
+    [TestVariantValueID] INT NULL
+);
+
+CREATE TABLE [TestVariantPresets] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [Name] NVARCHAR(1024) NULL,
+    [UICategoryName] NVARCHAR(1024) NULL
+);
+
+CREATE TABLE [TestVariantPresetValueGroups] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [TestVariantPresetID] INT NULL,
+    [OrderPosition] INT NULL,
+    [IsPrimary] BIT NULL
+);
+
+CREATE TABLE [TestVariantPresetValues] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [TestVariantPresetValueGroupID] INT NULL,
     [TestVariantValueID] INT NULL
 );

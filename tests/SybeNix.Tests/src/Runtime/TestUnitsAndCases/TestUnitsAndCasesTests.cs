@@ -227,5 +227,63 @@ namespace SybeNix.Tests.Runtime.TestUnitsAndCases
                 Assert.True(target.TestVariantManager.HasElementReferences(target.TestVariantManager.GetAllTestVariants()));
             }
         }
+
+        [Fact]
+        public void A_new_case_gets_a_variant_per_combination_of_the_preset_its_parent_passes_down()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var manager = project.TestVariantManager;
+                var browser = manager.CreateNewTestVariant();
+                browser.Title = "Browser";
+                browser.Store();
+                var preset = manager.CreateNewTestVariantPreset();
+                preset.Name = "All browsers";
+                preset.Store();
+                foreach (var title in new[] { "Chrome", "Firefox" })
+                {
+                    var value = manager.CreateNewTestVariantValue();
+                    value.TestVariant = browser;
+                    value.Title = title;
+                    value.Store();
+                    var group = manager.CreateNewTestVariantPresetValueGroup();
+                    group.Preset = preset;
+                    group.OrderPosition = preset.PresetValueGroups.Count;
+                    group.IsPrimary = title == "Firefox";
+                    group.Store();
+                    var presetValue = manager.CreateNewTestVariantPresetValue();
+                    presetValue.TestVariantPresetValueGroup = group;
+                    presetValue.TestVariantValue = value;
+                    presetValue.Store();
+                }
+
+                var parent = addUnit(project, null, "Web", 0);
+                parent.DefaultTestVariantPreset = preset;
+                parent.EntailDefaultTestVariantPreset = true;
+                parent.Store();
+                var child = addUnit(project, parent, "Login", 0);
+
+                var testCase = project.TestCaseManager.CreateNewTestCase();
+                testCase.TestUnit = child;
+                TestCaseController.CreateDefaultVariants(testCase, child.EffectiveDefaultTestVariantPreset);
+                testCase.PrimaryVariant.TestStepsDescription = "Open the page";
+                testCase.Store();
+
+                var variants = project.TestCaseManager.GetTestCaseByID(testCase.ID).Variants;
+                Assert.Equal(new[] { "Chrome", "Firefox" }, variants.Select(variant => variant.TestVariantValues.Single().Title));
+                Assert.Equal(new[] { false, true }, variants.Select(variant => variant.IsPrimary));
+                Assert.Equal("Open the page", variants[1].TestStepsDescription);
+                Assert.True(manager.HasElementReferences(manager.GetAllTestVariantPresets()));
+
+                var plain = project.TestCaseManager.CreateNewTestCase();
+                plain.TestUnit = parent;
+                parent.EntailDefaultTestVariantPreset = false;
+                parent.Store();
+                TestCaseController.CreateDefaultVariants(plain, addUnit(project, parent, "Other", 1).EffectiveDefaultTestVariantPreset);
+                plain.Store();
+                Assert.True(project.TestCaseManager.GetTestCaseByID(plain.ID).Variants.Single().IsPrimary);
+            }
+        }
     }
 }

@@ -13,6 +13,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     /// </summary>
     public class TestCase : OrderPositionExtendedDBObjectBase
     {
+        private TestCaseVariantCollection _newVariants;
+
         public string Title { get; set; }
 
         public string Description { get; set; }
@@ -44,8 +46,29 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             set { TestUnitID = value?.ID ?? 0; }
         }
 
+        /// <summary>
+        /// The stored variants; those of a case not stored yet are kept until it is stored.
+        /// </summary>
         public TestCaseVariantCollection Variants =>
-            IsNullOrEmpty(this) ? new TestCaseVariantCollection() : Project.TestCaseManager.GetTestCaseVariantsByTestCase(this);
+            IsNullOrEmpty(this)
+                ? _newVariants ?? (_newVariants = new TestCaseVariantCollection())
+                : Project.TestCaseManager.GetTestCaseVariantsByTestCase(this);
+
+        /// <summary>
+        /// Stores the variant as the case's, or keeps it until the case is stored.
+        /// </summary>
+        public void AddVariant(TestCaseVariant variant)
+        {
+            variant.TestCase = this;
+            if (IsNullOrEmpty(this))
+            {
+                Variants.Add(variant);
+            }
+            else
+            {
+                variant.Store();
+            }
+        }
 
         /// <summary>
         /// The variant marked primary, else the first one; null when there is none.
@@ -86,6 +109,18 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             if (parent is TestUnit testUnit)
             {
                 TestUnit = testUnit;
+            }
+        }
+
+        public override void Store()
+        {
+            base.Store();
+            var newVariants = _newVariants;
+            _newVariants = null;
+            foreach (var variant in newVariants ?? new TestCaseVariantCollection())
+            {
+                variant.TestCase = this;
+                variant.Store();
             }
         }
 

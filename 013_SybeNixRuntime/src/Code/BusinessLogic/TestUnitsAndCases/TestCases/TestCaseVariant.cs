@@ -13,6 +13,9 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     /// </summary>
     public class TestCaseVariant : OrderPositionExtendedDBObjectBase
     {
+        private TestCase _testCase;
+        private TestCaseVariantValueCollection _newValues;
+
         public int TestCaseID { get; set; }
 
         public bool IsPrimary { get; set; }
@@ -29,14 +32,27 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
 
         public override string UserReadableObjectType => Resources.TestCaseVariant_UserReadableObjectType;
 
+        /// <summary>
+        /// The case of the variant; one set before the case is stored gives its ID when the
+        /// variant is stored.
+        /// </summary>
         public TestCase TestCase
         {
-            get { return TestCaseID > 0 ? Project.TestCaseManager.GetTestCaseByID(TestCaseID) : null; }
-            set { TestCaseID = value?.ID ?? 0; }
+            get { return _testCase ?? (TestCaseID > 0 ? Project.TestCaseManager.GetTestCaseByID(TestCaseID) : null); }
+            set
+            {
+                _testCase = value;
+                TestCaseID = value?.ID ?? 0;
+            }
         }
 
+        /// <summary>
+        /// The stored values; those of a variant not stored yet are kept until it is stored.
+        /// </summary>
         public TestCaseVariantValueCollection TestCaseVariantValues =>
-            IsNullOrEmpty(this) ? new TestCaseVariantValueCollection() : Project.TestCaseManager.GetTestCaseVariantValues(this);
+            IsNullOrEmpty(this)
+                ? _newValues ?? (_newValues = new TestCaseVariantValueCollection())
+                : Project.TestCaseManager.GetTestCaseVariantValues(this);
 
         public TestVariantValueCollection TestVariantValues =>
             new TestVariantValueCollection(TestCaseVariantValues.Select(value => value.TestVariantValue).Where(value => value != null));
@@ -54,6 +70,23 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             if (parent is TestCase testCase)
             {
                 TestCase = testCase;
+            }
+        }
+
+        public override void Store()
+        {
+            if (_testCase != null)
+            {
+                TestCaseID = _testCase.ID;
+            }
+
+            base.Store();
+            var newValues = _newValues;
+            _newValues = null;
+            foreach (var value in newValues ?? new TestCaseVariantValueCollection())
+            {
+                value.TestCaseVariant = this;
+                value.Store();
             }
         }
 

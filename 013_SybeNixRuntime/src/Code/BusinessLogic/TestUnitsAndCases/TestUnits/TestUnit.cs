@@ -7,6 +7,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
     using SybeNix.Runtime.Properties;
 
     /// <summary>
@@ -20,6 +21,32 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
         public string Description { get; set; }
 
         public int ParentTestUnitID { get; set; }
+
+        public int DefaultTestVariantPresetID { get; set; }
+
+        /// <summary>
+        /// Whether the units below take this unit's default preset when they have none.
+        /// </summary>
+        public bool EntailDefaultTestVariantPreset { get; set; }
+
+        public TestVariantPreset DefaultTestVariantPreset
+        {
+            get { return DefaultTestVariantPresetID > 0 ? Project.TestVariantManager.GetTestVariantPresetByID(DefaultTestVariantPresetID) : null; }
+            set { DefaultTestVariantPresetID = value?.ID ?? 0; }
+        }
+
+        /// <summary>
+        /// The unit's own default preset, else the one its parent passes down.
+        /// </summary>
+        public TestVariantPreset EffectiveDefaultTestVariantPreset
+        {
+            get
+            {
+                var parent = Parent;
+                return DefaultTestVariantPreset ??
+                       (parent != null && parent.EntailDefaultTestVariantPreset ? parent.EffectiveDefaultTestVariantPreset : null);
+            }
+        }
 
         public override string TableName => "TestSuits";
 
@@ -98,6 +125,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
             Title = DBHelper.ReadFieldString(row["Title"]);
             Description = DBHelper.ReadFieldString(row["Description"]);
             ParentTestUnitID = DBHelper.ReadField(row["ParentTestSuitID"], 0);
+            DefaultTestVariantPresetID = DBHelper.ReadField(row["DefaultTestVariantPresetID"], 0);
+            EntailDefaultTestVariantPreset = DBHelper.ReadField(row["EntailDefaultTestVariantPreset"], false);
         }
 
         protected override void Store(DataRow row)
@@ -106,6 +135,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
             row["Title"] = DBHelper.WriteField(Title);
             row["Description"] = DBHelper.WriteField(Description);
             row["ParentTestSuitID"] = ParentTestUnitID > 0 ? (object)ParentTestUnitID : System.DBNull.Value;
+            row["DefaultTestVariantPresetID"] = DBHelper.WriteField(DefaultTestVariantPresetID);
+            row["EntailDefaultTestVariantPreset"] = DBHelper.WriteField(EntailDefaultTestVariantPreset);
         }
 
         /// <summary>

@@ -22,6 +22,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
             clone.Title = source.Title;
             clone.Description = source.Description;
             clone.Parent = parent;
+            clone.EntailDefaultTestVariantPreset = source.EntailDefaultTestVariantPreset;
+            if (source.Project == project)
+            {
+                clone.DefaultTestVariantPresetID = source.DefaultTestVariantPresetID;
+            }
+
             var siblings = parent == null ? project.TestUnitManager.GetRootTestUnits() : parent.ChildTestUnits;
             clone.OrderPosition = siblings.Select(unit => unit.OrderPosition).DefaultIfEmpty(-1).Max() + 1;
             clone.Store();

@@ -26,6 +26,68 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants
             return new TestVariantValue { OwningManager = this };
         }
 
+        public TestVariantPreset CreateNewTestVariantPreset()
+        {
+            return new TestVariantPreset { OwningManager = this };
+        }
+
+        public TestVariantPresetValueGroup CreateNewTestVariantPresetValueGroup()
+        {
+            return new TestVariantPresetValueGroup { OwningManager = this };
+        }
+
+        public TestVariantPresetValue CreateNewTestVariantPresetValue()
+        {
+            return new TestVariantPresetValue { OwningManager = this };
+        }
+
+        public TestVariantPreset GetTestVariantPresetByID(int id)
+        {
+            return GetByID<TestVariantPreset>(id);
+        }
+
+        public TestVariantPresetValueGroup GetTestVariantPresetValueGroupByID(int id)
+        {
+            return GetByID<TestVariantPresetValueGroup>(id);
+        }
+
+        public TestVariantPresetCollection GetAllTestVariantPresets()
+        {
+            var querier = Project.DataQuerier;
+            return new TestVariantPresetCollection(LoadArrayFromTable<TestVariantPreset>(querier.ExecuteTable(
+                "SELECT * FROM [TestVariantPresets] ORDER BY [UICategoryName], [Name], [ID]", new DataCacheInformation("TestVariantPresets"))));
+        }
+
+        public string[] GetAllDistinctTestVariantPresetCategoryNames()
+        {
+            return GetAllTestVariantPresets().Select(preset => preset.UICategoryName)
+                .Where(name => !string.IsNullOrEmpty(name)).Distinct().ToArray();
+        }
+
+        public TestVariantPresetValueGroupCollection GetTestVariantPresetValueGroups(TestVariantPreset preset)
+        {
+            return new TestVariantPresetValueGroupCollection(loadByParent<TestVariantPresetValueGroup>(
+                "TestVariantPresetValueGroups", "TestVariantPresetID", preset.ID, "[OrderPosition], [ID]"));
+        }
+
+        public TestVariantPresetValueCollection GetTestVariantPresetValues(TestVariantPresetValueGroup group)
+        {
+            return new TestVariantPresetValueCollection(loadByParent<TestVariantPresetValue>(
+                "TestVariantPresetValues", "TestVariantPresetValueGroupID", group.ID, "[ID]"));
+        }
+
+        /// <summary>
+        /// Whether a test unit takes one of the presets as its default, so that they may not be
+        /// deleted.
+        /// </summary>
+        public bool HasElementReferences(TestVariantPresetCollection presets)
+        {
+            var querier = Project.DataQuerier;
+            return presets.Any(preset => DBHelper.ReadField(querier.ExecuteValue(
+                "SELECT COUNT(*) FROM [TestSuits] WHERE [DefaultTestVariantPresetID]=@ID",
+                querier.CreateParameterCollection(querier.CreateParameter("@ID", preset.ID))), 0) > 0);
+        }
+
         public TestVariant GetTestVariantByID(int id)
         {
             return GetByID<TestVariant>(id);
@@ -45,11 +107,17 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants
 
         public TestVariantValueCollection GetTestVariantValues(TestVariant testVariant)
         {
+            return new TestVariantValueCollection(loadByParent<TestVariantValue>("TestVariantValues", "TestVariantID", testVariant.ID, "[Title], [ID]"));
+        }
+
+        private T[] loadByParent<T>(string tableName, string parentColumn, int parentID, string orderBy)
+            where T : DBObjectBase, new()
+        {
             var querier = Project.DataQuerier;
-            return new TestVariantValueCollection(LoadArrayFromTable<TestVariantValue>(querier.ExecuteTable(
-                "SELECT * FROM [TestVariantValues] WHERE [TestVariantID]=@ID ORDER BY [Title], [ID]",
-                querier.CreateParameterCollection(querier.CreateParameter("@ID", testVariant.ID)),
-                new DataCacheInformation("TestVariantValues"))));
+            return LoadArrayFromTable<T>(querier.ExecuteTable(
+                string.Format("SELECT * FROM [{0}] WHERE [{1}]=@ParentID ORDER BY {2}", tableName, parentColumn, orderBy),
+                querier.CreateParameterCollection(querier.CreateParameter("@ParentID", parentID)),
+                new DataCacheInformation(tableName)));
         }
 
         /// <summary>
