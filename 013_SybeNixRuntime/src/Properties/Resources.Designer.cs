@@ -14,7 +14,8 @@ namespace SybeNix.Runtime.Properties {
 
         internal static string DynamicObjectsManager_UnknownTable => ResourceManager.GetString("DynamicObjectsManager_UnknownTable", Culture);
 
-        internal static string NotApplicableException_Message => ResourceManager.GetString("NotApplicableException_Message", Culture);
+
+        internal static string ProjectMover_Move_CopyingTable => ResourceManager.GetString("ProjectMover_Move_CopyingTable", Culture);
 
         internal static string Project_CreateNew_FolderHoldsAProject => ResourceManager.GetString("Project_CreateNew_FolderHoldsAProject", Culture);
 
@@ -61,5 +62,30 @@ namespace SybeNix.Runtime.Properties {
         internal static string TestVariantPresetValueGroup_UserReadableObjectType => ResourceManager.GetString("TestVariantPresetValueGroup_UserReadableObjectType", Culture);
 
         internal static string TestVariantPresetValue_UserReadableObjectType => ResourceManager.GetString("TestVariantPresetValue_UserReadableObjectType", Culture);
+        internal static string LicensingManager_GetLicenseText_Unlicensed => ResourceManager.GetString("LicensingManager_GetLicenseText_Unlicensed", Culture);
+
+        internal static string LicensingManager_GetLicenseText_InvalidKey => ResourceManager.GetString("LicensingManager_GetLicenseText_InvalidKey", Culture);
+
+        internal static string BooleanLocalizedConverter_True => ResourceManager.GetString("BooleanLocalizedConverter_True", Culture);
+
+        internal static string BooleanLocalizedConverter_False => ResourceManager.GetString("BooleanLocalizedConverter_False", Culture);
+
+        internal static string FormattingHelperLanguageAware_FormatAgo_JustNow => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_JustNow", Culture);
+
+        internal static string FormattingHelperLanguageAware_FormatAgo_OneMinute => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_OneMinute", Culture);
+
+        internal static string FormattingHelperLanguageAware_FormatAgo_Minutes => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_Minutes", Culture);
+
+        internal static string FormattingHelperLanguageAware_FormatAgo_OneHour => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_OneHour", Culture);
+
+        internal static string FormattingHelperLanguageAware_FormatAgo_Hours => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_Hours", Culture);
+
+        internal static string FormattingHelperLanguageAware_FormatAgo_Yesterday => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_Yesterday", Culture);
+
+        internal static string FormattingHelperLanguageAware_FormatAgo_Days => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_Days", Culture);
+
+        internal static string RenderScope_EmptyDatePlaceholder => ResourceManager.GetString("RenderScope_EmptyDatePlaceholder", Culture);
+
+        internal static string NotApplicableException_Message => ResourceManager.GetString("NotApplicableException_Message", Culture);
     }
 }

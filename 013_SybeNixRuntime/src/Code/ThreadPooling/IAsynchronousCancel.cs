@@ -1,11 +1,13 @@
 namespace SybeNix.Runtime.Code.ThreadPooling
 {
     /// <summary>
-    /// Lets the user stop a long operation: the operation asks it now and then and ends early once
-    /// it answers true.
+    /// Lets a caller stop a long operation that runs elsewhere; the operation asks WantCancel now
+    /// and then (see AsynchronousCancelHelper.CheckThrowCancel).
     /// </summary>
     public interface IAsynchronousCancel
     {
-        bool IsCancelled { get; }
+        bool WantCancel { get; }
+
+        void Cancel();
     }
 }

@@ -47,10 +47,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
         private static TestUnit deepClone(IAsynchronousCancel cancel, TestUnit source, Project project, TestUnit parent,
             AttributeMaterialization attributeMaterialization)
         {
-            if (cancel != null && cancel.IsCancelled)
-            {
-                throw new OperationCanceledException();
-            }
+            AsynchronousCancelHelper.CheckThrowCancel(cancel);
 
             // The children are read before the copy is stored, so that a unit copied into itself
             // does not copy its own copy.
