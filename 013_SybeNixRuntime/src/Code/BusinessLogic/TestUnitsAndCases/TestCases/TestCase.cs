@@ -19,6 +19,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
 
         public string Description { get; set; }
 
+        public string DescriptionRaw
+        {
+            get { return Description; }
+            set { Description = value; }
+        }
+
         public string TestStepsDescription { get; set; }
 
         public string PrerequisitesDescription { get; set; }

@@ -26,6 +26,24 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
 
         public string ExpectedResultsDescription { get; set; }
 
+        public string TestStepsDescriptionRaw
+        {
+            get { return TestStepsDescription; }
+            set { TestStepsDescription = value; }
+        }
+
+        public string PrerequisitesDescriptionRaw
+        {
+            get { return PrerequisitesDescription; }
+            set { PrerequisitesDescription = value; }
+        }
+
+        public string ExpectedResultsDescriptionRaw
+        {
+            get { return ExpectedResultsDescription; }
+            set { ExpectedResultsDescription = value; }
+        }
+
         public override string TableName => "TestCaseVariants";
 
         public override string ShortTableName => "TCV";

@@ -20,6 +20,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
 
         public string Description { get; set; }
 
+        public string DescriptionRaw
+        {
+            get { return Description; }
+            set { Description = value; }
+        }
+
         public int ParentTestUnitID { get; set; }
 
         public int DefaultTestVariantPresetID { get; set; }
@@ -75,6 +81,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
         /// The titles from the root unit down to this one, e.g. "Login / Passwords".
         /// </summary>
         public string VisualPath => Parent == null ? Title : Parent.VisualPath + " / " + Title;
+
+        public string VisualParentPath => Parent?.VisualPath ?? string.Empty;
 
         /// <summary>
         /// A tree of this unit with its child units and test cases below it.
