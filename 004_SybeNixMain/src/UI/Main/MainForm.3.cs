@@ -38,7 +38,7 @@ using SybeNix.DynamicScripting.Code.Core;
 using SybeNix.Runtime.Code.ThreadPooling;
 using Ralvenor.VoyagerLibrary.Common;
 using SybeNix.Main.UI.Helper.Base;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessObjects.Locking;
 using StartupBehaviour = SybeNix.Runtime.Code.AppHost.StartupBehaviour;
 

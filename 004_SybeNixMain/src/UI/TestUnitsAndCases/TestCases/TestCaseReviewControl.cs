@@ -7,7 +7,6 @@ using SybeNix.Main.UI.Helper.Base;
 using SybeNix.Main.UI.UserManagement;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 using Ralvenor.VoyagerLibrary.Common;
 using System.Text.RegularExpressions;

@@ -4,11 +4,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ExtendedControlsLibrary.Specialized.MessageBox;
 using SybeNix.Main.UI.Helper.Base;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestVariants;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
 using SybeNix.Runtime.Code.BusinessObjects.Projects;
 using SybeNix.Main.Code.AppHost;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using Ralvenor.VoyagerLibrary.Tools.Storage;
 using Ralvenor.VoyagerLibrary.Common;
 

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ExtendedControlsLibrary.Skinning;
 using SybeNix.LegacyUi;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Main.Code.AppHost;
 using SybeNix.Main.UI.Helper;
 using SybeNix.Main.UI.Helper.Base;

@@ -10,7 +10,7 @@ using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 using SybeNix.Main.UI.Helper.Base;
 using SybeNix.Main.UI.Main;
 using SybeNix.Runtime.Code.AppHost;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 using ExtendedControlsLibrary.Skinning.CustomPanel;
 using DevExpress.XtraEditors;

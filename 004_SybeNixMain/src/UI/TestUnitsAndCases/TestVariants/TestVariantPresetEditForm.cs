@@ -12,7 +12,7 @@ using SybeNix.Main.UI.Helper;
 using SybeNix.Main.UI.Helper.Base;
 using SybeNix.Main.UI.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessObjects;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestVariants;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
 using Ralvenor.VoyagerLibrary.Common.Collections;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 using System.Globalization;

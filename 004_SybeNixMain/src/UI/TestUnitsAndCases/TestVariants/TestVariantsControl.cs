@@ -8,7 +8,7 @@ using SybeNix.Main.Code.AppHost;
 using SybeNix.Main.Properties;
 using SybeNix.Main.UI.Helper.Base;
 using SybeNix.Main.UI.Helper.Grid;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestVariants;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
 using ExtendedControlsLibrary.Specialized.MessageBox;
 
 namespace SybeNix.Main.UI.TestUnitsAndCases.TestVariants

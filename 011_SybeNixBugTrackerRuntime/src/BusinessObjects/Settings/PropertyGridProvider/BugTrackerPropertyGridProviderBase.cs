@@ -7,8 +7,8 @@ using SybeNix.BugTrackerRuntime.Module;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.Helper;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestUnits;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 
 namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider
 {

@@ -15,12 +15,12 @@ using Ralvenor.VoyagerLibrary.WinForms;
 
 using SybeNix.Main.UI.Helper.Base;
 using SybeNix.Runtime.Code.Business.Framework;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Main.UI.Helper.DevExpressHelper;
 using SybeNix.Runtime.Code.Business;
 using SybeNix.Runtime.Code.Business.TestCaseDatas;
 using SybeNix.Main.UI.RedirectForms;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestUnits;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 using SybeNix.Runtime.Code.Business.FileLoggers;
 using SybeNix.Main.UI.App;
 using SybeNix.Main.UI.Tools;

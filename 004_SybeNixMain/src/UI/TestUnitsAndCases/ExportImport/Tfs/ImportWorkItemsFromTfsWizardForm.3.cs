@@ -18,8 +18,6 @@ using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 using SybeNix.Runtime.Code.BusinessObjects.Projects;
 using SybeNix.Runtime.Code.BusinessObjects.Specific.ExportImport.Tfs;
 using SybeNix.Runtime.Code.BusinessObjects.Specific.WorkItemSystems;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestUnits;
 using SybeNix.Runtime.Code.BusinessObjects.Users;
 using SybeNix.Runtime.Code.Services;
 using SybeNix.Runtime.Code.Services.TestUnitsAndCases;

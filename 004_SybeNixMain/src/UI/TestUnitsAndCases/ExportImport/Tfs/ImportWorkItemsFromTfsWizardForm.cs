@@ -31,7 +31,7 @@ using SybeNix.PlugInConnector.Specific.Tfs;
 using SybeNix.Runtime.Code.BusinessObjects.Attributes;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessObjects.Projects;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestUnits;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 using SybeNix.Main.Properties;
 

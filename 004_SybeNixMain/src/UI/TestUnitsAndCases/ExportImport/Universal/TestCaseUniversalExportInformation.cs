@@ -1,6 +1,6 @@
 using SybeNix.Runtime.Code.BusinessObjects.Projects;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestUnits;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 
 namespace SybeNix.Main.UI.TestUnitsAndCases.ExportImport.Universal
 {

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using SybeNix.Main.UI.Helper.Base;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 
 namespace SybeNix.Main.UI.TestUnitsAndCases.TestCases.Base
 {

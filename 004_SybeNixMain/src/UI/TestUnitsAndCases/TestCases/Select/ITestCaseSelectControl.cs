@@ -1,4 +1,4 @@
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases;
 
 namespace SybeNix.Main.UI.TestUnitsAndCases.TestCases.Select
 {

@@ -27,8 +27,8 @@ namespace SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips.TestPlansAndRu
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
-    using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases;
-    using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
     using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 
     /// <summary>

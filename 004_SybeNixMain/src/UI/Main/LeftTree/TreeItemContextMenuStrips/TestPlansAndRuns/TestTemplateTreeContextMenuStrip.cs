@@ -1,8 +1,8 @@
 using SybeNix.Main.UI.Helper.Progress;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
 using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestRuns.TestRunnerInfoNS;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Main.Code.AppHost;
 using SybeNix.Main.Reporting.TreeItemContextMenuStripsInformation;
 using SybeNix.Main.Reporting.TreeItemContextMenuStripsInformation.TestPlansAndRuns.TestTemplate;

@@ -17,7 +17,6 @@ namespace SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips.TestUnitsAndCa
     using SybeNix.Main.UI.TestUnitsAndCases.ExportImport.Universal;
     using SybeNix.PlugInConnector.Specific.Tfs;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
-    using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestUnits;
 
     /// <summary>
     /// Context menu strip for a test unit root (which allows for example adding new test units).

@@ -21,8 +21,6 @@ using SybeNix.Main.UI.TestUnitsAndCases.ExportImport.Tfs;
 using SybeNix.Main.UI.TestUnitsAndCases.ExportImport.Universal;
 using SybeNix.Main.UI.TestUnitsAndCases.TestUnits;
 using SybeNix.Runtime.Code.BusinessObjects.Locking;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestUnits;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 using SybeNix.PlugInConnector.Specific.Tfs;

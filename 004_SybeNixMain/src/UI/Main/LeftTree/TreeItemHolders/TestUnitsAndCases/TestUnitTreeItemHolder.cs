@@ -14,8 +14,8 @@ using SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips;
 using SybeNix.Runtime.Code.BusinessLogic.ThreadPool;
 using SybeNix.Runtime.Code.BusinessObjects.Permissions;
 using SybeNix.Runtime.Code.BusinessObjects.Projects;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
-using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestUnits;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 
 namespace SybeNix.Main.UI.Main.LeftTree.TreeItemHolders.TestUnitsAndCases
