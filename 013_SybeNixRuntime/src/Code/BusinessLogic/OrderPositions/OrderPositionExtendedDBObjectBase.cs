@@ -44,7 +44,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.OrderPositions
 
         public abstract int ParentHierarchyItemID { get; }
 
-        public virtual HierarchyRootType RootType => HierarchyRootType.TestUnitRoot;
+        public abstract HierarchyRootType RootType { get; }
 
         public virtual bool DoParticipateInResultCumulation => true;
 

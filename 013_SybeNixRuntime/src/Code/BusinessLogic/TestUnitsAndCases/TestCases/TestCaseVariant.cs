@@ -83,6 +83,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
 
         public override int ParentHierarchyItemID => TestCaseID;
 
+        public override HierarchyRootType RootType => HierarchyRootType.TestUnitRoot;
+
         protected override void SetParent(IHierarchy parent)
         {
             if (parent is TestCase testCase)
