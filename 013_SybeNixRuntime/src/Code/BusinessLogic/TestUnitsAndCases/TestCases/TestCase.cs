@@ -130,28 +130,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             }
         }
 
-        public void StoreIfEmpty()
-        {
-            if (IsEmpty)
-            {
-                Store();
-            }
-        }
-
-        /// <summary>
-        /// Reads the case's row again, dropping changes not stored.
-        /// </summary>
-        public void Reload()
-        {
-            var querier = Project.DataQuerier;
-            var table = querier.ExecuteTable("SELECT * FROM [TestCases] WHERE [ID]=@ID",
-                querier.CreateParameterCollection(querier.CreateParameter("@ID", ID)));
-            if (table.Rows.Count > 0)
-            {
-                Load(table.Rows[0]);
-            }
-        }
-
         public override void Load(DataRow row)
         {
             base.Load(row);

@@ -42,14 +42,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             }
         }
 
-        /// <summary>
-        /// Makes the object a new one, so that Store() adds it as a new row.
-        /// </summary>
-        public void ResetID()
-        {
-            _id = 0;
-        }
-
         public override void Load(DataRow row)
         {
             base.Load(row);

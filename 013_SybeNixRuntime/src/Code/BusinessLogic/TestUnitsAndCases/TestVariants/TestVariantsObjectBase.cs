@@ -33,13 +33,5 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants
         }
 
         public bool IsEmpty => IsNullOrEmpty(this);
-
-        public void StoreIfEmpty()
-        {
-            if (IsEmpty)
-            {
-                Store();
-            }
-        }
     }
 }
