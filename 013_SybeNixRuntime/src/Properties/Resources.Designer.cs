@@ -79,5 +79,21 @@ namespace SybeNix.Runtime.Properties {
         internal static string TestVariantValue_UserReadableObjectType => ResourceManager.GetString("TestVariantValue_UserReadableObjectType", Culture);
 
         internal static string TestCaseVariantValue_UserReadableObjectType => ResourceManager.GetString("TestCaseVariantValue_UserReadableObjectType", Culture);
+
+        internal static string User_UserReadableObjectType => ResourceManager.GetString("User_UserReadableObjectType", Culture);
+
+        internal static string UserGroup_UserReadableObjectType => ResourceManager.GetString("UserGroup_UserReadableObjectType", Culture);
+
+        internal static string ObjectPermission_UserReadableObjectType => ResourceManager.GetString("ObjectPermission_UserReadableObjectType", Culture);
+
+        internal static string User_Validate_InvalidSamName => ResourceManager.GetString("User_Validate_InvalidSamName", Culture);
+
+        internal static string User_Validate_SamNameExists => ResourceManager.GetString("User_Validate_SamNameExists", Culture);
+
+        internal static string UserController_CanUserLogin_UnknownOrInactive => ResourceManager.GetString("UserController_CanUserLogin_UnknownOrInactive", Culture);
+
+        internal static string UserController_CanUserLogin_WrongPassword => ResourceManager.GetString("UserController_CanUserLogin_WrongPassword", Culture);
+
+        internal static string LockManager_Lock_LockedByOther => ResourceManager.GetString("LockManager_Lock_LockedByOther", Culture);
     }
 }

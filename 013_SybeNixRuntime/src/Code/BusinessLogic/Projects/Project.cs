@@ -7,6 +7,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using ZetaLongPaths;
     using SybeNix.Runtime.Code.AppHost;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
+    using SybeNix.Runtime.Code.BusinessLogic.Locking;
+    using SybeNix.Runtime.Code.BusinessLogic.Permissions;
     using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
@@ -17,6 +19,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
+    using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
     using SybeNix.Runtime.Code.ThreadPooling;
 
     /// <summary>
@@ -48,6 +51,9 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             TestUnitManager = new TestUnitManager(this);
             TestCaseManager = new TestCaseManager(this);
             TestVariantManager = new TestVariantManager(this);
+            UserManager = new UserManager(this);
+            ObjectPermissionManager = new ObjectPermissionManager(this);
+            LockManager = new LockManager(this);
         }
 
         public ProjectContext Context { get; }
@@ -67,6 +73,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public TestCaseManager TestCaseManager { get; }
 
         public TestVariantManager TestVariantManager { get; }
+
+        public UserManager UserManager { get; }
+
+        public ObjectPermissionManager ObjectPermissionManager { get; }
+
+        public LockManager LockManager { get; }
 
         public ProjectEventHandlers<ProjectCheckOpenEventArgs> CheckOpen { get; } = new ProjectEventHandlers<ProjectCheckOpenEventArgs>();
 

@@ -285,3 +285,59 @@ CREATE TABLE [TestCaseVariantValues] (
     [TestCaseVariantID] INT NULL,
     [TestVariantValueID] INT NULL
 );
+
+CREATE TABLE [Users] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [SamName] NVARCHAR(255) NULL,
+    [Password] NVARCHAR(1024) NULL,
+    [EMail] NVARCHAR(1024) NULL,
+    [Name] NVARCHAR(1024) NULL,
+    [UICategoryName] NVARCHAR(1024) NULL,
+    [IsActive] BIT NULL,
+    [IsLdapUser] BIT NULL,
+    [AllowImplicitWindowsUserLogin] BIT NULL,
+    [ImportConfigurationID] NVARCHAR(64) NULL
+);
+
+CREATE TABLE [UserGroups] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [Name] NVARCHAR(1024) NULL,
+    [Description] NTEXT NULL,
+    [Role] INT NULL,
+    [UICategoryName] NVARCHAR(1024) NULL
+);
+
+CREATE TABLE [UserGroupUsers] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [UserGroupID] INT NULL,
+    [UserID] INT NULL
+);
+
+CREATE TABLE [ObjectPermissions] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [UniqueID] NVARCHAR(64) NULL,
+    [ObjectID] INT NULL,
+    [ObjectType] NVARCHAR(255) NULL,
+    [UserGroupID] INT NULL,
+    [AllowedPermissions] INT NULL,
+    [Entail] BIT NULL
+);
+
+CREATE TABLE [Locks] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [ObjectType] NVARCHAR(255) NOT NULL,
+    [ObjectID] INT NOT NULL,
+    [UserSamName] NVARCHAR(255) NULL,
+    [MachineName] NVARCHAR(255) NULL,
+    [SessionID] NVARCHAR(64) NULL
+);

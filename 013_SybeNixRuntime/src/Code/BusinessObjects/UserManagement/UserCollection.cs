@@ -1,0 +1,17 @@
+namespace SybeNix.Runtime.Code.BusinessObjects.UserManagement
+{
+    using System.Collections.Generic;
+    using SybeNix.Runtime.Code.BusinessObjects.Base;
+
+    public class UserCollection : DBObjectCollectionBase<User>
+    {
+        public UserCollection()
+        {
+        }
+
+        public UserCollection(IEnumerable<User> collection)
+            : base(collection)
+        {
+        }
+    }
+}

@@ -1,0 +1,72 @@
+namespace SybeNix.Runtime.Code.BusinessObjects.UserManagement
+{
+    using System.Data;
+    using System.Linq;
+    using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
+    using SybeNix.Runtime.Properties;
+
+    /// <summary>
+    /// A group of users with one role; permissions on objects are granted to groups.
+    /// </summary>
+    public class UserGroup : UserManagementObjectBase
+    {
+        public string Name { get; set; }
+
+        public string Description { get; set; }
+
+        public UserRole Role { get; set; } = UserRole.Tester;
+
+        public string UICategoryName { get; set; }
+
+        public UserCollection Users => Project.UserManager.GetUsersOfUserGroup(this);
+
+        public bool HasUsers => Users.Count > 0;
+
+        public override string TableName => "UserGroups";
+
+        public override string UserReadableObjectType => Resources.UserGroup_UserReadableObjectType;
+
+        public override void Load(DataRow row)
+        {
+            base.Load(row);
+            Name = DBHelper.ReadFieldString(row["Name"]);
+            Description = DBHelper.ReadFieldString(row["Description"]);
+            Role = (UserRole)DBHelper.ReadField(row["Role"], (int)UserRole.Tester);
+            UICategoryName = DBHelper.ReadFieldString(row["UICategoryName"]);
+        }
+
+        protected override void Store(DataRow row)
+        {
+            base.Store(row);
+            row["Name"] = DBHelper.WriteField(Name);
+            row["Description"] = DBHelper.WriteField(Description);
+            row["Role"] = (int)Role;
+            row["UICategoryName"] = DBHelper.WriteField(UICategoryName);
+        }
+
+        /// <summary>
+        /// Deletes the group with its memberships and the permissions granted to it.
+        /// </summary>
+        public override void Delete()
+        {
+            if (IsEmpty)
+            {
+                return;
+            }
+
+            foreach (var user in Users.ToArray())
+            {
+                UserManager.RemoveUserFromGroup(user, this);
+            }
+
+            Project.ObjectPermissionManager.DeletePermissionsOfUserGroup(this);
+            base.Delete();
+        }
+
+        public override string ToString()
+        {
+            return Name;
+        }
+    }
+}
