@@ -45,7 +45,7 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects
         if (string.IsNullOrEmpty(UserSamNameCreated) || OwningManager == null || OwningManager.Project == null || OwningManager.Project.UserManager == null)
           return UserSamNameCreated;
 
-        SybeNix.Runtime.Code.BusinessObjects.UserManagement.User userCreated =
+        SybeNix.Runtime.Code.BusinessLogic.UserManagement.User userCreated =
           OwningManager.Project.UserManager.GetUserBySamName(UserSamNameCreated);
         // An unknown SAM name falls back to the stored name rather than null.
         return userCreated != null ? userCreated.NameIntelli : UserSamNameCreated;

@@ -18,7 +18,7 @@ using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
 using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessObjects.TestUnitsAndCases.TestUnits;
-using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
+using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using SybeNix.Runtime.Code.Helper;
 using Ralvenor.VoyagerLibrary.Logging;
 

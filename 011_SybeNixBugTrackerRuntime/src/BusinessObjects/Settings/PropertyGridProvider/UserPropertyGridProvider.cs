@@ -4,7 +4,7 @@ using SybeNix.BugTrackerRuntime.Properties;
 using Ralvenor.VoyagerLibrary;
 using SybeNix.Runtime.Code.Helper;
 using Ralvenor.VoyagerLibrary.Common;
-using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
+using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using System.ComponentModel;
 
 namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider

@@ -5,6 +5,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Permissions
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Locking;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
+    using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
     using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
     using SybeNix.Runtime.Properties;
 

@@ -7,7 +7,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Permissions
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
-    using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 
     /// <summary>
     /// Loads and creates the permissions of a project and decides whether a user may do

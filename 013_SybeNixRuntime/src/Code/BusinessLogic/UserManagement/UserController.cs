@@ -2,7 +2,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
 {
     using System;
     using System.Linq;
-    using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
     using SybeNix.Runtime.Properties;
 
     /// <summary>

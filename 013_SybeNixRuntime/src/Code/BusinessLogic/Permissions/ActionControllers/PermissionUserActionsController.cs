@@ -1,7 +1,7 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.Permissions.ActionControllers
 {
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
-    using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
+    using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 
     /// <summary>
     /// What the user may do with an object in the project's screens.

@@ -1,9 +1,9 @@
-namespace SybeNix.Runtime.Code.BusinessObjects.UserManagement
+namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
 {
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
-    using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
+    using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
     using SybeNix.Runtime.Properties;
 
     /// <summary>

@@ -1,11 +1,11 @@
-namespace SybeNix.Runtime.Code.BusinessObjects.UserManagement
+namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
 {
     using System;
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Common;
     using Ralvenor.VoyagerLibrary.Data;
-    using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
+    using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
     using SybeNix.Runtime.Code.Helper;
     using SybeNix.Runtime.Properties;
 

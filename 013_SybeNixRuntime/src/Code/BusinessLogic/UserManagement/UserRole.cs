@@ -1,4 +1,4 @@
-namespace SybeNix.Runtime.Code.BusinessObjects.UserManagement
+namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
 {
     using System.ComponentModel;
 

@@ -1,7 +1,8 @@
-namespace SybeNix.Runtime.Code.BusinessObjects.UserManagement
+namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
 {
     using System.Data;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 
     /// <summary>
     /// The membership of one user in one user group.
