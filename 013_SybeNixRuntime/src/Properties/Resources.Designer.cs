@@ -85,11 +85,5 @@ namespace SybeNix.Runtime.Properties {
         internal static string FormattingHelperLanguageAware_FormatAgo_Days => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_Days", Culture);
 
         internal static string RenderScope_EmptyDatePlaceholder => ResourceManager.GetString("RenderScope_EmptyDatePlaceholder", Culture);
-
-        internal static string TestVariant_UserReadableObjectType => ResourceManager.GetString("TestVariant_UserReadableObjectType", Culture);
-
-        internal static string TestVariantValue_UserReadableObjectType => ResourceManager.GetString("TestVariantValue_UserReadableObjectType", Culture);
-
-        internal static string TestCaseVariantValue_UserReadableObjectType => ResourceManager.GetString("TestCaseVariantValue_UserReadableObjectType", Culture);
     }
 }
