@@ -245,5 +245,40 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 Assert.Equal(2, run.GetAllPlannedTestUnits().Count);
             }
         }
+
+        [Fact]
+        public void ClonedRunTakesOverOnlyTheFailedTestCases()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var plan = makePlan(project);
+                var unit = plan.TemplateRootPlannedTestUnits.Single();
+                var second = project.TestRunManager.CreateNewPlannedTestCase();
+                second.TestCaseTitle = "Log out";
+                second.TestPlan = plan;
+                second.PlannedTestUnit = unit;
+                second.Store();
+                var variant = project.TestRunManager.CreateNewPlannedTestCaseVariant();
+                variant.PlannedTestCase = second;
+                variant.Store();
+
+                var run = startRun(plan, "Windows");
+                foreach (var item in run.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()).Select(v => v.ResultItem))
+                {
+                    item.TestResult = project.TestResultManager.GetTestResultByName(item.PlannedTestCase.TestCaseTitle == "Log out" ? "Failed" : "Passed");
+                    item.Store();
+                }
+
+                var clone = TestRunCloneController.CloneTestRun(run, TestRunCloneMode.CopyOnlyFailedTestCases, "Retest", "Linux", TestRunState.Planned);
+
+                var cloned = clone.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()).Single();
+                Assert.Equal("Log out", cloned.PlannedTestCase.TestCaseTitle);
+                Assert.Equal(TestResultMode.Empty, cloned.ResultItem.TestResult.Mode);
+                Assert.Equal(variant.ID, cloned.TemplatePlannedTestCaseVariantID);
+                Assert.Equal("Linux", clone.TestEnvironment.Name);
+                Assert.Empty(TestRunCloneController.CloneTestRun(run, TestRunCloneMode.CopyNoTestCase, "Empty", "Linux", TestRunState.Planned).GetAllPlannedTestCases());
+            }
+        }
     }
 }

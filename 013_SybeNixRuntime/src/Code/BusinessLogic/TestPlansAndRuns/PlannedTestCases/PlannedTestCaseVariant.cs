@@ -99,7 +99,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
             var copy = Project.TestRunManager.CreateNewPlannedTestCaseVariant();
             copy.PlannedTestCaseID = plannedTestCase.ID;
             copy.TestCaseVariantID = TestCaseVariantID;
-            copy.TemplatePlannedTestCaseVariantID = plannedTestCase.IsTemplateContext ? 0 : ID;
+            copy.TemplatePlannedTestCaseVariantID = plannedTestCase.IsTemplateContext ? 0 : IsTemplateContext ? ID : TemplatePlannedTestCaseVariantID;
             copy.TestCaseTestStepsDescription = TestCaseTestStepsDescription;
             copy.TestCasePrerequisitesDescription = TestCasePrerequisitesDescription;
             copy.TestCaseExpectedResultsDescription = TestCaseExpectedResultsDescription;

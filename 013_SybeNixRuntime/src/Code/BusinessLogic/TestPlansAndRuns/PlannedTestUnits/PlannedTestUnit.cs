@@ -1,5 +1,6 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
 {
+    using System;
     using System.Collections.Generic;
     using System.Data;
     using System.Linq;
@@ -99,9 +100,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
 
         /// <summary>
         /// Copies the unit with all below it into the run, under the given parent (null: at the
-        /// top of the run).
+        /// top of the run); where a filter is given, only the test cases it lets through, and
+        /// no unit that would stay empty. Null where nothing was copied.
         /// </summary>
-        public PlannedTestUnit CopyTo(TestRun testRun, PlannedTestUnit parent)
+        public PlannedTestUnit CopyTo(TestRun testRun, PlannedTestUnit parent, Func<PlannedTestCase, bool> include = null)
         {
             var copy = Project.TestRunManager.CreateNewPlannedTestUnit();
             copy.Title = Title;
@@ -111,14 +113,22 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
             copy.TestRunID = testRun.ID;
             copy.ParentPlannedTestUnitID = parent?.ID ?? 0;
             copy.Store();
-            foreach (var testCase in PlannedTestCases)
+            var copied = 0;
+            foreach (var testCase in PlannedTestCases.Where(c => include == null || include(c)))
             {
                 testCase.CopyTo(copy);
+                copied++;
             }
 
             foreach (var unit in ChildPlannedTestUnits)
             {
-                unit.CopyTo(testRun, copy);
+                copied += unit.CopyTo(testRun, copy, include) == null ? 0 : 1;
+            }
+
+            if (include != null && copied == 0)
+            {
+                copy.Delete();
+                return null;
             }
 
             return copy;
