@@ -8,6 +8,7 @@ namespace SybeNix.Runtime.Code.AppHost
     using SybeNix.PlugInConnector.Common;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
+    using SybeNix.Runtime.Code.ThreadPooling;
     using ZetaLongPaths;
 
     /// <summary>
@@ -31,16 +32,6 @@ namespace SybeNix.Runtime.Code.AppHost
 
         public abstract IntPtr MainFormHandle { get; }
 
-        /// <summary>
-        /// What plug-ins are given to reach the program; most often the host itself.
-        /// </summary>
-        public abstract IPlugInHost PlugInHost { get; set; }
-
-        /// <summary>
-        /// Serves the images of HTML texts; null where no web server runs.
-        /// </summary>
-        public abstract IInlineImageUrlConverter InlineImageUrlConverter { get; }
-
         public virtual bool WantParseCommandLine => false;
 
         /// <summary>
@@ -53,6 +44,21 @@ namespace SybeNix.Runtime.Code.AppHost
         /// </summary>
         public virtual ZlpDirectoryInfo CurrentUserStorageBaseFolderPath =>
             new ZlpDirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).CombineDirectory("SybeNix");
+
+        /// <summary>
+        /// What plug-ins loaded by the program talk to.
+        /// </summary>
+        public virtual IPlugInHost PlugInHost { get; set; }
+
+        /// <summary>
+        /// Serves the images of HTML texts; null where no web server runs.
+        /// </summary>
+        public abstract IInlineImageUrlConverter InlineImageUrlConverter { get; }
+
+        /// <summary>
+        /// Runs the program's background work.
+        /// </summary>
+        public ThreadPoolManager ThreadPoolManager => ThreadPoolManager.Instance;
 
         public ZlpDirectoryInfo MiscSettingsFolderPath => CurrentUserStorageBaseFolderPath.CombineDirectory("Settings");
 
