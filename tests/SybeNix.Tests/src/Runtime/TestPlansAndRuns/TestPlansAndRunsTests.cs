@@ -120,15 +120,15 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 first.Finish();
                 startRun(plan, "Linux");
 
-                project.TestRunManager.CumulationMode = TestRunCumulationMode.Latest;
+                project.Settings.TestRunCumulationMode = TestRunCumulationMode.Latest;
                 Assert.Equal(TestResultMode.Empty, resultOf(plan).Mode);
 
-                project.TestRunManager.CumulationMode = TestRunCumulationMode.LatestFinished;
+                project.Settings.TestRunCumulationMode = TestRunCumulationMode.LatestFinished;
                 Assert.Equal("Failed", resultOf(plan).Name);
 
                 var second = plan.TestRuns.Last();
                 giveResult(second, "Passed");
-                project.TestRunManager.CumulationMode = TestRunCumulationMode.All;
+                project.Settings.TestRunCumulationMode = TestRunCumulationMode.All;
                 Assert.Equal("Passed", resultOf(plan).Name);
                 Assert.Equal(2, plan.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation { ItemGetMethod = ItemGetMethod.FromTestRuns }).Count);
                 Assert.Equal("Passed", plan.GetCumulatedTestResult(0).TestResult.Name);

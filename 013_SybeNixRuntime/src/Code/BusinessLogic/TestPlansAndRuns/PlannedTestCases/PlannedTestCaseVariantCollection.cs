@@ -22,7 +22,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         /// </summary>
         public TestResultCumulationInfo Cumulate(Project project)
         {
-            return TestResultCumulationInfo.Cumulate(project, this.Select(v => v.ResultItem.TestResult), project.TestRunManager.CumulationMode);
+            return TestResultCumulationInfo.Cumulate(project, this.Select(v => v.ResultItem.TestResult), project.Settings.TestRunCumulationMode);
         }
     }
 }

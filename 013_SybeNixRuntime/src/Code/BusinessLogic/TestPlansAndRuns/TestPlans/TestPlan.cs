@@ -76,7 +76,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
         {
             var runs = TestRuns;
             var finished = runs.Where(r => r.State == TestRunState.Finished).ToList();
-            switch (ignoreTestRunCumulationSettings ? TestRunCumulationMode.All : Project.TestRunManager.CumulationMode)
+            switch (ignoreTestRunCumulationSettings ? TestRunCumulationMode.All : Project.Settings.TestRunCumulationMode)
             {
                 case TestRunCumulationMode.Latest:
                     return new TestRunCollection(runs.Skip(runs.Count - 1));

@@ -3,7 +3,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
     using System.Linq;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
-    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
@@ -15,20 +14,9 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
     /// </summary>
     public class TestRunManager : TestPlansAndRunsManagerBase
     {
-        public const string CumulationModeSettingName = "TestRunCumulationMode";
-
         public TestRunManager(Project project)
             : base(project)
         {
-        }
-
-        /// <summary>
-        /// Which runs count when a plan's results are cumulated (the project's setting).
-        /// </summary>
-        public TestRunCumulationMode CumulationMode
-        {
-            get { return Project.Settings.GetValue(CumulationModeSettingName, TestRunCumulationMode.Latest); }
-            set { Project.Settings.SetValue(CumulationModeSettingName, value); }
         }
 
         public TestRun CreateNewTestRun()
