@@ -78,7 +78,13 @@ CREATE TABLE [TestContainers] (
     [IsActive] BIT NULL,
     [IsArchive] BIT NULL,
     [IsPackage] BIT NULL,
-    [DoParticipateInResultCumulation] BIT NULL
+    [DoParticipateInResultCumulation] BIT NULL,
+    [EnableBatchFinishTestCases] BIT NULL,
+    [EnableInlineFinishTestCases] BIT NULL,
+    [DisplayOptionalWebViewColumns] BIT NULL,
+    [WebViewColumnsToDisplay] NTEXT NULL,
+    [Bold] BIT NULL,
+    [Image] IMAGE NULL
 );
 
 CREATE TABLE [TestEnvironments] (

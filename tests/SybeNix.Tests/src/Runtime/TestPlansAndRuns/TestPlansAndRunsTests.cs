@@ -280,5 +280,29 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 Assert.Empty(TestRunCloneController.CloneTestRun(run, TestRunCloneMode.CopyNoTestCase, "Empty", "Linux", TestRunState.Planned).GetAllPlannedTestCases());
             }
         }
+
+        [Fact]
+        public void CopiedPlanTakesItsTemplateAndRunsLinkedToTheCopy()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var plan = makePlan(project);
+                var run = startRun(plan, "Windows");
+                giveResult(run, "Failed");
+
+                var copy = TestPlanCloneController.CopyNew(project, plan, plan.TestContainer,
+                    new TestPlanCopyOptions { NewElementName = "Smoke test 2", CopyTestRuns = true, CloneMode = TestRunCloneMode.CopyAllTestCases });
+
+                Assert.Equal("Smoke test 2", copy.Name);
+                Assert.Equal(2, plan.TestContainer.ChildTestPlans.Count);
+                var templateVariant = copy.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()).Single();
+                var copiedRun = copy.TestRuns.Single();
+                Assert.Equal("Windows", copiedRun.TestEnvironment.Name);
+                Assert.Equal(templateVariant.ID, copiedRun.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()).Single().TemplatePlannedTestCaseVariantID);
+                Assert.Equal(TestResultMode.Empty, templateVariant.ResultItem.TestResult.Mode);
+                Assert.Equal("Failed", resultOf(plan).Name);
+            }
+        }
     }
 }

@@ -2,6 +2,9 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common
 {
     using System;
     using System.Data;
+    using System.Drawing;
+    using System.Drawing.Imaging;
+    using System.IO;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
     using Ralvenor.VoyagerLibrary.Data.Caching;
@@ -39,7 +42,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common
         }
 
         /// <summary>
-        /// Writes the row; the modification date is stamped unless the options say otherwise.
+        /// Writes the row; the modification date is stamped unless the options say otherwise (then
+        /// the object's own is written).
         /// </summary>
         public void Store(DBObjectStoreOptions options)
         {
@@ -59,8 +63,9 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common
                 if (options?.SetModifyUserAndDate ?? true)
                 {
                     DateModified = DateTime.Now;
-                    row["DateModified"] = DateModified;
                 }
+
+                row["DateModified"] = WriteDate(DateModified);
 
                 updater.Update(ref _id, TableName);
             }
@@ -124,6 +129,30 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common
         protected static string CombineVisualPath(string parentPath, string title)
         {
             return string.IsNullOrEmpty(parentPath) ? title : parentPath + " / " + title;
+        }
+
+        protected static Image ReadImage(object value)
+        {
+            var bytes = DBHelper.ReadField<byte[]>(value, null);
+            return bytes == null || bytes.Length == 0 ? null : Image.FromStream(new MemoryStream(bytes));
+        }
+
+        /// <summary>
+        /// The image as PNG bytes, DBNull for none.
+        /// </summary>
+        protected static object WriteImage(Image image)
+        {
+            if (image == null)
+            {
+                return DBNull.Value;
+            }
+
+            using (var stream = new MemoryStream())
+            using (var bitmap = new Bitmap(image))
+            {
+                bitmap.Save(stream, ImageFormat.Png);
+                return stream.ToArray();
+            }
         }
 
         protected static object WriteDate(DateTime date)

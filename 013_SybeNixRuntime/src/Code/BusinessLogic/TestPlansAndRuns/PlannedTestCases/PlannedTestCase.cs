@@ -1,6 +1,7 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
 {
     using System;
+    using System.Collections.Generic;
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
@@ -120,7 +121,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         /// <summary>
         /// Copies the case with its variants into the planned test unit (of a run or a template).
         /// </summary>
-        public PlannedTestCase CopyTo(PlannedTestUnit plannedTestUnit)
+        public PlannedTestCase CopyTo(PlannedTestUnit plannedTestUnit, IDictionary<int, int> templateVariantIDs)
         {
             var copy = Project.TestRunManager.CreateNewPlannedTestCase();
             copy.TestCaseTitle = TestCaseTitle;
@@ -138,7 +139,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
             copy.Store();
             foreach (var variant in PlannedTestCaseVariants)
             {
-                variant.CopyTo(copy);
+                variant.CopyTo(copy, templateVariantIDs);
             }
 
             return copy;

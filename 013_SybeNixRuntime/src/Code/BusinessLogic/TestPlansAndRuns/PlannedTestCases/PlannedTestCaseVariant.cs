@@ -94,18 +94,30 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
             return TestResultCumulationInfo.Create(ResultItem.TestResult);
         }
 
-        public PlannedTestCaseVariant CopyTo(PlannedTestCase plannedTestCase)
+        /// <summary>
+        /// Copies the variant into the planned test case. A copy in a run keeps the link to the
+        /// template variant (mapped through templateVariantIDs where given); a copy into a
+        /// template adds its new ID to the map.
+        /// </summary>
+        public PlannedTestCaseVariant CopyTo(PlannedTestCase plannedTestCase, IDictionary<int, int> templateVariantIDs)
         {
+            var templateID = IsTemplateContext ? ID : TemplatePlannedTestCaseVariantID;
             var copy = Project.TestRunManager.CreateNewPlannedTestCaseVariant();
             copy.PlannedTestCaseID = plannedTestCase.ID;
             copy.TestCaseVariantID = TestCaseVariantID;
-            copy.TemplatePlannedTestCaseVariantID = plannedTestCase.IsTemplateContext ? 0 : IsTemplateContext ? ID : TemplatePlannedTestCaseVariantID;
+            copy.TemplatePlannedTestCaseVariantID = plannedTestCase.IsTemplateContext ? 0
+                : templateVariantIDs != null && templateVariantIDs.TryGetValue(templateID, out var mapped) ? mapped : templateID;
             copy.TestCaseTestStepsDescription = TestCaseTestStepsDescription;
             copy.TestCasePrerequisitesDescription = TestCasePrerequisitesDescription;
             copy.TestCaseExpectedResultsDescription = TestCaseExpectedResultsDescription;
             copy.IsPrimary = IsPrimary;
             copy.ElementName = ElementName;
             copy.Store();
+            if (plannedTestCase.IsTemplateContext && templateVariantIDs != null)
+            {
+                templateVariantIDs[ID] = copy.ID;
+            }
+
             return copy;
         }
 

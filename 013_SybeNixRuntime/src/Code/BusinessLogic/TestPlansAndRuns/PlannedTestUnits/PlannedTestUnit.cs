@@ -99,30 +99,32 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
         }
 
         /// <summary>
-        /// Copies the unit with all below it into the run, under the given parent (null: at the
-        /// top of the run); where a filter is given, only the test cases it lets through, and
-        /// no unit that would stay empty. Null where nothing was copied.
+        /// Copies the unit with all below it into the run (null: the plan's template), under the
+        /// given parent (null: at the top); where a filter is given, only the test cases it lets
+        /// through, and no unit that would stay empty (then null is returned). Template variant
+        /// IDs are mapped through templateVariantIDs where given.
         /// </summary>
-        public PlannedTestUnit CopyTo(TestRun testRun, PlannedTestUnit parent, Func<PlannedTestCase, bool> include = null)
+        public PlannedTestUnit CopyTo(TestPlan testPlan, TestRun testRun, PlannedTestUnit parent,
+            Func<PlannedTestCase, bool> include = null, IDictionary<int, int> templateVariantIDs = null)
         {
             var copy = Project.TestRunManager.CreateNewPlannedTestUnit();
             copy.Title = Title;
             copy.DescriptionRaw = DescriptionRaw;
             copy.TestUnitID = TestUnitID;
-            copy.TestPlanID = testRun.TestPlanID;
-            copy.TestRunID = testRun.ID;
+            copy.TestPlanID = testPlan.ID;
+            copy.TestRunID = testRun?.ID ?? 0;
             copy.ParentPlannedTestUnitID = parent?.ID ?? 0;
             copy.Store();
             var copied = 0;
             foreach (var testCase in PlannedTestCases.Where(c => include == null || include(c)))
             {
-                testCase.CopyTo(copy);
+                testCase.CopyTo(copy, templateVariantIDs);
                 copied++;
             }
 
             foreach (var unit in ChildPlannedTestUnits)
             {
-                copied += unit.CopyTo(testRun, copy, include) == null ? 0 : 1;
+                copied += unit.CopyTo(testPlan, testRun, copy, include, templateVariantIDs) == null ? 0 : 1;
             }
 
             if (include != null && copied == 0)

@@ -1,6 +1,7 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
 {
     using System.Data;
+    using System.Drawing;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Path;
@@ -47,6 +48,25 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
         /// Whether the plans in here count when the results of the containers above are cumulated.
         /// </summary>
         public bool DoParticipateInResultCumulation { get; set; } = true;
+
+        /// <summary>
+        /// Whether the test cases of its runs may be finished many at once, and right in the
+        /// list of the runs.
+        /// </summary>
+        public bool EnableBatchFinishTestCases { get; set; }
+
+        public bool EnableInlineFinishTestCases { get; set; }
+
+        public bool DisplayOptionalWebViewColumns { get; set; }
+
+        /// <summary>
+        /// The optional columns the web view shows, as the checked-list control keeps them.
+        /// </summary>
+        public string WebViewColumnsToDisplay { get; set; }
+
+        public bool Bold { get; set; }
+
+        public Image Image { get; set; }
 
         public TestContainerTypes TestContainerType => IsArchive ? TestContainerTypes.Archive : TestContainerTypes.TestContainer;
 
@@ -101,6 +121,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
             IsArchive = DBHelper.ReadField(row["IsArchive"], false);
             IsPackage = DBHelper.ReadField(row["IsPackage"], false);
             DoParticipateInResultCumulation = DBHelper.ReadField(row["DoParticipateInResultCumulation"], true);
+            EnableBatchFinishTestCases = DBHelper.ReadField(row["EnableBatchFinishTestCases"], false);
+            EnableInlineFinishTestCases = DBHelper.ReadField(row["EnableInlineFinishTestCases"], false);
+            DisplayOptionalWebViewColumns = DBHelper.ReadField(row["DisplayOptionalWebViewColumns"], false);
+            WebViewColumnsToDisplay = DBHelper.ReadFieldString(row["WebViewColumnsToDisplay"]);
+            Bold = DBHelper.ReadField(row["Bold"], false);
+            Image = ReadImage(row["Image"]);
         }
 
         protected override void Store(DataRow row)
@@ -113,6 +139,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
             row["IsArchive"] = IsArchive;
             row["IsPackage"] = IsPackage;
             row["DoParticipateInResultCumulation"] = DoParticipateInResultCumulation;
+            row["EnableBatchFinishTestCases"] = EnableBatchFinishTestCases;
+            row["EnableInlineFinishTestCases"] = EnableInlineFinishTestCases;
+            row["DisplayOptionalWebViewColumns"] = DisplayOptionalWebViewColumns;
+            row["WebViewColumnsToDisplay"] = DBHelper.WriteField(WebViewColumnsToDisplay);
+            row["Bold"] = Bold;
+            row["Image"] = WriteImage(Image);
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults
 {
     using System.Drawing;
     using System.Data;
-    using System.IO;
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
@@ -75,8 +74,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults
             IsSelectableByEndUser = DBHelper.ReadField(row["IsSelectableByEndUser"], true);
             TextColorInfo.ColorHtml = DBHelper.ReadFieldString(row["TextColor"]);
             ChartColorInfo.ColorHtml = DBHelper.ReadFieldString(row["ChartColor"]);
-            var bytes = DBHelper.ReadField<byte[]>(row["Image"], null);
-            Image = bytes == null || bytes.Length == 0 ? null : Image.FromStream(new MemoryStream(bytes));
+            Image = ReadImage(row["Image"]);
         }
 
         protected override void Store(DataRow row)
@@ -89,18 +87,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults
             row["IsSelectableByEndUser"] = IsSelectableByEndUser;
             row["TextColor"] = TextColorInfo.ColorHtml;
             row["ChartColor"] = ChartColorInfo.ColorHtml;
-            if (Image == null)
-            {
-                row["Image"] = System.DBNull.Value;
-            }
-            else
-            {
-                using (var stream = new MemoryStream())
-                {
-                    new Bitmap(Image).Save(stream, System.Drawing.Imaging.ImageFormat.Png);
-                    row["Image"] = stream.ToArray();
-                }
-            }
+            row["Image"] = WriteImage(Image);
         }
 
         public override string ToString()

@@ -106,10 +106,17 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
         }
 
         /// <summary>
-        /// Sets the run into the plan's environment of that name, made when the plan has none.
+        /// Sets the run into the plan's environment of that name, made when the plan has none (no
+        /// environment for no name).
         /// </summary>
         public void CheckSetEnvironment(string environmentName)
         {
+            if (string.IsNullOrEmpty(environmentName))
+            {
+                TestEnvironment = null;
+                return;
+            }
+
             var plan = TestPlan;
             var environment = plan.TestEnvironments.FirstOrDefault(e => string.Equals(e.Name, environmentName, StringComparison.OrdinalIgnoreCase));
             if (environment == null)
@@ -132,7 +139,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
             StoreIfEmpty();
             foreach (var unit in TestPlan.TemplateRootPlannedTestUnits)
             {
-                unit.CopyTo(this, null);
+                unit.CopyTo(TestPlan, this, null);
             }
         }
 

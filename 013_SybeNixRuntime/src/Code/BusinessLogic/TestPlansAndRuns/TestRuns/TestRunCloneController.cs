@@ -1,8 +1,10 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
 {
     using System;
+    using System.Collections.Generic;
     using System.Linq;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
 
     public static class TestRunCloneController
@@ -13,10 +15,20 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
         /// </summary>
         public static TestRun CloneTestRun(TestRun source, TestRunCloneMode cloneMode, string title, string environment, TestRunState state)
         {
+            return CloneTestRun(source, source.TestPlan, cloneMode, title, environment, state, null);
+        }
+
+        /// <summary>
+        /// The same into the given plan, its variants linked to the template variants that
+        /// templateVariantIDs maps the source's to (where given).
+        /// </summary>
+        internal static TestRun CloneTestRun(TestRun source, TestPlan testPlan, TestRunCloneMode cloneMode, string title, string environment,
+            TestRunState state, IDictionary<int, int> templateVariantIDs)
+        {
             var clone = source.Project.TestRunManager.CreateNewTestRun();
             clone.Name = title;
             clone.DescriptionRaw = source.DescriptionRaw;
-            clone.TestPlan = source.TestPlan;
+            clone.TestPlan = testPlan;
             clone.ValidFrom = source.ValidFrom;
             clone.ValidTo = source.ValidTo;
             clone.State = state;
@@ -41,7 +53,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
 
             foreach (var unit in source.GetRootPlannedTestUnits())
             {
-                unit.CopyTo(clone, null, include);
+                unit.CopyTo(testPlan, clone, null, include, templateVariantIDs);
             }
 
             return clone;
