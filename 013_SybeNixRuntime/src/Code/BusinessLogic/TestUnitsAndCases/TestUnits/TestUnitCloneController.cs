@@ -22,6 +22,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
             clone.Title = source.Title;
             clone.Description = source.Description;
             clone.Parent = parent;
+            clone.EntailDefaultTestVariantPreset = source.EntailDefaultTestVariantPreset;
+            if (source.Project == project)
+            {
+                clone.DefaultTestVariantPresetID = source.DefaultTestVariantPresetID;
+            }
+
             var siblings = parent == null ? project.TestUnitManager.GetRootTestUnits() : parent.ChildTestUnits;
             clone.OrderPosition = siblings.Select(unit => unit.OrderPosition).DefaultIfEmpty(-1).Max() + 1;
             clone.Store();
@@ -41,10 +47,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
         private static TestUnit deepClone(IAsynchronousCancel cancel, TestUnit source, Project project, TestUnit parent,
             AttributeMaterialization attributeMaterialization)
         {
-            if (cancel != null && cancel.WantCancel)
-            {
-                throw new OperationCanceledException();
-            }
+            AsynchronousCancelHelper.CheckThrowCancel(cancel);
 
             // The children are read before the copy is stored, so that a unit copied into itself
             // does not copy its own copy.
