@@ -5,7 +5,6 @@ using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
-using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
 using Xunit;
 
@@ -228,7 +227,7 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 var plan = project.TestPlanManager.CreateNewTestPlan();
                 plan.Name = "Release 2";
                 plan.Store();
-                var filled = PlannedTestUnitCloneController.Fill(plan, null, null, login.AsTree());
+                var filled = plan.TemplateFillWithTestUnitsAndTestCases(login.AsTree(), null);
                 Assert.True(filled.SomeWereCopied);
                 Assert.Equal("Login", filled.RootItem.Title);
 

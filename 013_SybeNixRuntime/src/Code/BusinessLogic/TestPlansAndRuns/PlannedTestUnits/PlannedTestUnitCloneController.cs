@@ -6,6 +6,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 
     /// <summary>
     /// Plans a selection of the library (test units, test cases, variants) into a plan's
@@ -13,20 +14,27 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
     /// </summary>
     public static class PlannedTestUnitCloneController
     {
+        public static FillTestRunWithTestUnitsAndTestCasesResult FillWithTestUnitsAndTestCases(PlannedTestUnit plannedTestUnit,
+            ITree<TestUnitOrCaseOrVariantHolder> items, TestCaseVariantValueCollectionCollection variantValues)
+        {
+            return Fill(plannedTestUnit.TestPlan, plannedTestUnit.TestRun, plannedTestUnit, items, variantValues);
+        }
+
         /// <summary>
         /// Plans the selected items under the parent, else at the top of the run, else of the
         /// plan's template: each test unit as a planned test unit, each test case with its
-        /// selected variants (all where none are selected) in the planned unit above it. Test
+        /// selected variants (all where none are selected) that the selected variant values
+        /// let through, in the planned unit above it. Test
         /// cases with no planned unit above them are left out; planned units that end up
         /// holding no test case are removed again.
         /// </summary>
-        public static FillTestRunWithTestUnitsAndTestCasesResult Fill(TestPlan testPlan, TestRun testRun, PlannedTestUnit parent,
-            ITree<TestUnitOrCaseOrVariantHolder> items)
+        internal static FillTestRunWithTestUnitsAndTestCasesResult Fill(TestPlan testPlan, TestRun testRun, PlannedTestUnit parent,
+            ITree<TestUnitOrCaseOrVariantHolder> items, TestCaseVariantValueCollectionCollection variantValues)
         {
             var result = new FillTestRunWithTestUnitsAndTestCasesResult();
             foreach (var node in items.DirectChildren.Nodes)
             {
-                var planned = fill(testPlan, testRun, parent, node, result);
+                var planned = fill(testPlan, testRun, parent, node, variantValues, result);
                 result.RootItem = result.RootItem ?? planned;
             }
 
@@ -34,7 +42,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
         }
 
         private static PlannedTestUnit fill(TestPlan testPlan, TestRun testRun, PlannedTestUnit parent,
-            INode<TestUnitOrCaseOrVariantHolder> node, FillTestRunWithTestUnitsAndTestCasesResult result)
+            INode<TestUnitOrCaseOrVariantHolder> node, TestCaseVariantValueCollectionCollection variantValues,
+            FillTestRunWithTestUnitsAndTestCasesResult result)
         {
             var manager = testPlan.Project.TestRunManager;
             var testUnit = node.Data.TestUnit;
@@ -50,7 +59,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
                 planned.Store();
                 foreach (var child in node.DirectChildren.Nodes)
                 {
-                    fill(testPlan, testRun, planned, child, result);
+                    fill(testPlan, testRun, planned, child, variantValues, result);
                 }
 
                 if (planned.GetAllPlannedTestUnitsDeepFlat().All(u => u.PlannedTestCases.Count == 0))
@@ -70,9 +79,15 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
                 plannedTestCase.TestPlanID = parent.TestPlanID;
                 plannedTestCase.TestRunID = parent.TestRunID;
                 plannedTestCase.PlannedTestUnitID = parent.ID;
-                PlannedTestCaseFromLibraryCloneController.CopyFromTestCaseToPlannedTestCase(testCase, plannedTestCase,
-                    node.DirectChildren.Nodes.Select(n => n.Data.TestCaseVariant).Where(v => v != null));
-                result.SomeWereCopied = true;
+                var selected = node.DirectChildren.Nodes.Select(n => n.Data.TestCaseVariant).Where(v => v != null).ToList();
+                if (PlannedTestCaseFromLibraryCloneController.Copy(testCase, plannedTestCase, selected.Count > 0 ? selected : testCase.Variants.ToList(), variantValues) > 0)
+                {
+                    result.SomeWereCopied = true;
+                }
+                else
+                {
+                    plannedTestCase.Delete();
+                }
             }
 
             return null;

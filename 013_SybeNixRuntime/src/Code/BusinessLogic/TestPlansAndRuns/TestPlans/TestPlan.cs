@@ -2,6 +2,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
 {
     using System.Data;
     using System.Linq;
+    using Ralvenor.VoyagerLibrary.Common.Collections;
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Path;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
@@ -12,6 +13,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
     using SybeNix.Runtime.Properties;
 
     /// <summary>
@@ -67,6 +70,15 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
         public override string TableName => "TestPlans";
 
         public override string UserReadableObjectType => Resources.TestPlan_UserReadableObjectType;
+
+        /// <summary>
+        /// Plans the selected library items into the template (see PlannedTestUnitCloneController).
+        /// </summary>
+        public FillTestRunWithTestUnitsAndTestCasesResult TemplateFillWithTestUnitsAndTestCases(ITree<TestUnitOrCaseOrVariantHolder> items,
+            TestCaseVariantValueCollectionCollection variantValues)
+        {
+            return PlannedTestUnitCloneController.Fill(this, null, null, items, variantValues);
+        }
 
         /// <summary>
         /// The runs whose results count for the plan: by the project's cumulation setting, or

@@ -1,14 +1,24 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
 {
     using System.Collections.Generic;
+    using Ralvenor.VoyagerLibrary.Common.Collections;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
     using SybeNix.Runtime.Code.ThreadPooling;
 
     public static class TestPlanCloneController
     {
+        public static FillTestRunWithTestUnitsAndTestCasesResult FillTestPlanWithTestUnitsAndTestCases(TestPlan testPlan,
+            ITree<TestUnitOrCaseOrVariantHolder> items, TestCaseVariantValueCollectionCollection variantValues)
+        {
+            return PlannedTestUnitCloneController.Fill(testPlan, null, null, items, variantValues);
+        }
+
         public static TestPlan DeepClone(TestPlan source, Project project, TestContainer parent, TestPlanCopyOptions options)
         {
             return CopyNew(project, source, parent, options);

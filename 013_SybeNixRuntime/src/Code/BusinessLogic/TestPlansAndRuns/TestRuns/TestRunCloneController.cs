@@ -3,9 +3,13 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using Ralvenor.VoyagerLibrary.Common.Collections;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 
     public static class TestRunCloneController
     {
@@ -13,6 +17,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
         /// A new run of the same plan, titled and in the environment of that name, holding the
         /// planned test cases of the source run that the mode lets through, with no results.
         /// </summary>
+        public static FillTestRunWithTestUnitsAndTestCasesResult FillTestRunWithTestUnitsAndTestCases(TestRun testRun,
+            ITree<TestUnitOrCaseOrVariantHolder> items, TestCaseVariantValueCollectionCollection variantValues)
+        {
+            return PlannedTestUnitCloneController.Fill(testRun.TestPlan, testRun, null, items, variantValues);
+        }
+
         public static TestRun CloneTestRun(TestRun source, TestRunCloneMode cloneMode, string title, string environment, TestRunState state)
         {
             return CloneTestRun(source, source.TestPlan, cloneMode, title, environment, state, null);
