@@ -2,6 +2,7 @@ using System.Linq;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
@@ -50,9 +51,17 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
             run.Name = "Run in " + environment;
             run.TestPlan = plan;
             run.CheckSetEnvironment(environment);
+            run.State = TestRunState.Running;
+            run.DateStarted = System.DateTime.Now;
             run.FillFromTemplate();
-            run.Start();
             return run;
+        }
+
+        private static void finish(TestRun run)
+        {
+            run.State = TestRunState.Finished;
+            run.DateFinished = System.DateTime.Now;
+            run.Store();
         }
 
         private static void giveResult(TestRun run, string resultName)
@@ -87,7 +96,7 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 item.Description = "The button does not react.";
                 item.TestingUserSamName = "jdoe";
                 item.Store();
-                run.Finish();
+                finish(run);
 
                 var reopened = new Project();
                 reopened.Load(folder.Folder);
@@ -116,7 +125,7 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 var plan = makePlan(project);
                 var first = startRun(plan, "Windows");
                 giveResult(first, "Failed");
-                first.Finish();
+                finish(first);
                 startRun(plan, "Linux");
 
                 project.Settings.TestRunCumulationMode = TestRunCumulationMode.Latest;
@@ -301,6 +310,34 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 Assert.Equal(templateVariant.ID, copiedRun.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()).Single().TemplatePlannedTestCaseVariantID);
                 Assert.Equal(TestResultMode.Empty, templateVariant.ResultItem.TestResult.Mode);
                 Assert.Equal("Failed", resultOf(plan).Name);
+            }
+        }
+
+        [Fact]
+        public void PackageFlagReachesEveryContainerBelow()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var top = project.TestContainerManager.CreateNewTestContainer();
+                top.Name = "Releases";
+                top.Store();
+                var middle = project.TestContainerManager.CreateNewTestContainer();
+                middle.Parent = top;
+                middle.IsActive = false;
+                middle.Store();
+                var bottom = project.TestContainerManager.CreateNewTestContainer();
+                bottom.Parent = middle;
+                bottom.Store();
+
+                Assert.False(TestContainerController.CheckHasChildTestContainers(top, false));
+                Assert.True(TestContainerController.CheckHasChildTestContainers(top, true));
+
+                top.IsPackage = true;
+                top.Store();
+                TestContainerController.PropagateTestPackageFlagToChildTestContainers(top);
+                Assert.True(project.TestContainerManager.GetTestContainerByID(bottom.ID).IsPackage);
+                Assert.Equal(3, project.TestContainerManager.GetAllTestContainersDeepFlat().Count(c => c.IsPackage));
             }
         }
     }

@@ -76,6 +76,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
         public TestPlanCollection ChildTestPlans =>
             new TestPlanCollection(Project.TestPlanManager.LoadWhere<TestPlan>("TestContainerID", ID));
 
+        public bool HasChildTestPlans => !IsEmpty && ChildTestPlans.Count > 0;
+
         public TestContainerCollection ChildTestContainersDeepFlat =>
             new TestContainerCollection(ChildTestContainers.SelectMany(c => new[] { c }.Concat(c.ChildTestContainersDeepFlat)));
 

@@ -143,24 +143,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
             }
         }
 
-        public void Start()
-        {
-            State = TestRunState.Running;
-            if (DateStarted == DateTime.MinValue)
-            {
-                DateStarted = DateTime.Now;
-            }
-
-            Store();
-        }
-
-        public void Finish()
-        {
-            State = TestRunState.Finished;
-            DateFinished = DateTime.Now;
-            Store();
-        }
-
         /// <summary>
         /// Removes what the run holds (its planned items and their results), keeping the run.
         /// </summary>
