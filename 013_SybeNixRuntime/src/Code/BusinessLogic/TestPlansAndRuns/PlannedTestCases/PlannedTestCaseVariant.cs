@@ -46,6 +46,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         public bool IsTemplateContext => PlannedTestCase?.IsTemplateContext ?? true;
 
         /// <summary>
+        /// The variant's name, else its test case's title.
+        /// </summary>
+        public string TitleIntelligent => string.IsNullOrEmpty(ElementName) ? PlannedTestCase?.TitleIntelligent ?? UserReadableObjectType : ElementName;
+
+        /// <summary>
         /// The variant's result item (a new one, not stored yet, where none was given); for a
         /// template variant the one that wins over the plan's counted runs.
         /// </summary>
@@ -131,6 +136,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         public override void Load(DataRow row)
         {
             base.Load(row);
+            _resultItem = null;
             PlannedTestCaseID = DBHelper.ReadField(row["RunnableTestCaseID"], 0);
             TestCaseVariantID = DBHelper.ReadField(row["TestCaseVariantID"], 0);
             TemplatePlannedTestCaseVariantID = DBHelper.ReadField(row["TemplateRunnableTestCaseVariantID"], 0);
@@ -170,7 +176,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
 
         public override string ToString()
         {
-            return string.IsNullOrEmpty(ElementName) ? PlannedTestCase?.TitleIntelligent ?? UserReadableObjectType : ElementName;
+            return TitleIntelligent;
         }
     }
 }
