@@ -2,6 +2,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
 {
     using System.Data;
     using System.Linq;
+    using Ralvenor.VoyagerLibrary.Common.Collections;
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Path;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
@@ -12,6 +13,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
     using SybeNix.Runtime.Properties;
 
     /// <summary>
@@ -69,6 +72,15 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
         public override string UserReadableObjectType => Resources.TestPlan_UserReadableObjectType;
 
         /// <summary>
+        /// Plans the selected library items into the template (see PlannedTestUnitCloneController).
+        /// </summary>
+        public FillTestRunWithTestUnitsAndTestCasesResult TemplateFillWithTestUnitsAndTestCases(ITree<TestUnitOrCaseOrVariantHolder> items,
+            TestCaseVariantValueCollectionCollection variantValues)
+        {
+            return PlannedTestUnitCloneController.Fill(this, null, null, items, variantValues);
+        }
+
+        /// <summary>
         /// The runs whose results count for the plan: by the project's cumulation setting, or
         /// all where it is ignored.
         /// </summary>
@@ -76,7 +88,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
         {
             var runs = TestRuns;
             var finished = runs.Where(r => r.State == TestRunState.Finished).ToList();
-            switch (ignoreTestRunCumulationSettings ? TestRunCumulationMode.All : Project.TestRunManager.CumulationMode)
+            switch (ignoreTestRunCumulationSettings ? TestRunCumulationMode.All : Project.Settings.TestRunCumulationMode)
             {
                 case TestRunCumulationMode.Latest:
                     return new TestRunCollection(runs.Skip(runs.Count - 1));
