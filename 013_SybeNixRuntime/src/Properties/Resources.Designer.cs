@@ -79,5 +79,7 @@ namespace SybeNix.Runtime.Properties {
         internal static string TestVariantValue_UserReadableObjectType => ResourceManager.GetString("TestVariantValue_UserReadableObjectType", Culture);
 
         internal static string TestCaseVariantValue_UserReadableObjectType => ResourceManager.GetString("TestCaseVariantValue_UserReadableObjectType", Culture);
+
+        internal static string NotApplicableException_Message => ResourceManager.GetString("NotApplicableException_Message", Culture);
     }
 }

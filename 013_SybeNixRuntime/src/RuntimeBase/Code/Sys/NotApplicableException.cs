@@ -1,6 +1,7 @@
 namespace SybeNix.RuntimeBase.Code.Sys
 {
     using System;
+    using SybeNix.Runtime.Properties;
 
     /// <summary>
     /// Thrown by a member that has no meaning in the program it runs in (e.g. a data cache in the
@@ -8,5 +9,9 @@ namespace SybeNix.RuntimeBase.Code.Sys
     /// </summary>
     public class NotApplicableException : Exception
     {
+        public NotApplicableException()
+            : base(Resources.NotApplicableException_Message)
+        {
+        }
     }
 }
