@@ -20,9 +20,6 @@ namespace DevExpress.XtraBars {
         public int MaxItemId { get; set; }
         public object Images { get; set; }
         public object LargeImages { get; set; }
-        public bool AllowCustomization { get; set; } = true;
-        public bool AllowQuickCustomization { get; set; } = true;
-        public bool AllowShowToolbarsPopup { get; set; } = true;
         public object Controller { get; set; }
 
         public event ItemClickEventHandler ItemClick;
@@ -56,7 +53,10 @@ namespace DevExpress.XtraBars {
         public void EndUpdate() { }
     }
 
-    public class BarAndDockingController : Component {
+    public class BarAndDockingController : Component, ISupportInitialize {
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public BarAndDockingController() { }
         public BarAndDockingController(IContainer container) { container?.Add(this); }
         public string PaintStyleName { get; set; }

@@ -29,6 +29,8 @@ CREATE TABLE [TestSuits] (
     [ParentHierarchyOrderPositions] NVARCHAR(1024) NULL,
     [HeadingNumber] NVARCHAR(255) NULL,
     [ParentTestSuitID] INT NULL,
+    [DefaultTestVariantPresetID] INT NULL,
+    [EntailDefaultTestVariantPreset] BIT NULL,
     [Title] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL
 );
@@ -78,7 +80,13 @@ CREATE TABLE [TestContainers] (
     [IsActive] BIT NULL,
     [IsArchive] BIT NULL,
     [IsPackage] BIT NULL,
-    [DoParticipateInResultCumulation] BIT NULL
+    [DoParticipateInResultCumulation] BIT NULL,
+    [EnableBatchFinishTestCases] BIT NULL,
+    [EnableInlineFinishTestCases] BIT NULL,
+    [DisplayOptionalWebViewColumns] BIT NULL,
+    [WebViewColumnsToDisplay] NTEXT NULL,
+    [Bold] BIT NULL,
+    [Image] IMAGE NULL
 );
 
 CREATE TABLE [TestEnvironments] (
@@ -302,6 +310,7 @@ CREATE TABLE [Users] (
 );
 
 CREATE TABLE [UserGroups] (
+CREATE TABLE [TestVariantPresets] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
     [DateModified] DATETIME NULL,
@@ -340,4 +349,22 @@ CREATE TABLE [Locks] (
     [UserSamName] NVARCHAR(255) NULL,
     [MachineName] NVARCHAR(255) NULL,
     [SessionID] NVARCHAR(64) NULL
+    [UICategoryName] NVARCHAR(1024) NULL
+);
+
+CREATE TABLE [TestVariantPresetValueGroups] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [TestVariantPresetID] INT NULL,
+    [OrderPosition] INT NULL,
+    [IsPrimary] BIT NULL
+);
+
+CREATE TABLE [TestVariantPresetValues] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [TestVariantPresetValueGroupID] INT NULL,
+    [TestVariantValueID] INT NULL
 );
