@@ -80,7 +80,13 @@ CREATE TABLE [TestContainers] (
     [IsActive] BIT NULL,
     [IsArchive] BIT NULL,
     [IsPackage] BIT NULL,
-    [DoParticipateInResultCumulation] BIT NULL
+    [DoParticipateInResultCumulation] BIT NULL,
+    [EnableBatchFinishTestCases] BIT NULL,
+    [EnableInlineFinishTestCases] BIT NULL,
+    [DisplayOptionalWebViewColumns] BIT NULL,
+    [WebViewColumnsToDisplay] NTEXT NULL,
+    [Bold] BIT NULL,
+    [Image] IMAGE NULL
 );
 
 CREATE TABLE [TestEnvironments] (
@@ -286,6 +292,62 @@ CREATE TABLE [TestCaseVariantValues] (
     [DateModified] DATETIME NULL,
     [TestCaseVariantID] INT NULL,
     [TestVariantValueID] INT NULL
+);
+
+CREATE TABLE [Users] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [SamName] NVARCHAR(255) NULL,
+    [Password] NVARCHAR(1024) NULL,
+    [EMail] NVARCHAR(1024) NULL,
+    [Name] NVARCHAR(1024) NULL,
+    [UICategoryName] NVARCHAR(1024) NULL,
+    [IsActive] BIT NULL,
+    [IsLdapUser] BIT NULL,
+    [AllowImplicitWindowsUserLogin] BIT NULL,
+    [ImportConfigurationID] NVARCHAR(64) NULL
+);
+
+CREATE TABLE [UserGroups] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [Name] NVARCHAR(1024) NULL,
+    [Description] NTEXT NULL,
+    [Role] INT NULL,
+    [UICategoryName] NVARCHAR(1024) NULL
+);
+
+CREATE TABLE [UserGroupUsers] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [UserGroupID] INT NULL,
+    [UserID] INT NULL
+);
+
+CREATE TABLE [ObjectPermissions] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [UniqueID] NVARCHAR(64) NULL,
+    [ObjectID] INT NULL,
+    [ObjectType] NVARCHAR(255) NULL,
+    [UserGroupID] INT NULL,
+    [AllowedPermissions] INT NULL,
+    [Entail] BIT NULL
+);
+
+CREATE TABLE [Locks] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [ObjectType] NVARCHAR(255) NOT NULL,
+    [ObjectID] INT NOT NULL,
+    [UserSamName] NVARCHAR(255) NULL,
+    [MachineName] NVARCHAR(255) NULL,
+    [SessionID] NVARCHAR(64) NULL
 );
 
 CREATE TABLE [TestVariantPresets] (

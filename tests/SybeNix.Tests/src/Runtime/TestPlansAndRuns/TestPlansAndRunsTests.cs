@@ -2,10 +2,10 @@ using System.Linq;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
-using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
 using Xunit;
 
@@ -51,9 +51,17 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
             run.Name = "Run in " + environment;
             run.TestPlan = plan;
             run.CheckSetEnvironment(environment);
+            run.State = TestRunState.Running;
+            run.DateStarted = System.DateTime.Now;
             run.FillFromTemplate();
-            run.Start();
             return run;
+        }
+
+        private static void finish(TestRun run)
+        {
+            run.State = TestRunState.Finished;
+            run.DateFinished = System.DateTime.Now;
+            run.Store();
         }
 
         private static void giveResult(TestRun run, string resultName)
@@ -88,7 +96,7 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 item.Description = "The button does not react.";
                 item.TestingUserSamName = "jdoe";
                 item.Store();
-                run.Finish();
+                finish(run);
 
                 var reopened = new Project();
                 reopened.Load(folder.Folder);
@@ -117,18 +125,18 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 var plan = makePlan(project);
                 var first = startRun(plan, "Windows");
                 giveResult(first, "Failed");
-                first.Finish();
+                finish(first);
                 startRun(plan, "Linux");
 
-                project.TestRunManager.CumulationMode = TestRunCumulationMode.Latest;
+                project.Settings.TestRunCumulationMode = TestRunCumulationMode.Latest;
                 Assert.Equal(TestResultMode.Empty, resultOf(plan).Mode);
 
-                project.TestRunManager.CumulationMode = TestRunCumulationMode.LatestFinished;
+                project.Settings.TestRunCumulationMode = TestRunCumulationMode.LatestFinished;
                 Assert.Equal("Failed", resultOf(plan).Name);
 
                 var second = plan.TestRuns.Last();
                 giveResult(second, "Passed");
-                project.TestRunManager.CumulationMode = TestRunCumulationMode.All;
+                project.Settings.TestRunCumulationMode = TestRunCumulationMode.All;
                 Assert.Equal("Passed", resultOf(plan).Name);
                 Assert.Equal(2, plan.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation { ItemGetMethod = ItemGetMethod.FromTestRuns }).Count);
                 Assert.Equal("Passed", plan.GetCumulatedTestResult(0).TestResult.Name);
@@ -228,7 +236,7 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 var plan = project.TestPlanManager.CreateNewTestPlan();
                 plan.Name = "Release 2";
                 plan.Store();
-                var filled = PlannedTestUnitCloneController.Fill(plan, null, null, login.AsTree());
+                var filled = plan.TemplateFillWithTestUnitsAndTestCases(login.AsTree(), null);
                 Assert.True(filled.SomeWereCopied);
                 Assert.Equal("Login", filled.RootItem.Title);
 
@@ -243,6 +251,93 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 Assert.Equal(2, runVariants.Count);
                 Assert.Equal(testCase.Variants.Select(v => v.ID).OrderBy(i => i), runVariants.Select(v => v.TestCaseVariantID).OrderBy(i => i));
                 Assert.Equal(2, run.GetAllPlannedTestUnits().Count);
+            }
+        }
+
+        [Fact]
+        public void ClonedRunTakesOverOnlyTheFailedTestCases()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var plan = makePlan(project);
+                var unit = plan.TemplateRootPlannedTestUnits.Single();
+                var second = project.TestRunManager.CreateNewPlannedTestCase();
+                second.TestCaseTitle = "Log out";
+                second.TestPlan = plan;
+                second.PlannedTestUnit = unit;
+                second.Store();
+                var variant = project.TestRunManager.CreateNewPlannedTestCaseVariant();
+                variant.PlannedTestCase = second;
+                variant.Store();
+
+                var run = startRun(plan, "Windows");
+                foreach (var item in run.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()).Select(v => v.ResultItem))
+                {
+                    item.TestResult = project.TestResultManager.GetTestResultByName(item.PlannedTestCase.TestCaseTitle == "Log out" ? "Failed" : "Passed");
+                    item.Store();
+                }
+
+                var clone = TestRunCloneController.CloneTestRun(run, TestRunCloneMode.CopyOnlyFailedTestCases, "Retest", "Linux", TestRunState.Planned);
+
+                var cloned = clone.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()).Single();
+                Assert.Equal("Log out", cloned.PlannedTestCase.TestCaseTitle);
+                Assert.Equal(TestResultMode.Empty, cloned.ResultItem.TestResult.Mode);
+                Assert.Equal(variant.ID, cloned.TemplatePlannedTestCaseVariantID);
+                Assert.Equal("Linux", clone.TestEnvironment.Name);
+                Assert.Empty(TestRunCloneController.CloneTestRun(run, TestRunCloneMode.CopyNoTestCase, "Empty", "Linux", TestRunState.Planned).GetAllPlannedTestCases());
+            }
+        }
+
+        [Fact]
+        public void CopiedPlanTakesItsTemplateAndRunsLinkedToTheCopy()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var plan = makePlan(project);
+                var run = startRun(plan, "Windows");
+                giveResult(run, "Failed");
+
+                var copy = TestPlanCloneController.CopyNew(project, plan, plan.TestContainer,
+                    new TestPlanCopyOptions { NewElementName = "Smoke test 2", CopyTestRuns = true, CloneMode = TestRunCloneMode.CopyAllTestCases });
+
+                Assert.Equal("Smoke test 2", copy.Name);
+                Assert.Equal(2, plan.TestContainer.ChildTestPlans.Count);
+                var templateVariant = copy.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()).Single();
+                var copiedRun = copy.TestRuns.Single();
+                Assert.Equal("Windows", copiedRun.TestEnvironment.Name);
+                Assert.Equal(templateVariant.ID, copiedRun.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()).Single().TemplatePlannedTestCaseVariantID);
+                Assert.Equal(TestResultMode.Empty, templateVariant.ResultItem.TestResult.Mode);
+                Assert.Equal("Failed", resultOf(plan).Name);
+            }
+        }
+
+        [Fact]
+        public void PackageFlagReachesEveryContainerBelow()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var top = project.TestContainerManager.CreateNewTestContainer();
+                top.Name = "Releases";
+                top.Store();
+                var middle = project.TestContainerManager.CreateNewTestContainer();
+                middle.Parent = top;
+                middle.IsActive = false;
+                middle.Store();
+                var bottom = project.TestContainerManager.CreateNewTestContainer();
+                bottom.Parent = middle;
+                bottom.Store();
+
+                Assert.False(TestContainerController.CheckHasChildTestContainers(top, false));
+                Assert.True(TestContainerController.CheckHasChildTestContainers(top, true));
+
+                top.IsPackage = true;
+                top.Store();
+                TestContainerController.PropagateTestPackageFlagToChildTestContainers(top);
+                Assert.True(project.TestContainerManager.GetTestContainerByID(bottom.ID).IsPackage);
+                Assert.Equal(3, project.TestContainerManager.GetAllTestContainersDeepFlat().Count(c => c.IsPackage));
             }
         }
     }

@@ -46,6 +46,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         public bool IsTemplateContext => PlannedTestCase?.IsTemplateContext ?? true;
 
         /// <summary>
+        /// The variant's name, else its test case's title.
+        /// </summary>
+        public string TitleIntelligent => string.IsNullOrEmpty(ElementName) ? PlannedTestCase?.TitleIntelligent ?? UserReadableObjectType : ElementName;
+
+        /// <summary>
         /// The variant's result item (a new one, not stored yet, where none was given); for a
         /// template variant the one that wins over the plan's counted runs.
         /// </summary>
@@ -94,18 +99,30 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
             return TestResultCumulationInfo.Create(ResultItem.TestResult);
         }
 
-        public PlannedTestCaseVariant CopyTo(PlannedTestCase plannedTestCase)
+        /// <summary>
+        /// Copies the variant into the planned test case. A copy in a run keeps the link to the
+        /// template variant (mapped through templateVariantIDs where given); a copy into a
+        /// template adds its new ID to the map.
+        /// </summary>
+        public PlannedTestCaseVariant CopyTo(PlannedTestCase plannedTestCase, IDictionary<int, int> templateVariantIDs)
         {
+            var templateID = IsTemplateContext ? ID : TemplatePlannedTestCaseVariantID;
             var copy = Project.TestRunManager.CreateNewPlannedTestCaseVariant();
             copy.PlannedTestCaseID = plannedTestCase.ID;
             copy.TestCaseVariantID = TestCaseVariantID;
-            copy.TemplatePlannedTestCaseVariantID = plannedTestCase.IsTemplateContext ? 0 : ID;
+            copy.TemplatePlannedTestCaseVariantID = plannedTestCase.IsTemplateContext ? 0
+                : templateVariantIDs != null && templateVariantIDs.TryGetValue(templateID, out var mapped) ? mapped : templateID;
             copy.TestCaseTestStepsDescription = TestCaseTestStepsDescription;
             copy.TestCasePrerequisitesDescription = TestCasePrerequisitesDescription;
             copy.TestCaseExpectedResultsDescription = TestCaseExpectedResultsDescription;
             copy.IsPrimary = IsPrimary;
             copy.ElementName = ElementName;
             copy.Store();
+            if (plannedTestCase.IsTemplateContext && templateVariantIDs != null)
+            {
+                templateVariantIDs[ID] = copy.ID;
+            }
+
             return copy;
         }
 
@@ -119,6 +136,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         public override void Load(DataRow row)
         {
             base.Load(row);
+            _resultItem = null;
             PlannedTestCaseID = DBHelper.ReadField(row["RunnableTestCaseID"], 0);
             TestCaseVariantID = DBHelper.ReadField(row["TestCaseVariantID"], 0);
             TemplatePlannedTestCaseVariantID = DBHelper.ReadField(row["TemplateRunnableTestCaseVariantID"], 0);
@@ -158,7 +176,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
 
         public override string ToString()
         {
-            return string.IsNullOrEmpty(ElementName) ? PlannedTestCase?.TitleIntelligent ?? UserReadableObjectType : ElementName;
+            return TitleIntelligent;
         }
     }
 }
