@@ -5,13 +5,14 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
+    using SybeNix.Runtime.Code.BusinessLogic.Permissions;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
     using SybeNix.Runtime.Properties;
 
     /// <summary>
     /// A test case of the library, in one test unit, with its variants (one of them primary).
     /// </summary>
-    public class TestCase : OrderPositionExtendedDBObjectBase
+    public class TestCase : OrderPositionExtendedDBObjectBase, IPermittableObject
     {
         private TestCaseVariantCollection _newVariants;
 
@@ -99,6 +100,14 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
         /// The path of the test unit the case stands in.
         /// </summary>
         public string VisualParentPath => TestUnit?.VisualPath ?? string.Empty;
+
+        /// <summary>
+        /// A test case has nothing below it that permissions could pass to.
+        /// </summary>
+        public bool AllowEntail => false;
+
+        public ObjectPermissionCollection CumulatedEffectivePermissions =>
+            Project.ObjectPermissionManager.GetCumulatedEffectivePermissions(this);
 
         public override IOrderPositionExtended ParentOrderPositionItem => TestUnit;
 

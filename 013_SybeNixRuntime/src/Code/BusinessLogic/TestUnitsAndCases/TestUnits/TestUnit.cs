@@ -6,6 +6,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
+    using SybeNix.Runtime.Code.BusinessLogic.Permissions;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
     using SybeNix.Runtime.Properties;
@@ -14,7 +15,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
     /// A test unit (a folder of the test case library): child test units first, then its test
     /// cases. Root units have no parent.
     /// </summary>
-    public class TestUnit : OrderPositionExtendedDBObjectBase
+    public class TestUnit : OrderPositionExtendedDBObjectBase, IPermittableObject
     {
         public string Title { get; set; }
 
@@ -107,6 +108,14 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
                 node.AddChild(new TestUnitOrCaseOrVariantHolder(testCase));
             }
         }
+
+        /// <summary>
+        /// Permissions on a unit may pass down to what is below it.
+        /// </summary>
+        public bool AllowEntail => true;
+
+        public ObjectPermissionCollection CumulatedEffectivePermissions =>
+            Project.ObjectPermissionManager.GetCumulatedEffectivePermissions(this);
 
         public override IOrderPositionExtended ParentOrderPositionItem => Parent;
 
