@@ -2,10 +2,13 @@ using System.Linq;
 using SybeNix.Runtime.Code.BusinessLogic.Attributes;
 using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
 using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
+using SybeNix.Runtime.Code.BusinessLogic.Permissions;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TreeControllers;
+using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using Xunit;
 using ZetaAsync;
 
@@ -283,6 +286,50 @@ namespace SybeNix.Tests.Runtime.TestUnitsAndCases
                 TestCaseController.CreateDefaultVariants(plain, addUnit(project, parent, "Other", 1).EffectiveDefaultTestVariantPreset);
                 plain.Store();
                 Assert.True(project.TestCaseManager.GetTestCaseByID(plain.ID).Variants.Single().IsPrimary);
+            }
+        }
+
+        [Fact]
+        public void The_tree_shows_a_unit_and_what_is_below_it_only_to_the_group_it_is_displayed_to()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var testers = project.UserManager.CreateNewUserGroup();
+                testers.Name = "Testers";
+                testers.Role = UserRole.Tester;
+                testers.Store();
+                User tester = null, other = null;
+                foreach (var samName in new[] { "tester", "other" })
+                {
+                    var user = project.UserManager.CreateNewUser();
+                    user.SamName = samName;
+                    user.Store();
+                    if (samName == "tester")
+                    {
+                        UserManager.AddUserToGroup(user, testers);
+                        tester = user;
+                    }
+                    else
+                    {
+                        other = user;
+                    }
+                }
+
+                var secret = addUnit(project, null, "Secret", 0);
+                var secretCase = addCase(project, addUnit(project, secret, "Inner", 0), "Hidden", 0);
+                addUnit(project, null, "Open", 1);
+                var permission = project.ObjectPermissionManager.CreateNewObjectPermission();
+                permission.Object = secret;
+                permission.UserGroup = testers;
+                permission.AllowedPermissions = AllowedObjectPermissions.DisplayInTree;
+                permission.Entail = secret.AllowEntail;
+                permission.Store();
+
+                Assert.True(new TestCaseTreeController(project, tester).CanViewTestCase(secretCase));
+                Assert.False(new TestCaseTreeController(project, other).CanViewTestCase(secretCase));
+                Assert.Equal(new[] { "Open" }, project.TestUnitManager.GetRootTestUnits()
+                    .Where(new TestUnitTreeController(project, other).CanViewTestUnit).Select(unit => unit.Title));
             }
         }
     }
