@@ -361,7 +361,7 @@ namespace SybeNix.Scheduler.Code.AppHost
 				{
 					var project = new Project( ProjectContext.Create( this ) );
 					// The check is always approved, so each found project opens without asking.
-					project.CheckOpen += projectCheckOpen;
+					project.CheckOpen.Add( projectCheckOpen );
 					project.Load( folderPath );
 					projects.Add( project );
 				}
@@ -389,10 +389,10 @@ namespace SybeNix.Scheduler.Code.AppHost
 		{
 			if ( _currentProject != null )
 			{
-				_currentProject.CheckOpen -= currentProjectCheckOpen;
-				_currentProject.Loaded -= currentProjectLoaded;
-				_currentProject.Closed -= currentProjectClosed;
-				_currentProject.Closing -= currentProjectClosing;
+				_currentProject.CheckOpen.Remove( currentProjectCheckOpen );
+				_currentProject.Loaded.Remove( currentProjectLoaded );
+				_currentProject.Closed.Remove( currentProjectClosed );
+				_currentProject.Closing.Remove( currentProjectClosing );
 				_currentProject = null;
 			}
 		}
@@ -410,10 +410,10 @@ namespace SybeNix.Scheduler.Code.AppHost
 			CloseCurrentProject();
 
 			_currentProject = new Project( ProjectContext.Create( this ) );
-			_currentProject.CheckOpen += currentProjectCheckOpen;
-			_currentProject.Loaded += currentProjectLoaded;
-			_currentProject.Closed += currentProjectClosed;
-			_currentProject.Closing += currentProjectClosing;
+			_currentProject.CheckOpen.Add( currentProjectCheckOpen );
+			_currentProject.Loaded.Add( currentProjectLoaded );
+			_currentProject.Closed.Add( currentProjectClosed );
+			_currentProject.Closing.Add( currentProjectClosing );
 		}
 
 		protected override void InitializeInstance()

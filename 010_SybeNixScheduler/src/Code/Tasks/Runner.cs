@@ -4,6 +4,7 @@ using SybeNix.Runtime.Code.App;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Scheduler.Code.AppHost;
 using SybeNix.Scheduler.Properties;
+using Ralvenor.VoyagerLibrary.Logging;
 
 namespace SybeNix.Scheduler.Code.Tasks
 {
@@ -17,6 +18,18 @@ namespace SybeNix.Scheduler.Code.Tasks
 			var host = ServerSchedulerHost.Current;
 			var args = new SybeNixCommandLineInfo( host );
 			ZlpFileOrDirectoryInfo projectPathOrFile = args.ProjectFileOrFolderPath;
+			// With no project on the command line, the tasks run on every project found in the
+			// configured search folders.
+			if ( projectPathOrFile == null )
+			{
+				foreach ( Project availableProject in host.AllAvailableProjects )
+				{
+					LogCentral.Current.Info( "Running the scheduled tasks on project '{0}'.", availableProject.BaseFolderPathFlat );
+					doRun( availableProject );
+				}
+				return;
+			}
+
 			var helper = new ProjectHelper();
 			// An invalid path throws with the path in the message instead of loading, so no task
 			// runs.

@@ -7,6 +7,7 @@ namespace SybeNix.Runtime.Code.AppHost
     using Ralvenor.VoyagerLibrary.Tools.Storage;
     using SybeNix.PlugInConnector.Common;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
+    using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Code.ThreadPooling;
     using ZetaLongPaths;
@@ -41,6 +42,11 @@ namespace SybeNix.Runtime.Code.AppHost
         /// Serves the images of HTML texts; null where no web server runs.
         /// </summary>
         public abstract IInlineImageUrlConverter InlineImageUrlConverter { get; }
+
+        /// <summary>
+        /// The bug tracker connection; null where the program has none.
+        /// </summary>
+        public abstract BugTrackerModuleBase BugTrackerModule { get; }
 
         public virtual bool WantParseCommandLine => false;
 
