@@ -14,7 +14,8 @@ namespace SybeNix.Runtime.Properties {
 
         internal static string DynamicObjectsManager_UnknownTable => ResourceManager.GetString("DynamicObjectsManager_UnknownTable", Culture);
 
-        internal static string NotApplicableException_Message => ResourceManager.GetString("NotApplicableException_Message", Culture);
+
+        internal static string ProjectMover_Move_CopyingTable => ResourceManager.GetString("ProjectMover_Move_CopyingTable", Culture);
 
         internal static string Project_CreateNew_FolderHoldsAProject => ResourceManager.GetString("Project_CreateNew_FolderHoldsAProject", Culture);
 
@@ -70,5 +71,13 @@ namespace SybeNix.Runtime.Properties {
         internal static string FormattingHelperLanguageAware_FormatAgo_Yesterday => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_Yesterday", Culture);
 
         internal static string FormattingHelperLanguageAware_FormatAgo_Days => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_Days", Culture);
+
+        internal static string RenderScope_EmptyDatePlaceholder => ResourceManager.GetString("RenderScope_EmptyDatePlaceholder", Culture);
+
+        internal static string TestVariant_UserReadableObjectType => ResourceManager.GetString("TestVariant_UserReadableObjectType", Culture);
+
+        internal static string TestVariantValue_UserReadableObjectType => ResourceManager.GetString("TestVariantValue_UserReadableObjectType", Culture);
+
+        internal static string TestCaseVariantValue_UserReadableObjectType => ResourceManager.GetString("TestCaseVariantValue_UserReadableObjectType", Culture);
     }
 }

@@ -4,18 +4,20 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.Path;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
     using SybeNix.Runtime.Properties;
 
     /// <summary>
     /// A test case as planned in a planned test unit: the test case's texts as they were when it
     /// was planned, the tester's remarks for all its variants, and its planned variants.
     /// </summary>
-    public class PlannedTestCase : TestPlansAndRunsObjectBase, ITestResultAware
+    public class PlannedTestCase : TestPlansAndRunsObjectBase, ITestResultAware, IVisualPathProvider
     {
         public string TestCaseTitle { get; set; }
 
@@ -51,6 +53,15 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         public bool IsQuick { get; set; }
 
         public int TestCaseID { get; set; }
+
+        /// <summary>
+        /// The test case of the library it was planned from; null where it was made in the plan.
+        /// </summary>
+        public TestCase TestCase
+        {
+            get { return TestCaseID > 0 ? Project.TestCaseManager.GetTestCaseByID(TestCaseID) : null; }
+            set { TestCaseID = value?.ID ?? 0; }
+        }
 
         public int TestPlanID { get; set; }
 
@@ -92,6 +103,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
                 return variants.FirstOrDefault(v => v.IsPrimary) ?? variants.FirstOrDefault();
             }
         }
+
+        public string FullVisualParentPath => PlannedTestUnit?.FullVisualPath ?? string.Empty;
+
+        public string FullVisualPath => CombineVisualPath(FullVisualParentPath, TitleIntelligent);
 
         public override string TableName => "RunnableTestCases";
 

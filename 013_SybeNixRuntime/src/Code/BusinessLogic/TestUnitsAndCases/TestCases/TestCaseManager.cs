@@ -27,6 +27,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             return new TestCaseVariant { OwningManager = this };
         }
 
+        public TestCaseVariantValue CreateNewTestCaseVariantValue()
+        {
+            return new TestCaseVariantValue { OwningManager = this };
+        }
+
         public TestCase GetTestCaseByID(int id)
         {
             return GetByID<TestCase>(id);
@@ -40,6 +45,25 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
         public TestCaseCollection GetTestCasesByIDs(int[] ids)
         {
             return new TestCaseCollection(ids.Select(GetTestCaseByID).Where(testCase => testCase != null));
+        }
+
+        /// <summary>
+        /// Up to maxCount test cases of the whole library whose title holds the filter text, in
+        /// tree order.
+        /// </summary>
+        public TestCaseCollection GetTestCasesDeepFlatByFilter(string filter, int maxCount)
+        {
+            var querier = Project.DataQuerier;
+            return new TestCaseCollection(LoadArrayFromTable<TestCase>(querier.ExecuteTable(
+                string.Format("SELECT TOP {0} * FROM [TestCases] WHERE [Title] LIKE @Filter ESCAPE '\\' " +
+                              "ORDER BY [ParentHierarchyOrderPositions], [OrderPosition], [ID]", maxCount),
+                querier.CreateParameterCollection(querier.CreateParameter("@Filter", "%" + escapeLike(filter) + "%")),
+                new DataCacheInformation("TestCases"))));
+        }
+
+        private static string escapeLike(string text)
+        {
+            return (text ?? string.Empty).Replace("\\", "\\\\").Replace("%", "\\%").Replace("_", "\\_").Replace("[", "\\[");
         }
 
         public TestCaseCollection GetTestCasesByTestUnit(TestUnit testUnit)
@@ -59,12 +83,27 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             return new TestCaseVariantCollection(loadByParent<TestCaseVariant>("TestCaseVariants", "TestCaseID", testCase.ID));
         }
 
-        private T[] loadByParent<T>(string tableName, string parentColumn, int parentID)
+        public TestCaseVariantValueCollection GetTestCaseVariantValues(TestCaseVariant testCaseVariant)
+        {
+            return new TestCaseVariantValueCollection(loadByParent<TestCaseVariantValue>("TestCaseVariantValues", "TestCaseVariantID", testCaseVariant.ID, "[ID]"));
+        }
+
+        /// <summary>
+        /// Whether a test plan or run holds the case.
+        /// </summary>
+        public bool HasElementOrChildrenTestPlanReferences(TestCase testCase)
+        {
+            var querier = Project.DataQuerier;
+            return DBHelper.ReadField(querier.ExecuteValue("SELECT COUNT(*) FROM [RunnableTestCases] WHERE [TestCaseID]=@ID",
+                querier.CreateParameterCollection(querier.CreateParameter("@ID", testCase.ID))), 0) > 0;
+        }
+
+        private T[] loadByParent<T>(string tableName, string parentColumn, int parentID, string orderBy = "[OrderPosition], [ID]")
             where T : DBObjectBase, new()
         {
             var querier = Project.DataQuerier;
             return LoadArrayFromTable<T>(querier.ExecuteTable(
-                string.Format("SELECT * FROM [{0}] WHERE [{1}]=@ParentID ORDER BY [OrderPosition], [ID]", tableName, parentColumn),
+                string.Format("SELECT * FROM [{0}] WHERE [{1}]=@ParentID ORDER BY {2}", tableName, parentColumn, orderBy),
                 querier.CreateParameterCollection(querier.CreateParameter("@ParentID", parentID)),
                 new DataCacheInformation(tableName)));
         }
