@@ -9,6 +9,7 @@ using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using ExtendedControlsLibrary.General.Base;
 using SybeNix.ReportDesigner.UI.Helper;
+using SybeNix.RuntimeWindowsMain.Code.UI;
 using SybeNix.ReportRuntime.Code;
 
 namespace SybeNix.ReportDesigner.UI.DataSetEditing
