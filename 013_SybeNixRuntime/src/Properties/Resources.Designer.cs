@@ -50,6 +50,18 @@ namespace SybeNix.Runtime.Properties {
         internal static string TestCaseVariant_UserReadableObjectType => ResourceManager.GetString("TestCaseVariant_UserReadableObjectType", Culture);
 
         internal static string TestCase_TitleIntelligent_Untitled => ResourceManager.GetString("TestCase_TitleIntelligent_Untitled", Culture);
+
+        internal static string TestVariant_UserReadableObjectType => ResourceManager.GetString("TestVariant_UserReadableObjectType", Culture);
+
+        internal static string TestVariantValue_UserReadableObjectType => ResourceManager.GetString("TestVariantValue_UserReadableObjectType", Culture);
+
+        internal static string TestCaseVariantValue_UserReadableObjectType => ResourceManager.GetString("TestCaseVariantValue_UserReadableObjectType", Culture);
+
+        internal static string TestVariantPreset_UserReadableObjectType => ResourceManager.GetString("TestVariantPreset_UserReadableObjectType", Culture);
+
+        internal static string TestVariantPresetValueGroup_UserReadableObjectType => ResourceManager.GetString("TestVariantPresetValueGroup_UserReadableObjectType", Culture);
+
+        internal static string TestVariantPresetValue_UserReadableObjectType => ResourceManager.GetString("TestVariantPresetValue_UserReadableObjectType", Culture);
         internal static string LicensingManager_GetLicenseText_Unlicensed => ResourceManager.GetString("LicensingManager_GetLicenseText_Unlicensed", Culture);
 
         internal static string LicensingManager_GetLicenseText_InvalidKey => ResourceManager.GetString("LicensingManager_GetLicenseText_InvalidKey", Culture);
