@@ -130,6 +130,12 @@ namespace DevExpress.XtraGrid.Columns {
         public GridColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => c.FieldName == fieldName);
         public GridColumn ColumnByName(string name) => this.FirstOrDefault(c => c.Name == name);
 
+        public GridColumn Add() {
+            var c = new GridColumn();
+            Add(c);
+            return c;
+        }
+
         public GridColumn AddField(string fieldName) {
             var c = new GridColumn { FieldName = fieldName, Caption = fieldName };
             Add(c);

@@ -42,7 +42,8 @@ namespace DevExpress.XtraTreeList.Columns {
         public FormatInfo Format { get; } = new FormatInfo();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
-        public int AbsoluteIndex => TreeList?.Columns.IndexOf(this) ?? -1;
+        int absoluteIndex = -1;
+        public int AbsoluteIndex { get => TreeList?.Columns.IndexOf(this) ?? absoluteIndex; set => absoluteIndex = value; }
 
         public System.Windows.Forms.SortOrder SortOrder { get; set; }
         public int SortIndex { get; set; } = -1;

@@ -119,7 +119,8 @@ namespace DevExpress.XtraGrid.Views.Base {
             var focused = focusedRowHandle >= 0 && focusedRowHandle < rows.Count ? rows[focusedRowHandle] : -1;
             var all = Enumerable.Range(0, list?.Count ?? 0);
             rows = all.Where(RowVisible).ToList();
-            var sorts = Columns.Where(c => c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.SortIndex).ToList();
+            var sorts = Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex)
+                .Concat(Columns.Where(c => c.GroupIndex < 0 && c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.SortIndex)).ToList();
             if (sorts.Count > 0) rows.Sort((a, b) => CompareRows(a, b, sorts));
             if (sorts.Count > 0) EndSorting?.Invoke(this, EventArgs.Empty);
             focusedRowHandle = rows.Count == 0 ? GridControl.InvalidRowHandle : Math.Max(0, rows.IndexOf(focused));
@@ -156,7 +157,7 @@ namespace DevExpress.XtraGrid.Views.Base {
         public bool IsDataRow(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count;
         public bool IsGroupRow(int rowHandle) => false;
         public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
-        public int GroupCount => 0;
+        public int GroupCount { get; set; }
 
         public int ViewRowHandleToDataSourceIndex(int rowHandle) => IsDataRow(rowHandle) ? rows[rowHandle] : -1;
         public int GetRowHandle(int dataSourceIndex) { var i = rows.IndexOf(dataSourceIndex); return i >= 0 ? i : GridControl.InvalidRowHandle; }
