@@ -225,7 +225,7 @@ namespace DevExpress.XtraGrid {
 
         protected override void OnCurrentCellChanged(EventArgs e) {
             base.OnCurrentCellChanged(e);
-            if (syncing || !(mainView is ColumnView view)) return;
+            if (syncing || Disposing || IsDisposed || !(mainView is ColumnView view)) return;
             var row = CurrentCell?.RowIndex ?? -1;
             var column = ColumnAt(CurrentCell?.ColumnIndex ?? -1);
             if (column != view.FocusedColumn) view.RaiseFocusedColumnChanged(view.FocusedColumn, column);
@@ -238,7 +238,7 @@ namespace DevExpress.XtraGrid {
 
         protected override void OnSelectionChanged(EventArgs e) {
             base.OnSelectionChanged(e);
-            if (!syncing) (mainView as ColumnView)?.RaiseSelectionChanged(new SelectionChangedEventArgs(CollectionChangeAction.Refresh, CurrentCell?.RowIndex ?? -1));
+            if (!syncing && !Disposing && !IsDisposed) (mainView as ColumnView)?.RaiseSelectionChanged(new SelectionChangedEventArgs(CollectionChangeAction.Refresh, CurrentCell?.RowIndex ?? -1));
         }
 
         protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e) {
