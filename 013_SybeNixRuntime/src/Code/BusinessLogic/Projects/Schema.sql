@@ -310,13 +310,20 @@ CREATE TABLE [Users] (
 );
 
 CREATE TABLE [UserGroups] (
-CREATE TABLE [TestVariantPresets] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
     [DateModified] DATETIME NULL,
     [Name] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL,
     [Role] INT NULL,
+    [UICategoryName] NVARCHAR(1024) NULL
+);
+
+CREATE TABLE [TestVariantPresets] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [Name] NVARCHAR(1024) NULL,
     [UICategoryName] NVARCHAR(1024) NULL
 );
 
