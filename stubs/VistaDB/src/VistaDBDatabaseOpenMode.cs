@@ -3,10 +3,6 @@ namespace VistaDB
 {
     public enum VistaDBDatabaseOpenMode
     {
-        ExclusiveReadWrite,
-        ExclusiveReadOnly,
-        NonexclusiveReadWrite,
-        NonexclusiveReadOnly,
-        SharedReadOnly
+        NonexclusiveReadWrite
     }
 }

@@ -41,13 +41,10 @@ namespace VistaDB.Provider
 
         internal string ToSqliteConnectionString()
         {
-            var readOnly = OpenMode != VistaDBDatabaseOpenMode.ExclusiveReadWrite &&
-                           OpenMode != VistaDBDatabaseOpenMode.NonexclusiveReadWrite;
             return new SqliteConnectionStringBuilder
             {
                 DataSource = DataSource,
                 Pooling = Pooling,
-                ReadOnly = readOnly,
                 DateTimeFormat = SQLiteDateFormats.ISO8601,
                 ["Default Timeout"] = 30
             }.ConnectionString;
