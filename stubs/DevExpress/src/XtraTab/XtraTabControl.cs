@@ -9,8 +9,6 @@ using DevExpress.Utils;
 namespace DevExpress.XtraTab {
     public class PageAppearance {
         public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
     public class XtraTabPageCollection : TabControl.TabPageCollection {
@@ -18,8 +16,10 @@ namespace DevExpress.XtraTab {
         public new XtraTabPage this[int index] => (XtraTabPage)base[index];
     }
 
-    public class XtraTabControl : TabControl {
-        DefaultBoolean showTabHeader = DefaultBoolean.Default;
+    public class XtraTabControl : TabControl, ISupportInitialize {
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         TabPage lastPage;
 
         public XtraTabControl() {
@@ -36,16 +36,6 @@ namespace DevExpress.XtraTab {
 
         public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
         public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
-
-        /// <summary>False hides the row of tab headers.</summary>
-        public DefaultBoolean ShowTabHeader {
-            get => showTabHeader;
-            set {
-                showTabHeader = value;
-                if (value == DefaultBoolean.False) { Appearance = TabAppearance.FlatButtons; ItemSize = new Size(0, 1); SizeMode = TabSizeMode.Fixed; }
-                else { Appearance = TabAppearance.Normal; SizeMode = TabSizeMode.Normal; }
-            }
-        }
 
         protected override void OnSelecting(TabControlCancelEventArgs e) {
             base.OnSelecting(e);
@@ -72,8 +62,6 @@ namespace DevExpress.XtraTab {
 
         public PageAppearance Appearance { get; }
         public Image Image { get; set; }
-        public bool PageEnabled { get => Enabled; set => Enabled = value; }
-        public string Tooltip { get; set; }
 
         /// <summary>A hidden page leaves its tab control and comes back at its place.</summary>
         public bool PageVisible {
