@@ -2,10 +2,12 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
 {
     using System;
     using System.Data;
+    using System.Globalization;
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.AppHost;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Properties;
+    using ZetaLongPaths;
 
     /// <summary>
     /// One row of one table of the project's database, keyed by its integer [ID]. A derived class
@@ -36,11 +38,34 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
         /// </summary>
         public Project Project => OwningManager?.Project ?? Host.Current?.CurrentProject;
 
+        /// <summary>
+        /// Free for the user interface to keep something with the object; not stored.
+        /// </summary>
+        public object Tag { get; set; }
+
+        /// <summary>
+        /// The folder of the images in the object's HTML texts, one per object under the
+        /// project's attachments folder; the texts name the images by file name alone.
+        /// </summary>
+        public ZlpDirectoryInfo HtmlEditorInlineImagesFolderPath =>
+            Project.AttachmentsBaseFolderPath.CombineDirectory("InlineImages", TableName, ID.ToString(CultureInfo.InvariantCulture));
+
         public abstract string TableName { get; }
 
         public abstract string ShortTableName { get; }
 
         public abstract string UserReadableObjectType { get; }
+
+        /// <summary>
+        /// The URL under which the program's web server (whose folder URLs start with baseUrl)
+        /// serves the object's image folder; where no server runs, the folder's file URL.
+        /// </summary>
+        public string GetHtmlEditorInlineImagesFolderUrl(string baseUrl)
+        {
+            var folderPath = HtmlEditorInlineImagesFolderPath.FullName;
+            var converter = Host.Current?.InlineImageUrlConverter;
+            return converter != null ? converter.MapPath(folderPath) : new Uri(folderPath).AbsoluteUri;
+        }
 
         public static bool IsNullOrEmpty(DBObjectBase obj)
         {
