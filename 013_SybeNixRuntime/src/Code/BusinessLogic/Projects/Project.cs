@@ -3,7 +3,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using System;
     using System.IO;
     using System.Linq;
-    using System.Xml.Linq;
     using ZetaLongPaths;
     using SybeNix.Runtime.Code.AppHost;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
