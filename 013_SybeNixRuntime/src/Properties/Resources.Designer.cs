@@ -85,5 +85,7 @@ namespace SybeNix.Runtime.Properties {
         internal static string FormattingHelperLanguageAware_FormatAgo_Days => ResourceManager.GetString("FormattingHelperLanguageAware_FormatAgo_Days", Culture);
 
         internal static string RenderScope_EmptyDatePlaceholder => ResourceManager.GetString("RenderScope_EmptyDatePlaceholder", Culture);
+
+        internal static string NotApplicableException_Message => ResourceManager.GetString("NotApplicableException_Message", Culture);
     }
 }
