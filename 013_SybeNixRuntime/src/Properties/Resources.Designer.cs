@@ -86,12 +86,6 @@ namespace SybeNix.Runtime.Properties {
 
         internal static string RenderScope_EmptyDatePlaceholder => ResourceManager.GetString("RenderScope_EmptyDatePlaceholder", Culture);
 
-        internal static string TestVariant_UserReadableObjectType => ResourceManager.GetString("TestVariant_UserReadableObjectType", Culture);
-
-        internal static string TestVariantValue_UserReadableObjectType => ResourceManager.GetString("TestVariantValue_UserReadableObjectType", Culture);
-
-        internal static string TestCaseVariantValue_UserReadableObjectType => ResourceManager.GetString("TestCaseVariantValue_UserReadableObjectType", Culture);
-
         internal static string User_UserReadableObjectType => ResourceManager.GetString("User_UserReadableObjectType", Culture);
 
         internal static string UserGroup_UserReadableObjectType => ResourceManager.GetString("UserGroup_UserReadableObjectType", Culture);

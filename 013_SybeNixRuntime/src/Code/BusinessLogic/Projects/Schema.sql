@@ -310,7 +310,6 @@ CREATE TABLE [Users] (
 );
 
 CREATE TABLE [UserGroups] (
-CREATE TABLE [TestVariantPresets] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
     [DateModified] DATETIME NULL,
@@ -349,6 +348,13 @@ CREATE TABLE [Locks] (
     [UserSamName] NVARCHAR(255) NULL,
     [MachineName] NVARCHAR(255) NULL,
     [SessionID] NVARCHAR(64) NULL
+);
+
+CREATE TABLE [TestVariantPresets] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [Name] NVARCHAR(1024) NULL,
     [UICategoryName] NVARCHAR(1024) NULL
 );
 

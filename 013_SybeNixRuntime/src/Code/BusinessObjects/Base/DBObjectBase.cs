@@ -5,6 +5,7 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
     using System.Globalization;
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.AppHost;
+    using SybeNix.Runtime.Code.BusinessLogic.Locking;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Properties;
     using ZetaLongPaths;
@@ -14,7 +15,7 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
     /// names its table, reads its fields in Load(DataRow), writes them in Store(DataRow) and, in
     /// Store(), writes its row through an updater and then calls base.Store().
     /// </summary>
-    public abstract class DBObjectBase
+    public abstract class DBObjectBase : ILockable
     {
         protected int _id;
 
@@ -51,6 +52,11 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
             Project.AttachmentsBaseFolderPath.CombineDirectory("InlineImages", TableName, ID.ToString(CultureInfo.InvariantCulture));
 
         public abstract string TableName { get; }
+
+        /// <summary>
+        /// What a lock on the object names it by: its table.
+        /// </summary>
+        public string Type => TableName;
 
         public abstract string ShortTableName { get; }
 
