@@ -319,14 +319,6 @@ CREATE TABLE [UserGroups] (
     [UICategoryName] NVARCHAR(1024) NULL
 );
 
-CREATE TABLE [TestVariantPresets] (
-    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [DateCreated] DATETIME NULL,
-    [DateModified] DATETIME NULL,
-    [Name] NVARCHAR(1024) NULL,
-    [UICategoryName] NVARCHAR(1024) NULL
-);
-
 CREATE TABLE [UserGroupUsers] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
