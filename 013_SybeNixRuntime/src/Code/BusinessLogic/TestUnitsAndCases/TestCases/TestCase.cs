@@ -5,13 +5,14 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
+    using SybeNix.Runtime.Code.BusinessLogic.Permissions;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
     using SybeNix.Runtime.Properties;
 
     /// <summary>
     /// A test case of the library, in one test unit, with its variants (one of them primary).
     /// </summary>
-    public class TestCase : OrderPositionExtendedDBObjectBase
+    public class TestCase : OrderPositionExtendedDBObjectBase, IPermittableObject
     {
         private TestCaseVariantCollection _newVariants;
 
@@ -100,6 +101,14 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
         /// </summary>
         public string VisualParentPath => TestUnit?.VisualPath ?? string.Empty;
 
+        /// <summary>
+        /// A test case has nothing below it that permissions could pass to.
+        /// </summary>
+        public bool AllowEntail => false;
+
+        public ObjectPermissionCollection CumulatedEffectivePermissions =>
+            Project.ObjectPermissionManager.GetCumulatedEffectivePermissions(this);
+
         public override IOrderPositionExtended ParentOrderPositionItem => TestUnit;
 
         public override IOrderPositionExtended[] ChildOrderPositionItems => Variants.Cast<IOrderPositionExtended>().ToArray();
@@ -127,28 +136,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             {
                 variant.TestCase = this;
                 variant.Store();
-            }
-        }
-
-        public void StoreIfEmpty()
-        {
-            if (IsEmpty)
-            {
-                Store();
-            }
-        }
-
-        /// <summary>
-        /// Reads the case's row again, dropping changes not stored.
-        /// </summary>
-        public void Reload()
-        {
-            var querier = Project.DataQuerier;
-            var table = querier.ExecuteTable("SELECT * FROM [TestCases] WHERE [ID]=@ID",
-                querier.CreateParameterCollection(querier.CreateParameter("@ID", ID)));
-            if (table.Rows.Count > 0)
-            {
-                Load(table.Rows[0]);
             }
         }
 
