@@ -142,7 +142,8 @@ namespace SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Standard
                     configTestResults.TestResultIDsToShowInReport == null ||
                     configTestResults.TestResultIDsToShowInReport.Any(t => t == item.TestResultID);
             var provider2 = (IVisualPathProvider)provider;
-            info.Grid.AddCumulatedRows(null, changedTestCaseVariantsTable, provider2, true, out TimeSpan singleGridCreationTime, user, false, resultItemsFilter, true, true);
+            var singleGridCreationTime = TimeSpan.Zero;
+            info.Grid.AddCumulatedRows(null, changedTestCaseVariantsTable, provider2, true, ref singleGridCreationTime, user, false, resultItemsFilter, true, true);
         }
 
         private void doFillChartDetailsReport(Project project, DashboardFillInformation info)

@@ -204,6 +204,22 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 var distinct = info.Grid.DistinctTestResultsTable.Rows.Cast<System.Data.DataRow>().ToList();
                 Assert.Equal(new[] { "Passed", "Failed" }, distinct.Select(r => (string)r["Result"]));
                 Assert.All(distinct, r => Assert.Equal(50.0, (double)r["Percent"]));
+
+                var tester = project.UserManager.CreateNewUser();
+                tester.SamName = "jdoe";
+                tester.Name = "Jane Doe";
+                tester.Store();
+                var item = first.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()).Single().ResultItem;
+                item.TestingUser = tester;
+                item.Store();
+                var mine = new DashboardFillInformation(project);
+                var duration = System.TimeSpan.Zero;
+                mine.Grid.AddCumulatedRows(null, plan.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation { ItemGetMethod = ItemGetMethod.FromTestRuns, IgnoreTestRunCumulationSettings = true }),
+                    plan, true, ref duration, tester, true);
+                var row = mine.Grid.CumulatedTable.Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal("Failed", row["Result"]);
+                Assert.Equal("Jane Doe", row["TesterAlt"]);
+                Assert.Equal(100.0, (double)mine.Grid.DistinctTestResultsTable.Rows[0]["Percent"]);
             }
         }
 

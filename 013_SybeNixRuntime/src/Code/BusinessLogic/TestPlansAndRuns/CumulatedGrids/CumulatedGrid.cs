@@ -12,6 +12,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
+    using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 
     /// <summary>
     /// The grid of a dashboard or report: one row per planned test case variant with its result,
@@ -80,18 +81,20 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids
             IVisualPathProvider pathProvider, bool fillDistinctTestResults, out TimeSpan duration, bool includeTestCaseTexts)
         {
             duration = TimeSpan.Zero;
-            AddCumulatedRows(doubleClickHandler, plannedTestCaseVariants, pathProvider, fillDistinctTestResults, ref duration, null, includeTestCaseTexts);
+            AddCumulatedRows(doubleClickHandler, plannedTestCaseVariants, pathProvider, fillDistinctTestResults, ref duration, null, false, null,
+                includeTestCaseTexts, true);
         }
 
         /// <summary>
         /// Adds one row per variant whose result item passes the filter (which gets null for a
-        /// variant with no result given), with its path below the provider; where asked, the
-        /// distinct results are counted again over all rows. The time it took is added to
-        /// duration.
+        /// variant with no result given), and, where asked, was given by the user; each with its
+        /// path below the provider, the test case's texts and the bug tracker IDs where asked.
+        /// Where asked, the distinct results are counted again over all rows. The time it took
+        /// is added to duration.
         /// </summary>
         public void AddCumulatedRows(EventHandler doubleClickHandler, PlannedTestCaseVariantCollection plannedTestCaseVariants,
-            IVisualPathProvider pathProvider, bool fillDistinctTestResults, ref TimeSpan duration,
-            Func<ISimpleResultItem, bool> filter, bool includeTestCaseTexts)
+            IVisualPathProvider pathProvider, bool fillDistinctTestResults, ref TimeSpan duration, User user, bool onlyTestedByUser,
+            Func<ISimpleResultItem, bool> filter = null, bool includeTestCaseTexts = false, bool includeBugTrackerIDs = false)
         {
             var watch = Stopwatch.StartNew();
             AddCumulatedTableColumns(includeTestCaseTexts);
@@ -100,7 +103,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids
             {
                 var item = variant.ResultItem;
                 var given = item.IsEmpty || item.TestResultID <= 0 ? null : item;
-                if (filter != null && !filter(given))
+                if (filter != null && !filter(given) ||
+                    onlyTestedByUser && !string.Equals(item.TestingUserSamName, user?.SamName, StringComparison.OrdinalIgnoreCase))
                 {
                     continue;
                 }
@@ -121,10 +125,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids
                 row["Date"] = item.DateTested == DateTime.MinValue ? (object)DBNull.Value : item.DateTested;
                 row["Duration"] = item.Duration;
                 row["Tester"] = item.TestingUserSamName ?? string.Empty;
-                row["TesterAlt"] = item.TestingUserSamName ?? string.Empty;
+                row["TesterAlt"] = item.TestingUser?.NameIntelli ?? item.TestingUserSamName ?? string.Empty;
                 row["Description"] = text.Length > ShortDescriptionLength ? text.Substring(0, ShortDescriptionLength) + "…" : text;
                 row["DescriptionFull"] = text;
-                row["BugTrackerId"] = bugTrackerIDs(item);
+                row["BugTrackerId"] = includeBugTrackerIDs ? bugTrackerIDs(item) : string.Empty;
                 if (includeTestCaseTexts)
                 {
                     row["TestCasePrerequisites"] = plainText(variantOrCase(variant.TestCasePrerequisitesDescription, testCase.TestCasePrerequisitesDescription));

@@ -5,6 +5,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
+    using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
     using SybeNix.Runtime.Properties;
 
     /// <summary>
@@ -49,6 +50,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         /// The SAM name of the user who gave the result.
         /// </summary>
         public string TestingUserSamName { get; set; }
+
+        public User TestingUser
+        {
+            get { return string.IsNullOrEmpty(TestingUserSamName) ? null : Project.UserManager.GetUserBySamName(TestingUserSamName); }
+            set { TestingUserSamName = value?.SamName; }
+        }
 
         /// <summary>
         /// When the result was last changed.
