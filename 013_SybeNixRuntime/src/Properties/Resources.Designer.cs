@@ -86,6 +86,8 @@ namespace SybeNix.Runtime.Properties {
 
         internal static string RenderScope_EmptyDatePlaceholder => ResourceManager.GetString("RenderScope_EmptyDatePlaceholder", Culture);
 
+        internal static string NotApplicableException_Message => ResourceManager.GetString("NotApplicableException_Message", Culture);
+
         internal static string User_UserReadableObjectType => ResourceManager.GetString("User_UserReadableObjectType", Culture);
 
         internal static string UserGroup_UserReadableObjectType => ResourceManager.GetString("UserGroup_UserReadableObjectType", Culture);
@@ -101,6 +103,5 @@ namespace SybeNix.Runtime.Properties {
         internal static string UserController_CanUserLogin_WrongPassword => ResourceManager.GetString("UserController_CanUserLogin_WrongPassword", Culture);
 
         internal static string LockManager_Lock_LockedByOther => ResourceManager.GetString("LockManager_Lock_LockedByOther", Culture);
-        internal static string NotApplicableException_Message => ResourceManager.GetString("NotApplicableException_Message", Culture);
     }
 }

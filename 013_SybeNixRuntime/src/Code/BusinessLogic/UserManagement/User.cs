@@ -5,6 +5,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Common;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
     using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
     using SybeNix.Runtime.Code.Helper;
     using SybeNix.Runtime.Properties;

@@ -3,6 +3,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
     using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
     using SybeNix.Runtime.Properties;
 

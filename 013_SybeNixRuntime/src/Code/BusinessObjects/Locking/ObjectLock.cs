@@ -3,6 +3,7 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Locking
     using System;
     using System.Data;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
     using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 
     /// <summary>
