@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraReports.Native;
 using ExtendedControlsLibrary.General.Base;
 using ExtendedControlsLibrary.Specialized.MessageBox;
 using Ralvenor.VoyagerLibrary.Common;

@@ -1,4 +1,3 @@
-using DevExpress.XtraPrinting.Native;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -3,8 +3,6 @@ using Ralvenor.VoyagerLibrary.Common.IO;
 using System.Text;
 using System.IO;
 using Aspose.Words;
-using Aspose.Words.Drawing;
-using Aspose.Words.Loading;
 
 namespace SybeNix.Main.Code.HTMLConverter
 {

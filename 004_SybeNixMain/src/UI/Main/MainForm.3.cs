@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Designer;
 using DevExpress.XtraBars;
 
 using Ralvenor.VoyagerLibrary.WinForms;

@@ -7,7 +7,6 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Container;
 using DevExpress.XtraEditors.ViewInfo;
 using ExtendedControlsLibrary.Specialized.MessageBox;
 using Ralvenor.VoyagerLibrary.Common;

@@ -46,7 +46,6 @@ using SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.Workbook;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitImportExport.SybeNix.V2;
 using SybeNix.Runtime.Code.AlertSettings;
-using DevExpress.XtraBars.Helpers;
 using SybeNix.Main.Helper.Progress;
 using SybeNix.Main.Helper.ExtendedTree;
 using SybeNix.Runtime.Code.TemplateScripting;

@@ -4,7 +4,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
-using DevExpress.XtraTreeList.Data;
 using DevExpress.XtraTreeList.Nodes;
 using SybeNix.Main.Code.Controls;
 using SybeNix.Main.Code.Helper.Common;
