@@ -319,6 +319,7 @@ CREATE TABLE [UserGroups] (
     [UICategoryName] NVARCHAR(1024) NULL
 );
 
+
 CREATE TABLE [UserGroupUsers] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,

@@ -2,17 +2,20 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
 {
     using System;
     using System.Data;
+    using System.Globalization;
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.AppHost;
+    using SybeNix.Runtime.Code.BusinessLogic.Locking;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Properties;
+    using ZetaLongPaths;
 
     /// <summary>
     /// One row of one table of the project's database, keyed by its integer [ID]. A derived class
     /// names its table, reads its fields in Load(DataRow), writes them in Store(DataRow) and, in
     /// Store(), writes its row through an updater and then calls base.Store().
     /// </summary>
-    public abstract class DBObjectBase
+    public abstract class DBObjectBase : ILockable
     {
         protected int _id;
 
@@ -36,11 +39,39 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
         /// </summary>
         public Project Project => OwningManager?.Project ?? Host.Current?.CurrentProject;
 
+        /// <summary>
+        /// Free for the user interface to keep something with the object; not stored.
+        /// </summary>
+        public object Tag { get; set; }
+
+        /// <summary>
+        /// The folder of the images in the object's HTML texts, one per object under the
+        /// project's attachments folder; the texts name the images by file name alone.
+        /// </summary>
+        public ZlpDirectoryInfo HtmlEditorInlineImagesFolderPath =>
+            Project.AttachmentsBaseFolderPath.CombineDirectory("InlineImages", TableName, ID.ToString(CultureInfo.InvariantCulture));
+
         public abstract string TableName { get; }
+
+        /// <summary>
+        /// What a lock on the object names it by: its table.
+        /// </summary>
+        public string Type => TableName;
 
         public abstract string ShortTableName { get; }
 
         public abstract string UserReadableObjectType { get; }
+
+        /// <summary>
+        /// The URL under which the program's web server (whose folder URLs start with baseUrl)
+        /// serves the object's image folder; where no server runs, the folder's file URL.
+        /// </summary>
+        public string GetHtmlEditorInlineImagesFolderUrl(string baseUrl)
+        {
+            var folderPath = HtmlEditorInlineImagesFolderPath.FullName;
+            var converter = Host.Current?.InlineImageUrlConverter;
+            return converter != null ? converter.MapPath(folderPath) : new Uri(folderPath).AbsoluteUri;
+        }
 
         public static bool IsNullOrEmpty(DBObjectBase obj)
         {
