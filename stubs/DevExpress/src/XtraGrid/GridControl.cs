@@ -53,9 +53,7 @@ namespace DevExpress.XtraGrid {
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public ControlNavigator EmbeddedNavigator { get; }
-        public bool UseEmbeddedNavigator { get; set; }
         public IDXMenuManager MenuManager { get; set; }
-        public BaseView FocusedView => mainView;
         public new string DataMember { get; set; } = string.Empty;
 
         public new object DataSource {
@@ -73,7 +71,6 @@ namespace DevExpress.XtraGrid {
         public void BeginInit() { }
         public void EndInit() { OnViewColumnsChanged(); }
         public void RefreshDataSource() => mainView?.OnDataSourceChanged();
-        public void ForceInitialize() => OnViewColumnsChanged();
 
         /// <summary>Builds the grid's columns from the view's visible columns.</summary>
         internal void OnViewColumnsChanged() {
@@ -228,7 +225,7 @@ namespace DevExpress.XtraGrid {
 
         protected override void OnCurrentCellChanged(EventArgs e) {
             base.OnCurrentCellChanged(e);
-            if (syncing || !(mainView is ColumnView view)) return;
+            if (syncing || Disposing || IsDisposed || !(mainView is ColumnView view)) return;
             var row = CurrentCell?.RowIndex ?? -1;
             var column = ColumnAt(CurrentCell?.ColumnIndex ?? -1);
             if (column != view.FocusedColumn) view.RaiseFocusedColumnChanged(view.FocusedColumn, column);
@@ -241,7 +238,7 @@ namespace DevExpress.XtraGrid {
 
         protected override void OnSelectionChanged(EventArgs e) {
             base.OnSelectionChanged(e);
-            if (!syncing) (mainView as ColumnView)?.RaiseSelectionChanged(new SelectionChangedEventArgs(CollectionChangeAction.Refresh, CurrentCell?.RowIndex ?? -1));
+            if (!syncing && !Disposing && !IsDisposed) (mainView as ColumnView)?.RaiseSelectionChanged(new SelectionChangedEventArgs(CollectionChangeAction.Refresh, CurrentCell?.RowIndex ?? -1));
         }
 
         protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e) {
@@ -285,5 +282,6 @@ namespace DevExpress.XtraGrid {
 
     public class ViewRepositoryCollection : Collection<BaseView> {
         public void AddRange(BaseView[] views) { foreach (var v in views) Add(v); }
+        protected override void InsertItem(int index, BaseView item) { if (!Contains(item)) base.InsertItem(index, item); }
     }
 }

@@ -294,14 +294,6 @@ CREATE TABLE [TestCaseVariantValues] (
     [TestVariantValueID] INT NULL
 );
 
-CREATE TABLE [TestVariantPresets] (
-    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [DateCreated] DATETIME NULL,
-    [DateModified] DATETIME NULL,
-    [Name] NVARCHAR(1024) NULL,
-    [UICategoryName] NVARCHAR(1024) NULL
-);
-
 CREATE TABLE [Users] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
@@ -325,23 +317,6 @@ CREATE TABLE [UserGroups] (
     [Description] NTEXT NULL,
     [Role] INT NULL,
     [UICategoryName] NVARCHAR(1024) NULL
-);
-
-CREATE TABLE [TestVariantPresetValueGroups] (
-    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [DateCreated] DATETIME NULL,
-    [DateModified] DATETIME NULL,
-    [TestVariantPresetID] INT NULL,
-    [OrderPosition] INT NULL,
-    [IsPrimary] BIT NULL
-);
-
-CREATE TABLE [TestVariantPresetValues] (
-    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [DateCreated] DATETIME NULL,
-    [DateModified] DATETIME NULL,
-    [TestVariantPresetValueGroupID] INT NULL,
-    [TestVariantValueID] INT NULL
 );
 
 CREATE TABLE [UserGroupUsers] (
@@ -373,4 +348,29 @@ CREATE TABLE [Locks] (
     [UserSamName] NVARCHAR(255) NULL,
     [MachineName] NVARCHAR(255) NULL,
     [SessionID] NVARCHAR(64) NULL
+);
+
+CREATE TABLE [TestVariantPresets] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [Name] NVARCHAR(1024) NULL,
+    [UICategoryName] NVARCHAR(1024) NULL
+);
+
+CREATE TABLE [TestVariantPresetValueGroups] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [TestVariantPresetID] INT NULL,
+    [OrderPosition] INT NULL,
+    [IsPrimary] BIT NULL
+);
+
+CREATE TABLE [TestVariantPresetValues] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [TestVariantPresetValueGroupID] INT NULL,
+    [TestVariantValueID] INT NULL
 );

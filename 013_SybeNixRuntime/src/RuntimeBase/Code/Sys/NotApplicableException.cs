@@ -1,15 +1,16 @@
 namespace SybeNix.RuntimeBase.Code.Sys
 {
     using System;
+    using SybeNix.Runtime.Properties;
 
     /// <summary>
-    /// Thrown by a member that has no meaning in the program it runs in.
+    /// Thrown by a member that has no meaning in the program it runs in (e.g. a data cache in the
+    /// scheduler).
     /// </summary>
-    [Serializable]
     public class NotApplicableException : Exception
     {
         public NotApplicableException()
-            : base(Runtime.Properties.Resources.NotApplicableException_Message)
+            : base(Resources.NotApplicableException_Message)
         {
         }
     }

@@ -59,7 +59,6 @@ namespace DevExpress.XtraGrid.Columns {
         public ColumnSortMode SortMode { get; set; }
         public int GroupIndex { get; set; } = -1;
         public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
-        public int ColumnHandle => AbsoluteIndex;
 
         /// <summary>The type of the column's values.</summary>
         public Type ColumnType {
@@ -108,7 +107,6 @@ namespace DevExpress.XtraGrid.Columns {
         internal GridColumnSortInfoCollection(ColumnView view) { this.view = view; }
 
         public void AddRange(GridColumnSortInfo[] infos) { foreach (var i in infos) Add(i); }
-        public void ClearAndAddRange(GridColumnSortInfo[] infos) { Clear(); AddRange(infos); }
 
         protected override void InsertItem(int index, GridColumnSortInfo item) {
             base.InsertItem(index, item);
@@ -132,16 +130,16 @@ namespace DevExpress.XtraGrid.Columns {
         public GridColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => c.FieldName == fieldName);
         public GridColumn ColumnByName(string name) => this.FirstOrDefault(c => c.Name == name);
 
+        public GridColumn Add() {
+            var c = new GridColumn();
+            Add(c);
+            return c;
+        }
+
         public GridColumn AddField(string fieldName) {
             var c = new GridColumn { FieldName = fieldName, Caption = fieldName };
             Add(c);
             c.Visible = true;
-            return c;
-        }
-
-        public GridColumn AddVisible(string fieldName, string caption = null) {
-            var c = AddField(fieldName);
-            if (caption != null) c.Caption = caption;
             return c;
         }
 

@@ -12,7 +12,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
-    using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
+    using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 
     /// <summary>
     /// The grid of a dashboard or report: one row per planned test case variant with its result,

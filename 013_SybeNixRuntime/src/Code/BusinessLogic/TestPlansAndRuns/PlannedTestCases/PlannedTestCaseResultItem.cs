@@ -5,7 +5,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
-    using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
+    using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
     using SybeNix.Runtime.Properties;
 
     /// <summary>

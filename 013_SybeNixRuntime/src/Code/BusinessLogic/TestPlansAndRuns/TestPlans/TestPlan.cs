@@ -5,6 +5,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
     using Ralvenor.VoyagerLibrary.Common.Collections;
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Path;
+    using SybeNix.Runtime.Code.BusinessLogic.Permissions;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
@@ -21,7 +22,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
     /// A test plan: its template (the planned test units and cases with no test run) and the test
     /// runs made from it, each in one of its test environments.
     /// </summary>
-    public class TestPlan : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
+    public class TestPlan : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider, IPermittableObject
     {
         public string Name { get; set; }
 
@@ -66,6 +67,13 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
         public string FullVisualParentPath => TestContainer?.FullVisualPath ?? string.Empty;
 
         public string FullVisualPath => CombineVisualPath(FullVisualParentPath, TitleIntelligent);
+
+        /// <summary>
+        /// Its permissions hand down to what it holds.
+        /// </summary>
+        public bool AllowEntail => true;
+
+        public ObjectPermissionCollection CumulatedEffectivePermissions => Project.ObjectPermissionManager.GetCumulatedEffectivePermissions(this);
 
         public override string TableName => "TestPlans";
 
