@@ -356,5 +356,29 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 Assert.Equal(3, project.TestContainerManager.GetAllTestContainersDeepFlat().Count(c => c.IsPackage));
             }
         }
+
+        [Fact]
+        public void ContainerCumulatesOnlyTheChildContainersThatTakePart()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var passing = makePlan(project);
+                giveResult(startRun(passing, "Windows"), "Passed");
+                var failing = makePlan(project);
+                giveResult(startRun(failing, "Windows"), "Failed");
+                var top = passing.TestContainer;
+                var child = failing.TestContainer;
+                child.Parent = top;
+                child.Store();
+
+                Assert.Equal("Failed", top.GetCumulatedTestResult(0).TestResult.Name);
+                Assert.Equal(2, top.GetCumulatedTestResult(0).TotalCount);
+
+                child.DoParticipateInResultCumulation = false;
+                child.Store();
+                Assert.Equal("Passed", top.GetCumulatedTestResult().TestResult.Name);
+            }
+        }
     }
 }
