@@ -2,6 +2,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
 {
     using System.Data;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
     using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 
     /// <summary>
