@@ -374,3 +374,12 @@ CREATE TABLE [TestVariantPresetValues] (
     [TestVariantPresetValueGroupID] INT NULL,
     [TestVariantValueID] INT NULL
 );
+
+CREATE TABLE [RunnableTestCaseVariantValues] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [OrderPosition] INT NULL,
+    [RunnableTestCaseVariantID] INT NULL,
+    [TestVariantValueID] INT NULL
+);

@@ -2,6 +2,7 @@ using System.Linq;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
@@ -240,6 +241,9 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 testCase.Title = "Wrong code";
                 testCase.TestUnit = twoFactor;
                 testCase.Store();
+                var browsers = project.TestVariantManager.CreateNewTestVariant();
+                browsers.Title = "Browser";
+                browsers.Store();
                 foreach (var browser in new[] { "Firefox", "Edge" })
                 {
                     var variant = project.TestCaseManager.CreateNewTestCaseVariant();
@@ -247,6 +251,14 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                     variant.IsPrimary = browser == "Firefox";
                     variant.TestStepsDescription = "Enter a wrong code in " + browser;
                     variant.Store();
+                    var browserValue = project.TestVariantManager.CreateNewTestVariantValue();
+                    browserValue.TestVariantID = browsers.ID;
+                    browserValue.Title = browser;
+                    browserValue.Store();
+                    var value = project.TestCaseManager.CreateNewTestCaseVariantValue();
+                    value.TestCaseVariantID = variant.ID;
+                    value.TestVariantValueID = browserValue.ID;
+                    value.Store();
                 }
 
                 var plan = project.TestPlanManager.CreateNewTestPlan();
@@ -267,6 +279,14 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 Assert.Equal(2, runVariants.Count);
                 Assert.Equal(testCase.Variants.Select(v => v.ID).OrderBy(i => i), runVariants.Select(v => v.TestCaseVariantID).OrderBy(i => i));
                 Assert.Equal(2, run.GetAllPlannedTestUnits().Count);
+
+                var edgeOnly = project.TestRunManager.CreateNewTestRun();
+                edgeOnly.TestPlan = plan;
+                edgeOnly.Store();
+                var edge = plan.TemplateAllPlannedTestCases.Single().PlannedTestCaseVariants
+                    .Single(v => v.PlannedTestCaseVariantValues.Single().TestVariantValue.Title == "Edge");
+                TestRunController.FillTestRunFromTemplate(edgeOnly, new PlannedTestCaseVariantValueCollectionCollection { edge.PlannedTestCaseVariantValues });
+                Assert.Equal("Enter a wrong code in Edge", edgeOnly.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()).Single().TestCaseTestStepsDescription);
             }
         }
 

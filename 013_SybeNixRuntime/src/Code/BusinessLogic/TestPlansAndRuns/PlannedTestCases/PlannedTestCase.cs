@@ -119,9 +119,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         }
 
         /// <summary>
-        /// Copies the case with its variants into the planned test unit (of a run or a template).
+        /// Copies the case with its variants (those includeVariant lets through) into the planned
+        /// test unit (of a run or a template).
         /// </summary>
-        public PlannedTestCase CopyTo(PlannedTestUnit plannedTestUnit, IDictionary<int, int> templateVariantIDs)
+        public PlannedTestCase CopyTo(PlannedTestUnit plannedTestUnit, IDictionary<int, int> templateVariantIDs,
+            Func<PlannedTestCaseVariant, bool> includeVariant = null)
         {
             var copy = Project.TestRunManager.CreateNewPlannedTestCase();
             copy.TestCaseTitle = TestCaseTitle;
@@ -137,7 +139,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
             copy.TestRunID = plannedTestUnit.TestRunID;
             copy.PlannedTestUnitID = plannedTestUnit.ID;
             copy.Store();
-            foreach (var variant in PlannedTestCaseVariants)
+            foreach (var variant in PlannedTestCaseVariants.Where(v => includeVariant == null || includeVariant(v)))
             {
                 variant.CopyTo(copy, templateVariantIDs);
             }

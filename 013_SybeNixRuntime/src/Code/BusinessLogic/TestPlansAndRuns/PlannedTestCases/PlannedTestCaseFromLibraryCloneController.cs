@@ -45,6 +45,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
                 plannedVariant.TestCasePrerequisitesDescription = variant.PrerequisitesDescription;
                 plannedVariant.TestCaseExpectedResultsDescription = variant.ExpectedResultsDescription;
                 plannedVariant.Store();
+                plannedVariant.AddVariantValues(variant.TestCaseVariantValues.Select(v => v.TestVariantValueID));
                 planned++;
             }
 

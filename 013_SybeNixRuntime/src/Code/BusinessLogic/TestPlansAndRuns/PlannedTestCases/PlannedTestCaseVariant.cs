@@ -45,6 +45,9 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
 
         public bool IsTemplateContext => PlannedTestCase?.IsTemplateContext ?? true;
 
+        public PlannedTestCaseVariantValueCollection PlannedTestCaseVariantValues => new PlannedTestCaseVariantValueCollection(
+            Project.TestRunManager.LoadWhere<PlannedTestCaseVariantValue>("RunnableTestCaseVariantID", ID));
+
         /// <summary>
         /// The variant's name, else its test case's title.
         /// </summary>
@@ -118,12 +121,27 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
             copy.IsPrimary = IsPrimary;
             copy.ElementName = ElementName;
             copy.Store();
+            copy.AddVariantValues(PlannedTestCaseVariantValues.Select(v => v.TestVariantValueID));
             if (plannedTestCase.IsTemplateContext && templateVariantIDs != null)
             {
                 templateVariantIDs[ID] = copy.ID;
             }
 
             return copy;
+        }
+
+        /// <summary>
+        /// Stores the variant values it is for.
+        /// </summary>
+        internal void AddVariantValues(IEnumerable<int> testVariantValueIDs)
+        {
+            foreach (var id in testVariantValueIDs)
+            {
+                var value = Project.TestRunManager.Create<PlannedTestCaseVariantValue>();
+                value.PlannedTestCaseVariantID = ID;
+                value.TestVariantValueID = id;
+                value.Store();
+            }
         }
 
         private PlannedTestCaseResultItem NewResultItem()
@@ -168,6 +186,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
             foreach (var item in Project.TestRunManager.LoadWhere<PlannedTestCaseResultItem>("RunnableTestCaseVariantID", ID))
             {
                 item.Delete();
+            }
+
+            foreach (var value in PlannedTestCaseVariantValues)
+            {
+                value.Delete();
             }
 
             base.Delete();

@@ -101,11 +101,13 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
         /// <summary>
         /// Copies the unit with all below it into the run (null: the plan's template), under the
         /// given parent (null: at the top); where a filter is given, only the test cases it lets
-        /// through, and no unit that would stay empty (then null is returned). Template variant
+        /// through (with the variants includeVariant lets through), and no unit that would stay
+        /// empty (then null is returned). Template variant
         /// IDs are mapped through templateVariantIDs where given.
         /// </summary>
         public PlannedTestUnit CopyTo(TestPlan testPlan, TestRun testRun, PlannedTestUnit parent,
-            Func<PlannedTestCase, bool> include = null, IDictionary<int, int> templateVariantIDs = null)
+            Func<PlannedTestCase, bool> include = null, IDictionary<int, int> templateVariantIDs = null,
+            Func<PlannedTestCaseVariant, bool> includeVariant = null)
         {
             var copy = Project.TestRunManager.CreateNewPlannedTestUnit();
             copy.Title = Title;
@@ -118,13 +120,13 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
             var copied = 0;
             foreach (var testCase in PlannedTestCases.Where(c => include == null || include(c)))
             {
-                testCase.CopyTo(copy, templateVariantIDs);
+                testCase.CopyTo(copy, templateVariantIDs, includeVariant);
                 copied++;
             }
 
             foreach (var unit in ChildPlannedTestUnits)
             {
-                copied += unit.CopyTo(testPlan, testRun, copy, include, templateVariantIDs) == null ? 0 : 1;
+                copied += unit.CopyTo(testPlan, testRun, copy, include, templateVariantIDs, includeVariant) == null ? 0 : 1;
             }
 
             if (include != null && copied == 0)

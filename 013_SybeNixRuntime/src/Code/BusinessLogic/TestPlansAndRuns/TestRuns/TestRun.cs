@@ -131,15 +131,19 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
         }
 
         /// <summary>
-        /// Copies the plan's template into the run: its planned test units, cases and variants,
-        /// each variant linked to the one of the template it was copied from.
+        /// Copies the plan's template into the run: its planned test units, cases and variants
+        /// (only the variants the chosen variant values let through, where given), each variant
+        /// linked to the one of the template it was copied from.
         /// </summary>
-        public void FillFromTemplate()
+        public void FillFromTemplate(PlannedTestCaseVariantValueCollectionCollection variantValues = null)
         {
             StoreIfEmpty();
+            var filtered = variantValues != null && variantValues.Count > 0;
             foreach (var unit in TestPlan.TemplateRootPlannedTestUnits)
             {
-                unit.CopyTo(TestPlan, this, null);
+                Func<PlannedTestCaseVariant, bool> includeVariant = v => PlannedTestCaseVariantValueCollectionCollection.IsSelected(v, variantValues);
+                unit.CopyTo(TestPlan, this, null, filtered ? c => c.PlannedTestCaseVariants.Any(includeVariant) : (Func<PlannedTestCase, bool>)null,
+                    null, filtered ? includeVariant : null);
             }
         }
 
