@@ -319,7 +319,6 @@ CREATE TABLE [UserGroups] (
     [UICategoryName] NVARCHAR(1024) NULL
 );
 
-
 CREATE TABLE [UserGroupUsers] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
@@ -373,5 +372,14 @@ CREATE TABLE [TestVariantPresetValues] (
     [DateCreated] DATETIME NULL,
     [DateModified] DATETIME NULL,
     [TestVariantPresetValueGroupID] INT NULL,
+    [TestVariantValueID] INT NULL
+);
+
+CREATE TABLE [RunnableTestCaseVariantValues] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [OrderPosition] INT NULL,
+    [RunnableTestCaseVariantID] INT NULL,
     [TestVariantValueID] INT NULL
 );

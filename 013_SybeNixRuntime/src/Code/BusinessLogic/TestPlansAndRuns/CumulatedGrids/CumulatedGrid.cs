@@ -13,7 +13,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
     using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
-    using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 
     /// <summary>
     /// The grid of a dashboard or report: one row per planned test case variant with its result,

@@ -5,6 +5,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Path;
+    using SybeNix.Runtime.Code.BusinessLogic.Permissions;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
@@ -16,7 +17,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
     /// A folder of test plans and of further test containers; an archive folder holds plans no
     /// longer in use, a package one is handed on as a whole.
     /// </summary>
-    public class TestContainer : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
+    public class TestContainer : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider, IPermittableObject
     {
         public string Name { get; set; }
 
@@ -90,6 +91,13 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
         public string FullVisualParentPath => Parent?.FullVisualPath ?? string.Empty;
 
         public string FullVisualPath => CombineVisualPath(FullVisualParentPath, TitleIntelligent);
+
+        /// <summary>
+        /// Its permissions hand down to what it holds.
+        /// </summary>
+        public bool AllowEntail => true;
+
+        public ObjectPermissionCollection CumulatedEffectivePermissions => Project.ObjectPermissionManager.GetCumulatedEffectivePermissions(this);
 
         public override string TableName => "TestContainers";
 
