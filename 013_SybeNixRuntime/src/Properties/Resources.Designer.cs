@@ -103,5 +103,13 @@ namespace SybeNix.Runtime.Properties {
         internal static string UserController_CanUserLogin_WrongPassword => ResourceManager.GetString("UserController_CanUserLogin_WrongPassword", Culture);
 
         internal static string LockManager_Lock_LockedByOther => ResourceManager.GetString("LockManager_Lock_LockedByOther", Culture);
+
+        internal static string Attachment_UserReadableObjectType => ResourceManager.GetString("Attachment_UserReadableObjectType", Culture);
+
+        internal static string Attribute_UserReadableObjectType => ResourceManager.GetString("Attribute_UserReadableObjectType", Culture);
+
+        internal static string AttributeStyle_UserReadableObjectType => ResourceManager.GetString("AttributeStyle_UserReadableObjectType", Culture);
+
+        internal static string AttributeStyleField_UserReadableObjectType => ResourceManager.GetString("AttributeStyleField_UserReadableObjectType", Culture);
     }
 }

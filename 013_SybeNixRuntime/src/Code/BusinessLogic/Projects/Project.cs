@@ -5,6 +5,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using System.Linq;
     using ZetaLongPaths;
     using SybeNix.Runtime.Code.AppHost;
+    using SybeNix.Runtime.Code.BusinessLogic.Attachments;
+    using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.Locking;
     using SybeNix.Runtime.Code.BusinessLogic.Permissions;
@@ -52,6 +54,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             UserManager = new UserManager(this);
             ObjectPermissionManager = new ObjectPermissionManager(this);
             LockManager = new LockManager(this);
+            AttributeManager = new AttributeManager(this);
+            AttachmentManager = new AttachmentManager(this);
         }
 
         public ProjectContext Context { get; }
@@ -77,6 +81,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public ObjectPermissionManager ObjectPermissionManager { get; }
 
         public LockManager LockManager { get; }
+
+        public AttributeManager AttributeManager { get; }
+
+        public AttachmentManager AttachmentManager { get; }
 
         public ProjectEventHandlers<ProjectCheckOpenEventArgs> CheckOpen { get; } = new ProjectEventHandlers<ProjectCheckOpenEventArgs>();
 

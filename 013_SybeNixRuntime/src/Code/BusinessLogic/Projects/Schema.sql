@@ -375,3 +375,50 @@ CREATE TABLE [TestVariantPresetValues] (
     [TestVariantPresetValueGroupID] INT NULL,
     [TestVariantValueID] INT NULL
 );
+
+CREATE TABLE [Attachments] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [ObjectType] NVARCHAR(255) NULL,
+    [ObjectID] INT NULL,
+    [FileName] NVARCHAR(1024) NULL,
+    [UserReadableName] NVARCHAR(1024) NULL,
+    [Remarks] NTEXT NULL,
+    [IsDynamicallyLinked] BIT NULL,
+    [LinkedFilePath] NTEXT NULL
+);
+
+CREATE TABLE [AttributeStyles] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [Name] NVARCHAR(1024) NULL,
+    [UICategoryName] NVARCHAR(1024) NULL,
+    [Description] NTEXT NULL
+);
+
+CREATE TABLE [AttributeStyleFields] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [AttributeStyleID] INT NULL,
+    [Name] NVARCHAR(1024) NULL,
+    [FieldType] INT NULL,
+    [OrderPosition] INT NULL,
+    [IsPromoted] BIT NULL,
+    [AllowMultipleInstances] BIT NULL
+);
+
+CREATE TABLE [Attributes] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [UniqueID] NVARCHAR(64) NULL,
+    [ObjectType] NVARCHAR(255) NULL,
+    [ObjectID] INT NULL,
+    [AttributeStyleFieldID] INT NULL,
+    [Name] NVARCHAR(1024) NULL,
+    [Value] NTEXT NULL,
+    [UICategoryName] NVARCHAR(1024) NULL
+);

@@ -3,16 +3,19 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.Attachments;
+    using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
     using SybeNix.Runtime.Code.BusinessLogic.Permissions;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
     using SybeNix.Runtime.Properties;
+    using Attribute = SybeNix.Runtime.Code.BusinessLogic.Attributes.Attribute;
 
     /// <summary>
     /// A test case of the library, in one test unit, with its variants (one of them primary).
     /// </summary>
-    public class TestCase : OrderPositionExtendedDBObjectBase, IPermittableObject
+    public class TestCase : OrderPositionExtendedDBObjectBase, IPermittableObject, IAttributeAware, IAttachmentAware
     {
         private TestCaseVariantCollection _newVariants;
 
@@ -182,5 +185,17 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
         {
             return TitleIntelligent;
         }
+
+        public string Hash => AttributeManager.GetObjectHash(this);
+
+        public IAttributeAware AttributeParent => TestUnit;
+
+        public AttributeCollection CumulatedEffectiveAttributes => Project.AttributeManager.GetCumulatedAttributes(this);
+
+        public AttachmentCollection Attachments => Project.AttachmentManager.GetAttachments(this);
+
+        public Attribute GetAttribute(AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, field);
+
+        public Attribute GetAttribute(string name, AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, name, field);
     }
 }

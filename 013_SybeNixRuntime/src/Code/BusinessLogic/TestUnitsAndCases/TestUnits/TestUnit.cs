@@ -4,18 +4,21 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Common.Collections;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.Attachments;
+    using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
     using SybeNix.Runtime.Code.BusinessLogic.Permissions;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
     using SybeNix.Runtime.Properties;
+    using Attribute = SybeNix.Runtime.Code.BusinessLogic.Attributes.Attribute;
 
     /// <summary>
     /// A test unit (a folder of the test case library): child test units first, then its test
     /// cases. Root units have no parent.
     /// </summary>
-    public class TestUnit : OrderPositionExtendedDBObjectBase, IPermittableObject
+    public class TestUnit : OrderPositionExtendedDBObjectBase, IPermittableObject, IAttributeAware, IAttachmentAware
     {
         public string Title { get; set; }
 
@@ -183,5 +186,17 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
         {
             return Title;
         }
+
+        public string Hash => AttributeManager.GetObjectHash(this);
+
+        public IAttributeAware AttributeParent => Parent;
+
+        public AttributeCollection CumulatedEffectiveAttributes => Project.AttributeManager.GetCumulatedAttributes(this);
+
+        public AttachmentCollection Attachments => Project.AttachmentManager.GetAttachments(this);
+
+        public Attribute GetAttribute(AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, field);
+
+        public Attribute GetAttribute(string name, AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, name, field);
     }
 }

@@ -1,0 +1,58 @@
+namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
+{
+    using System.Data;
+    using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Properties;
+
+    /// <summary>
+    /// A named set of fields that attributes are created from.
+    /// </summary>
+    public class AttributeStyle : AttributesObjectBase
+    {
+        public string Name { get; set; }
+
+        public string UICategoryName { get; set; }
+
+        public string Description { get; set; }
+
+        public override string TableName => "AttributeStyles";
+
+        public override string ShortTableName => "ATS";
+
+        public override string UserReadableObjectType => Resources.AttributeStyle_UserReadableObjectType;
+
+        public AttributeStyleFieldCollection Fields => Project.AttributeManager.GetAttributeStyleFields(this);
+
+        public override void Load(DataRow row)
+        {
+            base.Load(row);
+            Name = DBHelper.ReadFieldString(row["Name"]);
+            UICategoryName = DBHelper.ReadFieldString(row["UICategoryName"]);
+            Description = DBHelper.ReadFieldString(row["Description"]);
+        }
+
+        protected override void Store(DataRow row)
+        {
+            base.Store(row);
+            row["Name"] = DBHelper.WriteField(Name);
+            row["UICategoryName"] = DBHelper.WriteField(UICategoryName);
+            row["Description"] = DBHelper.WriteField(Description);
+        }
+
+        /// <summary>
+        /// Deletes the style with its fields.
+        /// </summary>
+        public override void Delete()
+        {
+            if (!IsNullOrEmpty(this))
+            {
+                foreach (var field in Fields)
+                {
+                    field.Delete();
+                }
+            }
+
+            base.Delete();
+        }
+    }
+}
