@@ -111,5 +111,7 @@ namespace SybeNix.Runtime.Properties {
         internal static string AttributeStyle_UserReadableObjectType => ResourceManager.GetString("AttributeStyle_UserReadableObjectType", Culture);
 
         internal static string AttributeStyleField_UserReadableObjectType => ResourceManager.GetString("AttributeStyleField_UserReadableObjectType", Culture);
+
+        internal static string Tag_UserReadableObjectType => ResourceManager.GetString("Tag_UserReadableObjectType", Culture);
     }
 }

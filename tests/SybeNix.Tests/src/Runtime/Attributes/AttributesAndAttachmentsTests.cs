@@ -3,6 +3,7 @@ using System.Linq;
 using SybeNix.Runtime.Code.BusinessLogic.Attachments;
 using SybeNix.Runtime.Code.BusinessLogic.Attributes;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Tags;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 using Xunit;
@@ -102,6 +103,49 @@ namespace SybeNix.Tests.Runtime.Attributes
                 attachment.Delete();
                 Assert.False(File.Exists(filePath));
                 Assert.Empty(testCase.Attachments);
+            }
+        }
+
+        [Fact]
+        public void Deleting_a_test_case_deletes_its_attributes_attachments_and_tags()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var testCase = addCaseInUnit(project, out _);
+                var source = Path.Combine(folder.Folder.FullName, "log.txt");
+                File.WriteAllText(source, "log");
+                var filePath = project.AttachmentManager.ImportFile(new FileInfo(source), false, testCase).FilePath.FullName;
+                var attribute = testCase.GetAttribute("Owner", null);
+                attribute.Store();
+                TagHelper.SetTags("smoke", testCase);
+
+                testCase.Delete();
+
+                Assert.False(File.Exists(filePath));
+                foreach (var table in new[] { "Attributes", "Attachments", "TAGS" })
+                {
+                    Assert.Equal(0L, System.Convert.ToInt64(project.DataQuerier.ExecuteValue("SELECT COUNT(*) FROM [" + table + "]", null)));
+                }
+            }
+        }
+
+        [Fact]
+        public void Tags_typed_as_text_replace_those_a_test_case_had_and_are_copied_to_another_object()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var testCase = addCaseInUnit(project, out var unit);
+                TagHelper.SetTags("old", testCase);
+                TagHelper.SetTags(" smoke; login,Smoke, ", testCase);
+                Assert.Equal("smoke, login", testCase.Tags.GetUserReadable());
+
+                var copy = project.TestCaseManager.CreateNewTestCase();
+                copy.TestUnit = unit;
+                copy.Store();
+                TagCloneController.CopyTagsFrom(copy, testCase);
+                Assert.Equal("smoke, login", copy.Tags.GetUserReadable());
             }
         }
 

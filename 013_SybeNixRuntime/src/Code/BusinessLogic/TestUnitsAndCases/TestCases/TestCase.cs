@@ -8,6 +8,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
     using SybeNix.Runtime.Code.BusinessLogic.Permissions;
+    using SybeNix.Runtime.Code.BusinessLogic.Tags;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
     using SybeNix.Runtime.Properties;
     using Attribute = SybeNix.Runtime.Code.BusinessLogic.Attributes.Attribute;
@@ -15,7 +16,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     /// <summary>
     /// A test case of the library, in one test unit, with its variants (one of them primary).
     /// </summary>
-    public class TestCase : OrderPositionExtendedDBObjectBase, IPermittableObject, IAttributeAware, IAttachmentAware
+    public class TestCase : OrderPositionExtendedDBObjectBase, IPermittableObject, IAttributeAware, IAttachmentAware, ITaggable
     {
         private TestCaseVariantCollection _newVariants;
 
@@ -178,6 +179,13 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
                 variant.Delete();
             }
 
+            if (!IsNullOrEmpty(this))
+            {
+                Project.AttributeManager.GetAttributes(this).ForEach(attribute => attribute.Delete());
+                Attachments.ForEach(attachment => attachment.Delete());
+                Tags.ForEach(tag => tag.Delete());
+            }
+
             base.Delete();
         }
 
@@ -193,6 +201,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
         public AttributeCollection CumulatedEffectiveAttributes => Project.AttributeManager.GetCumulatedAttributes(this);
 
         public AttachmentCollection Attachments => Project.AttachmentManager.GetAttachments(this);
+
+        public TagCollection Tags => TagHelper.GetTags(this);
 
         public Attribute GetAttribute(AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, field);
 

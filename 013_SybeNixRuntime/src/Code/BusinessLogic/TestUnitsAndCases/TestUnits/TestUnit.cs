@@ -174,6 +174,9 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
                 child.Delete();
             }
 
+            Project.AttributeManager.GetAttributes(this).ForEach(attribute => attribute.Delete());
+            Attachments.ForEach(attachment => attachment.Delete());
+
             foreach (var testCase in ChildTestCases)
             {
                 testCase.Delete();
