@@ -422,3 +422,12 @@ CREATE TABLE [Attributes] (
     [Value] NTEXT NULL,
     [UICategoryName] NVARCHAR(1024) NULL
 );
+
+CREATE TABLE [ChainElements] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [ChainUniqueID] NVARCHAR(64) NULL,
+    [ObjectType] NVARCHAR(255) NULL,
+    [ObjectID] INT NULL
+);

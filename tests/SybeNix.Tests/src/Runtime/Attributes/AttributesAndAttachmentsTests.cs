@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using SybeNix.Runtime.Code.BusinessLogic.Attachments;
 using SybeNix.Runtime.Code.BusinessLogic.Attributes;
+using SybeNix.Runtime.Code.BusinessLogic.Chaining;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.Tags;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
@@ -164,6 +165,45 @@ namespace SybeNix.Tests.Runtime.Attributes
 
                 attachment.Delete();
                 Assert.True(File.Exists(source));
+            }
+        }
+
+        [Fact]
+        public void Linked_items_are_found_through_their_chains_and_a_removed_or_deleted_one_drops_out()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var first = addCaseInUnit(project, out var unit);
+                TestCase add(string title)
+                {
+                    var testCase = project.TestCaseManager.CreateNewTestCase();
+                    testCase.TestUnit = unit;
+                    testCase.Title = title;
+                    testCase.Store();
+                    return testCase;
+                }
+
+                var second = add("Second");
+                var third = add("Third");
+                var copy = add("Copy of second");
+                var chaining = new ChainingManager(project);
+                chaining.LinkChainElementToOtherChainElement(second, first);
+                chaining.LinkChainElementToOtherChainElement(third, second);
+                ChainingManager.CopyChainElementsFrom(copy, second);
+
+                string[] titles(IChainElement element, bool recursive) =>
+                    ChainingManager.GetChainedItems(element, recursive, false).Select(item => item.ChainItemName).OrderBy(t => t).ToArray();
+                Assert.Equal(new[] { "Copy of second", "Second", "Third" }, titles(first, false));
+                Assert.Equal(new[] { "Login / Wrong password" }, ChainingManager.GetChainedItems(first, false, true)
+                    .Where(item => item.ChainItemID == first.ID).Select(item => item.ChainItemVisualParentPath + " / " + item.ChainItemName));
+
+                ChainingManager.RemoveElementFromChainUniqueID(first, third);
+                ChainingManager.ResetUniqueIDs(copy, false);
+                Assert.Equal(new[] { "Second" }, titles(first, true));
+
+                second.Delete();
+                Assert.Empty(titles(first, true));
             }
         }
     }

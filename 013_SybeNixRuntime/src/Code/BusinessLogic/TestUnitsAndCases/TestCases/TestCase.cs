@@ -5,6 +5,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Attachments;
     using SybeNix.Runtime.Code.BusinessLogic.Attributes;
+    using SybeNix.Runtime.Code.BusinessLogic.Chaining;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
     using SybeNix.Runtime.Code.BusinessLogic.Permissions;
@@ -16,7 +17,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     /// <summary>
     /// A test case of the library, in one test unit, with its variants (one of them primary).
     /// </summary>
-    public class TestCase : OrderPositionExtendedDBObjectBase, IPermittableObject, IAttributeAware, IAttachmentAware, ITaggable
+    public class TestCase : OrderPositionExtendedDBObjectBase, IPermittableObject, IAttributeAware, IAttachmentAware, ITaggable, IChainElement
     {
         private TestCaseVariantCollection _newVariants;
 
@@ -184,6 +185,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
                 Project.AttributeManager.GetAttributes(this).ForEach(attribute => attribute.Delete());
                 Attachments.ForEach(attachment => attachment.Delete());
                 Tags.ForEach(tag => tag.Delete());
+                ChainingManager.ResetUniqueIDs(this, false);
             }
 
             base.Delete();
@@ -203,6 +205,21 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
         public AttachmentCollection Attachments => Project.AttachmentManager.GetAttachments(this);
 
         public TagCollection Tags => TagHelper.GetTags(this);
+
+        public int ChainItemID => ID;
+
+        public string ChainItemTableName => TableName;
+
+        public string ChainItemName => Title;
+
+        public string ChainItemUserReadableType => UserReadableObjectType;
+
+        public string ChainItemVisualParentPath => VisualParentPath;
+
+        /// <summary>
+        /// A test case has no status of its own beside its review state.
+        /// </summary>
+        public string ChainItemCustomStatus => null;
 
         public Attribute GetAttribute(AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, field);
 
