@@ -103,5 +103,11 @@ namespace SybeNix.Runtime.Properties {
         internal static string UserController_CanUserLogin_WrongPassword => ResourceManager.GetString("UserController_CanUserLogin_WrongPassword", Culture);
 
         internal static string LockManager_Lock_LockedByOther => ResourceManager.GetString("LockManager_Lock_LockedByOther", Culture);
+
+        internal static string ReqFolder_UserReadableObjectType => ResourceManager.GetString("ReqFolder_UserReadableObjectType", Culture);
+
+        internal static string ReqDocument_UserReadableObjectType => ResourceManager.GetString("ReqDocument_UserReadableObjectType", Culture);
+
+        internal static string ReqChapter_UserReadableObjectType => ResourceManager.GetString("ReqChapter_UserReadableObjectType", Culture);
     }
 }

@@ -9,6 +9,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using SybeNix.Runtime.Code.BusinessLogic.Locking;
     using SybeNix.Runtime.Code.BusinessLogic.Permissions;
     using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
+    using SybeNix.Runtime.Code.BusinessLogic.Requirements;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments;
@@ -52,6 +53,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             UserManager = new UserManager(this);
             ObjectPermissionManager = new ObjectPermissionManager(this);
             LockManager = new LockManager(this);
+            RequirementsManager = new RequirementsManager(this);
         }
 
         public ProjectContext Context { get; }
@@ -77,6 +79,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public ObjectPermissionManager ObjectPermissionManager { get; }
 
         public LockManager LockManager { get; }
+
+        public RequirementsManager RequirementsManager { get; }
 
         public ProjectEventHandlers<ProjectCheckOpenEventArgs> CheckOpen { get; } = new ProjectEventHandlers<ProjectCheckOpenEventArgs>();
 

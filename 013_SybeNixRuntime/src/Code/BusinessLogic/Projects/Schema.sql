@@ -199,6 +199,9 @@ CREATE TABLE [ReqFolders] (
     [DateModified] DATETIME NULL,
     [OrderPosition] INT NULL,
     [ParentHierarchyIDs] NVARCHAR(1024) NULL,
+    [ParentHierarchyOrderPositions] NVARCHAR(1024) NULL,
+    [HeadingNumber] NVARCHAR(255) NULL,
+    [ParentReqFolderID] INT NULL,
     [Title] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL
 );
@@ -209,6 +212,9 @@ CREATE TABLE [ReqDocuments] (
     [DateModified] DATETIME NULL,
     [OrderPosition] INT NULL,
     [ParentHierarchyIDs] NVARCHAR(1024) NULL,
+    [ParentHierarchyOrderPositions] NVARCHAR(1024) NULL,
+    [HeadingNumber] NVARCHAR(255) NULL,
+    [ReqFolderID] INT NULL,
     [Title] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL
 );
@@ -219,6 +225,10 @@ CREATE TABLE [ReqChapters] (
     [DateModified] DATETIME NULL,
     [OrderPosition] INT NULL,
     [ParentHierarchyIDs] NVARCHAR(1024) NULL,
+    [ParentHierarchyOrderPositions] NVARCHAR(1024) NULL,
+    [HeadingNumber] NVARCHAR(255) NULL,
+    [ReqDocumentID] INT NULL,
+    [ParentReqChapterID] INT NULL,
     [Title] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL
 );

@@ -1,0 +1,67 @@
+using System.Linq;
+using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Requirements.Models;
+using SybeNix.Runtime.Code.BusinessLogic.Requirements.TreeControllers;
+using Xunit;
+using ZetaAsync;
+
+namespace SybeNix.Tests.Runtime.Requirements
+{
+    public class RequirementsTests
+    {
+        private static ReqChapter addChapter(Project project, ReqDocument document, ReqChapter parent, string title, int orderPosition)
+        {
+            var chapter = project.RequirementsManager.CreateNewReqChapter();
+            chapter.Document = document;
+            chapter.ParentChapter = parent;
+            chapter.Title = title;
+            chapter.OrderPosition = orderPosition;
+            chapter.Store();
+            return chapter;
+        }
+
+        [Fact]
+        public void A_requirement_tree_is_stored_reordered_and_deleted_with_everything_below()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var manager = project.RequirementsManager;
+                var specs = manager.CreateNewReqFolder();
+                specs.Title = "Specs";
+                specs.Store();
+                var document = manager.CreateNewReqDocument();
+                document.Folder = specs;
+                document.Title = "Login";
+                document.Store();
+                var first = addChapter(project, document, null, "Passwords", 0);
+                addChapter(project, document, null, "Sessions", 1);
+                addChapter(project, document, first, "Length", 0);
+
+                project.Close(null, false);
+                project.Load(folder.Folder);
+
+                var loadedFolder = manager.GetRootFolders().Single();
+                Assert.True(new ReqFolderTreeController(project, project.Settings.CurrentUser).HasChildDocuments(loadedFolder));
+                var loadedDocument = loadedFolder.ChildDocuments.Single();
+                Assert.Equal(new[] { "Passwords", "Sessions" }, loadedDocument.ChildChapters.Select(c => c.Title));
+                var length = loadedDocument.ChildChapters[0].ChildChapters.Single();
+                Assert.Equal("Specs / Login / Passwords", length.VisualParentPath);
+
+                var chapters = loadedDocument.ChildChapters;
+                chapters[0].OrderPosition = 1;
+                chapters[1].OrderPosition = 0;
+                chapters.ForEach(c => ((IOrderPosition)c).StoreOrderPosition(null));
+                loadedDocument.RecalculateHeadingNumbers(AsynchronousMode.Synchronous, null);
+                Assert.Equal(new[] { "Sessions", "Passwords" }, loadedDocument.ChildChapters.Select(c => c.Title));
+                Assert.Equal("1.1.2.1", manager.GetChapterByID(length.ID).HeadingNumber);
+
+                loadedFolder.Delete();
+                Assert.Empty(manager.GetRootFolders());
+                Assert.Empty(manager.GetAllReqDocuments());
+                Assert.Null(manager.GetChapterByID(length.ID));
+            }
+        }
+    }
+}
