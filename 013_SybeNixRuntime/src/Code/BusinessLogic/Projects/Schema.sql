@@ -385,3 +385,10 @@ CREATE TABLE [TestVariantPresetValues] (
     [TestVariantPresetValueGroupID] INT NULL,
     [TestVariantValueID] INT NULL
 );
+
+CREATE TABLE [ChainElements] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ChainUniqueID] NVARCHAR(50) NULL,
+    [ChainItemTableName] NVARCHAR(255) NULL,
+    [ChainItemID] INT NULL
+);

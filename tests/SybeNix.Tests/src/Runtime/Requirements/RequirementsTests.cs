@@ -1,8 +1,10 @@
 using System.Linq;
+using SybeNix.Runtime.Code.BusinessLogic.Chaining;
 using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.Models;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.TreeControllers;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using Xunit;
 using ZetaAsync;
 
@@ -61,6 +63,37 @@ namespace SybeNix.Tests.Runtime.Requirements
                 Assert.Empty(manager.GetRootFolders());
                 Assert.Empty(manager.GetAllReqDocuments());
                 Assert.Null(manager.GetChapterByID(length.ID));
+            }
+        }
+
+        [Fact]
+        public void A_requirement_chapter_is_linked_to_a_test_case_and_unlinked_again()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var document = project.RequirementsManager.CreateNewReqDocument();
+                document.Title = "Login";
+                document.Store();
+                var chapter = addChapter(project, document, null, "Passwords", 0);
+                var unit = project.TestUnitManager.CreateNewTestUnit();
+                unit.Title = "Login";
+                unit.Store();
+                var testCase = project.TestCaseManager.CreateNewTestCase();
+                testCase.TestUnit = unit;
+                testCase.Title = "Wrong password";
+                testCase.Store();
+
+                var chaining = new ChainingManager(project);
+                chaining.LinkChainElementToOtherChainElement(chapter, testCase);
+                chaining.LinkChainElementToOtherChainElement(testCase, chapter);
+
+                var linked = ChainingManager.GetChainedItems(chapter, false, false);
+                Assert.Equal("Wrong password", Assert.IsType<TestCase>(Assert.Single(linked)).Title);
+                Assert.Equal(2, ChainingManager.GetChainedItems(testCase, true, true).Length);
+
+                ChainingManager.RemoveElementFromChainUniqueID(testCase, chapter);
+                Assert.Empty(ChainingManager.GetChainedItems(testCase, false, true));
             }
         }
     }

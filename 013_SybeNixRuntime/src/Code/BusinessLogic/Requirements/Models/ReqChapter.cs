@@ -2,6 +2,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Requirements.Models
 {
     using System.Data;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.Chaining;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
     using SybeNix.Runtime.Properties;
@@ -10,7 +11,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Requirements.Models
     /// A chapter of a requirements document: a top-level chapter has the document as its parent,
     /// a sub-chapter its parent chapter. Every chapter knows its document.
     /// </summary>
-    public class ReqChapter : ReqObjectBase
+    public class ReqChapter : ReqObjectBase, IChainElement
     {
         public int DocumentID { get; set; }
 
@@ -41,6 +42,18 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Requirements.Models
 
         public ReqChapterCollection ChildChapters =>
             IsNullOrEmpty(this) ? new ReqChapterCollection() : Manager.GetChildChapters(this);
+
+        int IChainElement.ChainItemID => ID;
+
+        string IChainElement.ChainItemTableName => TableName;
+
+        string IChainElement.ChainItemName => TitleIntelligent;
+
+        string IChainElement.ChainItemUserReadableType => UserReadableObjectType;
+
+        string IChainElement.ChainItemVisualParentPath => VisualParentPath;
+
+        string IChainElement.ChainItemCustomStatus => null;
 
         public override string TableName => "ReqChapters";
 

@@ -12,7 +12,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     /// <summary>
     /// A test case of the library, in one test unit, with its variants (one of them primary).
     /// </summary>
-    public class TestCase : OrderPositionExtendedDBObjectBase, IPermittableObject
+    public partial class TestCase : OrderPositionExtendedDBObjectBase, IPermittableObject
     {
         private TestCaseVariantCollection _newVariants;
 
