@@ -1,10 +1,14 @@
+using System;
 using System.Linq;
 using SybeNix.Runtime.Code.BusinessLogic.Chaining;
 using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
+using SybeNix.Runtime.Code.BusinessLogic.Permissions;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Requirements.ActionControllers;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.Models;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.TreeControllers;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
+using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using Xunit;
 using ZetaAsync;
 
@@ -94,6 +98,48 @@ namespace SybeNix.Tests.Runtime.Requirements
 
                 ChainingManager.RemoveElementFromChainUniqueID(testCase, chapter);
                 Assert.Empty(ChainingManager.GetChainedItems(testCase, false, true));
+            }
+        }
+
+        [Fact]
+        public void Requirements_managers_change_requirements_test_managers_link_them_and_permissions_narrow_both()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var document = project.RequirementsManager.CreateNewReqDocument();
+                document.Store();
+                var chapter = addChapter(project, document, null, "Passwords", 0);
+                Func<UserRole, ReqChapterUserActionsController> controllerOf = role =>
+                {
+                    var group = project.UserManager.CreateNewUserGroup();
+                    group.Name = role.ToString();
+                    group.Role = role;
+                    group.Store();
+                    var user = project.UserManager.CreateNewUser();
+                    user.SamName = role.ToString();
+                    user.Store();
+                    UserManager.AddUserToGroup(user, group);
+                    return new ReqChapterUserActionsController(project, user);
+                };
+                var tester = controllerOf(UserRole.Tester);
+                var testManager = controllerOf(UserRole.TestManager);
+                var reqManager = controllerOf(UserRole.ReqManager);
+
+                Assert.True(tester.CanViewReqChapter(chapter));
+                Assert.False(tester.CanLinkToTestCase(chapter));
+                Assert.True(testManager.CanLinkToTestCase(chapter));
+                Assert.False(testManager.CanEditReqChapter(chapter));
+                Assert.True(reqManager.CanEditReqChapter(chapter));
+
+                var permission = project.ObjectPermissionManager.CreateNewObjectPermission();
+                permission.Object = document;
+                permission.UserGroup = project.UserManager.GetAllUserGroups().Single(g => g.Role == UserRole.ReqManager);
+                permission.AllowedPermissions = AllowedObjectPermissions.Read;
+                permission.Entail = true;
+                permission.Store();
+                Assert.False(reqManager.CanEditReqChapter(chapter));
+                Assert.False(testManager.CanViewReqChapter(chapter));
             }
         }
     }
