@@ -1,10 +1,12 @@
 using System;
 using System.Linq;
+using SybeNix.Runtime.Code.BusinessLogic.Attributes;
 using SybeNix.Runtime.Code.BusinessLogic.Chaining;
 using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
 using SybeNix.Runtime.Code.BusinessLogic.Permissions;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.ActionControllers;
+using SybeNix.Runtime.Code.BusinessLogic.Requirements.CloneControllers;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.Models;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.TreeControllers;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
@@ -140,6 +142,32 @@ namespace SybeNix.Tests.Runtime.Requirements
                 permission.Store();
                 Assert.False(reqManager.CanEditReqChapter(chapter));
                 Assert.False(testManager.CanViewReqChapter(chapter));
+            }
+        }
+
+        [Fact]
+        public void A_requirement_folder_is_copied_with_everything_below_it_and_placed_last()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var manager = project.RequirementsManager;
+                var specs = manager.CreateNewReqFolder();
+                specs.Title = "Specs";
+                specs.Store();
+                var document = manager.CreateNewReqDocument();
+                document.Folder = specs;
+                document.Title = "Login";
+                document.Store();
+                addChapter(project, document, addChapter(project, document, null, "Passwords", 0), "Length", 0);
+
+                var copy = ReqFolderCloneController.DeepClone(null, specs, project, null, AttributeMaterialization.Eager);
+
+                Assert.Equal(new[] { specs.ID, copy.ID }, manager.GetRootFolders().Select(f => f.ID));
+                var copiedChapter = copy.ChildDocuments.Single().ChildChapters.Single();
+                Assert.Equal("Specs / Login / Passwords", copiedChapter.ChildChapters.Single().VisualParentPath);
+                Assert.NotEqual(document.ID, copiedChapter.DocumentID);
+                Assert.Equal(copiedChapter.DocumentID, copiedChapter.ChildChapters.Single().DocumentID);
             }
         }
     }
