@@ -109,5 +109,15 @@ namespace SybeNix.Runtime.Properties {
         internal static string ReqDocument_UserReadableObjectType => ResourceManager.GetString("ReqDocument_UserReadableObjectType", Culture);
 
         internal static string ReqChapter_UserReadableObjectType => ResourceManager.GetString("ReqChapter_UserReadableObjectType", Culture);
+
+        internal static string Attachment_UserReadableObjectType => ResourceManager.GetString("Attachment_UserReadableObjectType", Culture);
+
+        internal static string Attribute_UserReadableObjectType => ResourceManager.GetString("Attribute_UserReadableObjectType", Culture);
+
+        internal static string AttributeStyle_UserReadableObjectType => ResourceManager.GetString("AttributeStyle_UserReadableObjectType", Culture);
+
+        internal static string AttributeStyleField_UserReadableObjectType => ResourceManager.GetString("AttributeStyleField_UserReadableObjectType", Culture);
+
+        internal static string Tag_UserReadableObjectType => ResourceManager.GetString("Tag_UserReadableObjectType", Culture);
     }
 }

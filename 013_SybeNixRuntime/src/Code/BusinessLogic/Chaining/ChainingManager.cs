@@ -4,135 +4,159 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Chaining
     using System.Collections.Generic;
     using System.Data;
     using System.Linq;
-    using Ralvenor.VoyagerLibrary.Data;
-    using Ralvenor.VoyagerLibrary.Data.Caching;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
+    using SybeNix.Runtime.Code.BusinessObjects.Base;
 
     /// <summary>
-    /// Links between objects. Each link is a chain: a unique ID that the linked objects share in
-    /// the [ChainElements] table; an object stands in as many chains as it has links.
+    /// Chains of objects: each chain has a unique ID, and an object may be in several chains.
     /// </summary>
-    public class ChainingManager
+    public class ChainingManager : DBObjectsManagerBase
     {
-        private const string TableName = "ChainElements";
-
-        private readonly Project _project;
-
         public ChainingManager(Project project)
+            : base(project)
         {
-            _project = project;
         }
 
         /// <summary>
-        /// Links the two elements, unless they are linked already.
+        /// Puts the element into the chains of the other one, or both into a new chain when the
+        /// other is in none.
         /// </summary>
-        public void LinkChainElementToOtherChainElement(IChainElement element, IChainElement otherElement)
+        public void LinkChainElementToOtherChainElement(IChainElement element, IChainElement other)
         {
-            if (getChainUniqueIDs(_project, element).Intersect(getChainUniqueIDs(_project, otherElement)).Any())
+            var chainIDs = getChainUniqueIDs(Project, other);
+            if (chainIDs.Length == 0)
             {
-                return;
+                chainIDs = new[] { Guid.NewGuid().ToString() };
+                addToChain(Project, other, chainIDs[0]);
             }
 
-            var chainUniqueID = Guid.NewGuid().ToString("N");
-            addToChain(_project, chainUniqueID, element);
-            addToChain(_project, chainUniqueID, otherElement);
+            var own = getChainUniqueIDs(Project, element);
+            foreach (var chainID in chainIDs.Except(own))
+            {
+                addToChain(Project, element, chainID);
+            }
         }
 
         /// <summary>
-        /// Links the destination to everything the source is linked to.
+        /// Puts the stored destination into every chain the source is in.
         /// </summary>
         public static void CopyChainElementsFrom(IChainElement destination, IChainElement source)
         {
-            var project = source.Project;
+            var project = projectOf(source);
             var own = getChainUniqueIDs(project, destination);
-            foreach (var chainUniqueID in getChainUniqueIDs(project, source).Except(own))
+            foreach (var chainID in getChainUniqueIDs(project, source).Except(own))
             {
-                addToChain(project, chainUniqueID, destination);
+                addToChain(project, destination, chainID);
             }
         }
 
         /// <summary>
-        /// The elements linked to the given one, with it when asked; deep also follows the links
-        /// of the linked elements.
+        /// The elements that share a chain with the element; recursively also those sharing one
+        /// with these, and so on.
         /// </summary>
-        public static IChainElement[] GetChainedItems(IChainElement element, bool includeSelf, bool deep)
+        public static IChainElement[] GetChainedItems(IChainElement element, bool recursive, bool includeSelf)
         {
-            var project = element.Project;
-            var found = new List<IChainElement> { element };
-            for (var index = 0; index < found.Count && (deep || index == 0); ++index)
+            var project = projectOf(element);
+            var found = new Dictionary<Tuple<string, int>, IChainElement> { { key(element), element } };
+            var pending = new Queue<IChainElement>(new[] { element });
+            while (pending.Count > 0)
             {
-                foreach (var row in getChainMembers(project, getChainUniqueIDs(project, found[index])))
+                var current = pending.Dequeue();
+                foreach (var chainID in getChainUniqueIDs(project, current))
                 {
-                    var id = DBHelper.ReadField(row["ChainItemID"], 0);
-                    var tableName = DBHelper.ReadFieldString(row["ChainItemTableName"]);
-                    if (found.Any(e => e.ChainItemID == id && string.Equals(e.ChainItemTableName, tableName, StringComparison.OrdinalIgnoreCase)))
+                    foreach (DataRow row in queryChain(project, chainID).Rows)
                     {
-                        continue;
-                    }
+                        var rowKey = Tuple.Create((string)row["ObjectType"], Convert.ToInt32(row["ObjectID"]));
+                        if (found.ContainsKey(rowKey) ||
+                            !(project.LoadDynamicDBObject(rowKey.Item2, rowKey.Item1) is IChainElement chained))
+                        {
+                            continue;
+                        }
 
-                    var item = project.LoadDynamicDBObject(id, tableName) as IChainElement;
-                    if (item != null)
-                    {
-                        found.Add(item);
+                        found.Add(rowKey, chained);
+                        if (recursive)
+                        {
+                            pending.Enqueue(chained);
+                        }
                     }
+                }
+
+                if (!recursive)
+                {
+                    break;
                 }
             }
 
-            return found.Skip(includeSelf ? 0 : 1).ToArray();
+            return found.Values.Where(item => includeSelf || !key(item).Equals(key(element))).ToArray();
         }
 
         /// <summary>
-        /// Removes the link between the two elements; a chain left with one element is removed.
+        /// Takes the element out of the chains that it shares with the owner.
         /// </summary>
-        public static void RemoveElementFromChainUniqueID(IChainElement element, IChainElement linkedElement)
+        public static void RemoveElementFromChainUniqueID(IChainElement owner, IChainElement element)
         {
-            var project = element.Project;
-            var querier = project.DataQuerier;
-            foreach (var chainUniqueID in getChainUniqueIDs(project, element).Intersect(getChainUniqueIDs(project, linkedElement)))
+            var project = projectOf(owner);
+            foreach (var chainID in getChainUniqueIDs(project, owner).Intersect(getChainUniqueIDs(project, element)))
             {
-                querier.ExecuteNonQuery(
-                    "DELETE FROM [ChainElements] WHERE [ChainUniqueID]=@Chain AND [ChainItemTableName]=@Table AND [ChainItemID]=@ID",
-                    querier.CreateParameterCollection(
-                        querier.CreateParameter("@Chain", chainUniqueID),
-                        querier.CreateParameter("@Table", linkedElement.ChainItemTableName),
-                        querier.CreateParameter("@ID", linkedElement.ChainItemID)));
-                querier.ExecuteNonQuery(
-                    "DELETE FROM [ChainElements] WHERE [ChainUniqueID]=@Chain AND (SELECT COUNT(*) FROM [ChainElements] WHERE [ChainUniqueID]=@Chain) < 2",
-                    querier.CreateParameterCollection(querier.CreateParameter("@Chain", chainUniqueID)));
+                removeFromChains(project, element, chainID);
             }
         }
+
+        /// <summary>
+        /// Takes a copied element out of all chains, so that it shares none with its source;
+        /// with keepChains the chains are kept.
+        /// </summary>
+        public static void ResetUniqueIDs(IChainElement element, bool keepChains)
+        {
+            if (!keepChains)
+            {
+                removeFromChains(projectOf(element), element, null);
+            }
+        }
+
+        private static Project projectOf(IChainElement element) => ((DBObjectBase)element).Project;
+
+        private static Tuple<string, int> key(IChainElement element) => Tuple.Create(element.ChainItemTableName, element.ChainItemID);
 
         private static string[] getChainUniqueIDs(Project project, IChainElement element)
         {
             var querier = project.DataQuerier;
             return querier.ExecuteTable(
-                    "SELECT [ChainUniqueID] FROM [ChainElements] WHERE [ChainItemTableName]=@Table AND [ChainItemID]=@ID",
+                    "SELECT DISTINCT [ChainUniqueID] FROM [ChainElements] WHERE [ObjectType]=@ObjectType AND [ObjectID]=@ObjectID",
                     querier.CreateParameterCollection(
-                        querier.CreateParameter("@Table", element.ChainItemTableName),
-                        querier.CreateParameter("@ID", element.ChainItemID)),
-                    new DataCacheInformation(TableName))
-                .Rows.Cast<DataRow>().Select(row => DBHelper.ReadFieldString(row["ChainUniqueID"])).ToArray();
+                        querier.CreateParameter("@ObjectType", element.ChainItemTableName),
+                        querier.CreateParameter("@ObjectID", element.ChainItemID)))
+                .Rows.Cast<DataRow>().Select(row => (string)row["ChainUniqueID"]).ToArray();
         }
 
-        private static IEnumerable<DataRow> getChainMembers(Project project, IEnumerable<string> chainUniqueIDs)
+        private static DataTable queryChain(Project project, string chainID)
         {
             var querier = project.DataQuerier;
-            return chainUniqueIDs.SelectMany(chainUniqueID => querier.ExecuteTable(
-                    "SELECT * FROM [ChainElements] WHERE [ChainUniqueID]=@Chain ORDER BY [ID]",
-                    querier.CreateParameterCollection(querier.CreateParameter("@Chain", chainUniqueID)),
-                    new DataCacheInformation(TableName))
-                .Rows.Cast<DataRow>());
+            return querier.ExecuteTable("SELECT [ObjectType], [ObjectID] FROM [ChainElements] WHERE [ChainUniqueID]=@ChainUniqueID ORDER BY [ID]",
+                querier.CreateParameterCollection(querier.CreateParameter("@ChainUniqueID", chainID)));
         }
 
-        private static void addToChain(Project project, string chainUniqueID, IChainElement element)
+        private static void addToChain(Project project, IChainElement element, string chainID)
         {
             var querier = project.DataQuerier;
             querier.ExecuteNonQuery(
-                "INSERT INTO [ChainElements] ([ChainUniqueID], [ChainItemTableName], [ChainItemID]) VALUES (@Chain, @Table, @ID)",
+                "INSERT INTO [ChainElements] ([DateCreated], [ChainUniqueID], [ObjectType], [ObjectID]) VALUES (@Now, @ChainUniqueID, @ObjectType, @ObjectID)",
                 querier.CreateParameterCollection(
-                    querier.CreateParameter("@Chain", chainUniqueID),
-                    querier.CreateParameter("@Table", element.ChainItemTableName),
-                    querier.CreateParameter("@ID", element.ChainItemID)));
+                    querier.CreateParameter("@Now", DateTime.Now),
+                    querier.CreateParameter("@ChainUniqueID", chainID),
+                    querier.CreateParameter("@ObjectType", element.ChainItemTableName),
+                    querier.CreateParameter("@ObjectID", element.ChainItemID)));
+        }
+
+        private static void removeFromChains(Project project, IChainElement element, string chainID)
+        {
+            var querier = project.DataQuerier;
+            querier.ExecuteNonQuery(
+                "DELETE FROM [ChainElements] WHERE [ObjectType]=@ObjectType AND [ObjectID]=@ObjectID AND (@ChainUniqueID IS NULL OR [ChainUniqueID]=@ChainUniqueID)",
+                querier.CreateParameterCollection(
+                    querier.CreateParameter("@ObjectType", element.ChainItemTableName),
+                    querier.CreateParameter("@ObjectID", element.ChainItemID),
+                    querier.CreateParameter("@ChainUniqueID", (object)chainID ?? DBNull.Value)));
         }
     }
 }

@@ -1,15 +1,11 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.Chaining
 {
-    using SybeNix.Runtime.Code.BusinessLogic.Projects;
-
     /// <summary>
-    /// An object that can be linked to others (a requirement chapter to the test cases that
-    /// cover it, a test case to its bug tracker items, …) and listed among them.
+    /// An object that can be chained to others, e.g. a requirement chapter, the test case made
+    /// from it, its planned test cases and their results.
     /// </summary>
     public interface IChainElement
     {
-        Project Project { get; }
-
         int ChainItemID { get; }
 
         string ChainItemTableName { get; }
@@ -20,9 +16,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Chaining
 
         string ChainItemVisualParentPath { get; }
 
-        /// <summary>
-        /// A status shown beside the item, or null.
-        /// </summary>
         string ChainItemCustomStatus { get; }
     }
 }

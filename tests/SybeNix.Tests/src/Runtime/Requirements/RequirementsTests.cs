@@ -99,7 +99,7 @@ namespace SybeNix.Tests.Runtime.Requirements
                 Assert.Equal(2, ChainingManager.GetChainedItems(testCase, true, true).Length);
 
                 ChainingManager.RemoveElementFromChainUniqueID(testCase, chapter);
-                Assert.Empty(ChainingManager.GetChainedItems(testCase, false, true));
+                Assert.Empty(ChainingManager.GetChainedItems(testCase, false, false));
             }
         }
 

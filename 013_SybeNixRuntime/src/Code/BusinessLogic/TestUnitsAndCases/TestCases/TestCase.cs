@@ -3,16 +3,21 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.Attachments;
+    using SybeNix.Runtime.Code.BusinessLogic.Attributes;
+    using SybeNix.Runtime.Code.BusinessLogic.Chaining;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
     using SybeNix.Runtime.Code.BusinessLogic.Permissions;
+    using SybeNix.Runtime.Code.BusinessLogic.Tags;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
     using SybeNix.Runtime.Properties;
+    using Attribute = SybeNix.Runtime.Code.BusinessLogic.Attributes.Attribute;
 
     /// <summary>
     /// A test case of the library, in one test unit, with its variants (one of them primary).
     /// </summary>
-    public partial class TestCase : OrderPositionExtendedDBObjectBase, IPermittableObject
+    public class TestCase : OrderPositionExtendedDBObjectBase, IPermittableObject, IAttributeAware, IAttachmentAware, ITaggable, IChainElement
     {
         private TestCaseVariantCollection _newVariants;
 
@@ -175,6 +180,14 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
                 variant.Delete();
             }
 
+            if (!IsNullOrEmpty(this))
+            {
+                Project.AttributeManager.GetAttributes(this).ForEach(attribute => attribute.Delete());
+                Attachments.ForEach(attachment => attachment.Delete());
+                Tags.ForEach(tag => tag.Delete());
+                ChainingManager.ResetUniqueIDs(this, false);
+            }
+
             base.Delete();
         }
 
@@ -182,5 +195,34 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
         {
             return TitleIntelligent;
         }
+
+        public string Hash => AttributeManager.GetObjectHash(this);
+
+        public IAttributeAware AttributeParent => TestUnit;
+
+        public AttributeCollection CumulatedEffectiveAttributes => Project.AttributeManager.GetCumulatedAttributes(this);
+
+        public AttachmentCollection Attachments => Project.AttachmentManager.GetAttachments(this);
+
+        public TagCollection Tags => TagHelper.GetTags(this);
+
+        public int ChainItemID => ID;
+
+        public string ChainItemTableName => TableName;
+
+        public string ChainItemName => Title;
+
+        public string ChainItemUserReadableType => UserReadableObjectType;
+
+        public string ChainItemVisualParentPath => VisualParentPath;
+
+        /// <summary>
+        /// A test case has no status of its own beside its review state.
+        /// </summary>
+        public string ChainItemCustomStatus => null;
+
+        public Attribute GetAttribute(AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, field);
+
+        public Attribute GetAttribute(string name, AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, name, field);
     }
 }
