@@ -104,6 +104,12 @@ namespace SybeNix.Runtime.Properties {
 
         internal static string LockManager_Lock_LockedByOther => ResourceManager.GetString("LockManager_Lock_LockedByOther", Culture);
 
+        internal static string ReqFolder_UserReadableObjectType => ResourceManager.GetString("ReqFolder_UserReadableObjectType", Culture);
+
+        internal static string ReqDocument_UserReadableObjectType => ResourceManager.GetString("ReqDocument_UserReadableObjectType", Culture);
+
+        internal static string ReqChapter_UserReadableObjectType => ResourceManager.GetString("ReqChapter_UserReadableObjectType", Culture);
+
         internal static string Attachment_UserReadableObjectType => ResourceManager.GetString("Attachment_UserReadableObjectType", Culture);
 
         internal static string Attribute_UserReadableObjectType => ResourceManager.GetString("Attribute_UserReadableObjectType", Culture);
