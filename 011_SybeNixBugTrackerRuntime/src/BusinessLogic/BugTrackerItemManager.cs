@@ -20,9 +20,7 @@ using SybeNix.Runtime.Code.AppHost;
 
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 
-using SybeNix.Runtime.Code.BusinessObjects.TestsAndResults;
 
-using SybeNix.Runtime.Code.BusinessObjects.Projects.BugTracking;
 
 
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;

@@ -142,7 +142,7 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings
 		/// <summary>
 		/// Intentionally empty: the order position is persisted only as part of this field's XML.
 		/// </summary>
-		void IOrderPosition.StoreOrderPosition(object threadPoolManager, object postExecuteCallback, AsynchronousMode asynchronousMode, object userValue)
+		void IOrderPosition.StoreOrderPosition(OrderPositionStoreInformation storeInformation)
 		{
 		}
 

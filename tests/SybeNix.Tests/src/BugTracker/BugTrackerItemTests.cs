@@ -1,0 +1,78 @@
+using System;
+using Ralvenor.VoyagerLibrary.Tools.Storage;
+using SybeNix.BugTrackerRuntime.BusinessLogic;
+using SybeNix.PlugInConnector.Common;
+using SybeNix.Runtime.Code.AppHost;
+using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
+using SybeNix.Tests.Runtime;
+using Xunit;
+
+namespace SybeNix.Tests.BugTracker
+{
+    public class BugTrackerItemTests
+    {
+        /// <summary>
+        /// The bug tracker runtime reads the project it works on from the host.
+        /// </summary>
+        private sealed class ProjectHost : Host
+        {
+            private readonly Project _project;
+
+            public ProjectHost(Project project)
+            {
+                _project = project;
+            }
+
+            public override Project CurrentProject => _project;
+            public override bool IsLoggingActivated => false;
+            public override IntPtr MainFormHandle => IntPtr.Zero;
+            public override IPlugInHost PlugInHost { get; set; }
+            public override IInlineImageUrlConverter InlineImageUrlConverter => null;
+            public override BugTrackerModuleBase BugTrackerModule => null;
+            public override IPersistentPairStorage GlobalPersistentStorage => null;
+            public override IPersistentPairStorage UserPersistentStorage => null;
+            public override object ExecuteMethod(string methodName, params object[] arguments) => null;
+            public override void NotifyAboutException(Exception x) => throw x;
+        }
+
+        [Fact]
+        public void IssueFiledForAResultIsFoundAgainForThatResult()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var previous = Host.CurrentInstance;
+                Host.CurrentInstance = new ProjectHost(project);
+                try
+                {
+                    var result = project.TestRunManager.CreateNewPlannedTestCaseResultItem();
+                    result.TestResult = project.TestResultManager.GetTestResultByName("Failed");
+                    result.Store();
+                    var other = project.TestRunManager.CreateNewPlannedTestCaseResultItem();
+                    other.Store();
+
+                    var manager = new BugTrackerItemManager(project);
+                    var item = manager.CreateNewBugTrackerItem();
+                    item.IssueID = 42;
+                    item.AlternativeIssueID = "WEB-42";
+                    item.PlannedTestCaseResultItemID = result.ID;
+                    item.UserSamNameCreated = "tester";
+                    item.Store();
+
+                    var found = new BugTrackerItemManager(project).GetBugTrackerItemsForObject(result);
+                    Assert.Single(found);
+                    Assert.Equal("WEB-42", found[0].AlternativeIssueIDIntelligent);
+                    Assert.Equal(result.ID, found[0].PlannedTestCaseResultItem.ID);
+                    Assert.Equal(item.ID, manager.GetBugTrackerItemsByBugId(42, result).ID);
+                    Assert.Empty(manager.GetBugTrackerItemsForObject(other));
+                }
+                finally
+                {
+                    Host.CurrentInstance = previous;
+                }
+            }
+        }
+    }
+}
