@@ -25,8 +25,14 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     /// A project: a folder holding its configuration file (*.ztproj), its attachments and, unless
     /// the configuration names a SQL Server database, its VistaDB database file.
     /// </summary>
-    public class Project
+    public class Project : IDynamicSettingsProvider
     {
+        public PersistentDynamicSettings DynamicSettings => new PersistentDynamicSettings(this, "Projects", 0);
+
+        public IDynamicSettingsProvider ParentDynamicSettingsProvider => null;
+
+        public IDynamicSettingsProvider RootSettingsProvider => this;
+
         public const string FixVistaDBFileExtension = ".vdb5";
         public const string FixVistaDBFileName = "SybeNix" + FixVistaDBFileExtension;
         public const string FixConfigFileExtension = ".ztproj";

@@ -375,3 +375,11 @@ CREATE TABLE [TestVariantPresetValues] (
     [TestVariantPresetValueGroupID] INT NULL,
     [TestVariantValueID] INT NULL
 );
+
+CREATE TABLE [DynamicSettings] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ObjectType] NVARCHAR(255) NULL,
+    [ObjectID] INT NULL,
+    [Name] NVARCHAR(255) NULL,
+    [Value] NTEXT NULL
+);

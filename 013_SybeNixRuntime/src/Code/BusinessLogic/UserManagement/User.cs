@@ -1,5 +1,6 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
 {
+    using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using System;
     using System.Data;
     using System.Linq;
@@ -13,8 +14,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
     /// <summary>
     /// A user of the project, signed in by SAM name; the password is stored encrypted.
     /// </summary>
-    public class User : UserManagementObjectBase
+    public class User : UserManagementObjectBase, IDynamicSettingsProvider
     {
+        public IDynamicSettingsProvider ParentDynamicSettingsProvider => Project;
+
         /// <summary>
         /// Stands for "no user" where a list or a lookup needs an element.
         /// </summary>

@@ -7,6 +7,7 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
     using SybeNix.Runtime.Code.AppHost;
     using SybeNix.Runtime.Code.BusinessLogic.Locking;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
+    using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
     using SybeNix.Runtime.Properties;
     using ZetaLongPaths;
 
@@ -38,6 +39,13 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
         /// The project of the owning manager, else the host's current project.
         /// </summary>
         public Project Project => OwningManager?.Project ?? Host.Current?.CurrentProject;
+
+        /// <summary>
+        /// The settings of this object, for those that are an IDynamicSettingsProvider.
+        /// </summary>
+        public PersistentDynamicSettings DynamicSettings => new PersistentDynamicSettings(Project, TableName, ID);
+
+        public IDynamicSettingsProvider RootSettingsProvider => Project;
 
         /// <summary>
         /// Free for the user interface to keep something with the object; not stored.

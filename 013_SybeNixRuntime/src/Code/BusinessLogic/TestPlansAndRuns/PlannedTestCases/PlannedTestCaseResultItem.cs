@@ -1,5 +1,6 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
 {
+    using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using System;
     using System.Data;
     using Ralvenor.VoyagerLibrary.Data;
@@ -14,8 +15,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     /// remarks, who tested, when, and how long it took; a quick test case adds one detail per
     /// step.
     /// </summary>
-    public class PlannedTestCaseResultItem : TestPlansAndRunsObjectBase, ISimpleResultItem
+    public class PlannedTestCaseResultItem : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, ISimpleResultItem
     {
+        public IDynamicSettingsProvider ParentDynamicSettingsProvider => (IDynamicSettingsProvider)PlannedTestCase?.TestRun ?? Project;
+
         private int _storedTestResultID;
 
         public int PlannedTestCaseVariantID { get; set; }

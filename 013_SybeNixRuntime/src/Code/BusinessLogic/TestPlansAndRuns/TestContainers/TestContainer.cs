@@ -1,5 +1,6 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
 {
+    using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using System.Data;
     using System.Drawing;
     using System.Linq;
@@ -16,8 +17,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
     /// A folder of test plans and of further test containers; an archive folder holds plans no
     /// longer in use, a package one is handed on as a whole.
     /// </summary>
-    public class TestContainer : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
+    public class TestContainer : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
     {
+        public IDynamicSettingsProvider ParentDynamicSettingsProvider => (IDynamicSettingsProvider)Parent ?? Project;
+
         public string Name { get; set; }
 
         public string Title

@@ -1,5 +1,6 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
 {
+    using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Common.Collections;
@@ -21,8 +22,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
     /// A test plan: its template (the planned test units and cases with no test run) and the test
     /// runs made from it, each in one of its test environments.
     /// </summary>
-    public class TestPlan : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
+    public class TestPlan : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
     {
+        public IDynamicSettingsProvider ParentDynamicSettingsProvider => TestContainer;
+
         public string Name { get; set; }
 
         public string Title

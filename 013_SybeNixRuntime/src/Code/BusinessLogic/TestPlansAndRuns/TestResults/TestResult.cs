@@ -11,8 +11,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults
     /// One of the results a tester may give a test case (passed, failed, ...), defined per
     /// project, with its colours, image and the mode that cumulation weighs.
     /// </summary>
-    public class TestResult : TestPlansAndRunsObjectBase
+    public class TestResult : TestPlansAndRunsObjectBase, IDynamicSettingsProvider
     {
+        public IDynamicSettingsProvider ParentDynamicSettingsProvider => Project;
+
         private const string EmptyKey = "TestResult#Empty";
         private const string NullKey = "TestResult#Null";
 

@@ -1,5 +1,6 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
 {
+    using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using System;
     using System.Data;
     using System.Linq;
@@ -17,8 +18,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
     /// One performing of a test plan in one test environment: a copy of the plan's template whose
     /// variants each get a result item.
     /// </summary>
-    public class TestRun : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
+    public class TestRun : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
     {
+        public IDynamicSettingsProvider ParentDynamicSettingsProvider => TestPlan;
+
         public string Name { get; set; }
 
         public string Title

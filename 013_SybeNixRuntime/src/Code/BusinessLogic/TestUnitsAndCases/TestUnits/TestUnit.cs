@@ -1,5 +1,6 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
 {
+    using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Common.Collections;
@@ -15,8 +16,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
     /// A test unit (a folder of the test case library): child test units first, then its test
     /// cases. Root units have no parent.
     /// </summary>
-    public class TestUnit : OrderPositionExtendedDBObjectBase, IPermittableObject
+    public class TestUnit : OrderPositionExtendedDBObjectBase, IDynamicSettingsProvider, IPermittableObject
     {
+        public IDynamicSettingsProvider ParentDynamicSettingsProvider => (IDynamicSettingsProvider)Parent ?? Project;
+
         public string Title { get; set; }
 
         public string Description { get; set; }
