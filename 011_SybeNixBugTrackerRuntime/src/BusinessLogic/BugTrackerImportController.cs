@@ -7,6 +7,7 @@ using System.Net;
 using System.Text;
 using BugTrackerApi.Common;
 using Ralvenor.VoyagerLibrary.Common;
+using Ralvenor.VoyagerLibrary.Data;
 using Ralvenor.VoyagerLibrary.Data.Base;
 using Ralvenor.VoyagerLibrary.Data.Caching;
 using Ralvenor.VoyagerLibrary.Tools;
@@ -17,7 +18,6 @@ using SybeNix.Runtime.Code.BusinessObjects.Attachments;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
-using SybeNix.Runtime.Code.Common;
 using SybeNix.Runtime.Code.ThreadPooling;
 
 #endregion

@@ -28,7 +28,7 @@ namespace SybeNix.BugTrackerRuntime.Module
 	/// Base for bug tracker modules. Builds tracker API clients from project, user, test and result
 	/// settings, and records filed issues locally through BugTrackerItemManager.
 	/// </summary>
-	public abstract class BugTrackerModuleBase : IBugTrackerModuleBase
+	public abstract class BugTrackerModuleBase : SybeNix.Runtime.Code.BusinessLogic.BugTracker.BugTrackerModuleBase, IBugTrackerModuleBase
 	{
 		public BugTrackerItemManager BugTrackerItemManager { get; private set; }
 		#region CTOR

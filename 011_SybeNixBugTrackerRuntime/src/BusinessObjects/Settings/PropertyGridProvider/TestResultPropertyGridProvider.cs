@@ -6,7 +6,6 @@ using Ralvenor.VoyagerLibrary;
 using System.ComponentModel;
 using Ralvenor.VoyagerLibrary.Tools;
 using Ralvenor.VoyagerLibrary.Common;
-using SybeNix.BugTrackerRuntime.BusinessObjects.BugTrackingForm.TestResult;
 using SybeNix.BugTrackerRuntime.BusinessObjectProperties;
 using BugTrackerApi.Common;
 
@@ -48,8 +47,8 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvide
                 // Key names come from the dummy-settings API, while the returned object works with
                 // the realistic one.
                 var btas = createDummyBtas(ppgp);
-                BugTrackerApi.Common.IBugTrackerApi pgpBta = new BugTrackerApi.Common.BugTrackerApi(btas);
-                BugTrackerApi.Common.IBugTrackerApi pgpBtaRealistic = new BugTrackerApi.Common.BugTrackerApi(tryToGetRealisticBtas(ppgp));
+                BugTrackerApi.Common.BugTrackerApi pgpBta = new BugTrackerApi.Common.BugTrackerApi(btas);
+                BugTrackerApi.Common.BugTrackerApi pgpBtaRealistic = new BugTrackerApi.Common.BugTrackerApi(tryToGetRealisticBtas(ppgp));
 
                 var keys = pgpBta.GetSupportedAdvancedSettingsNames();
 

@@ -28,7 +28,7 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvide
                 // moment.
                 ProjectPropertyGridProvider pgp = new ProjectPropertyGridProvider(Module, Settings.RootSettingsProvider);
                 var ppgp = pgp;
-                BugTrackerApi.Common.IBugTrackerApi pgpBta = new BugTrackerApi.Common.BugTrackerApi(tryToGetRealisticBtas(ppgp));
+                BugTrackerApi.Common.BugTrackerApi pgpBta = new BugTrackerApi.Common.BugTrackerApi(tryToGetRealisticBtas(ppgp));
                 var projId = ConvertHelper.ToInt32(Settings.DynamicSettings[SettingsKeyProjectID]);
 
                 return new ProjectIDInformation
@@ -59,8 +59,8 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvide
                     // The supported key names come from the dummy-settings API, while the returned
                     // object gets the realistic one; the two calls are not interchangeable.
                     var btas = createDummyBtas(ppgp);
-                    BugTrackerApi.Common.IBugTrackerApi pgpBta = new BugTrackerApi.Common.BugTrackerApi(btas);
-                    BugTrackerApi.Common.IBugTrackerApi pgpBtaRealistic = new BugTrackerApi.Common.BugTrackerApi(tryToGetRealisticBtas(ppgp));
+                    BugTrackerApi.Common.BugTrackerApi pgpBta = new BugTrackerApi.Common.BugTrackerApi(btas);
+                    BugTrackerApi.Common.BugTrackerApi pgpBtaRealistic = new BugTrackerApi.Common.BugTrackerApi(tryToGetRealisticBtas(ppgp));
 
                     var keys = pgpBta.GetSupportedAdvancedSettingsNames();
 
@@ -89,8 +89,8 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvide
                 ProjectPropertyGridProvider pgp = new ProjectPropertyGridProvider(Module, Settings.RootSettingsProvider);
                 var ppgp = pgp;
                 var btas = createDummyBtas(ppgp);
-                BugTrackerApi.Common.IBugTrackerApi pgpBta = new BugTrackerApi.Common.BugTrackerApi(btas);
-                BugTrackerApi.Common.IBugTrackerApi pgpBtaRealistic = new BugTrackerApi.Common.BugTrackerApi(tryToGetRealisticBtas(ppgp));
+                BugTrackerApi.Common.BugTrackerApi pgpBta = new BugTrackerApi.Common.BugTrackerApi(btas);
+                BugTrackerApi.Common.BugTrackerApi pgpBtaRealistic = new BugTrackerApi.Common.BugTrackerApi(tryToGetRealisticBtas(ppgp));
 
                 var keys = pgpBta.GetSupportedAdvancedSettingsNames();
 
@@ -98,7 +98,7 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvide
                 var xml = Settings.DynamicSettings[SettingsKeyBugEnteringFieldInfos];
                 // The collection is built with its defaults before the stored XML is loaded, so
                 // stored values are applied after the defaults.
-                var ret = new ConfigureBugEnteringFieldInfoCollection(this, ppgp, pgpBtaRealistic, Module, keys, initDefault: true);
+                var ret = new ConfigureBugEnteringFieldInfoCollection(this, ppgp, pgpBtaRealistic, Module, keys, isChildMode: true);
                 ret.LoadFromXml(xml as string);
 
                 return ret;
