@@ -14,7 +14,7 @@ using Ralvenor.VoyagerLibrary.Tools;
 using SybeNix.BugTrackerRuntime.BusinessObjects;
 using SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider;
 using SybeNix.BugTrackerRuntime.Module;
-using SybeNix.Runtime.Code.BusinessObjects.Attachments;
+using SybeNix.Runtime.Code.BusinessLogic.Attachments;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;

@@ -9,7 +9,7 @@ using SybeNix.BugTrackerRuntime.BusinessObjectProperties;
 using SybeNix.BugTrackerRuntime.BusinessObjects;
 using SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider;
 using SybeNix.Runtime.Code.AppHost;
-using SybeNix.Runtime.Code.BusinessObjects.Attachments;
+using SybeNix.Runtime.Code.BusinessLogic.Attachments;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
@@ -234,7 +234,7 @@ namespace SybeNix.BugTrackerRuntime.Module
         /// Returns null, not an empty array, when there are no attachments. Each file is read fully
         /// into memory, so a missing file throws and stops the whole add.
         /// </summary>
-        private static BugTrackerApi.Common.Attachment[] getAttachments(ICollection<SybeNix.Runtime.Code.BusinessObjects.Attachments.Attachment> attachments)
+        private static BugTrackerApi.Common.Attachment[] getAttachments(ICollection<SybeNix.Runtime.Code.BusinessLogic.Attachments.Attachment> attachments)
 		{
 			if (attachments == null || attachments.Count <= 0)
 			{

@@ -103,5 +103,7 @@ namespace SybeNix.Runtime.Properties {
         internal static string UserController_CanUserLogin_WrongPassword => ResourceManager.GetString("UserController_CanUserLogin_WrongPassword", Culture);
 
         internal static string LockManager_Lock_LockedByOther => ResourceManager.GetString("LockManager_Lock_LockedByOther", Culture);
+
+        internal static string Attachment_UserReadableObjectType => ResourceManager.GetString("Attachment_UserReadableObjectType", Culture);
     }
 }

@@ -1,10 +1,11 @@
 using System;
+using System.Linq;
 using Ralvenor.VoyagerLibrary.Tools.Storage;
 using SybeNix.BugTrackerRuntime.BusinessLogic;
+using SybeNix.BugTrackerRuntime.Module;
 using SybeNix.PlugInConnector.Common;
 using SybeNix.Runtime.Code.AppHost;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
-using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Tests.Runtime;
 using Xunit;
@@ -30,7 +31,7 @@ namespace SybeNix.Tests.BugTracker
             public override IntPtr MainFormHandle => IntPtr.Zero;
             public override IPlugInHost PlugInHost { get; set; }
             public override IInlineImageUrlConverter InlineImageUrlConverter => null;
-            public override BugTrackerModuleBase BugTrackerModule => null;
+            public override SybeNix.Runtime.Code.BusinessLogic.BugTracker.BugTrackerModuleBase BugTrackerModule => null;
             public override IPersistentPairStorage GlobalPersistentStorage => null;
             public override IPersistentPairStorage UserPersistentStorage => null;
             public override object ExecuteMethod(string methodName, params object[] arguments) => null;
@@ -72,6 +73,43 @@ namespace SybeNix.Tests.BugTracker
                 {
                     Host.CurrentInstance = previous;
                 }
+            }
+        }
+
+        private sealed class Module : BugTrackerModuleBase
+        {
+            public Module(Project project)
+                : base(project)
+            {
+            }
+        }
+
+        [Fact]
+        public void AnIssueIsDrawnFromAResultWithItsTitlePlainDescriptionAndFiles()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var testCase = project.TestRunManager.CreateNewPlannedTestCase();
+                testCase.TestCaseTitle = "Log in with a valid password";
+                testCase.Store();
+                var variant = project.TestRunManager.CreateNewPlannedTestCaseVariant();
+                variant.PlannedTestCase = testCase;
+                variant.IsPrimary = true;
+                variant.Store();
+                var result = project.TestRunManager.CreateNewPlannedTestCaseResultItem();
+                result.PlannedTestCaseVariantID = variant.ID;
+                result.DescriptionRaw = "<p>Login &amp; logout <b>fail</b></p> ";
+                result.Store();
+                var screenshot = project.AttachmentManager.CreateNewAttachment(result);
+                screenshot.FileName = "screen.png";
+                screenshot.Store();
+
+                new Module(project).ExtractInformation(result, out var summary, out var description, out var attachments);
+
+                Assert.Equal("Log in with a valid password", summary);
+                Assert.Equal("Login & logout fail", description);
+                Assert.Equal("screen.png", attachments.Single().UserReadableName);
             }
         }
     }

@@ -5,6 +5,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using System.Linq;
     using ZetaLongPaths;
     using SybeNix.Runtime.Code.AppHost;
+    using SybeNix.Runtime.Code.BusinessLogic.Attachments;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.Locking;
     using SybeNix.Runtime.Code.BusinessLogic.Permissions;
@@ -58,6 +59,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             UserManager = new UserManager(this);
             ObjectPermissionManager = new ObjectPermissionManager(this);
             LockManager = new LockManager(this);
+            AttachmentManager = new AttachmentManager(this);
         }
 
         public ProjectContext Context { get; }
@@ -79,6 +81,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public TestVariantManager TestVariantManager { get; }
 
         public UserManager UserManager { get; }
+
+        public AttachmentManager AttachmentManager { get; }
 
         public ObjectPermissionManager ObjectPermissionManager { get; }
 

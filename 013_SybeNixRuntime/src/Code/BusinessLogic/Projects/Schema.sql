@@ -383,3 +383,12 @@ CREATE TABLE [DynamicSettings] (
     [Name] NVARCHAR(255) NULL,
     [Value] NTEXT NULL
 );
+
+CREATE TABLE [Attachments] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [OwnerTableName] NVARCHAR(255) NULL,
+    [OwnerID] INT NULL,
+    [FileName] NVARCHAR(255) NULL
+);

@@ -1,5 +1,6 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
 {
+    using SybeNix.Runtime.Code.BusinessLogic.Attachments;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using System;
     using System.Data;
@@ -67,6 +68,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         public DateTime DateTested { get; set; }
 
         public TimeSpan Duration { get; set; }
+
+        public AttachmentCollection Attachments => Project.AttachmentManager.GetAttachmentsOf(this);
 
         public PlannedTestCaseResultItemDetailCollection Details => new PlannedTestCaseResultItemDetailCollection(
             Project.TestRunManager.LoadWhere<PlannedTestCaseResultItemDetail>("RunnableTestCaseResultItemID", ID));
