@@ -1,7 +1,11 @@
 using System;
 using System.Linq;
 using Ralvenor.VoyagerLibrary.Tools.Storage;
+using System.Net;
+using System.Text;
+using System.Threading.Tasks;
 using SybeNix.BugTrackerRuntime.BusinessLogic;
+using SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider;
 using SybeNix.BugTrackerRuntime.Module;
 using SybeNix.PlugInConnector.Common;
 using SybeNix.Runtime.Code.AppHost;
@@ -34,7 +38,8 @@ namespace SybeNix.Tests.BugTracker
             public override SybeNix.Runtime.Code.BusinessLogic.BugTracker.BugTrackerModuleBase BugTrackerModule => null;
             public override IPersistentPairStorage GlobalPersistentStorage => null;
             public override IPersistentPairStorage UserPersistentStorage => null;
-            public override object ExecuteMethod(string methodName, params object[] arguments) => null;
+            public override object ExecuteMethod(string methodName, params object[] arguments) =>
+                methodName == "ExpandCommonBugTrackerPlaceHolders" ? arguments[0] : null;
             public override void NotifyAboutException(Exception x) => throw x;
         }
 
@@ -110,6 +115,65 @@ namespace SybeNix.Tests.BugTracker
                 Assert.Equal("Log in with a valid password", summary);
                 Assert.Equal("Login & logout fail", description);
                 Assert.Equal("screen.png", attachments.Single().UserReadableName);
+            }
+        }
+
+        [Fact]
+        public void NotesAddedInTheTrackerAreImportedIntoTheTestCaseOfTheLinkedResult()
+        {
+            var port = new Random().Next(20000, 60000);
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            var asked = Task.Run(() =>
+            {
+                var context = listener.GetContext();
+                var answer = Encoding.UTF8.GetBytes("[{\"BugID\":42,\"Date\":\"" + DateTime.Now.AddHours(1).ToString("s") +
+                                                    "\",\"ReporterRealName\":\"Dev\",\"NoteText\":\"Fixed in build 7\"}]");
+                context.Response.OutputStream.Write(answer, 0, answer.Length);
+                context.Response.Close();
+                return context.Request.Url.AbsolutePath;
+            });
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var previous = Host.CurrentInstance;
+                Host.CurrentInstance = new ProjectHost(project);
+                try
+                {
+                    var tester = project.UserManager.CreateNewUser();
+                    tester.SamName = "tester";
+                    tester.Store();
+                    project.Settings.CurrentUserSamName = "tester";
+                    var module = new Module(project);
+                    new ProjectPropertyGridProvider(module, project).BugTrackerWebServiceUrl = "http://127.0.0.1:" + port + "/tracker";
+                    var testCase = project.TestRunManager.CreateNewPlannedTestCase();
+                    testCase.TestCaseTitle = "Log in";
+                    testCase.Store();
+                    var variant = project.TestRunManager.CreateNewPlannedTestCaseVariant();
+                    variant.PlannedTestCase = testCase;
+                    variant.Store();
+                    var result = project.TestRunManager.CreateNewPlannedTestCaseResultItem();
+                    result.PlannedTestCaseVariantID = variant.ID;
+                    result.Store();
+                    var item = module.BugTrackerItemManager.CreateNewBugTrackerItem();
+                    item.IssueID = 42;
+                    item.PlannedTestCaseResultItemID = result.ID;
+                    item.Store();
+
+                    var controller = new BugTrackerImportController(project);
+                    var outcome = controller.CheckForModifiedBugTrackerIssues(module, null, null);
+
+                    Assert.Equal("/tracker/GetNotesForIssue", asked.Result);
+                    Assert.Equal(1, outcome.ImportedNoteCount);
+                    Assert.Contains("Fixed in build 7", project.TestRunManager.GetPlannedTestCaseResultItemByID(result.ID).PlannedTestCase.Description);
+                    Assert.Equal(1, controller.GetLastCheckResult().ImportedNoteCount);
+                }
+                finally
+                {
+                    Host.CurrentInstance = previous;
+                    listener.Close();
+                }
             }
         }
     }
