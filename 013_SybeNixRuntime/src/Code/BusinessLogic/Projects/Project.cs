@@ -28,8 +28,14 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     /// A project: a folder holding its configuration file (*.ztproj), its attachments and, unless
     /// the configuration names a SQL Server database, its VistaDB database file.
     /// </summary>
-    public class Project
+    public class Project : IDynamicSettingsProvider
     {
+        public PersistentDynamicSettings DynamicSettings => new PersistentDynamicSettings(this, "Projects", 0);
+
+        public IDynamicSettingsProvider ParentDynamicSettingsProvider => null;
+
+        public IDynamicSettingsProvider RootSettingsProvider => this;
+
         public const string FixVistaDBFileExtension = ".vdb5";
         public const string FixVistaDBFileName = "SybeNix" + FixVistaDBFileExtension;
         public const string FixConfigFileExtension = ".ztproj";
@@ -79,6 +85,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public TestVariantManager TestVariantManager { get; }
 
         public UserManager UserManager { get; }
+
+        public AttachmentManager AttachmentManager { get; }
 
         public ObjectPermissionManager ObjectPermissionManager { get; }
 

@@ -449,3 +449,11 @@ CREATE TABLE [ChainElements] (
     [ObjectType] NVARCHAR(255) NULL,
     [ObjectID] INT NULL
 );
+
+CREATE TABLE [DynamicSettings] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ObjectType] NVARCHAR(255) NULL,
+    [ObjectID] INT NULL,
+    [Name] NVARCHAR(255) NULL,
+    [Value] NTEXT NULL
+);
