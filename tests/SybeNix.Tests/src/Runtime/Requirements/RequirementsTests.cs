@@ -100,6 +100,10 @@ namespace SybeNix.Tests.Runtime.Requirements
 
                 ChainingManager.RemoveElementFromChainUniqueID(testCase, chapter);
                 Assert.Empty(ChainingManager.GetChainedItems(testCase, false, false));
+
+                chaining.LinkChainElementToOtherChainElement(chapter, testCase);
+                chapter.Delete();
+                Assert.Empty(ChainingManager.GetChainedItems(testCase, false, false));
             }
         }
 

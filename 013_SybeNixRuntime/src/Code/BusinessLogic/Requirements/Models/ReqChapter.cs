@@ -109,6 +109,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Requirements.Models
                 chapter.Delete();
             }
 
+            ChainingManager.ResetUniqueIDs(this, false);
             base.Delete();
         }
     }

@@ -3,15 +3,18 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Requirements.Models
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.Attachments;
+    using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
     using SybeNix.Runtime.Code.BusinessLogic.Permissions;
+    using Attribute = SybeNix.Runtime.Code.BusinessLogic.Attributes.Attribute;
 
     /// <summary>
     /// What folders, documents and chapters of the requirements tree share: a title, a
     /// description and their place in the tree.
     /// </summary>
-    public abstract class ReqObjectBase : OrderPositionExtendedDBObjectBase, IPermittableObject
+    public abstract class ReqObjectBase : OrderPositionExtendedDBObjectBase, IPermittableObject, IAttributeAware, IAttachmentAware
     {
         public string Title { get; set; }
 
@@ -40,6 +43,33 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Requirements.Models
 
         public ObjectPermissionCollection CumulatedEffectivePermissions =>
             Project.ObjectPermissionManager.GetCumulatedEffectivePermissions(this);
+
+        public string Hash => AttributeManager.GetObjectHash(this);
+
+        public IAttributeAware AttributeParent => ParentOrderPositionItem as IAttributeAware;
+
+        public AttributeCollection CumulatedEffectiveAttributes => Project.AttributeManager.GetCumulatedAttributes(this);
+
+        public AttachmentCollection Attachments => Project.AttachmentManager.GetAttachments(this);
+
+        public Attribute GetAttribute(AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, field);
+
+        public Attribute GetAttribute(string name, AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, name, field);
+
+        /// <summary>
+        /// Deletes the item with its attributes and attachments.
+        /// </summary>
+        public override void Delete()
+        {
+            if (IsNullOrEmpty(this))
+            {
+                return;
+            }
+
+            Project.AttributeManager.GetAttributes(this).ForEach(attribute => attribute.Delete());
+            Attachments.ForEach(attachment => attachment.Delete());
+            base.Delete();
+        }
 
         public override HierarchyRootType RootType => HierarchyRootType.Requirments;
 
