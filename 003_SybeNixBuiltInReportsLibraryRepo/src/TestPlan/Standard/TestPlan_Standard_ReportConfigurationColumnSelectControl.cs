@@ -75,7 +75,7 @@
         {
           ColumnName = column.ColumnName,
           ColumnTitle = column.ColumnTitle
-        }, checkState: true );
+        }, true );
       }
     }
 
@@ -96,7 +96,7 @@
           MyCheckedListBoxItemModel itemModel = ( MyCheckedListBoxItemModel )indexed.Value.Value;
           // Columns missing from the stored list are unchecked, and a null list unchecks every
           // column.
-          detailColumnsCheckListBox.SetItemChecked( indexed.Key, checkState: formConfigDetailColumns?.DetailColumnsToShowInReport != null && formConfigDetailColumns.DetailColumnsToShowInReport.Any( i => i == itemModel.ColumnName ) );
+          detailColumnsCheckListBox.SetItemChecked( indexed.Key, formConfigDetailColumns?.DetailColumnsToShowInReport != null && formConfigDetailColumns.DetailColumnsToShowInReport.Any( i => i == itemModel.ColumnName ) );
         }
 
         // If the stored JSON lacks this flag, empty rows are shown.

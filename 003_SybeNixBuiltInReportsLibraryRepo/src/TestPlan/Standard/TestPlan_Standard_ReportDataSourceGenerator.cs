@@ -1,11 +1,9 @@
-using DevExpress.XtraPrinting.Native;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SybeNix.BuiltInReportsLibrary.Helper;
 using SybeNix.BuiltInReportsLibrary.Reports.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
-using SybeNix.Runtime.Code.BusinessLogic.Repositories;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using Ralvenor.VoyagerLibrary.WinForms.Common;
 using SybeNix.BuiltInReportsLibrary.Reports.TestRun.Standard;

@@ -716,7 +716,7 @@ namespace SybeNix.BuiltInReportsLibrary.Reports.TestRun.Standard
 		/// </summary>
 		private void xrPageInfo1_BeforePrint(object sender, CancelEventArgs e)
 		{
-            var sizeF = BestSizeEstimator.GetBoundsToFitText(xrLabel4).Size;
+            var sizeF = BestSizeEstimator.GetBoundsToFitText(xrLabel4);
             xrPageInfo1.LeftF = xrLabel4.LeftF + sizeF.Width + 10.42f;
 		}
 	}

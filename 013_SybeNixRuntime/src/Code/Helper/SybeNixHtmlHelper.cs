@@ -10,7 +10,7 @@ namespace SybeNix.Runtime.Code.Helper
         private static readonly Regex BodyRegex = new Regex(@"<body[^>]*>(.*?)(</body>|$)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled);
         private static readonly Regex ScriptRegex = new Regex(@"<(script|style|head)[^>]*>.*?</\1\s*>", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled);
 
-        public static bool DoesContainHtml(string text)
+        public static bool DoesContainHtml(this string text)
         {
             return !string.IsNullOrEmpty(text) && (TagRegex.IsMatch(text) || Regex.IsMatch(text, @"&(#\d+|#x[0-9a-fA-F]+|[a-zA-Z]+);"));
         }
@@ -45,7 +45,7 @@ namespace SybeNix.Runtime.Code.Helper
         /// <summary>
         /// True when the HTML shows nothing: no text and no image.
         /// </summary>
-        public static bool IsHtmlEmpty(string html)
+        public static bool IsHtmlEmpty(this string html)
         {
             return string.IsNullOrWhiteSpace(ConvertHtmlToPlainText(html)) &&
                    (html == null || !Regex.IsMatch(html, @"<img\b", RegexOptions.IgnoreCase));

@@ -31,7 +31,7 @@ namespace SybeNix.Runtime.Code.Helper
         /// <summary>
         /// The text cut to at most the given length, ending in "..." where it was cut.
         /// </summary>
-        public static string MakeMaxLength(string text, int maxLength)
+        public static string MakeMaxLength(this string text, int maxLength)
         {
             if (text == null || text.Length <= maxLength)
             {

@@ -18,5 +18,7 @@ namespace DevExpress.Drawing {
         public bool Bold => (Style & DXFontStyle.Bold) != 0;
 
         public Font ToFont() => new Font(Name, Size, (FontStyle)(int)Style);
+
+        public static implicit operator Font(DXFont font) => font?.ToFont();
     }
 }

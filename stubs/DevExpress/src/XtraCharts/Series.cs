@@ -167,7 +167,7 @@ namespace DevExpress.XtraCharts {
 
     public class Axis {
         public AxisLabel Label { get; } = new AxisLabel();
-        public bool[] VisibleInPanesSerializable { get; set; }
+        public string VisibleInPanesSerializable { get; set; }
     }
 
     public class XYDiagramDefaultPane {

@@ -8,7 +8,7 @@ namespace SybeNix.RuntimeBase.Code.Sys
         /// <summary>
         /// True when the text is a JSON object or array (stored settings are written as such).
         /// </summary>
-        public static bool IsValidJson(string text)
+        public static bool IsValidJson(this string text)
         {
             text = text?.Trim();
             if (string.IsNullOrEmpty(text) || !(text.StartsWith("{") && text.EndsWith("}") || text.StartsWith("[") && text.EndsWith("]")))

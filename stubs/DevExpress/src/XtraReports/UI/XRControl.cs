@@ -179,6 +179,14 @@ namespace DevExpress.XtraReports.UI {
         public ImageAlignment ImageAlignment { get; set; }
     }
 
+    public class XRRichText : XRControl {
+        public string Html { get; set; }
+
+        protected override void RenderSelf(StringBuilder output, object row, int depth) {
+            output.Append(' ', depth * 2).AppendLine(System.Text.RegularExpressions.Regex.Replace(Html ?? string.Empty, "<style>.*?</style>|<[^>]+>", string.Empty, System.Text.RegularExpressions.RegexOptions.Singleline));
+        }
+    }
+
     public class XRLine : XRControl {
         public float LineWidth { get; set; } = 1;
         protected override void RenderSelf(StringBuilder output, object row, int depth) => output.Append(' ', depth * 2).AppendLine(new string('-', 60));

@@ -73,6 +73,8 @@ namespace DevExpress.XtraReports.UI {
         public XRControlStyleSheet StyleSheet { get; } = new XRControlStyleSheet();
         public ParameterCollection Parameters { get; } = new ParameterCollection();
         public string DisplayName { get; set; }
+        public System.Collections.Generic.List<IComponent> ComponentStorage { get; } = new System.Collections.Generic.List<IComponent>();
+        public string Version { get; set; }
         public System.Drawing.Printing.Margins Margins { get; set; } = new System.Drawing.Printing.Margins(100, 100, 100, 100);
 
         /// <summary>Runs a report method named by a control's script, with the control and the event's arguments.</summary>

@@ -16,7 +16,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
     /// A folder of test plans and of further test containers; an archive folder holds plans no
     /// longer in use, a package one is handed on as a whole.
     /// </summary>
-    public class TestContainer : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
+    public class TestContainer : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider, ITitle
     {
         public string Name { get; set; }
 

@@ -21,7 +21,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
     /// A test plan: its template (the planned test units and cases with no test run) and the test
     /// runs made from it, each in one of its test environments.
     /// </summary>
-    public class TestPlan : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
+    public class TestPlan : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider, ITitle
     {
         public string Name { get; set; }
 

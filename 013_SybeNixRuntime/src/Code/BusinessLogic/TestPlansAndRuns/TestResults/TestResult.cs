@@ -11,7 +11,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults
     /// One of the results a tester may give a test case (passed, failed, ...), defined per
     /// project, with its colours, image and the mode that cumulation weighs.
     /// </summary>
-    public class TestResult : TestPlansAndRunsObjectBase
+    public class TestResult : TestPlansAndRunsObjectBase, ITitle
     {
         private const string EmptyKey = "TestResult#Empty";
         private const string NullKey = "TestResult#Null";
@@ -19,6 +19,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults
         public string Name { get; set; }
 
         public string ShortName { get; set; }
+
+        public string TitleIntelligent => string.IsNullOrEmpty(Name) ? UserReadableObjectType : Name;
 
         public TestResultMode Mode { get; set; }
 
