@@ -98,12 +98,17 @@ namespace DevExpress.XtraReports.UI {
                 if (b.PropertyName == "Text") Text = text;
                 else if (b.PropertyName == "StyleName") StyleName = text;
             }
-            var e = new CancelEventArgs();
-            BeforePrint?.Invoke(this, e);
+            var e = RaiseBeforePrint();
             if (!string.IsNullOrEmpty(Scripts.OnBeforePrint)) RootReport?.RunScript(Scripts.OnBeforePrint, this, e);
             if (e.Cancel || !Visible) return;
             RenderSelf(output, row, depth);
             foreach (var c in Controls) c.Render(output, row, depth + 1);
+        }
+
+        internal CancelEventArgs RaiseBeforePrint() {
+            var e = new CancelEventArgs();
+            BeforePrint?.Invoke(this, e);
+            return e;
         }
 
         protected virtual void RenderSelf(StringBuilder output, object row, int depth) {

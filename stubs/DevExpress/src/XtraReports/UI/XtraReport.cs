@@ -43,15 +43,19 @@ namespace DevExpress.XtraReports.UI {
         internal IList GetRows(object parentRow) {
             var source = DataSource ?? (parentRow != null && !string.IsNullOrEmpty(DataMember) ? GetField(parentRow, DataMember) : null);
             if (source == null) return parentRow == null ? new object[] { null } : new[] { parentRow };
-            return ListBindingHelper.GetList(source, DataSource != null ? DataMember : null) as IList ?? new[] { source };
+            var member = DataSource != null && !(source is System.Data.DataTable table && table.TableName == DataMember) ? DataMember : null;
+            return ListBindingHelper.GetList(source, member) as IList ?? new[] { source };
         }
 
         internal override void Render(StringBuilder output, object row, int depth) {
             T Band<T>() where T : Band => Bands.OfType<T>().FirstOrDefault();
+            if (RaiseBeforePrint().Cancel) return;
             Band<TopMarginBand>()?.Render(output, row, depth);
             Band<ReportHeaderBand>()?.Render(output, row, depth);
             Band<PageHeaderBand>()?.Render(output, row, depth);
-            foreach (var r in GetRows(row)) {
+            var rows = GetRows(row);
+            // A report prints its detail once when its data source is empty.
+            foreach (var r in rows.Count == 0 && this is XtraReport ? new object[] { null } : rows) {
                 Band<DetailBand>()?.Render(output, r, depth);
                 foreach (var sub in Bands.OfType<DetailReportBand>().OrderBy(b => b.Level)) sub.Render(output, r, depth + 1);
             }
