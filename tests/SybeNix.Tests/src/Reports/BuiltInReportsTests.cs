@@ -2,7 +2,9 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using SybeNix.BuiltInReportsLibrary.Helper;
+using SybeNix.BuiltInReportsLibrary.Reports;
 using SybeNix.BuiltInReportsLibrary.Reports.Base;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
 using SybeNix.Tests.Runtime;
@@ -12,50 +14,79 @@ namespace SybeNix.Tests.Reports
 {
     public class BuiltInReportsTests
     {
+        /// <summary>
+        /// A plan with two test cases and a run of it in which the second one failed.
+        /// </summary>
+        private static TestRun makeRun(Project project)
+        {
+            var plan = project.TestPlanManager.CreateNewTestPlan();
+            plan.Name = "Smoke test";
+            plan.Store();
+            var unit = project.TestRunManager.CreateNewPlannedTestUnit();
+            unit.Title = "Login";
+            unit.TestPlan = plan;
+            unit.Store();
+            foreach (var title in new[] { "Log in with a valid password", "Log in with a wrong password" })
+            {
+                var testCase = project.TestRunManager.CreateNewPlannedTestCase();
+                testCase.TestCaseTitle = title;
+                testCase.TestPlan = plan;
+                testCase.PlannedTestUnit = unit;
+                testCase.Store();
+                var variant = project.TestRunManager.CreateNewPlannedTestCaseVariant();
+                variant.PlannedTestCase = testCase;
+                variant.IsPrimary = true;
+                variant.Store();
+            }
+
+            var run = project.TestRunManager.CreateNewTestRun();
+            run.Name = "First run";
+            run.TestPlan = plan;
+            run.State = TestRunState.Running;
+            run.FillFromTemplate();
+            var item = run.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation())
+                .Single(v => v.PlannedTestCase.TestCaseTitle == "Log in with a wrong password").ResultItem;
+            item.TestResult = project.TestResultManager.GetTestResultByName("Failed");
+            item.Store();
+            return run;
+        }
+
+        /// <summary>
+        /// The printed text of the report of that name offered on that tree element type,
+        /// filled for the element of that ID.
+        /// </summary>
+        private static string print(Project project, string forTreeElementType, string reportName, int elementID)
+        {
+            var info = new BuiltInReportCentral(project).GetVisibleReports(forTreeElementType).Single(r => r.Name == reportName);
+            var report = (ReportBase)System.Activator.CreateInstance(info.ReportType);
+            info.GenerateAndAssignDataSource(report, project, project.Settings.CurrentUser,
+                new Dictionary<string, string> { { ReportParameterStandardNames.ElementID, elementID.ToString(CultureInfo.InvariantCulture) } });
+            return report.DocumentText;
+        }
+
         [Fact]
         public void TestRunReportIsFilledFromTheRunsResults()
         {
             using (var folder = new ProjectFolder())
             {
-                var project = folder.Project;
-                var plan = project.TestPlanManager.CreateNewTestPlan();
-                plan.Name = "Smoke test";
-                plan.Store();
-                var unit = project.TestRunManager.CreateNewPlannedTestUnit();
-                unit.Title = "Login";
-                unit.TestPlan = plan;
-                unit.Store();
-                foreach (var title in new[] { "Log in with a valid password", "Log in with a wrong password" })
-                {
-                    var testCase = project.TestRunManager.CreateNewPlannedTestCase();
-                    testCase.TestCaseTitle = title;
-                    testCase.TestPlan = plan;
-                    testCase.PlannedTestUnit = unit;
-                    testCase.Store();
-                    var variant = project.TestRunManager.CreateNewPlannedTestCaseVariant();
-                    variant.PlannedTestCase = testCase;
-                    variant.IsPrimary = true;
-                    variant.Store();
-                }
+                var run = makeRun(folder.Project);
 
-                var run = project.TestRunManager.CreateNewTestRun();
-                run.Name = "First run";
-                run.TestPlan = plan;
-                run.State = TestRunState.Running;
-                run.FillFromTemplate();
-                var item = run.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation())
-                    .Single(v => v.PlannedTestCase.TestCaseTitle == "Log in with a wrong password").ResultItem;
-                item.TestResult = project.TestResultManager.GetTestResultByName("Failed");
-                item.Store();
-
-                var central = new BuiltInReportCentral(project);
-                var info = central.GetVisibleReports(ForTreeElementTypes.TestRun).Single();
-                var report = (ReportBase)System.Activator.CreateInstance(info.ReportType);
-                info.GenerateAndAssignDataSource(report, project, project.Settings.CurrentUser,
-                    new Dictionary<string, string> { { ReportParameterStandardNames.ElementID, run.ID.ToString(CultureInfo.InvariantCulture) } });
-
-                var text = report.DocumentText;
+                var text = print(folder.Project, ForTreeElementTypes.TestRun, ReportResources.TestRun_Standard_Report, run.ID);
                 Assert.Contains("Log in with a valid password", text);
+                Assert.Contains("Log in with a wrong password", text);
+                Assert.Contains("Failed", text);
+            }
+        }
+
+        [Fact]
+        public void TestPlanReportIsFilledFromThePlansCumulatedResults()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var run = makeRun(folder.Project);
+
+                var text = print(folder.Project, ForTreeElementTypes.TestPlan, ReportResources.TestPlan_Standard_Report, run.TestPlan.ID);
+                Assert.Contains("Smoke test", text);
                 Assert.Contains("Log in with a wrong password", text);
                 Assert.Contains("Failed", text);
             }
