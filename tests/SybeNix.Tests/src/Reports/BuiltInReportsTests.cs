@@ -55,12 +55,17 @@ namespace SybeNix.Tests.Reports
         /// The printed text of the report of that name offered on that tree element type,
         /// filled for the element of that ID.
         /// </summary>
-        private static string print(Project project, string forTreeElementType, string reportName, int elementID)
+        private static string print(Project project, string forTreeElementType, string reportName, int elementID, params int[] chosenRunIDs)
         {
             var info = new BuiltInReportCentral(project).GetVisibleReports(forTreeElementType).Single(r => r.Name == reportName);
             var report = (ReportBase)System.Activator.CreateInstance(info.ReportType);
             info.GenerateAndAssignDataSource(report, project, project.Settings.CurrentUser,
                 new Dictionary<string, string> { { ReportParameterStandardNames.ElementID, elementID.ToString(CultureInfo.InvariantCulture) } });
+            for (var i = 0; i < chosenRunIDs.Length; i++)
+            {
+                report.Parameters["testlauf" + (i + 1)].Value = chosenRunIDs[i];
+            }
+
             return report.DocumentText;
         }
 
@@ -89,6 +94,32 @@ namespace SybeNix.Tests.Reports
                 Assert.Contains("Smoke test", text);
                 Assert.Contains("Log in with a wrong password", text);
                 Assert.Contains("Failed", text);
+            }
+        }
+
+        [Fact]
+        public void CompareReportChartsTheResultsOfTheTwoChosenRuns()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var first = makeRun(project);
+                var second = project.TestRunManager.CreateNewTestRun();
+                second.Name = "Second run";
+                second.TestPlan = first.TestPlan;
+                second.State = TestRunState.Running;
+                second.FillFromTemplate();
+                foreach (var variant in second.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()))
+                {
+                    variant.ResultItem.TestResult = project.TestResultManager.GetTestResultByName("Passed");
+                    variant.ResultItem.Store();
+                }
+
+                var text = print(project, ForTreeElementTypes.TestPlan, ReportResources.TestPlan_Compare_Report, first.TestPlan.ID, first.ID, second.ID);
+                Assert.Contains("First run", text);
+                Assert.Contains("Second run", text);
+                Assert.Contains("Failed: 50", text);
+                Assert.Contains("Passed: 100", text);
             }
         }
     }
