@@ -106,8 +106,10 @@ namespace SybeNix.Tests.BugTracker
                 result.PlannedTestCaseVariantID = variant.ID;
                 result.DescriptionRaw = "<p>Login &amp; logout <b>fail</b></p> ";
                 result.Store();
-                var screenshot = project.AttachmentManager.CreateNewAttachment(result);
-                screenshot.FileName = "screen.png";
+                var screenshot = project.AttachmentManager.CreateNewAttachment();
+                screenshot.ObjectType = result.TableName;
+                screenshot.ObjectID = result.ID;
+                screenshot.FileName = screenshot.UserReadableName = "screen.png";
                 screenshot.Store();
 
                 new Module(project).ExtractInformation(result, out var summary, out var description, out var attachments);

@@ -96,8 +96,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
 
         public AttributeManager AttributeManager { get; }
 
-        public AttachmentManager AttachmentManager { get; }
-
         public ProjectEventHandlers<ProjectCheckOpenEventArgs> CheckOpen { get; } = new ProjectEventHandlers<ProjectCheckOpenEventArgs>();
 
         public ProjectEventHandlers<EventArgs> Loaded { get; } = new ProjectEventHandlers<EventArgs>();

@@ -98,12 +98,17 @@ namespace DevExpress.XtraReports.UI {
                 if (b.PropertyName == "Text") Text = text;
                 else if (b.PropertyName == "StyleName") StyleName = text;
             }
-            var e = new CancelEventArgs();
-            BeforePrint?.Invoke(this, e);
+            var e = RaiseBeforePrint();
             if (!string.IsNullOrEmpty(Scripts.OnBeforePrint)) RootReport?.RunScript(Scripts.OnBeforePrint, this, e);
             if (e.Cancel || !Visible) return;
             RenderSelf(output, row, depth);
             foreach (var c in Controls) c.Render(output, row, depth + 1);
+        }
+
+        internal CancelEventArgs RaiseBeforePrint() {
+            var e = new CancelEventArgs();
+            BeforePrint?.Invoke(this, e);
+            return e;
         }
 
         protected virtual void RenderSelf(StringBuilder output, object row, int depth) {
@@ -177,6 +182,14 @@ namespace DevExpress.XtraReports.UI {
         public Image Image { get => ImageSource?.Image; set => ImageSource = new XtraPrinting.Drawing.ImageSource(value); }
         public ImageSizeMode Sizing { get; set; }
         public ImageAlignment ImageAlignment { get; set; }
+    }
+
+    public class XRRichText : XRControl {
+        public string Html { get; set; }
+
+        protected override void RenderSelf(StringBuilder output, object row, int depth) {
+            output.Append(' ', depth * 2).AppendLine(System.Text.RegularExpressions.Regex.Replace(Html ?? string.Empty, "<style>.*?</style>|<[^>]+>", string.Empty, System.Text.RegularExpressions.RegexOptions.Singleline));
+        }
     }
 
     public class XRLine : XRControl {

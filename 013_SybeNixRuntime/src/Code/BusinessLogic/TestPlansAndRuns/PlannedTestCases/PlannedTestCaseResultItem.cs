@@ -68,7 +68,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
 
         public TimeSpan Duration { get; set; }
 
-        public AttachmentCollection Attachments => Project.AttachmentManager.GetAttachmentsOf(this);
+        public AttachmentCollection Attachments => Project.AttachmentManager.GetAttachments(this);
 
         public PlannedTestCaseResultItemDetailCollection Details => new PlannedTestCaseResultItemDetailCollection(
             Project.TestRunManager.LoadWhere<PlannedTestCaseResultItemDetail>("RunnableTestCaseResultItemID", ID));

@@ -23,7 +23,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
     /// A test plan: its template (the planned test units and cases with no test run) and the test
     /// runs made from it, each in one of its test environments.
     /// </summary>
-    public class TestPlan : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider, IPermittableObject
+    public class TestPlan : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider, IPermittableObject, ITitle
     {
         public IDynamicSettingsProvider ParentDynamicSettingsProvider => TestContainer;
 
