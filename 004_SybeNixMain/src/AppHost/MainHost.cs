@@ -1,0 +1,175 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Ralvenor.VoyagerLibrary.Common.InMemoryCaching;
+using Ralvenor.VoyagerLibrary.Logging;
+using Ralvenor.VoyagerLibrary.Tools.Storage;
+using SybeNix.Main.Main;
+using SybeNix.PlugInConnector;
+using SybeNix.PlugInConnector.Common;
+using SybeNix.Runtime.Code.AppHost;
+using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
+using ZetaLongPaths;
+
+namespace SybeNix.Main.AppHost
+{
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
+    /// <summary>
+    /// The host of the main program: it owns the current project, the user's settings, the
+    /// plug-ins and the main window, and is reached everywhere as MainHost.Current.
+    /// </summary>
+    public partial class MainHost : RuntimeAppBaseHost, IPlugInHost
+    {
+        private readonly MainHostOptions _options;
+        private Project _currentProject;
+        private IPersistentPairStorage _globalPersistentStorage;
+        private IPersistentPairStorage _userPersistentStorage;
+        private BugTrackerModuleBase _bugTrackerModule;
+        private Form _mainForm;
+        private event EventHandler<EventArgs> stateChanged;
+
+        public MainHost()
+        {
+            _options = new MainHostOptions(this);
+            PlugInHost = this;
+        }
+
+        public static new MainHost Current => CurrentInstance as MainHost;
+
+        public override RuntimeAppBaseHostOptions Options => _options;
+
+        public override Project CurrentProject => _currentProject;
+
+        public override bool IsLoggingActivated => true;
+
+        public override IntPtr MainFormHandle => _mainForm != null && _mainForm.IsHandleCreated ? _mainForm.Handle : IntPtr.Zero;
+
+        public override IPlugInHost PlugInHost { get; set; }
+
+        public override IInlineImageUrlConverter InlineImageUrlConverter => null;
+
+        public override BugTrackerModuleBase BugTrackerModule => _bugTrackerModule;
+
+        public override IPersistentPairStorage GlobalPersistentStorage => _globalPersistentStorage;
+
+        public override IPersistentPairStorage UserPersistentStorage => _userPersistentStorage;
+
+        public PlugInManager PlugInManager { get; private set; }
+
+        public MruController MruController { get; private set; }
+
+        public MemCacheManager MemCacheManager { get; } = new MemCacheManager();
+
+        /// <summary>
+        /// Set when the program must end without asking the user anything more.
+        /// </summary>
+        public bool ForcedApplicationExit { get; set; }
+
+        public bool IsExiting { get; private set; }
+
+        public Version ApplicationBuildVersion => typeof(MainHost).Assembly.GetName().Version;
+
+        public DateTime ApplicationBuildDate => new ZlpFileInfo(typeof(MainHost).Assembly.Location).LastWriteTime;
+
+        public string ApplicationBuildFlavour =>
+            typeof(MainHost).Assembly.GetCustomAttribute<AssemblyConfigurationAttribute>()?.Configuration ?? string.Empty;
+
+        /// <summary>
+        /// Closes the current project and starts over with a new, not yet loaded one.
+        /// </summary>
+        public void RecreateProject()
+        {
+            if (_currentProject != null && _currentProject.IsLoaded)
+            {
+                _currentProject.Close(null, true);
+            }
+
+            _currentProject = ManufactureNewProject();
+        }
+
+        public override void NotifyAboutException(Exception x)
+        {
+            LogCentral.Current.LogError("Exception occurred.", x);
+            if (!ForcedApplicationExit)
+            {
+                XtraMessageBox.Show(_mainForm, x.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        public override object ExecuteMethod(string methodName, params object[] arguments)
+        {
+            throw new ArgumentException(methodName, nameof(methodName));
+        }
+
+        public void RegisterStateChangedEventHandler(EventHandler<EventArgs> handler) => stateChanged += handler;
+
+        public void UnregisterStateChangedEventHandler(EventHandler<EventArgs> handler) => stateChanged -= handler;
+
+        public void Log(string text) => LogCentral.Current.LogInfo(text);
+
+        public void LogWarning(string text) => LogCentral.Current.LogWarn(text);
+
+        public void LogError(string text) => LogCentral.Current.LogError(text);
+
+        public object GetObjectByType(string typeName) => GetObjectByType(Type.GetType(typeName, true, true));
+
+        public object GetObjectByType(Type type)
+        {
+            if (type.IsInstanceOfType(this)) return this;
+            if (type == typeof(Project)) return CurrentProject;
+            throw new ArgumentException(type.FullName, nameof(type));
+        }
+
+        public object GetObjectByName(string name)
+        {
+            switch (name?.ToLowerInvariant())
+            {
+                case "host": return this;
+                case "project": return CurrentProject;
+                case "mainform": return _mainForm;
+                default: throw new ArgumentException(name, nameof(name));
+            }
+        }
+
+        public void CheckAsynchronousStopProcessing()
+        {
+        }
+
+        protected override void InitializeInstance()
+        {
+            _globalPersistentStorage = new PersistentXmlFilePairStorage
+            {
+                FilePath = MiscSettingsFolderPath.CombineFile("settings.xml").FullName
+            };
+            _userPersistentStorage = new PersistentXmlFilePairStorage
+            {
+                FilePath = MiscSettingsFolderPath.CombineFile(
+                    $"settings-{Environment.UserName.ToLowerInvariant()}@{Environment.UserDomainName.ToLowerInvariant()}.xml").FullName
+            };
+            PersistanceHelper.Storage = UserPersistentStorage;
+            MruController = new MruController(UserPersistentStorage, "MruProjects");
+
+            base.InitializeInstance();
+
+            PlugInManager = new PlugInManager(PlugInHost);
+            PlugInManager.Initialize();
+            RecreateProject();
+        }
+
+        protected override void ExitInstance()
+        {
+            IsExiting = true;
+            base.ExitInstance();
+        }
+
+        protected override void OnStateChanged(HostStateChangedEventArgs args)
+        {
+            base.OnStateChanged(args);
+            stateChanged?.Invoke(this, args);
+        }
+    }
+}
