@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
@@ -89,6 +90,19 @@ namespace SybeNix.Main.AppHost
             }
 
             _currentProject = ManufactureNewProject();
+        }
+
+        /// <summary>
+        /// Opens the maker's web page for the named command (buying a licence, a tip, a guideline);
+        /// the address comes from the "onlineCommandUrl" setting, with {0} for the command.
+        /// </summary>
+        public void ExecuteOnlineCommand(string command)
+        {
+            var urlFormat = ConfigurationManager.AppSettings["onlineCommandUrl"];
+            if (!string.IsNullOrEmpty(urlFormat))
+            {
+                ShellExecute(string.Format(urlFormat, Uri.EscapeDataString(command)));
+            }
         }
 
         public override void NotifyAboutException(Exception x)

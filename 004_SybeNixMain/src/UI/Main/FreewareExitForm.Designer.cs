@@ -1,9 +1,9 @@
-using SybeNix.Main.UI.Helper.Base;
+using SybeNix.Main.Helper.Base;
 using SybeNix.Runtime.Code.Licensing;
 using Ralvenor.VoyagerLibrary.Tools.Storage;
 using Ralvenor.VoyagerLibrary.Common;
 using SybeNix.Runtime.Code.App;
-using SybeNix.Main.Code.AppHost;
+using SybeNix.Main.AppHost;
 
 namespace SybeNix.Main.UI.Main
 {

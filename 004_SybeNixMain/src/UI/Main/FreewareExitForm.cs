@@ -1,8 +1,8 @@
 using System;
 using System.Configuration;
 using System.Windows.Forms;
-using SybeNix.Main.Code.AppHost;
-using SybeNix.Main.UI.Helper.Base;
+using SybeNix.Main.AppHost;
+using SybeNix.Main.Helper.Base;
 using SybeNix.Runtime.Code.App;
 using SybeNix.Runtime.Code.Licensing;
 using Ralvenor.VoyagerLibrary.Tools.Storage;
@@ -31,7 +31,7 @@ namespace SybeNix.Main.UI.Main
             // Never shown when disabled in config, on a forced exit, or when the GUI must not
             // block.
             if (ConvertHelper.ToBoolean(ConfigurationManager.AppSettings["disableTrialVersionForm"]) == false
-                && Host.Current.ForcedApplicationExit == false
+                && MainHost.Current.ForcedApplicationExit == false
                 && SybeNixCommandLineInfo.Current.IsNonblockingGui == false)
             {
                 // forceShow overrides both the licence check and the daily limit.
@@ -63,7 +63,7 @@ namespace SybeNix.Main.UI.Main
 
         private void linkLabel1_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
         {
-            Host.Current.ExecuteOnlineCommand("BuyLicenseInOnlineShop");
+            MainHost.Current.ExecuteOnlineCommand("BuyLicenseInOnlineShop");
         }
 
         private void FreewareExitForm_KeyDown(object sender, KeyEventArgs e)

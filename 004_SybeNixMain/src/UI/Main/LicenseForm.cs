@@ -4,10 +4,9 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
-using SybeNix.Main.Code.AppHost;
-using SybeNix.Main.Code.AppHost.Styles;
+using SybeNix.Main.AppHost;
 using SybeNix.Main.Properties;
-using SybeNix.Main.UI.Helper.Base;
+using SybeNix.Main.Helper.Base;
 using SybeNix.Runtime.Code.Licensing;
 
 
@@ -28,7 +27,7 @@ namespace SybeNix.Main.UI.Main
         private ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton buttonRequestLicense;
         private ExtendedControlsLibrary.Skinning.CustomPanel.MyPanelControl panel3;
 
-        protected override void UpdateUI()
+        public override void UpdateUI()
         {
             base.UpdateUI();
             // OK is enabled only when the trimmed key passes the license check, and that enabled
@@ -97,7 +96,7 @@ namespace SybeNix.Main.UI.Main
 
         private void buttonRequestLicense_Click(object sender, EventArgs e)
         {
-            Host.Current.ExecuteOnlineCommand("BuyLicenseInOnlineShop");
+            MainHost.Current.ExecuteOnlineCommand("BuyLicenseInOnlineShop");
         }
 
         protected override void Dispose(bool disposing)
