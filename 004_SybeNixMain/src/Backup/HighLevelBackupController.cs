@@ -17,6 +17,8 @@ using SybeNix.Main.Properties;
 
 namespace SybeNix.Main.Backup
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     internal class HighLevelBackupController
     {
         #region Fields

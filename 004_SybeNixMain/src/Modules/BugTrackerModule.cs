@@ -24,6 +24,8 @@ using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 
 namespace SybeNix.Main.Modules {
+using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
 
     /// <summary>
     /// Hands the base class the web service proxy and a runner that wraps every remote action in

@@ -11,6 +11,8 @@ using SybeNix.Runtime.Code.AppHost;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 
 namespace SybeNix.Main.UriSchemeHandling {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     /// <summary>
     /// Hosts a local IPC server so URI-scheme requests from outside reach this process. Its port is
     /// published through UsedPortStorage for the server's whole lifetime.

@@ -13,6 +13,8 @@ using SybeNix.Runtime.Code.ThreadPooling;
 
 namespace SybeNix.Main.BugTracker.LinkingToExistingBugTrackerItems
     {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     public class BugTrackerImportLinkController
         {
         private readonly Project _project;

@@ -23,6 +23,8 @@ using Ralvenor.VoyagerLibrary.Common.Collections;
 
 namespace SybeNix.Main.Requirements.TestCaseCreation
 {
+	using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
 	public partial class RequirementChapterSelectTreeControl : ExtendedUserControlBase
 	{
 		#region Fields

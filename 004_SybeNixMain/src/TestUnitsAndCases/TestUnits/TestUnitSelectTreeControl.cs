@@ -36,6 +36,8 @@ using Ralvenor.VoyagerLibrary.WinForms.Common;
 
 namespace SybeNix.Main.TestUnitsAndCases.TestUnits
 {
+	using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
 	/// <summary>
 	///     Choosing a testunit - for instance when creating new testsuits.
 	/// </summary>

@@ -16,6 +16,8 @@ using SybeNix.Runtime.Code.BusinessObjects.Projects;
 
 namespace SybeNix.Main.UI.UserManagement
 {
+	using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
 	class UserManagementPermissionsReportExcelExporter : ExcelExporterBase
 	{
 		public UserManagementPermissionsReportExcelExporter(Project project) : base(project)

@@ -21,6 +21,8 @@ using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 
 namespace SybeNix.Main.Requirements.Chapter.Select
     {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     /// <summary>
     /// Lists each requirement document the current user may view as a root node. The tree is filled
     /// once, on first need, unless Initialize forces a refill.

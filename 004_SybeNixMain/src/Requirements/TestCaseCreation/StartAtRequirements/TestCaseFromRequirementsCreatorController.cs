@@ -15,6 +15,8 @@ using SybeNix.Runtime.Code.BusinessLogic.Attributes;
 
 namespace SybeNix.Main.Requirements.TestCaseCreation.StartAtRequirements
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     /// <summary>
     /// Creates one test case per requirement chapter under a destination test unit, walking chapter
     /// subtrees recursively.

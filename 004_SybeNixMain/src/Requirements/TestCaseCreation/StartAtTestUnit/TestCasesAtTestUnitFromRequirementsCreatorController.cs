@@ -8,6 +8,8 @@ using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 
 namespace SybeNix.Main.Requirements.TestCaseCreation.StartAtTestUnit
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     /// <summary>
     /// Erzeugung von Testfällen an Testeinheiten anhand von Anforderungskapiteln.
     /// </summary>

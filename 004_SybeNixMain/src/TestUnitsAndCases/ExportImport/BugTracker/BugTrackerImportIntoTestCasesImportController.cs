@@ -23,6 +23,8 @@ using Attribute = SybeNix.Runtime.Code.BusinessLogic.Attributes.Attribute;
 
 namespace SybeNix.Main.TestUnitsAndCases.ExportImport.BugTracker
 {
+	using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
 	internal sealed class BugTrackerImportIntoTestCasesImportController
 	{
 		private readonly Project _project;

@@ -4,6 +4,8 @@ using SybeNix.Runtime.Code.BusinessLogic.Projects;
 
 namespace SybeNix.Main.TestUnitsAndCases.ExportImport.BugTracker
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     /// <summary>
     /// Import settings for bringing bug-tracker issues in as test cases, stored as attributes and
     /// child nodes of an "importInfo" element.

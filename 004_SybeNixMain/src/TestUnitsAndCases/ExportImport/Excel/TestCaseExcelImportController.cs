@@ -23,6 +23,8 @@ using Attribute = SybeNix.Runtime.Code.BusinessLogic.Attributes.Attribute;
 
 namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Excel
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     public sealed class TestCaseExcelImportController
     {
         private readonly Project _project;

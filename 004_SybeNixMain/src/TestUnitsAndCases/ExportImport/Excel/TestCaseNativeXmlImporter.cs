@@ -15,6 +15,8 @@ using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
 
 namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Excel
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     /// <summary>
     /// Creates one test case per distinct TestCase_ID group in an XML data table, under a given or
     /// newly created test unit.

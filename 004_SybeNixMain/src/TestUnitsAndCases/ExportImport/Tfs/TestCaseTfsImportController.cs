@@ -17,6 +17,8 @@ using SybeNix.Runtime.Code.ThreadPooling;
 
 namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Tfs
 {
+	using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
 	public class TestCaseTfsImportInformationBase {
 		public string TfsProjectName { get; set; }
 

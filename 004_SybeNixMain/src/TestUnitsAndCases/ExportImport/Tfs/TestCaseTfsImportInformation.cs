@@ -6,6 +6,8 @@ using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 
 namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Tfs
 {
+	using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
 	/// <summary>
 	/// Adds the run-time inputs of an import. Only the base settings are serialized and stored with
 	/// each test case.

@@ -4,6 +4,8 @@ using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 
 namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Universal
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     /// <summary>
     /// Input for an export. Columns must not be null, because it is queried with Any. Either
     /// ParentTestUnit or TestCase scopes the rows.

@@ -25,6 +25,8 @@ using ZetaAsync;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     /// <summary>
     /// Tree node for a planned test case. It wraps the PlannedTestCase item and forwards the
     /// hierarchy and ordering interfaces to it, so reordering and renumbering in the tree act on

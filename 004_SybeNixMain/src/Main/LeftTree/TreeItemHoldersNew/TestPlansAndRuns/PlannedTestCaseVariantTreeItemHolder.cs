@@ -25,6 +25,8 @@ using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns
 {
+	using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
 	/// <summary>
 	/// A tree node for one variant of a planned test case. It forwards hierarchy and ordering to
 	/// its item and hides status icons for template items.

@@ -18,6 +18,8 @@ using ZetaAsync;
 using DevExpress.XtraBars;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     public class PlannedTestUnitTreeItemHolder : TreeItemHolderBase, IOrderPositionExtended, IOrderPosition, IHierarchy {
         public PlannedTestUnitTreeItemHolder(TreeItemHolderContext context)
             : base(context) {

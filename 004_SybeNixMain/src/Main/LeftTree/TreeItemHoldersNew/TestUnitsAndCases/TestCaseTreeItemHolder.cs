@@ -24,6 +24,8 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestUnitsAndCases
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     public class TestCaseTreeItemHolder : TreeItemHolderBase, IOrderPositionExtended, IOrderPosition, IHierarchy
     {
         readonly object _updateNodeWithAdditionalColumnInfoLock = new object();

@@ -17,6 +17,8 @@ using SybeNix.RuntimeWindowsMain.Code.UI;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestUnitsAndCases
 {
+  using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
   /// <summary>
   /// Tree node for a test case variant; hierarchy and ordering members forward unchanged to Item,
   /// so Item must be set before any of them is read.

@@ -19,6 +19,8 @@ using SybeNix.RuntimeWindowsMain.Code.UI;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestUnitsAndCases
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     public class TestUnitTreeItemHolder : TreeItemHolderBase, IOrderPositionExtended
     {
         public TestUnitTreeItemHolder(TreeItemHolderContext context)

@@ -34,6 +34,8 @@ using System.IO;
 
 namespace SybeNix.Main.UI.TestUnitsAndCases.ExportImport.Excel
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     public partial class NewImportTestCasesFromExcelWizardForm : ExtendedFormBase
     {
         /// <summary>

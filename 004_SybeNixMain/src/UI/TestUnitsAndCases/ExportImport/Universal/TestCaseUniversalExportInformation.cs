@@ -4,6 +4,8 @@ using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 
 namespace SybeNix.Main.UI.TestUnitsAndCases.ExportImport.Universal
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     /// <summary>
     /// Input to Export. ParentTestUnit and TestCase pick the scope to export, and Columns picks
     /// which fields are written.

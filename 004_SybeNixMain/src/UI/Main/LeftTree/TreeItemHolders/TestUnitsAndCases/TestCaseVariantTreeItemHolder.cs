@@ -26,6 +26,8 @@ using SybeNix.Runtime.Code.BusinessObjects.IO;
 
 namespace SybeNix.Main.UI.Main.LeftTree.TreeItemHolders.TestUnitsAndCases
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     /// <summary>
     /// Tree node for one test case variant. Ordering and hierarchy members are forwarded unchanged
     /// to the wrapped TestCaseVariant, so the node and the item always report the same positions

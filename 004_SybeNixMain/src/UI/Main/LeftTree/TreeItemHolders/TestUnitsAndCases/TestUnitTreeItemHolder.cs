@@ -20,6 +20,8 @@ using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 
 namespace SybeNix.Main.UI.Main.LeftTree.TreeItemHolders.TestUnitsAndCases
 {
+  using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
   /// <summary>
   /// Tree node for a test unit. Ordering and hierarchy members delegate to Item, so ordering and
   /// hierarchy logic can work directly on tree holders.
