@@ -36,6 +36,10 @@ CREATE TABLE [TestSuits] (
 );
 
 CREATE TABLE [TestCases] (
+    [ReviewState] INT NULL,
+    [ReviewUserGroupID] INT NULL,
+    [ReviewStarterUserID] INT NULL,
+    [ReviewMostRecentComment] NTEXT NULL,
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
     [DateModified] DATETIME NULL,
@@ -220,6 +224,10 @@ CREATE TABLE [ReqDocuments] (
 );
 
 CREATE TABLE [ReqChapters] (
+    [ReviewState] INT NULL,
+    [ReviewUserGroupID] INT NULL,
+    [ReviewStarterUserID] INT NULL,
+    [ReviewMostRecentComment] NTEXT NULL,
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
     [DateModified] DATETIME NULL,

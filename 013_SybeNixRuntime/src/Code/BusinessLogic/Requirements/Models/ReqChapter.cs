@@ -2,17 +2,33 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Requirements.Models
 {
     using System.Data;
     using Ralvenor.VoyagerLibrary.Data;
+    using Ralvenor.VoyagerLibrary.Tools;
     using SybeNix.Runtime.Code.BusinessLogic.Chaining;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
+    using SybeNix.Runtime.Code.BusinessLogic.Reviews;
     using SybeNix.Runtime.Properties;
 
     /// <summary>
     /// A chapter of a requirements document: a top-level chapter has the document as its parent,
     /// a sub-chapter its parent chapter. Every chapter knows its document.
     /// </summary>
-    public class ReqChapter : ReqObjectBase, IChainElement
+    public class ReqChapter : ReqObjectBase, IChainElement, IReviewable
     {
+        public ReviewItemState ReviewState { get; set; }
+
+        public int ReviewUserGroupID { get; set; }
+
+        public int ReviewStarterUserID { get; set; }
+
+        public string ReviewMostRecentComment { get; set; }
+
+        public int ReviewItemID => ID;
+
+        public string ReviewItemTableName => TableName;
+
+        public string UserReadableReviewItemEditState => StringHelper.GetEnumDescription(ReviewState);
+
         public int DocumentID { get; set; }
 
         public int ParentChapterID { get; set; }
@@ -88,6 +104,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Requirements.Models
             base.Load(row);
             DocumentID = DBHelper.ReadField(row["ReqDocumentID"], 0);
             ParentChapterID = DBHelper.ReadField(row["ParentReqChapterID"], 0);
+            ReviewFields.Load(this, row);
         }
 
         protected override void Store(DataRow row)
@@ -95,6 +112,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Requirements.Models
             base.Store(row);
             row["ReqDocumentID"] = WriteID(DocumentID);
             row["ParentReqChapterID"] = WriteID(ParentChapterID);
+            ReviewFields.Store(this, row);
         }
 
         public override void Delete()

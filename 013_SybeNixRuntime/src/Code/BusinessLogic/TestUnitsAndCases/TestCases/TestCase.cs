@@ -3,11 +3,13 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
+    using Ralvenor.VoyagerLibrary.Tools;
     using SybeNix.Runtime.Code.BusinessLogic.Attachments;
     using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Code.BusinessLogic.Chaining;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
+    using SybeNix.Runtime.Code.BusinessLogic.Reviews;
     using SybeNix.Runtime.Code.BusinessLogic.Permissions;
     using SybeNix.Runtime.Code.BusinessLogic.Tags;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
@@ -17,8 +19,22 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     /// <summary>
     /// A test case of the library, in one test unit, with its variants (one of them primary).
     /// </summary>
-    public class TestCase : OrderPositionExtendedDBObjectBase, IPermittableObject, IAttributeAware, IAttachmentAware, ITaggable, IChainElement
+    public class TestCase : OrderPositionExtendedDBObjectBase, IPermittableObject, IAttributeAware, IAttachmentAware, ITaggable, IChainElement, IReviewable
     {
+        public ReviewItemState ReviewState { get; set; }
+
+        public int ReviewUserGroupID { get; set; }
+
+        public int ReviewStarterUserID { get; set; }
+
+        public string ReviewMostRecentComment { get; set; }
+
+        public int ReviewItemID => ID;
+
+        public string ReviewItemTableName => TableName;
+
+        public string UserReadableReviewItemEditState => StringHelper.GetEnumDescription(ReviewState);
+
         private TestCaseVariantCollection _newVariants;
 
         public string Title { get; set; }
@@ -155,6 +171,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             TestUnitID = DBHelper.ReadField(row["TestSuitID"], 0);
             IsQuick = DBHelper.ReadField(row["IsQuick"], false);
             EstimatedDuration = System.TimeSpan.FromTicks(DBHelper.ReadField(row["EstimatedDuration"], 0L));
+            ReviewFields.Load(this, row);
         }
 
         protected override void Store(DataRow row)
@@ -168,6 +185,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             row["TestSuitID"] = DBHelper.WriteField(TestUnitID);
             row["IsQuick"] = DBHelper.WriteField(IsQuick);
             row["EstimatedDuration"] = DBHelper.WriteField(EstimatedDuration.Ticks);
+            ReviewFields.Store(this, row);
         }
 
         /// <summary>

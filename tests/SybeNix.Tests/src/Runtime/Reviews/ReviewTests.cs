@@ -1,0 +1,44 @@
+using SybeNix.Runtime.Code.BusinessLogic.Reviews;
+using Xunit;
+
+namespace SybeNix.Tests.Runtime.Reviews
+{
+    public class ReviewTests
+    {
+        [Fact]
+        public void Review_settings_and_a_test_cases_review_state_are_stored_and_read_back()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                Assert.False(project.Settings.ReviewSettings.EnableReview);
+                Assert.True(project.Settings.ReviewSettings.AllowUsageOfUnreviewedItems);
+
+                project.Settings.ReviewSettings.EnableReview = true;
+                project.Settings.ReviewSettings.AllowUsageOfUnreviewedItems = false;
+                project.Settings.ReviewSettings.DefaultReviewUserGroup = "Reviewers (ID=3)";
+                project.Settings.Store();
+
+                var testCase = project.TestCaseManager.CreateNewTestCase();
+                testCase.Title = "Login";
+                testCase.ReviewState = ReviewItemState.InReview;
+                testCase.ReviewUserGroupID = 3;
+                testCase.ReviewMostRecentComment = "Steps unclear";
+                testCase.Store();
+
+                project.Close(null, false);
+                project.Load(folder.Folder);
+
+                IReviewable loaded = project.TestCaseManager.GetTestCaseByID(testCase.ID);
+                Assert.Equal(ReviewItemState.InReview, loaded.ReviewState);
+                Assert.Equal("In review", loaded.UserReadableReviewItemEditState);
+                Assert.Equal(3, loaded.ReviewUserGroupID);
+                Assert.Equal("Steps unclear", loaded.ReviewMostRecentComment);
+                Assert.Equal("TestCases", loaded.ReviewItemTableName);
+                Assert.True(project.Settings.ReviewSettings.EnableReview);
+                Assert.False(project.Settings.ReviewSettings.AllowUsageOfUnreviewedItems);
+                Assert.Equal("Reviewers (ID=3)", project.Settings.ReviewSettings.DefaultReviewUserGroup);
+            }
+        }
+    }
+}
