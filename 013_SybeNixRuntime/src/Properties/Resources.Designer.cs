@@ -119,5 +119,7 @@ namespace SybeNix.Runtime.Properties {
         internal static string AttributeStyleField_UserReadableObjectType => ResourceManager.GetString("AttributeStyleField_UserReadableObjectType", Culture);
 
         internal static string Tag_UserReadableObjectType => ResourceManager.GetString("Tag_UserReadableObjectType", Culture);
+
+        internal static string ReviewItem_UserReadableObjectType => ResourceManager.GetString("ReviewItem_UserReadableObjectType", Culture);
     }
 }

@@ -465,3 +465,16 @@ CREATE TABLE [DynamicSettings] (
     [Name] NVARCHAR(255) NULL,
     [Value] NTEXT NULL
 );
+
+CREATE TABLE [ReviewItems] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [ObjectID] INT NULL,
+    [ObjectType] NVARCHAR(255) NULL,
+    [PreviousReviewState] INT NULL,
+    [ReviewState] INT NULL,
+    [ReviewComment] NTEXT NULL,
+    [ReviewDate] DATETIME NULL,
+    [ReviewUserID] INT NULL
+);
