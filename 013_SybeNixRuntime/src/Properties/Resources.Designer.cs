@@ -119,5 +119,11 @@ namespace SybeNix.Runtime.Properties {
         internal static string AttributeStyleField_UserReadableObjectType => ResourceManager.GetString("AttributeStyleField_UserReadableObjectType", Culture);
 
         internal static string Tag_UserReadableObjectType => ResourceManager.GetString("Tag_UserReadableObjectType", Culture);
+
+        internal static string SR_FilterManager_AllTreeFilter_OpenTestRuns => ResourceManager.GetString("SR_FilterManager_AllTreeFilter_OpenTestRuns", Culture);
+
+        internal static string SR_FilterManager_AllTreeFilter_FinishedTestRuns => ResourceManager.GetString("SR_FilterManager_AllTreeFilter_FinishedTestRuns", Culture);
+
+        internal static string SR_FilterManager_AllTreeFilter_RecentTestRuns => ResourceManager.GetString("SR_FilterManager_AllTreeFilter_RecentTestRuns", Culture);
     }
 }

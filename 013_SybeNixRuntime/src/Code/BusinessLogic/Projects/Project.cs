@@ -8,6 +8,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using SybeNix.Runtime.Code.BusinessLogic.Attachments;
     using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
+    using SybeNix.Runtime.Code.BusinessLogic.Filtering;
     using SybeNix.Runtime.Code.BusinessLogic.Locking;
     using SybeNix.Runtime.Code.BusinessLogic.Permissions;
     using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
@@ -95,6 +96,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public RequirementsManager RequirementsManager { get; }
 
         public AttributeManager AttributeManager { get; }
+
+        public FilterManager FilterManager { get; } = new FilterManager();
 
         public ProjectEventHandlers<ProjectCheckOpenEventArgs> CheckOpen { get; } = new ProjectEventHandlers<ProjectCheckOpenEventArgs>();
 
