@@ -125,5 +125,9 @@ namespace SybeNix.Runtime.Properties {
         internal static string SR_FilterManager_AllTreeFilter_FinishedTestRuns => ResourceManager.GetString("SR_FilterManager_AllTreeFilter_FinishedTestRuns", Culture);
 
         internal static string SR_FilterManager_AllTreeFilter_RecentTestRuns => ResourceManager.GetString("SR_FilterManager_AllTreeFilter_RecentTestRuns", Culture);
+
+        internal static string QuickStyle_UserReadableObjectType => ResourceManager.GetString("QuickStyle_UserReadableObjectType", Culture);
+
+        internal static string QuickStyleField_UserReadableObjectType => ResourceManager.GetString("QuickStyleField_UserReadableObjectType", Culture);
     }
 }

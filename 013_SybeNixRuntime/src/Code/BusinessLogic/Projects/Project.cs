@@ -12,6 +12,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using SybeNix.Runtime.Code.BusinessLogic.Locking;
     using SybeNix.Runtime.Code.BusinessLogic.Permissions;
     using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
+    using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
     using SybeNix.Runtime.Code.BusinessLogic.Requirements;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
@@ -65,6 +66,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             RequirementsManager = new RequirementsManager(this);
             AttributeManager = new AttributeManager(this);
             AttachmentManager = new AttachmentManager(this);
+            QuickManager = new QuickManager(this);
         }
 
         public ProjectContext Context { get; }
@@ -98,6 +100,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public AttributeManager AttributeManager { get; }
 
         public FilterManager FilterManager { get; } = new FilterManager();
+
+        public QuickManager QuickManager { get; }
 
         public ProjectEventHandlers<ProjectCheckOpenEventArgs> CheckOpen { get; } = new ProjectEventHandlers<ProjectCheckOpenEventArgs>();
 

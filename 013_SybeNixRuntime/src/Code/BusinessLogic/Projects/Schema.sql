@@ -457,3 +457,22 @@ CREATE TABLE [DynamicSettings] (
     [Name] NVARCHAR(255) NULL,
     [Value] NTEXT NULL
 );
+
+CREATE TABLE [QuickStyles] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [Name] NVARCHAR(1024) NULL
+);
+
+CREATE TABLE [QuickStyleFields] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [QuickStyleID] INT NULL,
+    [Name] NVARCHAR(1024) NULL,
+    [FieldType] INT NULL,
+    [FieldMainType] INT NULL,
+    [IsForInput] BIT NULL,
+    [OrderPosition] INT NULL
+);

@@ -1,0 +1,17 @@
+namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
+{
+    using System.Collections.Generic;
+    using SybeNix.Runtime.Code.BusinessObjects.Base;
+
+    public class QuickStyleFieldCollection : DBObjectCollectionBase<QuickStyleField>
+    {
+        public QuickStyleFieldCollection()
+        {
+        }
+
+        public QuickStyleFieldCollection(IEnumerable<QuickStyleField> collection)
+            : base(collection)
+        {
+        }
+    }
+}

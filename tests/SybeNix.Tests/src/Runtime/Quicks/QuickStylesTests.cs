@@ -1,0 +1,47 @@
+using System.Linq;
+using SybeNix.Runtime.Code.BusinessLogic.Attributes;
+using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
+using Xunit;
+
+namespace SybeNix.Tests.Runtime.Quicks
+{
+    public class QuickStylesTests
+    {
+        [Fact]
+        public void AQuickStyleKeepsItsFieldsInOrderTakesOverAnEditAndIsDeletedWithThem()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var manager = folder.Project.QuickManager;
+                var style = manager.CreateNewQuickStyle();
+                style.Name = "Manual test";
+                style.Store();
+                foreach (var name in new[] { "Step", "Expected result" })
+                {
+                    var field = manager.CreateNewQuickStyleField();
+                    field.QuickStyle = style;
+                    field.Name = name;
+                    field.FieldMainType = name == "Step" ? QuickStyleFieldMainType.Step : QuickStyleFieldMainType.ExpectedResult;
+                    field.IsForInput = true;
+                    field.OrderPosition = name == "Step" ? 2 : 1;
+                    field.Store();
+                }
+
+                var stored = manager.GetAllQuickStyles().Single();
+                Assert.Equal(new[] { "Expected result", "Step" }, stored.Fields.Select(f => f.Name));
+
+                var step = stored.Fields.Last();
+                var clone = step.Clone();
+                clone.Name = "Action";
+                step.CopyFrom(clone, AttributeMaterialization.AfterLoad);
+                step.Store();
+                Assert.Equal("Action", manager.GetQuickStyleFieldByID(step.ID).Name);
+                Assert.Equal(QuickStyleFieldMainType.Step, manager.GetQuickStyleFieldByID(step.ID).FieldMainType);
+
+                stored.Delete();
+                Assert.Empty(manager.GetAllQuickStyles());
+                Assert.Null(manager.GetQuickStyleFieldByID(step.ID));
+            }
+        }
+    }
+}
