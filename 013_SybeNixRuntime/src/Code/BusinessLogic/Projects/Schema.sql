@@ -474,5 +474,6 @@ CREATE TABLE [QuickStyleFields] (
     [FieldType] INT NULL,
     [FieldMainType] INT NULL,
     [IsForInput] BIT NULL,
-    [OrderPosition] INT NULL
+    [OrderPosition] INT NULL,
+    [FieldInfo] NTEXT NULL
 );

@@ -1,6 +1,7 @@
 using System.Linq;
 using SybeNix.Runtime.Code.BusinessLogic.Attributes;
 using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
+using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles.StyleFieldPropertyGridProviders;
 using Xunit;
 
 namespace SybeNix.Tests.Runtime.Quicks
@@ -21,14 +22,22 @@ namespace SybeNix.Tests.Runtime.Quicks
                     var field = manager.CreateNewQuickStyleField();
                     field.QuickStyle = style;
                     field.Name = name;
-                    field.FieldMainType = name == "Step" ? QuickStyleFieldMainType.Step : QuickStyleFieldMainType.ExpectedResult;
+                    field.FieldMainType = name == "Step" ? QuickStyleFieldMainType.Step_Input : QuickStyleFieldMainType.ExpectedResult;
                     field.IsForInput = true;
                     field.OrderPosition = name == "Step" ? 2 : 1;
+                    if (name != "Step")
+                    {
+                        ((QuickStyleFieldPropertyGridProviderResultAsCheckBox)field.FieldInfo).UncheckedTestResult = "Not applicable";
+                    }
+
                     field.Store();
                 }
 
                 var stored = manager.GetAllQuickStyles().Single();
                 Assert.Equal(new[] { "Expected result", "Step" }, stored.Fields.Select(f => f.Name));
+                var expected = (QuickStyleFieldPropertyGridProviderResultAsCheckBox)stored.Fields.First().FieldInfo;
+                Assert.Equal("Not applicable", expected.UncheckedTestResult);
+                Assert.Equal("Passed", expected.CheckedTestResult);
 
                 var step = stored.Fields.Last();
                 var clone = step.Clone();
@@ -36,7 +45,7 @@ namespace SybeNix.Tests.Runtime.Quicks
                 step.CopyFrom(clone, AttributeMaterialization.AfterLoad);
                 step.Store();
                 Assert.Equal("Action", manager.GetQuickStyleFieldByID(step.ID).Name);
-                Assert.Equal(QuickStyleFieldMainType.Step, manager.GetQuickStyleFieldByID(step.ID).FieldMainType);
+                Assert.Equal(QuickStyleFieldMainType.Step_Input, manager.GetQuickStyleFieldByID(step.ID).FieldMainType);
 
                 stored.Delete();
                 Assert.Empty(manager.GetAllQuickStyles());

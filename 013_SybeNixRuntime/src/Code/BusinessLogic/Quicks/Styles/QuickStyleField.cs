@@ -1,8 +1,13 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
 {
+    using System;
     using System.Data;
+    using System.Globalization;
+    using Newtonsoft.Json;
+    using Ralvenor.VoyagerLibrary.Common;
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Attributes;
+    using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles.StyleFieldPropertyGridProviders;
     using SybeNix.Runtime.Properties;
 
     /// <summary>
@@ -11,6 +16,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
     public class QuickStyleField : AttributesObjectBase
     {
         private QuickStyle _quickStyle;
+        private string _fieldInfoRaw;
+        private QuickStyleFieldPropertyGridProviderBase _fieldInfo;
 
         public int QuickStyleID { get; set; }
 
@@ -23,6 +30,28 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
         public bool IsForInput { get; set; }
 
         public int OrderPosition { get; set; }
+
+        /// <summary>
+        /// The settings of the field's type, read from the stored field and written back by Store().
+        /// </summary>
+        public QuickStyleFieldPropertyGridProviderBase FieldInfo
+        {
+            get
+            {
+                var fresh = QuickStyleFieldPropertyGridProviderBase.CreateFor(this);
+                if (_fieldInfo == null || _fieldInfo.GetType() != fresh.GetType())
+                {
+                    if (!string.IsNullOrEmpty(_fieldInfoRaw))
+                    {
+                        JsonConvert.PopulateObject(_fieldInfoRaw, fresh, new JsonSerializerSettings { ObjectCreationHandling = ObjectCreationHandling.Replace });
+                    }
+
+                    _fieldInfo = fresh;
+                }
+
+                return _fieldInfo;
+            }
+        }
 
         public string UserReadableFieldType => FieldType.ToString();
 
@@ -46,7 +75,13 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
             }
         }
 
-        public QuickStyleField Clone() => (QuickStyleField)MemberwiseClone();
+        public QuickStyleField Clone()
+        {
+            var clone = (QuickStyleField)MemberwiseClone();
+            clone._fieldInfoRaw = fieldInfoRawNow;
+            clone._fieldInfo = null;
+            return clone;
+        }
 
         /// <summary>
         /// Takes over the values of an edited clone; the field keeps its own ID. A field has no
@@ -61,7 +96,42 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
             FieldMainType = source.FieldMainType;
             IsForInput = source.IsForInput;
             OrderPosition = source.OrderPosition;
+            _fieldInfoRaw = source.fieldInfoRawNow;
+            _fieldInfo = null;
         }
+
+        /// <summary>
+        /// A stored cell value for a grid column: empty gives DBNull; with Convert the text becomes
+        /// the value of the field's type (an integer, a date, yes/no), else it stays text.
+        /// </summary>
+        public object ConvertValue(object value, ConvertFormFormatInformation information)
+        {
+            var text = value == null || value is DBNull ? null : Convert.ToString(value, CultureInfo.InvariantCulture);
+            if (string.IsNullOrEmpty(text))
+            {
+                return DBNull.Value;
+            }
+
+            if (!information.Convert)
+            {
+                return text;
+            }
+
+            switch (FieldType)
+            {
+                case QuickStyleFieldType.NumberInteger:
+                    return int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out var number) ? (object)number : DBNull.Value;
+                case QuickStyleFieldType.DateSelector:
+                    return DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out var date) ? (object)date : DBNull.Value;
+                case QuickStyleFieldType.EnumeratedOneSelectCheckBoxes:
+                case QuickStyleFieldType.YesNoSwitcher:
+                    return ConvertHelper.ToBoolean(text);
+                default:
+                    return text;
+            }
+        }
+
+        private string fieldInfoRawNow => _fieldInfo == null ? _fieldInfoRaw : JsonConvert.SerializeObject(_fieldInfo);
 
         public override void Load(DataRow row)
         {
@@ -72,6 +142,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
             FieldMainType = (QuickStyleFieldMainType)DBHelper.ReadField(row["FieldMainType"], 0);
             IsForInput = DBHelper.ReadField(row["IsForInput"], false);
             OrderPosition = DBHelper.ReadField(row["OrderPosition"], 0);
+            _fieldInfoRaw = DBHelper.ReadFieldString(row["FieldInfo"]);
+            _fieldInfo = null;
         }
 
         protected override void Store(DataRow row)
@@ -88,6 +160,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
             row["FieldMainType"] = DBHelper.WriteField((int)FieldMainType);
             row["IsForInput"] = DBHelper.WriteField(IsForInput);
             row["OrderPosition"] = DBHelper.WriteField(OrderPosition);
+            _fieldInfoRaw = fieldInfoRawNow;
+            row["FieldInfo"] = DBHelper.WriteField(_fieldInfoRaw);
         }
 
         public override string ToString() => Name;
