@@ -30,7 +30,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     /// A project: a folder holding its configuration file (*.ztproj), its attachments and, unless
     /// the configuration names a SQL Server database, its VistaDB database file.
     /// </summary>
-    public class Project : IDynamicSettingsProvider
+    public class Project : IDynamicSettingsProvider, IQuickStyleDefaultAware
     {
         public PersistentDynamicSettings DynamicSettings => new PersistentDynamicSettings(this, "Projects", 0);
 
@@ -102,6 +102,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public FilterManager FilterManager { get; } = new FilterManager();
 
         public QuickManager QuickManager { get; }
+
+        /// <summary>
+        /// At the root of the tree, new test cases get the project's first quick style, if any.
+        /// </summary>
+        public QuickStyle EffectiveDefaultQuickStyleForNewTestCases => QuickManager.GetAllQuickStyles().FirstOrDefault();
 
         public ProjectEventHandlers<ProjectCheckOpenEventArgs> CheckOpen { get; } = new ProjectEventHandlers<ProjectCheckOpenEventArgs>();
 

@@ -34,6 +34,7 @@ namespace SybeNix.Tests.Runtime.Quicks
                 }
 
                 var stored = manager.GetAllQuickStyles().Single();
+                Assert.Equal(stored.ID, ((IQuickStyleDefaultAware)folder.Project).EffectiveDefaultQuickStyleForNewTestCases.ID);
                 Assert.Equal(new[] { "Expected result", "Step" }, stored.Fields.Select(f => f.Name));
                 var expected = (QuickStyleFieldPropertyGridProviderResultAsCheckBox)stored.Fields.First().FieldInfo;
                 Assert.Equal("Not applicable", expected.UncheckedTestResult);
