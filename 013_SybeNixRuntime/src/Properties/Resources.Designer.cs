@@ -121,5 +121,14 @@ namespace SybeNix.Runtime.Properties {
         internal static string Tag_UserReadableObjectType => ResourceManager.GetString("Tag_UserReadableObjectType", Culture);
 
         internal static string ReviewItem_UserReadableObjectType => ResourceManager.GetString("ReviewItem_UserReadableObjectType", Culture);
+        internal static string SR_FilterManager_AllTreeFilter_OpenTestRuns => ResourceManager.GetString("SR_FilterManager_AllTreeFilter_OpenTestRuns", Culture);
+
+        internal static string SR_FilterManager_AllTreeFilter_FinishedTestRuns => ResourceManager.GetString("SR_FilterManager_AllTreeFilter_FinishedTestRuns", Culture);
+
+        internal static string SR_FilterManager_AllTreeFilter_RecentTestRuns => ResourceManager.GetString("SR_FilterManager_AllTreeFilter_RecentTestRuns", Culture);
+
+        internal static string QuickStyle_UserReadableObjectType => ResourceManager.GetString("QuickStyle_UserReadableObjectType", Culture);
+
+        internal static string QuickStyleField_UserReadableObjectType => ResourceManager.GetString("QuickStyleField_UserReadableObjectType", Culture);
     }
 }

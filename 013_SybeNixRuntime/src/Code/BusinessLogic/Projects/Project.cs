@@ -8,9 +8,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using SybeNix.Runtime.Code.BusinessLogic.Attachments;
     using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
+    using SybeNix.Runtime.Code.BusinessLogic.Filtering;
     using SybeNix.Runtime.Code.BusinessLogic.Locking;
     using SybeNix.Runtime.Code.BusinessLogic.Permissions;
     using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
+    using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
     using SybeNix.Runtime.Code.BusinessLogic.Requirements;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
@@ -28,7 +30,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     /// A project: a folder holding its configuration file (*.ztproj), its attachments and, unless
     /// the configuration names a SQL Server database, its VistaDB database file.
     /// </summary>
-    public class Project : IDynamicSettingsProvider
+    public class Project : IDynamicSettingsProvider, IQuickStyleDefaultAware
     {
         public PersistentDynamicSettings DynamicSettings => new PersistentDynamicSettings(this, "Projects", 0);
 
@@ -64,6 +66,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             RequirementsManager = new RequirementsManager(this);
             AttributeManager = new AttributeManager(this);
             AttachmentManager = new AttachmentManager(this);
+            QuickManager = new QuickManager(this);
         }
 
         public ProjectContext Context { get; }
@@ -95,6 +98,15 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public RequirementsManager RequirementsManager { get; }
 
         public AttributeManager AttributeManager { get; }
+
+        public FilterManager FilterManager { get; } = new FilterManager();
+
+        public QuickManager QuickManager { get; }
+
+        /// <summary>
+        /// At the root of the tree, new test cases get the project's first quick style, if any.
+        /// </summary>
+        public QuickStyle EffectiveDefaultQuickStyleForNewTestCases => QuickManager.GetAllQuickStyles().FirstOrDefault();
 
         public ProjectEventHandlers<ProjectCheckOpenEventArgs> CheckOpen { get; } = new ProjectEventHandlers<ProjectCheckOpenEventArgs>();
 

@@ -478,3 +478,23 @@ CREATE TABLE [ReviewItems] (
     [ReviewDate] DATETIME NULL,
     [ReviewUserID] INT NULL
 );
+
+CREATE TABLE [QuickStyles] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [Name] NVARCHAR(1024) NULL
+);
+
+CREATE TABLE [QuickStyleFields] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [QuickStyleID] INT NULL,
+    [Name] NVARCHAR(1024) NULL,
+    [FieldType] INT NULL,
+    [FieldMainType] INT NULL,
+    [IsForInput] BIT NULL,
+    [OrderPosition] INT NULL,
+    [FieldInfo] NTEXT NULL
+);
