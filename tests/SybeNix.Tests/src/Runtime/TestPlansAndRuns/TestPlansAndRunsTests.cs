@@ -283,7 +283,7 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 var edgeOnly = project.TestRunManager.CreateNewTestRun();
                 edgeOnly.TestPlan = plan;
                 edgeOnly.Store();
-                var edge = plan.TemplateAllPlannedTestCases.Single().PlannedTestCaseVariants
+                var edge = project.TestRunManager.GetAllDistinctPlannedTestCaseVariants(plan)
                     .Single(v => v.PlannedTestCaseVariantValues.Single().TestVariantValue.Title == "Edge");
                 TestRunController.FillTestRunFromTemplate(edgeOnly, new PlannedTestCaseVariantValueCollectionCollection { edge.PlannedTestCaseVariantValues });
                 Assert.Equal("Enter a wrong code in Edge", edgeOnly.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()).Single().TestCaseTestStepsDescription);

@@ -93,6 +93,17 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
         }
 
         /// <summary>
+        /// One planned variant of the plan's template per distinct combination of variant
+        /// values, as the combinations a run can be made for.
+        /// </summary>
+        public PlannedTestCaseVariantCollection GetAllDistinctPlannedTestCaseVariants(TestPlan testPlan)
+        {
+            return new PlannedTestCaseVariantCollection(testPlan.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation())
+                .GroupBy(v => string.Join(",", v.PlannedTestCaseVariantValues.Select(value => value.TestVariantValueID).OrderBy(id => id)))
+                .Select(group => group.First()));
+        }
+
+        /// <summary>
         /// Where a run's performing starts: the first variant with no result given yet, else the
         /// first variant; null for a run with none.
         /// </summary>
