@@ -4,7 +4,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.OrderPositions
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
-    using Ralvenor.VoyagerLibrary.Data.Caching;
     using ZetaAsync;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
@@ -123,14 +122,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.OrderPositions
         /// </summary>
         public override void Store()
         {
-            var querier = Project.DataQuerier;
-            using (var updater = querier.CreateUpdater())
-            {
-                updater.Open(new DataCacheInformation(TableName), string.Format("SELECT * FROM [{0}] WHERE [ID]=@ID", TableName),
-                    querier.CreateParameterCollection(querier.CreateParameter("@ID", ID)));
-                Store(updater.CheckGetOrAddNewRow());
-                updater.Update(ref _id, TableName);
-            }
+            StoreRow();
 
             base.Store();
         }

@@ -4,6 +4,7 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
     using System.Data;
     using System.Globalization;
     using Ralvenor.VoyagerLibrary.Data;
+    using Ralvenor.VoyagerLibrary.Data.Caching;
     using SybeNix.Runtime.Code.AppHost;
     using SybeNix.Runtime.Code.BusinessLogic.Locking;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
@@ -115,6 +116,25 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
             _id = DBHelper.ReadField(row["ID"], 0);
             DateCreated = DBHelper.ReadField(row["DateCreated"], DateTime.MinValue);
             DateModified = DBHelper.ReadField(row["DateModified"], DateTime.MinValue);
+        }
+
+        /// <summary>
+        /// Writes the object's row through an updater: the row is read by ID (or added when the
+        /// object is new), filled by Store(DataRow) and then by the optional step, and written back;
+        /// a new row's ID comes back to the object.
+        /// </summary>
+        protected void StoreRow(Action<DataRow> afterFill = null)
+        {
+            var querier = Project.DataQuerier;
+            using (var updater = querier.CreateUpdater())
+            {
+                updater.Open(new DataCacheInformation(TableName), string.Format("SELECT * FROM [{0}] WHERE [ID]=@ID", TableName),
+                    querier.CreateParameterCollection(querier.CreateParameter("@ID", ID)));
+                var row = updater.CheckGetOrAddNewRow();
+                Store(row);
+                afterFill?.Invoke(row);
+                updater.Update(ref _id, TableName);
+            }
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 namespace SybeNix.Runtime.Code.BusinessObjects.UserManagement
 {
     using System;
-    using Ralvenor.VoyagerLibrary.Data.Caching;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
 
@@ -22,21 +21,14 @@ namespace SybeNix.Runtime.Code.BusinessObjects.UserManagement
 
         public void Store(DBObjectStoreOptions options)
         {
-            var querier = Project.DataQuerier;
-            using (var updater = querier.CreateUpdater())
+            StoreRow(row =>
             {
-                updater.Open(new DataCacheInformation(TableName), string.Format("SELECT * FROM [{0}] WHERE [ID]=@ID", TableName),
-                    querier.CreateParameterCollection(querier.CreateParameter("@ID", ID)));
-                var row = updater.CheckGetOrAddNewRow();
-                Store(row);
                 if (options?.SetModifyUserAndDate ?? true)
                 {
                     DateModified = DateTime.Now;
                     row["DateModified"] = DateModified;
                 }
-
-                updater.Update(ref _id, TableName);
-            }
+            });
 
             base.Store();
         }

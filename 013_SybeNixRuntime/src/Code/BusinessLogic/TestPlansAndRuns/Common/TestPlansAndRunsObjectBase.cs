@@ -7,7 +7,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common
     using System.IO;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
-    using Ralvenor.VoyagerLibrary.Data.Caching;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
@@ -47,28 +46,21 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common
         /// </summary>
         public void Store(DBObjectStoreOptions options)
         {
-            var querier = Project.DataQuerier;
-            using (var updater = querier.CreateUpdater())
+            if (IsEmpty && OrderPosition <= 0)
             {
-                updater.Open(new DataCacheInformation(TableName), string.Format("SELECT * FROM [{0}] WHERE [ID]=@ID", TableName),
-                    querier.CreateParameterCollection(querier.CreateParameter("@ID", ID)));
-                var row = updater.CheckGetOrAddNewRow();
-                if (IsEmpty && OrderPosition <= 0)
-                {
-                    OrderPosition = DBHelper.ReadField(querier.ExecuteValue(
-                        string.Format("SELECT MAX([OrderPosition]) FROM [{0}]", TableName), null), 0) + 1;
-                }
+                OrderPosition = DBHelper.ReadField(Project.DataQuerier.ExecuteValue(
+                    string.Format("SELECT MAX([OrderPosition]) FROM [{0}]", TableName), null), 0) + 1;
+            }
 
-                Store(row);
+            StoreRow(row =>
+            {
                 if (options?.SetModifyUserAndDate ?? true)
                 {
                     DateModified = DateTime.Now;
                 }
 
                 row["DateModified"] = WriteDate(DateModified);
-
-                updater.Update(ref _id, TableName);
-            }
+            });
 
             base.Store();
             Project.ApplicationCacheManager.Invalidate(TestResultCumulationCache.CacheName);

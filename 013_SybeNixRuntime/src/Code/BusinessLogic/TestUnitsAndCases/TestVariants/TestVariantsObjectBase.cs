@@ -3,7 +3,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants
     using System;
     using System.Data;
     using Ralvenor.VoyagerLibrary.Data;
-    using Ralvenor.VoyagerLibrary.Data.Caching;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
 
     /// <summary>
@@ -13,14 +12,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants
     {
         public override void Store()
         {
-            var querier = Project.DataQuerier;
-            using (var updater = querier.CreateUpdater())
-            {
-                updater.Open(new DataCacheInformation(TableName), string.Format("SELECT * FROM [{0}] WHERE [ID]=@ID", TableName),
-                    querier.CreateParameterCollection(querier.CreateParameter("@ID", ID)));
-                Store(updater.CheckGetOrAddNewRow());
-                updater.Update(ref _id, TableName);
-            }
+            StoreRow();
 
             base.Store();
         }
