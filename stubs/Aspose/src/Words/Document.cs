@@ -7,6 +7,7 @@ using System.Text;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
+using OxmlParagraph = DocumentFormat.OpenXml.Wordprocessing.Paragraph;
 
 namespace Aspose.Words
 {
@@ -56,6 +57,17 @@ namespace Aspose.Words
 
         internal Body Body => _package.MainDocumentPart.Document.Body;
 
+        internal Styles Styles => _package.MainDocumentPart.StyleDefinitionsPart?.Styles;
+
+        /// <summary>
+        /// The paragraphs of the body in document order; deep takes also those in tables and other containers.
+        /// </summary>
+        public NodeCollection GetChildNodes(NodeType nodeType, bool isDeep)
+        {
+            var paragraphs = isDeep ? Body.Descendants<OxmlParagraph>() : Body.Elements<OxmlParagraph>();
+            return new NodeCollection(paragraphs.Select(p => (Node)new Paragraph(this, p)).ToList());
+        }
+
         /// <summary>
         /// The format follows the file name's extension: ".pdf" gives PDF, anything else a Word document.
         /// </summary>
@@ -94,14 +106,14 @@ namespace Aspose.Words
         {
             foreach (var element in Body.ChildElements)
             {
-                if (element is Paragraph paragraph)
+                if (element is OxmlParagraph paragraph)
                 {
                     yield return TextOf(paragraph);
                 }
                 else if (element is Table table)
                 {
                     foreach (var row in table.Descendants<TableRow>())
-                        yield return string.Join(" | ", row.Elements<TableCell>().Select(cell => string.Join(" ", cell.Elements<Paragraph>().Select(TextOf))));
+                        yield return string.Join(" | ", row.Elements<TableCell>().Select(cell => string.Join(" ", cell.Elements<OxmlParagraph>().Select(TextOf))));
                 }
                 else if (element is AltChunk chunk)
                 {

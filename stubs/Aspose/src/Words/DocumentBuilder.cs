@@ -1,6 +1,7 @@
 // Stand-in for Aspose.Words.DocumentBuilder: inserts content at a merge field's place; HTML goes in as its text.
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Wordprocessing;
+using OxmlParagraph = DocumentFormat.OpenXml.Wordprocessing.Paragraph;
 
 namespace Aspose.Words
 {
@@ -35,7 +36,7 @@ namespace Aspose.Words
             var text = HtmlText.ToPlainText(html);
             if (_cursor?.Parent == null)
             {
-                var paragraph = new Paragraph(new Run());
+                var paragraph = new OxmlParagraph(new Run());
                 _document.InsertBeforeSectionEnd(paragraph);
                 _cursor = paragraph.LastChild;
             }

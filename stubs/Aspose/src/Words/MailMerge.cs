@@ -6,13 +6,14 @@ using System.Linq;
 using Aspose.Words.Reporting;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Wordprocessing;
+using OxmlParagraph = DocumentFormat.OpenXml.Wordprocessing.Paragraph;
 
 namespace Aspose.Words
 {
     public class MailMerge
     {
         private readonly Document _document;
-        private readonly HashSet<Paragraph> _mergedParagraphs = new HashSet<Paragraph>();
+        private readonly HashSet<OxmlParagraph> _mergedParagraphs = new HashSet<OxmlParagraph>();
 
         internal MailMerge(Document document)
         {
@@ -34,7 +35,7 @@ namespace Aspose.Words
             var copies = new List<List<OpenXmlElement>> { template };
             for (var i = 1; i < table.Rows.Count; i++)
             {
-                _document.InsertBeforeSectionEnd(new Paragraph(new Run(new Break { Type = BreakValues.Page })));
+                _document.InsertBeforeSectionEnd(new OxmlParagraph(new Run(new Break { Type = BreakValues.Page })));
                 var copy = template.Select(element => element.CloneNode(true)).ToList();
                 copy.ForEach(_document.InsertBeforeSectionEnd);
                 copies.Add(copy);
@@ -66,7 +67,7 @@ namespace Aspose.Words
                     var copy = region.Select(element => element.CloneNode(true)).ToList();
                     copy.ForEach(element => region[0].InsertBeforeSelf(element));
                     foreach (var field in MergeFields.In(copy).Where(field => isRegionMark(field, table.TableName)))
-                        _mergedParagraphs.Add(MergeFields.Replace(field, string.Empty).Ancestors<Paragraph>().FirstOrDefault());
+                        _mergedParagraphs.Add(MergeFields.Replace(field, string.Empty).Ancestors<OxmlParagraph>().FirstOrDefault());
                     mergeFields(copy, row);
                 }
                 region.ForEach(element => element.Remove());
@@ -109,7 +110,7 @@ namespace Aspose.Words
                 var name = MergeFields.NameOf(field);
                 var column = row.Table.Columns[name];
                 var value = column == null ? null : row[column];
-                var paragraph = field.Ancestors<Paragraph>().FirstOrDefault();
+                var paragraph = field.Ancestors<OxmlParagraph>().FirstOrDefault();
                 if (name.StartsWith("Image:", StringComparison.OrdinalIgnoreCase))
                 {
                     FieldMergingCallback?.ImageFieldMerging(new ImageFieldMergingArgs(_document, name, value));
@@ -135,7 +136,7 @@ namespace Aspose.Words
             {
                 foreach (var paragraph in _mergedParagraphs.Where(p => p?.Parent != null && Document.TextOf(p).Trim().Length == 0 && !p.Descendants<Drawing>().Any()))
                 {
-                    if (paragraph.Parent is TableCell cell && cell.Elements<Paragraph>().Count() == 1)
+                    if (paragraph.Parent is TableCell cell && cell.Elements<OxmlParagraph>().Count() == 1)
                         continue;
                     paragraph.Remove();
                 }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Wordprocessing;
+using OxmlParagraph = DocumentFormat.OpenXml.Wordprocessing.Paragraph;
 
 namespace Aspose.Words
 {
@@ -36,7 +37,7 @@ namespace Aspose.Words
         /// </summary>
         public static void Simplify(Body body)
         {
-            foreach (var paragraph in body.Descendants<Paragraph>().ToList())
+            foreach (var paragraph in body.Descendants<OxmlParagraph>().ToList())
             {
                 var runs = paragraph.Elements<Run>().ToList();
                 for (var i = 0; i < runs.Count; i++)

@@ -1,0 +1,7 @@
+namespace SybeNix.Runtime.Code.BusinessLogic.Requirements.WordDocumentPreparation
+{
+    public class WordDocumentPreparationInformation
+    {
+        public string WordDocumentFilePath { get; set; }
+    }
+}
