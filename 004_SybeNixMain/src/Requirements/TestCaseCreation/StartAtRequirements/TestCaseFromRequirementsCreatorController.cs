@@ -4,6 +4,7 @@ using Ralvenor.VoyagerLibrary.Common.IO;
 using SybeNix.Runtime.Code;
 using SybeNix.Runtime.Code.ThreadPooling;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Chaining;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.Models;
