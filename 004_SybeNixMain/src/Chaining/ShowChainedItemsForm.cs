@@ -14,13 +14,13 @@ using ExtendedControlsLibrary.Skinning.CustomGrid;
 using SybeNix.AppVersion;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Properties;
-using SybeNix.Main.Tools.Introductions;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Chaining;
 using SybeNix.Runtime.Code.BusinessLogic.Reviews;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using Ralvenor.VoyagerLibrary.Common;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 
 namespace SybeNix.Main.Chaining
     {

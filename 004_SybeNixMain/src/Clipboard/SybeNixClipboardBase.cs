@@ -8,6 +8,7 @@ using Ralvenor.VoyagerLibrary.Common;
 using Ralvenor.VoyagerLibrary.Logging;
 using Ralvenor.VoyagerLibrary.Tools;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 
 namespace SybeNix.Main.Clipboard
 {
@@ -103,7 +104,7 @@ namespace SybeNix.Main.Clipboard
             };
             // Stores a plain string rather than the serializable object, so reading back only
             // needs to parse text.
-            Clipboard.SetData(ClipboardFormat.Name, serializeContent(content));
+            System.Windows.Forms.Clipboard.SetData(ClipboardFormat.Name, serializeContent(content));
         }
 
         /// <summary>
@@ -181,7 +182,7 @@ namespace SybeNix.Main.Clipboard
             {
                 var content =
                     deserializeContent(
-                        ConvertHelper.ToString(Clipboard.GetData(ClipboardFormat.Name)));
+                        ConvertHelper.ToString(System.Windows.Forms.Clipboard.GetData(ClipboardFormat.Name)));
                 // Unparseable content still returns true with an empty list; callers that index
                 // [0] will throw in that case.
                 if (content != null)
@@ -212,12 +213,12 @@ namespace SybeNix.Main.Clipboard
         {
             try
             {
-                if (!Clipboard.ContainsData(ClipboardFormat.Name))
+                if (!System.Windows.Forms.Clipboard.ContainsData(ClipboardFormat.Name))
                     return false;
 
                 var content =
                     deserializeContent(
-                        ConvertHelper.ToString(Clipboard.GetData(ClipboardFormat.Name)));
+                        ConvertHelper.ToString(System.Windows.Forms.Clipboard.GetData(ClipboardFormat.Name)));
 
                 if (content == null || content.Types.Length == 0)
                     return false;

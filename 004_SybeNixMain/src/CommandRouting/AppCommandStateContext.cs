@@ -1,6 +1,4 @@
 using DevExpress.XtraTreeList;
-using SybeNix.Runtime;
-using SybeNix.Runtime.Structure;
 
 namespace SybeNix.Main.CommandRouting
 {

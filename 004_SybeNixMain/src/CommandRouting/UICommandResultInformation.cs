@@ -1,5 +1,3 @@
-using SybeNix.Runtime;
-using SybeNix.Runtime.Structure;
 
 namespace SybeNix.Main.CommandRouting
 {

@@ -7,7 +7,6 @@ using Ralvenor.VoyagerLibrary.Common;
 using Ralvenor.VoyagerLibrary.Common.Collections;
 using Ralvenor.VoyagerLibrary.Logging;
 using SybeNix.Main.AppHost;
-using SybeNix.Runtime.Code.Sys.Events;
 
 namespace SybeNix.Main.CommandRouting
 {
@@ -220,7 +219,7 @@ namespace SybeNix.Main.CommandRouting
                     continue;
                 }
 
-                if (action.Invoke(holder, args).CommandResult == UICommandResult.Return)
+                if (action.Invoke(holder, args).CommandResult == UICommandResult.WasProcessed)
                 {
                     break;
                 }
@@ -277,7 +276,7 @@ namespace SybeNix.Main.CommandRouting
             context.AddVisitedTarget (focusedNode.Data.Target);
 
             UICommandResultInformation performCoreRoutingActionResult = action (focusedNode.Data, args);
-            if (performCoreRoutingActionResult.CommandResult == UICommandResult.Return)
+            if (performCoreRoutingActionResult.CommandResult == UICommandResult.WasProcessed)
             {
                 // early return: routing success...
                 return performCoreRoutingActionResult;
@@ -291,7 +290,7 @@ namespace SybeNix.Main.CommandRouting
                 if (!ReferenceEquals (nodeSibling, focusedNode))
                 {
                     performCoreRoutingActionResult = action (nodeSibling.Data, args);
-                    if (performCoreRoutingActionResult.CommandResult == UICommandResult.Return)
+                    if (performCoreRoutingActionResult.CommandResult == UICommandResult.WasProcessed)
                     {
                         // early return: routing success...
                         return performCoreRoutingActionResult;
@@ -309,7 +308,7 @@ namespace SybeNix.Main.CommandRouting
                         if (continueNode != null)
                         {
                             UICommandResultInformation n = doPerformCoreRouting (context, continueNode, action, args);
-                            if (n.CommandResult == UICommandResult.Return)
+                            if (n.CommandResult == UICommandResult.WasProcessed)
                             {
                                 return n;
                             }

@@ -13,15 +13,11 @@ using DevExpress.XtraTreeList.Nodes;
 using Ralvenor.VoyagerLibrary.Logging;
 using Ralvenor.VoyagerLibrary.Tools.Storage;
 using Ralvenor.VoyagerLibrary.WinForms.Common;
-using SybeNix.Main.AppBase;
 using SybeNix.Main.AppHost;
-using SybeNix.Main.AppHost.Executors;
 using SybeNix.Main.Helper.ExtendedTree;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestUnitsAndCases;
-using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.Todo;
-using SybeNix.Main.Utils;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Filtering;
 using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
@@ -29,6 +25,7 @@ using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using SybeNix.RuntimeWindowsMain.Code.UI;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 
 namespace SybeNix.Main.Main.LeftTree
 {

@@ -29,6 +29,7 @@ using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using SybeNix.RuntimeBase.Code.App;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 
 namespace SybeNix.Main.Main.LeftTree
 {

@@ -4,6 +4,7 @@ using Ralvenor.VoyagerLibrary.Common.Collections;
 using SybeNix.Main.Helper.ExtendedTree;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
 using System;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 
 namespace SybeNix.Main.Main.LeftTree
 {

@@ -17,7 +17,6 @@ using SybeNix.Runtime.Code.BusinessLogic.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
 using SybeNix.Runtime.Code.BusinessLogic.InMemoryQueueing;
 using SybeNix.Runtime.Code.BusinessLogic.Locking;
-using SybeNix.Runtime.Code.BusinessLogic.Modifications;
 using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids;
@@ -26,6 +25,7 @@ using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation
 using SybeNix.Runtime.Code.Helper;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using SybeNix.Runtime.Code.ThreadPooling;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using Keys = System.Windows.Forms.Keys;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew

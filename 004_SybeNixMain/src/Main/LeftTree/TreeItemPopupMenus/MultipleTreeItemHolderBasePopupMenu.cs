@@ -12,6 +12,7 @@ using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using System.ComponentModel;
 using System.Linq;
 using SybeNix.Runtime.Code.BusinessLogic.Locking;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus
 {

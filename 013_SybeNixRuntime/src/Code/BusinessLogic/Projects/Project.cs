@@ -9,6 +9,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.Filtering;
+    using SybeNix.Runtime.Code.BusinessLogic.InMemoryQueueing;
     using SybeNix.Runtime.Code.BusinessLogic.Locking;
     using SybeNix.Runtime.Code.BusinessLogic.Permissions;
     using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
@@ -100,6 +101,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public AttributeManager AttributeManager { get; }
 
         public FilterManager FilterManager { get; } = new FilterManager();
+
+        public InMemoryQueueManager InMemoryQueueManager { get; } = new InMemoryQueueManager();
 
         public QuickManager QuickManager { get; }
 

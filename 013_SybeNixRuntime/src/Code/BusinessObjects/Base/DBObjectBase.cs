@@ -186,6 +186,15 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
             _id = 0;
         }
 
+        /// <summary>
+        /// A class whose deletion takes more than its own row says so here; null when the usual
+        /// question will do.
+        /// </summary>
+        public virtual DeleteQueryInfos GetDeleteQueryInfos()
+        {
+            return null;
+        }
+
         public virtual void Delete()
         {
             if (!IsNullOrEmpty(this))

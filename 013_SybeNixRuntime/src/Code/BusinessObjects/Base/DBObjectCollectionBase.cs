@@ -22,5 +22,18 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
         {
             return this.FirstOrDefault(item => item.ID == id);
         }
+
+        public int[] ToIDArray()
+        {
+            return this.Select(item => item.ID).ToArray();
+        }
+
+        /// <summary>
+        /// The runtime type of each item, in the order of the items.
+        /// </summary>
+        public System.Type[] ToTypeArray()
+        {
+            return this.Select(item => item.GetType()).ToArray();
+        }
     }
 }

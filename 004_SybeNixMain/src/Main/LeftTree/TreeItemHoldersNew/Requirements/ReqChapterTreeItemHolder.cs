@@ -9,7 +9,6 @@ using SybeNix.RuntimeWindowsMain.Code.UI;
 using SybeNix.Main.AppHost;
 using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
 using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
-using SybeNix.Runtime.Code.BusinessLogic.DragDrop;
 using ZetaAsync;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.Models;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.ActionControllers;

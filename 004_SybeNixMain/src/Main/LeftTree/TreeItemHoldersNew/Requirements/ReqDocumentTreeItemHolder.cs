@@ -14,7 +14,6 @@ using SybeNix.Runtime.Code.BusinessLogic.Requirements.Models;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.TreeControllers;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using SybeNix.RuntimeWindowsMain.Code.UI;
-using SybeNix.RuntimeWindowsMain.Gui.Resources;
 using Keys = System.Windows.Forms.Keys;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.Requirements

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using SybeNix.Main.CommandRouting;
 using SybeNix.Main.Helper.ExtendedTree;
-using SybeNix.Main.Helper.TreeViewSelfServiceDragDrop;
 using SybeNix.Main.Main.LeftTree.TreeItemPopupMenus;
 using SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.Requirements;
 using SybeNix.Main.Main.LeftTree.TreeImages;

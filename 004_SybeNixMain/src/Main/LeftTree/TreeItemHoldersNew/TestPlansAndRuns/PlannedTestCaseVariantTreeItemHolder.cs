@@ -10,12 +10,10 @@ using ZetaAsync;
 using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns;
-using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.StateImages;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 
 using SybeNix.RuntimeWindowsMain.Code.UI;
 
-using SybeNix.Main.Main.CenterContent.HtmlContent;
 using SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestPlansAndRuns;
 using SybeNix.Main.Main.LeftTree.TreeImages;
 using SybeNix.Main.AppHost;

@@ -1,6 +1,5 @@
 using System;
 using SybeNix.Main.AppHost;
-using SybeNix.Main.Main.LeftTree.ContextMenus;
 using SybeNix.Main.Main.LeftTree.TreeItemPopupMenus;
 using SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestPlansAndRuns;
 using SybeNix.Main.Main.RightArea.Dashboard.Common;
@@ -9,14 +8,10 @@ using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
 
 #if !DISABLE_DASHBOARD
-using SybeNix.Main.Main.RightArea.Dashboard.ViewAndEditControls.TestPlansAndRuns;
 #endif
 using SybeNix.Main.CommandRouting;
 using SybeNix.Main.Main.LeftTree.TreeImages;
-using SybeNix.Main.Main.RightArea.Dashboard.ViewAndEditControls.Inspector;
-using SybeNix.Main.Main.RightArea.HtmlEditApp;
 using SybeNix.Main.Properties;
-using SybeNix.Runtime.Code.UI.ControlHolders.PageContainerControls.InspectorControl.InspectorGridControl;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using ZetaLongPaths;
 using SybeNix.AppVersion;

@@ -11,7 +11,6 @@ using SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestUnitsAndCases;
 using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
 using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
-using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings.ProjectSettings;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 

@@ -6,27 +6,19 @@ using ZetaAsync;
 using SybeNix.DynamicScripting.Code.TemplateScripting;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.CommandRouting;
-using SybeNix.Main.Main.LeftTree.TimeTravelling.TreeItemChangeHistory;
 using SybeNix.Main.Main.LeftTree.TreeImages;
 using SybeNix.Main.Main.LeftTree.TreeItemPopupMenus;
 using SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.Workbook;
-using SybeNix.Main.Main.RightArea.ContentPanels.Menu;
-using SybeNix.Main.Main.RightArea.ContentPanels.Notes;
-using SybeNix.Main.Reviews.Forms.Users;
-using SybeNix.Main.Reviews.Helper;
 using SybeNix.Main.Helper.ExtendedTree;
-using SybeNix.Main.Helper.Menu;
 using SybeNix.Main.Helper.Progress;
-using SybeNix.Main.Templates;
 using Ralvenor.VoyagerLibrary.WinForms.Common;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids;
-using SybeNix.Runtime.Code.TemplateScripting.CodeGeneration;
 using SybeNix.Main.Main.RightArea.Dashboard.Instances;
-using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.Users;
 using SybeNix.Main.Main.RightArea;
 using SybeNix.Main.Properties;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.Workbook
 {

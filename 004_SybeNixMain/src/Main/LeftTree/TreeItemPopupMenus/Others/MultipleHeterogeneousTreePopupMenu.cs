@@ -4,7 +4,6 @@ using DevExpress.XtraBars;
 using ExtendedControlsLibrary.Specialized.MessageBox;
 using SybeNix.AppVersion;
 using SybeNix.Main.AppHost;
-using SybeNix.Main.Helper.Common;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.Others

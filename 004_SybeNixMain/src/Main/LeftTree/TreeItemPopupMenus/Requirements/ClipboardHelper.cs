@@ -18,6 +18,7 @@ using SybeNix.Main.Helper.Progress;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.Requirements;
 using SybeNix.Main.Properties;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.Requirements
 {

@@ -3,14 +3,12 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.Requirements
     using System;
     using System.Windows.Forms;
     using SybeNix.Main.Requirements.Chapter;
-    using SybeNix.Main.Requirements.Document;
     using SybeNix.Main.Requirements.Folder;
     using SybeNix.Main.Requirements.TestCaseCreation.StartAtRequirements;
     using SybeNix.Main.TestUnitsAndCases.TestCases.Select;
     using Runtime.Code.BusinessLogic.Chaining;
     using SybeNix.Main.Helper.ExtendedTree;
     using Ralvenor.VoyagerLibrary.WinForms.Common;
-    using SybeNix.Main.Tools;
     using Runtime.Code.BusinessLogic.Locking;
     using Runtime.Code.BusinessLogic.Requirements.Models;
     using FormsResources = SybeNix.Main.Properties.Resources;

@@ -2,7 +2,6 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.Requirements
 {
     using System;
     using System.Windows.Forms;
-    using SybeNix.Main.Requirements.WordExporting;
     using SybeNix.Main.Requirements.WordImporting;
     using Runtime.Code.BusinessLogic.Requirements.Models;
     using SybeNix.Main.Requirements.WordDocumentPreparation;

@@ -1,7 +1,6 @@
 using DevExpress.XtraBars;
 
 using SybeNix.Main.AppHost;
-using SybeNix.Main.ExceptionHandling;
 using SybeNix.Main.Helper.ExtendedControl;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.Requirements;
@@ -13,7 +12,6 @@ using SybeNix.Runtime.Code.BusinessLogic.Requirements.Models;
 using SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestPlansAndRuns;
 using SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestUnitsAndCases;
 
-using SybeNix.Main.TreeNodeImageLoaderHelper;
 
 using ZetaAsync;
 namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.Requirements

@@ -1,7 +1,6 @@
 using DevExpress.XtraBars;
 
 using SybeNix.Main.AppHost;
-using SybeNix.Main.ExceptionHandling;
 using SybeNix.Main.Helper.ExtendedControl;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.Requirements;
@@ -11,7 +10,6 @@ using SybeNix.Runtime.Code.BusinessLogic.Requirements.ActionControllers;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.Models;
 using SybeNix.Main.Clipboard;
 
-using SybeNix.Main.TreeNodeImageLoaderHelper;
 using SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.Requirements;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.Requirements

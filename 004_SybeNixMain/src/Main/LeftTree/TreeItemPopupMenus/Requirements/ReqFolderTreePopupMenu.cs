@@ -5,6 +5,7 @@ using SybeNix.Main.AppHost;
 using SybeNix.Main.Clipboard;
 using SybeNix.Main.Helper.ExtendedControl;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.Requirements;
+using SybeNix.Main.Reporting.TreeItemPopupMenusInformation;
 using SybeNix.Main.Reporting.TreeItemPopupMenusInformation.Requirements;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.ActionControllers;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.Models;
@@ -92,7 +93,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.Requirements
             get { return _reportingToolStripMenuItem; }
         }
 
-        protected override Main.Reporting.TreeItemPopupMenusInformation.ReportingTreeItemPopupMenusInformationBase ReportInfo
+        protected override ReportingTreeItemPopupMenusInformationBase ReportInfo
         {
             get
             {

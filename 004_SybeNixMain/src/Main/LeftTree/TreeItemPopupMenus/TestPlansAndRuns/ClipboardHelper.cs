@@ -29,7 +29,6 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestPlansAndRuns
 	using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
 
-    using SybeNix.Runtime.Code.BusinessLogic.CommonStuff;
 	using SybeNix.Runtime.Code.BusinessLogic.Chaining;
     using SybeNix.Runtime.Code.BusinessLogic.Attachments;
     using SybeNix.Runtime.Code.BusinessLogic.Permissions;

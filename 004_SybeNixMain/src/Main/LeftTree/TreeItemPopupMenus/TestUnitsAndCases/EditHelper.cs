@@ -28,10 +28,8 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestUnitsAndCases
 	using SybeNix.Main.TestUnitsAndCases.TestCases.Base;
 	using SybeNix.Main.TestUnitsAndCases.TestCasesQuick;
 	using SybeNix.Main.TestUnitsAndCases.TestUnits;
-	using SybeNix.Main.Tools;
 	using SybeNix.Runtime.Code.BusinessLogic.Base;
 	using SybeNix.Runtime.Code.BusinessLogic.Chaining;
-	using SybeNix.Runtime.Code.BusinessLogic.Linking;
 	using SybeNix.Runtime.Code.BusinessLogic.Locking;
 	using SybeNix.Runtime.Code.BusinessLogic.Permissions;
 	using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;

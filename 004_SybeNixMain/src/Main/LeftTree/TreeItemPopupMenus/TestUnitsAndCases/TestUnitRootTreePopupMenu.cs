@@ -14,8 +14,6 @@ using SybeNix.Main.TestUnitsAndCases.ExportImport.Universal;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 using SybeNix.Main.Reporting.TreeItemPopupMenusInformation;
 using SybeNix.Main.Reporting.TreeItemPopupMenusInformation.TestUnitsAndCases.TestUnitRoot;
-using SybeNix.Main.Main.Translations;
-using SybeNix.Main.TestUnitsAndCases.Edit;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestUnitsAndCases
 {

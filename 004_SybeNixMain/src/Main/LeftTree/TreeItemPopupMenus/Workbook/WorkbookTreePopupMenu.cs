@@ -12,7 +12,6 @@ using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.Workbook;
 using SybeNix.Main.Main.LeftTree.TreeItemPopupMenus;
 using SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestUnitsAndCases;
 using SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.Workbook;
-using SybeNix.Main.Main.UserUITools;
 using SybeNix.Main.Reporting.TreeItemPopupMenusInformation;
 using SybeNix.Main.Reporting.TreeItemPopupMenusInformation.Requirements;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
