@@ -8,7 +8,7 @@ using Ralvenor.VoyagerLibrary.WinForms.Common;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Helper.Progress;
 using SybeNix.Main.Main;
-using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments;
 using SybeNix.Runtime.Code.ThreadPooling;

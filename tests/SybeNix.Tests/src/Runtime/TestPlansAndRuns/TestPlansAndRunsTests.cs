@@ -2,8 +2,10 @@ using System.Linq;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids.Filler;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
@@ -398,6 +400,51 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 child.DoParticipateInResultCumulation = false;
                 child.Store();
                 Assert.Equal("Passed", top.GetCumulatedTestResult().TestResult.Name);
+            }
+        }
+
+        [Fact]
+        public void PlanTakesTheAllowedEnvironmentsOfItsContainerUntilItSetsItsOwn()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var plan = makePlan(folder.Project);
+                IAllowedEnvironmentsProvider container = plan.TestContainer;
+                IAllowedEnvironmentsProvider planEnvironments = plan;
+                Assert.True(planEnvironments.AllowAll);
+                Assert.Empty(planEnvironments.AllowedEnvironmentNames);
+
+                container.AllowAll = false;
+                container.AllowedEnvironmentNames = new[] { "Windows", "Linux" };
+                Assert.False(planEnvironments.AllowAll);
+                Assert.Equal(new[] { "Windows", "Linux" }, planEnvironments.AllowedEnvironmentNames);
+
+                planEnvironments.AllowedEnvironmentNames = new[] { "Linux" };
+                Assert.Equal(new[] { "Linux" }, planEnvironments.AllowedEnvironmentNames);
+                Assert.Equal(2, container.AllowedEnvironmentNames.Length);
+
+                planEnvironments.RevertAllowedEnvironmentSettingsToParent();
+                Assert.Equal(new[] { "Windows", "Linux" }, planEnvironments.AllowedEnvironmentNames);
+            }
+        }
+
+        [Fact]
+        public void PlanRootDashboardListsThePlansOfTheContainersThatTakePart()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                giveResult(startRun(makePlan(project), "Windows"), "Passed");
+                var left = makePlan(project);
+                giveResult(startRun(left, "Windows"), "Failed");
+                left.TestContainer.DoParticipateInResultCumulation = false;
+                left.TestContainer.Store();
+
+                var info = new DashboardFillInformation(project);
+                new CumulatedGridFillerTestPlanRoot().Fill(DashboardUsage.Default, null, info.Grid, project, out _);
+
+                Assert.Equal("Passed", (string)info.Grid.CumulatedTable.Rows.Cast<System.Data.DataRow>().Single()["Result"]);
+                Assert.Equal(100.0, (double)info.Grid.DistinctTestResultsTable.Rows[0]["Percent"]);
             }
         }
     }

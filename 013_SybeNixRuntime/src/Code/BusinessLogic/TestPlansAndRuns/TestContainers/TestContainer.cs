@@ -10,6 +10,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
     using SybeNix.Runtime.Properties;
@@ -18,7 +19,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
     /// A folder of test plans and of further test containers; an archive folder holds plans no
     /// longer in use, a package one is handed on as a whole.
     /// </summary>
-    public class TestContainer : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider, IPermittableObject, ITitle
+    public class TestContainer : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider, IPermittableObject, ITitle, IAllowedEnvironmentsProvider
     {
         public IDynamicSettingsProvider ParentDynamicSettingsProvider => (IDynamicSettingsProvider)Parent ?? Project;
 
@@ -33,6 +34,20 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
         public string TitleIntelligent => string.IsNullOrEmpty(Name) ? UserReadableObjectType : Name;
 
         public string DescriptionRaw { get; set; }
+
+        public bool AllowAll
+        {
+            get { return AllowedEnvironmentsSettings.GetAllowAll(this); }
+            set { AllowedEnvironmentsSettings.SetAllowAll(this, value); }
+        }
+
+        public string[] AllowedEnvironmentNames
+        {
+            get { return AllowedEnvironmentsSettings.GetNames(this); }
+            set { AllowedEnvironmentsSettings.SetNames(this, value); }
+        }
+
+        public void RevertAllowedEnvironmentSettingsToParent() => AllowedEnvironmentsSettings.Revert(this);
 
         public int ParentTestContainerID { get; set; }
 

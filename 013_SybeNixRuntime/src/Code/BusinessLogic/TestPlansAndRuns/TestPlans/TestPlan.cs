@@ -23,7 +23,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
     /// A test plan: its template (the planned test units and cases with no test run) and the test
     /// runs made from it, each in one of its test environments.
     /// </summary>
-    public class TestPlan : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider, IPermittableObject, ITitle
+    public class TestPlan : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider, IPermittableObject, ITitle, IAllowedEnvironmentsProvider
     {
         public IDynamicSettingsProvider ParentDynamicSettingsProvider => TestContainer;
 
@@ -38,6 +38,20 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
         public string TitleIntelligent => string.IsNullOrEmpty(Name) ? UserReadableObjectType : Name;
 
         public string DescriptionRaw { get; set; }
+
+        public bool AllowAll
+        {
+            get { return AllowedEnvironmentsSettings.GetAllowAll(this); }
+            set { AllowedEnvironmentsSettings.SetAllowAll(this, value); }
+        }
+
+        public string[] AllowedEnvironmentNames
+        {
+            get { return AllowedEnvironmentsSettings.GetNames(this); }
+            set { AllowedEnvironmentsSettings.SetNames(this, value); }
+        }
+
+        public void RevertAllowedEnvironmentSettingsToParent() => AllowedEnvironmentsSettings.Revert(this);
 
         public int TestContainerID { get; set; }
 

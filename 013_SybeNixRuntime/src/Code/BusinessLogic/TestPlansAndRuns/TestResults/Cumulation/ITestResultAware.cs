@@ -7,6 +7,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumula
     /// </summary>
     public interface ITestResultAware
     {
+        int ID { get; }
+
         Project Project { get; }
 
         /// <summary>
