@@ -23,6 +23,7 @@ using SybeNix.Runtime.Code.BusinessLogic.Base;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
+using SybeNix.Runtime.Code.BusinessLogic.UserOperation;
 using SybeNix.Runtime.Code.ThreadPooling;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus
