@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using SybeNix.Main.UI.Helper.ExtendedTree;
 
 namespace SybeNix.Main.Helper.ExtendedTree
 {

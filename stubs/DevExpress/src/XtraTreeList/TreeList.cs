@@ -181,6 +181,9 @@ namespace DevExpress.XtraTreeList {
             SortIfNeeded();
         }
 
+        public void BeginSort() => BeginUpdate();
+        public void EndSort() => EndUpdate();
+
         public void DeleteNode(TreeListNode node) => node?.Owner.Remove(node);
 
         public TreeListNode FindNodeByID(int id) => NodesIterator.All().FirstOrDefault(n => n.Id == id);

@@ -1,5 +1,6 @@
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
+using SybeNix.Main.Helper.ExtendedTree;
 
 namespace SybeNix.Main.UI.Helper.ExtendedTree
 {
