@@ -27,6 +27,7 @@ using SybeNix.Runtime.Code.BusinessLogic.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.ThreadPooling;
 using SybeNix.RuntimeWindowsMain.Code.UI;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 
 namespace SybeNix.Main.Attachments {
 	/// <summary>

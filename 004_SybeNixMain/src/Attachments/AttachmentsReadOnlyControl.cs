@@ -20,6 +20,7 @@ namespace SybeNix.Main.Attachments
 	using DevExpress.XtraGrid.Views.Grid;
 	using System.Data;
 	using System.Collections;
+	using SybeNix.Runtime.Code.BusinessObjects.Base;
 	#endregion
 
 	#region Class AttachmentsReadOnlyControl

@@ -12,10 +12,13 @@ using SybeNix.RuntimeWindowsMain.Code.UI;
 using MainProperties = SybeNix.Main.Properties;
 using SybeNix.Main.AppHost;
 using SybeNix.AppVersion;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using Attribute = SybeNix.Runtime.Code.BusinessLogic.Attributes.Attribute;
 
 namespace SybeNix.Main.Attributes
 {
+	using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
 	/// <summary>
 	/// This control allows the user to edit attributes of objects
 	/// </summary>

@@ -1,4 +1,4 @@
-using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 
 namespace SybeNix.Main.Attributes
 {

@@ -4580,5 +4580,11 @@ namespace SybeNix.Main.Properties {
                 return ResourceManager.GetString("SybeNixManagementSentProjectSubject", resourceCulture);
             }
         }
+
+        internal static string SR_OK {
+            get {
+                return ResourceManager.GetString("SR_OK", resourceCulture);
+            }
+        }
     }
 }

@@ -130,5 +130,11 @@ namespace SybeNix.Runtime.Properties {
         internal static string QuickStyle_UserReadableObjectType => ResourceManager.GetString("QuickStyle_UserReadableObjectType", Culture);
 
         internal static string QuickStyleField_UserReadableObjectType => ResourceManager.GetString("QuickStyleField_UserReadableObjectType", Culture);
+
+        internal static string AttachmentLimitController_FileTypeNotAllowed => ResourceManager.GetString("AttachmentLimitController_FileTypeNotAllowed", Culture);
+
+        internal static string AttachmentLimitController_FileTooLarge => ResourceManager.GetString("AttachmentLimitController_FileTooLarge", Culture);
+
+        internal static string AttachmentLimitController_AllowedFiles => ResourceManager.GetString("AttachmentLimitController_AllowedFiles", Culture);
     }
 }

@@ -1,4 +1,6 @@
 using ExtendedControlsLibrary.Skinning.CustomForm;
+using SybeNix.Runtime.Code.BusinessLogic.Permissions.ActionControllers;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 
 namespace SybeNix.Main.Helper.Base
 {
@@ -10,6 +12,15 @@ namespace SybeNix.Main.Helper.Base
     {
         public virtual void UpdateUI()
         {
+        }
+
+        /// <summary>
+        /// Whether the current user may change the given object here.
+        /// </summary>
+        public virtual bool ControlsAreWritable(DBObjectBase obj)
+        {
+            var project = obj?.Project;
+            return project == null || new PermissionUserActionsController(project, project.Settings.CurrentUser).CanWrite(obj);
         }
     }
 }

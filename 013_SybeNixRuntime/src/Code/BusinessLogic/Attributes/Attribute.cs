@@ -2,6 +2,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
 {
     using System;
     using System.Data;
+    using System.Globalization;
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
     using SybeNix.Runtime.Properties;
@@ -32,6 +33,21 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
         public string Value { get; set; }
 
         public string UICategoryName { get; set; }
+
+        /// <summary>
+        /// The value as lists show it: a date of a date field in the user's format.
+        /// </summary>
+        public string ValueFormatted
+        {
+            get
+            {
+                DateTime date;
+                return AttributeStyleField?.FieldInfo.NetType == typeof(DateTime) &&
+                       DateTime.TryParse(Value, CultureInfo.InvariantCulture, DateTimeStyles.None, out date)
+                    ? date.ToString(CultureInfo.CurrentCulture)
+                    : Value;
+            }
+        }
 
         public override string TableName => "Attributes";
 
@@ -100,6 +116,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
             Name = source.Name;
             Value = source.Value;
             UICategoryName = source.UICategoryName;
+        }
+
+        public bool HasSameContent(Attribute other)
+        {
+            return AttributeStyleFieldID == other.AttributeStyleFieldID && Name == other.Name && Value == other.Value &&
+                   UICategoryName == other.UICategoryName;
         }
 
         public override void Load(DataRow row)

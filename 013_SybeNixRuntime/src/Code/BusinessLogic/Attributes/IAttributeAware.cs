@@ -18,6 +18,16 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
 
         AttributeCollection CumulatedEffectiveAttributes { get; }
 
+        /// <summary>
+        /// The style the child elements get by default; null leaves it to the parents and the project.
+        /// </summary>
+        AttributeStyle DefaultAttributeStyleForChildElements { get; set; }
+
+        /// <summary>
+        /// The style whose fields new attributes of this element are offered from.
+        /// </summary>
+        AttributeStyle EffectiveDefaulAttributeStyleForThisElement { get; }
+
         Attribute GetAttribute(AttributeStyleField field);
 
         Attribute GetAttribute(string name, AttributeStyleField field);

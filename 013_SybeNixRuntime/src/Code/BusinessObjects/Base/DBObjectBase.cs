@@ -42,6 +42,11 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
         public Project Project => OwningManager?.Project ?? Host.Current?.CurrentProject;
 
         /// <summary>
+        /// Names the object among all objects of the project, by its table and ID.
+        /// </summary>
+        public string Hash => BusinessLogic.Attributes.AttributeManager.GetObjectHash(this);
+
+        /// <summary>
         /// The settings of this object, for those that are an IDynamicSettingsProvider.
         /// </summary>
         public PersistentDynamicSettings DynamicSettings => new PersistentDynamicSettings(Project, TableName, ID);

@@ -17,6 +17,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Permissions.ActionControllers
             _user = user;
         }
 
+        public bool CanWrite(object item)
+        {
+            return _project.Settings.IsUserManagementDisabled ||
+                   _project.ObjectPermissionManager.HasUserPermissionOnObject(_user, item, AllowedObjectPermissions.Write);
+        }
+
         public bool CanEditPermissions(object item)
         {
             return _project.Settings.IsUserManagementDisabled ||

@@ -44,11 +44,18 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Requirements.Models
         public ObjectPermissionCollection CumulatedEffectivePermissions =>
             Project.ObjectPermissionManager.GetCumulatedEffectivePermissions(this);
 
-        public string Hash => AttributeManager.GetObjectHash(this);
-
         public IAttributeAware AttributeParent => ParentOrderPositionItem as IAttributeAware;
 
         public AttributeCollection CumulatedEffectiveAttributes => Project.AttributeManager.GetCumulatedAttributes(this);
+
+        public AttributeStyle DefaultAttributeStyleForChildElements
+        {
+            get { return new AttributeStyleDefaultController(Project).GetDefaultAttributeStyleForChildElements(this); }
+            set { new AttributeStyleDefaultController(Project).SetDefaultAttributeStyleForChildElements(this, value); }
+        }
+
+        public AttributeStyle EffectiveDefaulAttributeStyleForThisElement =>
+            new AttributeStyleDefaultController(Project).GetEffectiveDefaultAttributeStyle(this, AttributeStyleFor.ReqChapter);
 
         public AttachmentCollection Attachments => Project.AttachmentManager.GetAttachments(this);
 

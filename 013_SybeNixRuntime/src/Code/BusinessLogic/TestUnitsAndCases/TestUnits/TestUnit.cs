@@ -193,11 +193,18 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
             return Title;
         }
 
-        public string Hash => AttributeManager.GetObjectHash(this);
-
         public IAttributeAware AttributeParent => Parent;
 
         public AttributeCollection CumulatedEffectiveAttributes => Project.AttributeManager.GetCumulatedAttributes(this);
+
+        public AttributeStyle DefaultAttributeStyleForChildElements
+        {
+            get { return new AttributeStyleDefaultController(Project).GetDefaultAttributeStyleForChildElements(this); }
+            set { new AttributeStyleDefaultController(Project).SetDefaultAttributeStyleForChildElements(this, value); }
+        }
+
+        public AttributeStyle EffectiveDefaulAttributeStyleForThisElement =>
+            new AttributeStyleDefaultController(Project).GetEffectiveDefaultAttributeStyle(this, AttributeStyleFor.TestUnit);
 
         public AttachmentCollection Attachments => Project.AttachmentManager.GetAttachments(this);
 
