@@ -23,7 +23,9 @@ using ZetaLongPaths;
 namespace SybeNix.ReportDesigner.UI.DataSetEditing
 {
     using System.Linq;
+    using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Code.BusinessLogic.Reporting.Precalculation;
+    using SybeNix.RuntimeWindowsMain.Code.UI;
 
     public partial class DataSetEditingMainForm : ExtendedControlsLibrary.General.Base.DevExpressXtraFormBase
     {

@@ -56,6 +56,7 @@ namespace DevExpress.XtraEditors.Controls {
 
     public class ComboBoxItemCollection : ItemCollectionBase<object> {
         public object GetItem(int index) => this[index];
+        public new int Add(object item) { base.Add(item); return Count - 1; }
     }
 
     public class ImageComboBoxItemCollection : ItemCollectionBase<ImageComboBoxItem> {
