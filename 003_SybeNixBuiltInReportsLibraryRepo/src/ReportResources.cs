@@ -19,6 +19,10 @@ namespace SybeNix.BuiltInReportsLibrary.Reports {
 
         public static string TestRun_Standard_Report => ResourceManager.GetString("TestRun_Standard_Report", Culture);
 
+        public static string TestUnit_Evaluate_Report => ResourceManager.GetString("TestUnit_Evaluate_Report", Culture);
+
+        public static string TestUnit_ReviewState_Report => ResourceManager.GetString("TestUnit_ReviewState_Report", Culture);
+
         public static string Empty => ResourceManager.GetString("Empty", Culture);
 
         public static string None => ResourceManager.GetString("None", Culture);

@@ -5,8 +5,10 @@ using SybeNix.BuiltInReportsLibrary.Helper;
 using SybeNix.BuiltInReportsLibrary.Reports;
 using SybeNix.BuiltInReportsLibrary.Reports.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Reviews;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 using SybeNix.Tests.Runtime;
 using Xunit;
 
@@ -120,6 +122,65 @@ namespace SybeNix.Tests.Reports
                 Assert.Contains("Second run", text);
                 Assert.Contains("Failed: 50", text);
                 Assert.Contains("Passed: 100", text);
+            }
+        }
+
+        /// <summary>
+        /// A test unit "Login" with one test case of its own (unreviewed) and a sub test unit
+        /// "Passwords" whose test case is in review; the project has review switched on.
+        /// </summary>
+        private static TestUnit makeReviewedUnit(Project project)
+        {
+            project.Settings.ReviewSettings.EnableReview = true;
+            project.Settings.Store();
+            var login = project.TestUnitManager.CreateNewTestUnit();
+            login.Title = "Login";
+            login.Store();
+            var passwords = project.TestUnitManager.CreateNewTestUnit();
+            passwords.Title = "Passwords";
+            passwords.Parent = login;
+            passwords.Store();
+            foreach (var (title, unit, state) in new[] { ("Log in", login, ReviewItemState.Unreviewed), ("Wrong password", passwords, ReviewItemState.InReview) })
+            {
+                var testCase = project.TestCaseManager.CreateNewTestCase();
+                testCase.Title = title;
+                testCase.TestUnit = unit;
+                testCase.ReviewState = state;
+                testCase.Store();
+            }
+
+            return login;
+        }
+
+        [Fact]
+        public void EvaluateReportShowsTheReviewStatesPerSubTestUnit()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var login = makeReviewedUnit(folder.Project);
+
+                var text = print(folder.Project, ForTreeElementTypes.TestUnit, ReportResources.TestUnit_Evaluate_Report, login.ID);
+                Assert.Contains("Login / Passwords", text);
+                Assert.Contains("Wrong password", text);
+                Assert.Contains("In review", text);
+                Assert.Contains("In review: 0", text);
+                Assert.Contains("In review: 1", text);
+            }
+        }
+
+        [Fact]
+        public void ReviewStateReportCountsTheWholeLibraryFromEveryTestUnitTreeElement()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                makeReviewedUnit(folder.Project);
+
+                var text = print(folder.Project, ForTreeElementTypes.TestCase, ReportResources.TestUnit_ReviewState_Report, 0);
+                Assert.Contains("Log in", text);
+                Assert.Contains("Login / Passwords", text);
+                Assert.Contains("Unreviewed: 1", text);
+                Assert.Contains("In review: 1", text);
+                Assert.Equal(2, new BuiltInReportCentral(folder.Project).GetVisibleReports(ForTreeElementTypes.TestUnit).Count(r => r.Name.StartsWith("Review")));
             }
         }
     }

@@ -6,6 +6,8 @@ using SybeNix.BuiltInReportsLibrary.Reports.Base;
 using SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Compare;
 using SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Standard;
 using SybeNix.BuiltInReportsLibrary.Reports.TestRun.Standard;
+using SybeNix.BuiltInReportsLibrary.Reports.TestUnit.Review.Evaluate;
+using SybeNix.BuiltInReportsLibrary.Reports.TestUnit.Review.ReviewState;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 
@@ -20,6 +22,8 @@ public class BuiltInReportCentral {
         TestPlan_Standard_ReportDataSourceGenerator.Init(this);
         TestPlan_Compare_ReportDataSourceGenerator.Init(this);
         TestRun_Standard_ReportDataSourceGenerator.Init(this);
+        TestUnit_Evaluate_ReportDataSourceGenerator.Init(this);
+        TestUnit_ReviewState_ReportDataSourceGenerator.Init(this);
     }
 
     public Project Project { get; }

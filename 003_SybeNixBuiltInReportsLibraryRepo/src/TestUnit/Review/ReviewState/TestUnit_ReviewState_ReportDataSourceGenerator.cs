@@ -16,7 +16,7 @@ public static class TestUnit_ReviewState_ReportDataSourceGenerator
     //TestUnits_Evaluate
     central.All.Add(new BuiltInReportInfo
     {
-      Name = ReportResources.TestUnit_Evaluate_Report,
+      Name = ReportResources.TestUnit_ReviewState_Report,
       ReportType = typeof(TestUnit_ReviewState_Report),
       GenerateAndAssignDataSource = (report, project, user, parameters) =>
       {
@@ -31,7 +31,7 @@ public static class TestUnit_ReviewState_ReportDataSourceGenerator
     //TestUnits_Evaluate
     central.All.Add(new BuiltInReportInfo
     {
-      Name = ReportResources.TestUnit_Evaluate_Report,
+      Name = ReportResources.TestUnit_ReviewState_Report,
       ReportType = typeof(TestUnit_ReviewState_Report),
       GenerateAndAssignDataSource = (report, project, user, parameters) =>
       {
@@ -44,7 +44,7 @@ public static class TestUnit_ReviewState_ReportDataSourceGenerator
     //TestUnits_Evaluate
     central.All.Add(new BuiltInReportInfo
     {
-      Name = ReportResources.TestUnit_Evaluate_Report,
+      Name = ReportResources.TestUnit_ReviewState_Report,
       ReportType = typeof(TestUnit_ReviewState_Report),
       GenerateAndAssignDataSource = (report, project, user, parameters) =>
       {
