@@ -13,6 +13,7 @@ using SybeNix.PlugInConnector.Common;
 using SybeNix.Runtime.Code.AppHost;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
 using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
+using SybeNix.RuntimeBase.Code.Sys;
 using ZetaLongPaths;
 
 namespace SybeNix.Main.AppHost
@@ -107,6 +108,7 @@ namespace SybeNix.Main.AppHost
 
         public override void NotifyAboutException(Exception x)
         {
+            if (x is SilentException) return;
             LogCentral.Current.LogError("Exception occurred.", x);
             if (!ForcedApplicationExit)
             {

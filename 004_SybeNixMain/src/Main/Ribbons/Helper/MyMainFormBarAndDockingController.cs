@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
 
 namespace SybeNix.Main.Main.Ribbons.Helper
@@ -10,6 +11,14 @@ namespace SybeNix.Main.Main.Ribbons.Helper
     {
         public MyMainFormBarAndDockingController(IContainer container) : base(container)
         {
+        }
+
+        /// <summary>
+        /// Paints the bars with the skin the program currently uses.
+        /// </summary>
+        public void Apply()
+        {
+            PaintStyleName = UserLookAndFeel.Default.SkinName;
         }
     }
 }

@@ -1,4 +1,4 @@
-namespace SybeNix.Main.UI.Main.RightArea.Main
+namespace SybeNix.Main.Main.RightArea.Main
 {
     using System;
     using System.CodeDom.Compiler;
@@ -6,7 +6,7 @@ namespace SybeNix.Main.UI.Main.RightArea.Main
     using System.Diagnostics;
     using System.Drawing;
     using System.Resources;
-    using SybeNix.Main.UI.Helper.ExtendedWebBrowser;
+    using SybeNix.Main.Helper.ExtendedWebBrowser;
     partial class MainAreaControl
     {
         /// <summary>
@@ -39,10 +39,10 @@ namespace SybeNix.Main.UI.Main.RightArea.Main
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainAreaControl));
             this.tabControl = new global::ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabControl();
             this.overviewTabPage = new global::ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage();
-            this.summaryWebBrowser = new global::SybeNix.Main.UI.Helper.ExtendedWebBrowser.ExtendedWebBrowserUserControl();
+            this.summaryWebBrowser = new global::SybeNix.Main.Helper.ExtendedWebBrowser.ExtendedWebBrowserUserControl();
             this.dashboardTabPage = new ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage();
             this.detailsTabPage = new global::ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage();
-            this.detailsWebBrowser = new global::SybeNix.Main.UI.Helper.ExtendedWebBrowser.ExtendedWebBrowserUserControl();
+            this.detailsWebBrowser = new global::SybeNix.Main.Helper.ExtendedWebBrowser.ExtendedWebBrowserUserControl();
             this.notifyChangedTimer = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.tabControl)).BeginInit();
             this.tabControl.SuspendLayout();

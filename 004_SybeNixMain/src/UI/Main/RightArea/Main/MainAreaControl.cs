@@ -14,21 +14,16 @@ using ExtendedControlsLibrary.Skinning.CustomTabControl;
 using Ralvenor.VoyagerLibrary.Common;
 using Ralvenor.VoyagerLibrary.Logging;
 using Ralvenor.VoyagerLibrary.WinForms.Common;
-using SybeNix.Main.Code.AppHost;
-using SybeNix.Main.Code.CommandRouting;
-using SybeNix.Main.Code.Extensibility;
-using SybeNix.Main.UI.Helper.Base;
-using SybeNix.Main.UI.Helper.ExtendedWebBrowser;
-using SybeNix.Main.UI.Main.LeftTree.TreeItemHoldersNew;
-using SybeNix.Main.UI.Main.MainWindow;
-using SybeNix.Main.UI.Main.RightArea.Dashboard.Common;
-using SybeNix.Main.UI.Main.TestPlanAndRunDetails.Render;
+using SybeNix.Main.AppHost;
+using SybeNix.Main.CommandRouting;
+using SybeNix.Main.Helper.Base;
+using SybeNix.Main.Helper.ExtendedWebBrowser;
+using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew;
+using SybeNix.Main.Main.RightArea.Dashboard.Common;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids;
 using SybeNix.Runtime.Code.ThreadPooling;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using SybeNix.DynamicScripting.Code.TemplateScripting;
-using SybeNix.Main.UI.Main.TestPlans.Render;
-using SybeNix.Main.Code.Config;
 using SybeNix.Main.Properties;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns;
 
@@ -38,7 +33,7 @@ using SybeNix.RuntimeMain.Code.Helper;
 
 #endregion
 
-namespace SybeNix.Main.UI.Main.RightArea.Main
+namespace SybeNix.Main.Main.RightArea.Main
 {
     /// <summary>
     ///   The main area showing the summary, details and dashboard tabs.
@@ -266,7 +261,7 @@ namespace SybeNix.Main.UI.Main.RightArea.Main
         {
             if (_backgroundActionsGroup == null)
             {
-                _backgroundActionsGroup = Host.Current.ThreadPoolManager
+                _backgroundActionsGroup = MainHost.Current.ThreadPoolManager
                                               .CreateWorkItemGroup("mainArea");
                 // CreateWorkItemGroup can return null if it is called too early. That case is
                 // turned into a dedicated exception instead of a later NullReferenceException.
@@ -285,7 +280,7 @@ namespace SybeNix.Main.UI.Main.RightArea.Main
         ///   instance containing the event data.</param>
         private void detailsWebBrowserStatusTextChanged(object sender, EventArgs e)
         {
-            Host.Current.MainForm.StatusBarMainText = detailsWebBrowser.WebBrowser.StatusText;
+            MainHost.Current.MainForm.StatusBarMainText = detailsWebBrowser.WebBrowser.StatusText;
         }
 
         /// <summary>
@@ -297,7 +292,7 @@ namespace SybeNix.Main.UI.Main.RightArea.Main
         ///   instance containing the event data.</param>
         private void summaryWebBrowserStatusTextChanged(object sender, EventArgs e)
         {
-            Host.Current.MainForm.StatusBarMainText = summaryWebBrowser.WebBrowser.StatusText;
+            MainHost.Current.MainForm.StatusBarMainText = summaryWebBrowser.WebBrowser.StatusText;
         }
 
         /// <summary>
@@ -364,7 +359,7 @@ namespace SybeNix.Main.UI.Main.RightArea.Main
         {
             // Skipped while the main form is missing or a project is closing, so no rendering is
             // queued against a project being torn down.
-            if (Host.Current.MainForm == null || Host.Current.MainForm.IsClosingProject)
+            if (MainHost.Current.MainForm == null || MainHost.Current.MainForm.IsClosingProject)
                 return; // Nothing to do when shutting down.
 
             // A missing template path shows a blank page immediately, without background work.
@@ -383,7 +378,7 @@ namespace SybeNix.Main.UI.Main.RightArea.Main
                             browser,
                             () => { browser.WebBrowser.SafeNavigateToBlankPage(); }));
 
-                var host = Host.Current;
+                var host = MainHost.Current;
                 // The selected holders are read on the UI thread before the work is queued. The
                 // background render therefore uses this snapshot even if the selection changes
                 // later.
@@ -467,7 +462,7 @@ namespace SybeNix.Main.UI.Main.RightArea.Main
         /// </summary>
         private void handleSelectedTabChangeDashboardPage()
         {
-            if (Host.Current.MainForm == null || Host.Current.MainForm.IsClosingProject)
+            if (MainHost.Current.MainForm == null || MainHost.Current.MainForm.IsClosingProject)
                 return; // Nothing to do when shutting down.
 
             // No cancel callback is passed here, unlike for the browsers, so a canceled dashboard
@@ -479,7 +474,7 @@ namespace SybeNix.Main.UI.Main.RightArea.Main
 
             // ReSharper disable RedundantDelegateCreation
 
-            var info = new DashboardFillInformation(Host.Current.CurrentProject);
+            var info = new DashboardFillInformation(MainHost.Current.CurrentProject);
             enqueueBackgroundAction(
                 "Filling dashboard",
                 state1 =>
@@ -595,7 +590,7 @@ namespace SybeNix.Main.UI.Main.RightArea.Main
             notifyChangedTimer.Stop();
             // Ignores ticks while no project is loaded, so no background work is queued before or
             // after a project's lifetime.
-            if (Host.Current.CurrentProject != null && Host.Current.CurrentProject.IsLoaded)
+            if (MainHost.Current.CurrentProject != null && MainHost.Current.CurrentProject.IsLoaded)
             {
                 // Layout is suspended so the page removals, insertions and index restore are laid
                 // out once in ResumeLayout.

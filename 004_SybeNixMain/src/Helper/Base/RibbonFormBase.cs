@@ -1,6 +1,6 @@
 using ExtendedControlsLibrary.General.Base;
 
-namespace SybeNix.Main.Main.Ribbons
+namespace SybeNix.Main.Helper.Base
 {
     /// <summary>
     /// The program's main window: it enables its ribbon items in UpdateUI.
