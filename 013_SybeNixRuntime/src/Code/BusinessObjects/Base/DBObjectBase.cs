@@ -42,6 +42,11 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
         public Project Project => OwningManager?.Project ?? Host.Current?.CurrentProject;
 
         /// <summary>
+        /// Names the object among all objects of the project, by its table and ID.
+        /// </summary>
+        public string Hash => BusinessLogic.Attributes.AttributeManager.GetObjectHash(this);
+
+        /// <summary>
         /// The settings of this object, for those that are an IDynamicSettingsProvider.
         /// </summary>
         public PersistentDynamicSettings DynamicSettings => new PersistentDynamicSettings(Project, TableName, ID);
@@ -184,6 +189,15 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
         public void ResetID()
         {
             _id = 0;
+        }
+
+        /// <summary>
+        /// A class whose deletion takes more than its own row says so here; null when the usual
+        /// question will do.
+        /// </summary>
+        public virtual DeleteQueryInfos GetDeleteQueryInfos()
+        {
+            return null;
         }
 
         public virtual void Delete()
