@@ -13,6 +13,7 @@ namespace SybeNix.Main.AppHost
         /// </summary>
         public void Run()
         {
+            Application.ThreadException += (sender, e) => NotifyAboutException(e.Exception);
             InitializeInstance();
             try
             {

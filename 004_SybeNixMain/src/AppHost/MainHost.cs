@@ -7,6 +7,7 @@ using DevExpress.XtraEditors;
 using Ralvenor.VoyagerLibrary.Common.InMemoryCaching;
 using Ralvenor.VoyagerLibrary.Logging;
 using Ralvenor.VoyagerLibrary.Tools.Storage;
+using SybeNix.Main.ErrorHandling;
 using SybeNix.Main.Main;
 using SybeNix.PlugInConnector;
 using SybeNix.PlugInConnector.Common;
@@ -109,6 +110,15 @@ namespace SybeNix.Main.AppHost
         public override void NotifyAboutException(Exception x)
         {
             if (x is SilentException) return;
+            if (x is MessageBoxException messageBoxException)
+            {
+                if (!string.IsNullOrEmpty(messageBoxException.Message))
+                {
+                    XtraMessageBox.Show(messageBoxException.Parent, messageBoxException.Message, Application.ProductName,
+                        messageBoxException.Buttons, messageBoxException.Icon);
+                }
+                return;
+            }
             LogCentral.Current.LogError("Exception occurred.", x);
             if (!ForcedApplicationExit)
             {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace SybeNix.Main.Code
+namespace SybeNix.Main.ErrorHandling
 {
 	public class MessageBoxException : Exception
 	{
