@@ -15,12 +15,9 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using SybeNix.AppVersion;
-using SybeNix.AppVersion.Resources;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.CheckUpdate;
 using SybeNix.Main.CommandRouting;
-using SybeNix.Main.Core;
-using SybeNix.Main.Dashboard;
 using SybeNix.Main.EMail;
 using SybeNix.Main.ExternalTools;
 using SybeNix.Main.Helper;
@@ -30,25 +27,18 @@ using SybeNix.Main.Helper.ReportTable;
 using SybeNix.Main.Main.LeftTree;
 using SybeNix.Main.Search.ForAll;
 using SybeNix.Main.Search.ForTestCases;
-using SybeNix.Main.Search.ForTestCases.AdditionalObjects.EnvironmentSetsWithLimitations;
-using SybeNix.Main.Search.ForTestCases.AdditionalObjects.LimitationsWithEnvironmentSets;
-using SybeNix.Main.Search.Results;
 using SybeNix.Main.TestUnitsAndCases.QuickStyles;
 using SybeNix.Main.Updating.Program;
 using SybeNix.Main.UserManagement;
 using SybeNix.Main.UserManagement.ExtendedUserGroups;
 using SybeNix.Runtime.Code.App;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
-using SybeNix.Runtime.Code.BusinessLogic.DataFields;
 using SybeNix.Runtime.Code.BusinessLogic.Filtering;
 using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
 using SybeNix.Runtime.Code.BusinessLogic.Locking;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
-using SybeNix.Runtime.Code.BusinessLogic.TestManagement.TestCaseExecution;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using Ralvenor.VoyagerLibrary.WinForms.Common;
-using SybeNix.Runtime.Code.NetHostInteraction;
-using SybeNix.Runtime.Code.Ui.SpecialTray;
 using ExtendedControlsLibrary.Specialized.MessageBox;
 using SybeNix.Main.Helper.Reports;
 
@@ -63,7 +53,7 @@ namespace SybeNix.Main.Main
 		{
 			using (var f = new SearchForAllForm())
 			{
-				SybeNix.Runtime.Code.BusinessLogic.Base.DBObjectBaseCollection selected = MainTree.TreeView.CurrentSelectedObjects;
+				SybeNix.Runtime.Code.BusinessObjects.Base.DBObjectBaseCollection selected = MainTree.TreeView.CurrentSelectedObjects;
 				var mySel = selected.Count > 0 ? selected[0] : null;
 				f.Initialize(mySel as SybeNix.Runtime.Code.BusinessLogic.Hierarchy.IHierarchy);
 				if (f.ShowDialog(this) == DialogResult.OK)
@@ -81,7 +71,7 @@ namespace SybeNix.Main.Main
 								myCheckParent = myCheckParent.ParentHierarchyItem;
 								if (myCheckParent != null)
 								{
-									lst = MainTree.TreeView.SelectOneObjectIntelligent(myCheckParent as SybeNix.Runtime.Code.BusinessLogic.Base.DBObjectBase);
+									lst = MainTree.TreeView.SelectOneObjectIntelligent(myCheckParent as SybeNix.Runtime.Code.BusinessObjects.Base.DBObjectBase);
 									if (lst != null && lst.Count > 0)
 									{
 										return;
@@ -434,7 +424,7 @@ namespace SybeNix.Main.Main
 		{
 			using (var f = new SearchForTestCasesForm())
 			{
-				SybeNix.Runtime.Code.BusinessLogic.Base.DBObjectBaseCollection selected = MainTree.TreeView.CurrentSelectedObjects;
+				SybeNix.Runtime.Code.BusinessObjects.Base.DBObjectBaseCollection selected = MainTree.TreeView.CurrentSelectedObjects;
 
 				f.Initialize();
 				if (f.ShowDialog(this) == DialogResult.OK)
@@ -451,7 +441,7 @@ namespace SybeNix.Main.Main
 								myCheckParent = myCheckParent.ParentHierarchyItem;
 								if (myCheckParent != null)
 								{
-									lst = MainTree.TreeView.SelectOneObjectIntelligent(myCheckParent as SybeNix.Runtime.Code.BusinessLogic.Base.DBObjectBase);
+									lst = MainTree.TreeView.SelectOneObjectIntelligent(myCheckParent as SybeNix.Runtime.Code.BusinessObjects.Base.DBObjectBase);
 									if (lst != null && lst.Count > 0)
 									{
 										return;

@@ -12,7 +12,6 @@ using SybeNix.Main.Main.LeftTree;
 using SybeNix.Main.Main.Ribbons;
 using SybeNix.Main.Main.Ribbons.Helper;
 using SybeNix.Main.Main.RightArea.Main;
-using SybeNix.Main.ResourceStrings;
 
 namespace SybeNix.Main.Main
 {
