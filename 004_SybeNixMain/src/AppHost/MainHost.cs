@@ -7,12 +7,14 @@ using DevExpress.XtraEditors;
 using Ralvenor.VoyagerLibrary.Common.InMemoryCaching;
 using Ralvenor.VoyagerLibrary.Logging;
 using Ralvenor.VoyagerLibrary.Tools.Storage;
+using SybeNix.Main.ErrorHandling;
 using SybeNix.Main.Main;
 using SybeNix.PlugInConnector;
 using SybeNix.PlugInConnector.Common;
 using SybeNix.Runtime.Code.AppHost;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
 using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
+using SybeNix.RuntimeBase.Code.Sys;
 using ZetaLongPaths;
 
 namespace SybeNix.Main.AppHost
@@ -107,6 +109,16 @@ namespace SybeNix.Main.AppHost
 
         public override void NotifyAboutException(Exception x)
         {
+            if (x is SilentException) return;
+            if (x is MessageBoxException messageBoxException)
+            {
+                if (!string.IsNullOrEmpty(messageBoxException.Message))
+                {
+                    XtraMessageBox.Show(messageBoxException.Parent, messageBoxException.Message, Application.ProductName,
+                        messageBoxException.Buttons, messageBoxException.Icon);
+                }
+                return;
+            }
             LogCentral.Current.LogError("Exception occurred.", x);
             if (!ForcedApplicationExit)
             {
