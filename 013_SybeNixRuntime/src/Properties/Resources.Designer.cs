@@ -130,5 +130,9 @@ namespace SybeNix.Runtime.Properties {
         internal static string QuickStyle_UserReadableObjectType => ResourceManager.GetString("QuickStyle_UserReadableObjectType", Culture);
 
         internal static string QuickStyleField_UserReadableObjectType => ResourceManager.GetString("QuickStyleField_UserReadableObjectType", Culture);
+
+        internal static string TestCaseQuickRow_UserReadableObjectType => ResourceManager.GetString("TestCaseQuickRow_UserReadableObjectType", Culture);
+
+        internal static string TestCaseQuickCell_UserReadableObjectType => ResourceManager.GetString("TestCaseQuickCell_UserReadableObjectType", Culture);
     }
 }

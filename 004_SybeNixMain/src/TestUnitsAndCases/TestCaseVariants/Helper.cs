@@ -5,14 +5,11 @@ using System.Linq;
 using ExtendedControlsLibrary.Skinning.CustomGrid;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.TestUnitsAndCases.TestVariantPresets;
-using SybeNix.Main.TestUnitsAndCases.TestVariantValuePresets;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
 using DevExpress.Data;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
 using MoreLinq;
-using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariantValues;
-using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases.Helper;
 using ZetaAsync;
 
 namespace SybeNix.Main.TestUnitsAndCases.TestCaseVariants

@@ -1,7 +1,3 @@
-using SybeNix.Runtime.Code.BusinessLogic.Categories;
-using SybeNix.Runtime.Code.BusinessLogic.ProjectVersions;
-using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
-using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 
 namespace SybeNix.Main.TestUnitsAndCases.ExportImport.BugTracker
 {

@@ -9,7 +9,6 @@ using SybeNix.Runtime.Code.BusinessLogic.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
-using SybeNix.Runtime.Code.BusinessLogic.Reporting;
 using SybeNix.Main.Properties;
 using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
 

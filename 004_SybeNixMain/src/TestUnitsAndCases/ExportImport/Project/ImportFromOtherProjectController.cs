@@ -8,7 +8,6 @@ using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
-using SybeNix.Runtime.Code.BusinessLogic.Variants;
 using SybeNix.Runtime.Code.ThreadPooling;
 using Ralvenor.VoyagerLibrary.Common.IO;
 

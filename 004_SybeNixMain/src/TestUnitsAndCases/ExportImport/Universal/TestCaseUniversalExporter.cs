@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using Aspose.Cells;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
-using SybeNix.Runtime.Code.BusinessLogic.Reporting;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.Helper;
 using SybeNix.Runtime.Code.Sys;

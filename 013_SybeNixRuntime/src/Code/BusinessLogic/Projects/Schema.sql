@@ -49,6 +49,7 @@ CREATE TABLE [TestCases] (
     [HeadingNumber] NVARCHAR(255) NULL,
     [TestSuitID] INT NULL,
     [IsQuick] BIT NULL,
+    [QuickStyleID] INT NULL,
     [EstimatedDuration] BIGINT NULL,
     [Title] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL,
@@ -497,4 +498,22 @@ CREATE TABLE [QuickStyleFields] (
     [IsForInput] BIT NULL,
     [OrderPosition] INT NULL,
     [FieldInfo] NTEXT NULL
+);
+
+CREATE TABLE [TestCaseQuickRows] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [TestCaseVariantID] INT NULL,
+    [OrderPosition] INT NULL
+);
+
+CREATE TABLE [TestCaseQuickCells] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [TestCaseQuickRowID] INT NULL,
+    [QuickStyleFieldID] INT NULL,
+    [Value] NTEXT NULL,
+    [ValueRaw] NTEXT NULL
 );

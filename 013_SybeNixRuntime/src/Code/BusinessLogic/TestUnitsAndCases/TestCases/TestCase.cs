@@ -9,6 +9,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     using SybeNix.Runtime.Code.BusinessLogic.Chaining;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
+    using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
     using SybeNix.Runtime.Code.BusinessLogic.Reviews;
     using SybeNix.Runtime.Code.BusinessLogic.Permissions;
     using SybeNix.Runtime.Code.BusinessLogic.Tags;
@@ -59,6 +60,17 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
         /// A quick test case is edited and run as rows of a grid.
         /// </summary>
         public bool IsQuick { get; set; }
+
+        public int QuickStyleID { get; set; }
+
+        /// <summary>
+        /// The style whose fields make the columns of the case's quick grid.
+        /// </summary>
+        public QuickStyle QuickStyle
+        {
+            get { return QuickStyleID > 0 ? Project.QuickManager.GetQuickStyleByID(QuickStyleID) : null; }
+            set { QuickStyleID = value?.ID ?? 0; }
+        }
 
         public System.TimeSpan EstimatedDuration { get; set; }
 
@@ -170,6 +182,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             ExpectedResultsDescription = DBHelper.ReadFieldString(row["ExpectedResultsDescription"]);
             TestUnitID = DBHelper.ReadField(row["TestSuitID"], 0);
             IsQuick = DBHelper.ReadField(row["IsQuick"], false);
+            QuickStyleID = DBHelper.ReadField(row["QuickStyleID"], 0);
             EstimatedDuration = System.TimeSpan.FromTicks(DBHelper.ReadField(row["EstimatedDuration"], 0L));
             ReviewFields.Load(this, row);
         }
@@ -184,6 +197,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             row["ExpectedResultsDescription"] = DBHelper.WriteField(ExpectedResultsDescription);
             row["TestSuitID"] = DBHelper.WriteField(TestUnitID);
             row["IsQuick"] = DBHelper.WriteField(IsQuick);
+            row["QuickStyleID"] = DBHelper.WriteField(QuickStyleID);
             row["EstimatedDuration"] = DBHelper.WriteField(EstimatedDuration.Ticks);
             ReviewFields.Store(this, row);
         }

@@ -23,6 +23,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             clone.PrerequisitesDescription = source.PrerequisitesDescription;
             clone.ExpectedResultsDescription = source.ExpectedResultsDescription;
             clone.IsQuick = source.IsQuick;
+            clone.QuickStyleID = source.QuickStyleID;
             clone.EstimatedDuration = source.EstimatedDuration;
             clone.TestUnit = parent;
             clone.OrderPosition = parent.ChildTestCases.Select(testCase => testCase.OrderPosition).DefaultIfEmpty(-1).Max() + 1;
@@ -47,6 +48,24 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
                     value.TestCaseVariant = variant;
                     value.TestVariantValue = testVariantValue;
                     value.Store();
+                }
+
+                foreach (var sourceRow in sourceVariant.QuickRows)
+                {
+                    var row = project.TestCaseManager.CreateNewTestCaseQuickRow();
+                    row.Variant = variant;
+                    row.OrderPosition = sourceRow.OrderPosition;
+                    row.Store();
+
+                    foreach (var sourceCell in sourceRow.Cells)
+                    {
+                        var cell = project.TestCaseManager.CreateNewTestCaseQuickCell();
+                        cell.TestCaseQuickRowID = row.ID;
+                        cell.QuickStyleFieldID = sourceCell.QuickStyleFieldID;
+                        cell.Value = sourceCell.Value;
+                        cell.ValueRaw = sourceCell.ValueRaw;
+                        cell.Store();
+                    }
                 }
             }
 

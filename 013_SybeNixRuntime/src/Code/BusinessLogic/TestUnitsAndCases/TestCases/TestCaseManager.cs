@@ -32,6 +32,16 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             return new TestCaseVariantValue { OwningManager = this };
         }
 
+        public TestCaseQuickRow CreateNewTestCaseQuickRow()
+        {
+            return new TestCaseQuickRow { OwningManager = this };
+        }
+
+        public TestCaseQuickCell CreateNewTestCaseQuickCell()
+        {
+            return new TestCaseQuickCell { OwningManager = this };
+        }
+
         public TestCase GetTestCaseByID(int id)
         {
             return GetByID<TestCase>(id);
@@ -86,6 +96,16 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
         public TestCaseVariantValueCollection GetTestCaseVariantValues(TestCaseVariant testCaseVariant)
         {
             return new TestCaseVariantValueCollection(loadByParent<TestCaseVariantValue>("TestCaseVariantValues", "TestCaseVariantID", testCaseVariant.ID, "[ID]"));
+        }
+
+        public TestCaseQuickRowCollection GetTestCaseQuickRows(TestCaseVariant testCaseVariant)
+        {
+            return new TestCaseQuickRowCollection(loadByParent<TestCaseQuickRow>("TestCaseQuickRows", "TestCaseVariantID", testCaseVariant.ID));
+        }
+
+        public TestCaseQuickCellCollection GetTestCaseQuickCells(TestCaseQuickRow testCaseQuickRow)
+        {
+            return new TestCaseQuickCellCollection(loadByParent<TestCaseQuickCell>("TestCaseQuickCells", "TestCaseQuickRowID", testCaseQuickRow.ID, "[ID]"));
         }
 
         /// <summary>

@@ -72,6 +72,9 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
                 ? _newValues ?? (_newValues = new TestCaseVariantValueCollection())
                 : Project.TestCaseManager.GetTestCaseVariantValues(this);
 
+        public TestCaseQuickRowCollection QuickRows =>
+            IsNullOrEmpty(this) ? new TestCaseQuickRowCollection() : Project.TestCaseManager.GetTestCaseQuickRows(this);
+
         public TestVariantValueCollection TestVariantValues =>
             new TestVariantValueCollection(TestCaseVariantValues.Select(value => value.TestVariantValue).Where(value => value != null));
 
@@ -138,6 +141,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             foreach (var value in TestCaseVariantValues)
             {
                 value.Delete();
+            }
+
+            foreach (var quickRow in QuickRows)
+            {
+                quickRow.Delete();
             }
 
             base.Delete();
