@@ -42,6 +42,11 @@ namespace Ralvenor.VoyagerLibrary.Data
             return ReadField(value, string.Empty);
         }
 
+        public static string ReadFieldString(this object value, string defaultValue)
+        {
+            return ReadField(value, defaultValue);
+        }
+
         public static int ReadFieldInteger(object value)
         {
             return ReadField(value, 0);

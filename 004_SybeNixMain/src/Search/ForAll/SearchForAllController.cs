@@ -8,7 +8,7 @@ using Ralvenor.VoyagerLibrary.Data;
 using Ralvenor.VoyagerLibrary.Data.Caching;
 using Ralvenor.VoyagerLibrary.Tools;
 using SybeNix.Main.AppHost;
-using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.Models;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
@@ -23,6 +23,8 @@ using SybeNix.Runtime.Code.ThreadPooling;
 
 namespace SybeNix.Main.Search.ForAll
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     internal static class SearchForAllController
     {
         //********************************************************************
@@ -40,7 +42,7 @@ namespace SybeNix.Main.Search.ForAll
         /// </summary>
         private static void doSearchSubString(BackgroundWorker bw, SearchForAllInfo searchForAllInfo)
         {
-            Project proj = Host.Current.CurrentProject;
+            Project proj = MainHost.Current.CurrentProject;
 
             string originalSearchFor = searchForAllInfo.SearchFor;
 

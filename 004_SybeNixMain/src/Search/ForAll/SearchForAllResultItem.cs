@@ -92,7 +92,7 @@ namespace SybeNix.Main.Search.ForAll
             if (os2 is PlannedTestCaseVariant || 
                 os2 is TestCaseVariant)
             {
-                if (Host.Current.CurrentProject.Settings.UseTestVariants == false)
+                if (MainHost.Current.CurrentProject.Settings.UseTestVariants == false)
                 {
                     // These casts assume every variant implements IHierarchy and its parent
                     // implements the path and title interfaces; otherwise they throw.
@@ -121,7 +121,7 @@ namespace SybeNix.Main.Search.ForAll
             if (os2 is PlannedTestCaseVariant ||
                 os2 is TestCaseVariant)
             {
-                if (Host.Current.CurrentProject.Settings.UseTestVariants == false)
+                if (MainHost.Current.CurrentProject.Settings.UseTestVariants == false)
                 {
                     var toi = (IHierarchy)os2;
 
@@ -143,7 +143,7 @@ namespace SybeNix.Main.Search.ForAll
             if (_hasFactoredObject == false)
             {
                 _hasFactoredObject = true;
-                _factoredObject = Host.Current.CurrentProject.LoadDynamicDBObject(ID, TableName);
+                _factoredObject = MainHost.Current.CurrentProject.LoadDynamicDBObject(ID, TableName);
             }
             
             return _factoredObject;

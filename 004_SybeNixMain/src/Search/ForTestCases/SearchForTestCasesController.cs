@@ -33,7 +33,7 @@ namespace SybeNix.Main.Search.ForTestCases
         {
             createTableStructure();
 
-            var project = Host.Current.CurrentProject;
+            var project = MainHost.Current.CurrentProject;
             var user = project.Settings.CurrentUser;
 
             // Passes 100 to the filter query together with the search text.
@@ -78,7 +78,7 @@ namespace SybeNix.Main.Search.ForTestCases
 
             // Adds one column per displayable field of the default style; addToTable writes to the
             // same names, so both must use the same style.
-            var ass = Host.Current.CurrentProject.Settings.SettingsAttributeStyles.GetDefaultAttributeStyleFor(AttributeStyleFor.TestCases);
+            var ass = MainHost.Current.CurrentProject.Settings.SettingsAttributeStyles.GetDefaultAttributeStyleFor(AttributeStyleFor.TestCases);
 
             // ReSharper disable once UseNullPropagation
             // ReSharper disable once LoopCanBeConvertedToQuery
@@ -107,7 +107,7 @@ namespace SybeNix.Main.Search.ForTestCases
 
             // Looked up again for every row; it must match the style used when the columns were
             // built.
-            var ass = Host.Current.CurrentProject.Settings.SettingsAttributeStyles.GetDefaultAttributeStyleFor(AttributeStyleFor.TestCases);
+            var ass = MainHost.Current.CurrentProject.Settings.SettingsAttributeStyles.GetDefaultAttributeStyleFor(AttributeStyleFor.TestCases);
 
             // ReSharper disable once UseNullPropagation
             // ReSharper disable once LoopCanBeConvertedToQuery

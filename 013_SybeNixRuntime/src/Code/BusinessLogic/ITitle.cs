@@ -5,6 +5,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic
     /// </summary>
     public interface ITitle
     {
+        string Title { get; }
+
         string TitleIntelligent { get; }
     }
 }

@@ -18,31 +18,6 @@ namespace SybeNix.Tests.BugTracker
 {
     public class BugTrackerItemTests
     {
-        /// <summary>
-        /// The bug tracker runtime reads the project it works on from the host.
-        /// </summary>
-        private sealed class ProjectHost : Host
-        {
-            private readonly Project _project;
-
-            public ProjectHost(Project project)
-            {
-                _project = project;
-            }
-
-            public override Project CurrentProject => _project;
-            public override bool IsLoggingActivated => false;
-            public override IntPtr MainFormHandle => IntPtr.Zero;
-            public override IPlugInHost PlugInHost { get; set; }
-            public override IInlineImageUrlConverter InlineImageUrlConverter => null;
-            public override SybeNix.Runtime.Code.BusinessLogic.BugTracker.BugTrackerModuleBase BugTrackerModule => null;
-            public override IPersistentPairStorage GlobalPersistentStorage => null;
-            public override IPersistentPairStorage UserPersistentStorage => null;
-            public override object ExecuteMethod(string methodName, params object[] arguments) =>
-                methodName == "ExpandCommonBugTrackerPlaceHolders" ? arguments[0] : null;
-            public override void NotifyAboutException(Exception x) => throw x;
-        }
-
         [Fact]
         public void IssueFiledForAResultIsFoundAgainForThatResult()
         {

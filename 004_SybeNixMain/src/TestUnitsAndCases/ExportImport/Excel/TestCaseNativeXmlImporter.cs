@@ -5,7 +5,7 @@ using System.IO;
 using System.Linq;
 using Ralvenor.VoyagerLibrary.Common;
 using SybeNix.Runtime.Code.BusinessLogic.Attributes;
-using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;

@@ -31,6 +31,7 @@ CREATE TABLE [TestSuits] (
     [ParentTestSuitID] INT NULL,
     [DefaultTestVariantPresetID] INT NULL,
     [EntailDefaultTestVariantPreset] BIT NULL,
+    [DefaultQuickStyleID] INT NULL,
     [Title] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL
 );

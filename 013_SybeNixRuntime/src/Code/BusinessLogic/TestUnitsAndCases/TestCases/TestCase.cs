@@ -9,6 +9,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     using SybeNix.Runtime.Code.BusinessLogic.Chaining;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
+    using SybeNix.Runtime.Code.BusinessLogic.Path;
     using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
     using SybeNix.Runtime.Code.BusinessLogic.Reviews;
     using SybeNix.Runtime.Code.BusinessLogic.Permissions;
@@ -20,7 +21,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     /// <summary>
     /// A test case of the library, in one test unit, with its variants (one of them primary).
     /// </summary>
-    public class TestCase : OrderPositionExtendedDBObjectBase, IPermittableObject, IAttributeAware, IAttachmentAware, ITaggable, IChainElement, IReviewable
+    public class TestCase : OrderPositionExtendedDBObjectBase, IPermittableObject, IAttributeAware, IAttachmentAware, ITaggable, IChainElement, IReviewable, ITitle, IVisualPathProvider
     {
         public ReviewItemState ReviewState { get; set; }
 
@@ -133,6 +134,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
         /// The path of the test unit the case stands in.
         /// </summary>
         public string VisualParentPath => TestUnit?.VisualPath ?? string.Empty;
+
+        public string FullVisualParentPath => VisualParentPath;
 
         /// <summary>
         /// A test case has nothing below it that permissions could pass to.

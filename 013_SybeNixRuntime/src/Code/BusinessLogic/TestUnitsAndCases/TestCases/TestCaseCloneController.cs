@@ -23,7 +23,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             clone.PrerequisitesDescription = source.PrerequisitesDescription;
             clone.ExpectedResultsDescription = source.ExpectedResultsDescription;
             clone.IsQuick = source.IsQuick;
-            clone.QuickStyleID = source.QuickStyleID;
+            var sameProject = source.Project == project;
+            clone.QuickStyleID = sameProject ? source.QuickStyleID : 0;
             clone.EstimatedDuration = source.EstimatedDuration;
             clone.TestUnit = parent;
             clone.OrderPosition = parent.ChildTestCases.Select(testCase => testCase.OrderPosition).DefaultIfEmpty(-1).Max() + 1;
@@ -50,7 +51,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
                     value.Store();
                 }
 
-                foreach (var sourceRow in sourceVariant.QuickRows)
+                foreach (var sourceRow in sameProject ? sourceVariant.QuickRows : new TestCaseQuickRowCollection())
                 {
                     var row = project.TestCaseManager.CreateNewTestCaseQuickRow();
                     row.Variant = variant;

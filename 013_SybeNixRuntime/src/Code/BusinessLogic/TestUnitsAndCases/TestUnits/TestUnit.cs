@@ -9,7 +9,9 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
     using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
+    using SybeNix.Runtime.Code.BusinessLogic.Path;
     using SybeNix.Runtime.Code.BusinessLogic.Permissions;
+    using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
     using SybeNix.Runtime.Properties;
@@ -19,7 +21,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
     /// A test unit (a folder of the test case library): child test units first, then its test
     /// cases. Root units have no parent.
     /// </summary>
-    public class TestUnit : OrderPositionExtendedDBObjectBase, IDynamicSettingsProvider, IPermittableObject, IAttributeAware, IAttachmentAware
+    public class TestUnit : OrderPositionExtendedDBObjectBase, IDynamicSettingsProvider, IPermittableObject, IAttributeAware, IAttachmentAware, ITitle, IVisualPathProvider, IQuickStyleDefaultAware
     {
         public IDynamicSettingsProvider ParentDynamicSettingsProvider => (IDynamicSettingsProvider)Parent ?? Project;
 
@@ -61,6 +63,20 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
             }
         }
 
+        public int DefaultQuickStyleID { get; set; }
+
+        public QuickStyle DefaultQuickStyleForNewTestCases
+        {
+            get { return DefaultQuickStyleID > 0 ? Project.QuickManager.GetQuickStyleByID(DefaultQuickStyleID) : null; }
+            set { DefaultQuickStyleID = value?.ID ?? 0; }
+        }
+
+        /// <summary>
+        /// The unit's own default quick style, else its parent's, else the project's.
+        /// </summary>
+        public QuickStyle EffectiveDefaultQuickStyleForNewTestCases =>
+            DefaultQuickStyleForNewTestCases ?? ((IQuickStyleDefaultAware)Parent ?? Project).EffectiveDefaultQuickStyleForNewTestCases;
+
         public override string TableName => "TestSuits";
 
         public override string ShortTableName => "TS";
@@ -90,6 +106,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
         public string VisualPath => Parent == null ? Title : Parent.VisualPath + " / " + Title;
 
         public string VisualParentPath => Parent?.VisualPath ?? string.Empty;
+
+        public string FullVisualParentPath => VisualParentPath;
+
+        public string TitleIntelligent => string.IsNullOrEmpty(Title) ? UserReadableObjectType : Title;
 
         /// <summary>
         /// A tree of this unit with its child units and test cases below it.
@@ -149,6 +169,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
             Description = DBHelper.ReadFieldString(row["Description"]);
             ParentTestUnitID = DBHelper.ReadField(row["ParentTestSuitID"], 0);
             DefaultTestVariantPresetID = DBHelper.ReadField(row["DefaultTestVariantPresetID"], 0);
+            DefaultQuickStyleID = DBHelper.ReadField(row["DefaultQuickStyleID"], 0);
             EntailDefaultTestVariantPreset = DBHelper.ReadField(row["EntailDefaultTestVariantPreset"], false);
         }
 
@@ -159,6 +180,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
             row["Description"] = DBHelper.WriteField(Description);
             row["ParentTestSuitID"] = ParentTestUnitID > 0 ? (object)ParentTestUnitID : System.DBNull.Value;
             row["DefaultTestVariantPresetID"] = DBHelper.WriteField(DefaultTestVariantPresetID);
+            row["DefaultQuickStyleID"] = DBHelper.WriteField(DefaultQuickStyleID);
             row["EntailDefaultTestVariantPreset"] = DBHelper.WriteField(EntailDefaultTestVariantPreset);
         }
 

@@ -26,6 +26,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
             if (source.Project == project)
             {
                 clone.DefaultTestVariantPresetID = source.DefaultTestVariantPresetID;
+                clone.DefaultQuickStyleID = source.DefaultQuickStyleID;
             }
 
             var siblings = parent == null ? project.TestUnitManager.GetRootTestUnits() : parent.ChildTestUnits;
