@@ -136,5 +136,9 @@ namespace SybeNix.Runtime.Properties {
         internal static string AttachmentLimitController_FileTooLarge => ResourceManager.GetString("AttachmentLimitController_FileTooLarge", Culture);
 
         internal static string AttachmentLimitController_AllowedFiles => ResourceManager.GetString("AttachmentLimitController_AllowedFiles", Culture);
+
+        internal static string TestCaseQuickCell_UserReadableObjectType => ResourceManager.GetString("TestCaseQuickCell_UserReadableObjectType", Culture);
+
+        internal static string TestCaseQuickRow_UserReadableObjectType => ResourceManager.GetString("TestCaseQuickRow_UserReadableObjectType", Culture);
     }
 }
