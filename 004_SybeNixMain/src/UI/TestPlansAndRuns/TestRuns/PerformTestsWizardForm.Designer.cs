@@ -1,4 +1,4 @@
-namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
+namespace SybeNix.Main.TestPlansAndRuns.TestRuns.Wizard
 {
 	partial class PerformTestsWizardForm
 	{
@@ -6,11 +6,11 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
 		private ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton buttonNext;
 		private ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton buttonPrevious;
 		private ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton buttonOK;
-		private SybeNix.Main.UI.Helper.ExtendedControl.LineUserControl lineUserControl1;
+		private SybeNix.Main.Helper.ExtendedControl.LineUserControl lineUserControl1;
 		private System.Windows.Forms.Panel panel1;
 		private System.Windows.Forms.Panel panel2;
 		private System.Windows.Forms.Panel panel3;
-		private SybeNix.Main.UI.TestPlansAndRuns.PlannedTestCases.ForWizard.PlannedTestCaseResultItemEditControl editControl;
+		private SybeNix.Main.TestPlansAndRuns.PlannedTestCases.ForWizard.PlannedTestCaseResultItemEditControl editControl;
 		private System.Windows.Forms.ToolTip toolTipProvider;
 		private ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton buttonSelector;
 		private System.Windows.Forms.ContextMenuStrip selectorContextMenuStrip;
@@ -25,7 +25,7 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
 			this.buttonNext = new ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton();
 			this.buttonPrevious = new ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton();
 			this.buttonOK = new ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton();
-			this.lineUserControl1 = new SybeNix.Main.UI.Helper.ExtendedControl.LineUserControl();
+			this.lineUserControl1 = new SybeNix.Main.Helper.ExtendedControl.LineUserControl();
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.panel2 = new System.Windows.Forms.Panel();
 			this.panel3 = new System.Windows.Forms.Panel();
@@ -33,7 +33,7 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
 			this.testCaseLabel = new ExtendedControlsLibrary.Skinning.CustomLabelEdit.MyLabelBoldControl();
 			this.buttonSelector = new ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton();
 			this.selectorContextMenuStrip = new System.Windows.Forms.ContextMenuStrip();
-			this.editControl = new SybeNix.Main.UI.TestPlansAndRuns.PlannedTestCases.ForWizard.PlannedTestCaseResultItemEditControl();
+			this.editControl = new SybeNix.Main.TestPlansAndRuns.PlannedTestCases.ForWizard.PlannedTestCaseResultItemEditControl();
 			this.toolTipProvider = new System.Windows.Forms.ToolTip();
 			this.panel1.SuspendLayout();
 			this.panel2.SuspendLayout();

@@ -1,76 +1,29 @@
-using Ralvenor.VoyagerLibrary.Common;
-using Ralvenor.VoyagerLibrary.Logging;
-using Ralvenor.VoyagerLibrary.LongPaths;
-using Ralvenor.VoyagerLibrary.WinForms;
-using Ralvenor.VoyagerLibrary.WinForms.Common;
-using Ralvenor.VoyagerLibrary.WinForms.Controls;
-using Ralvenor.VoyagerLibrary.WinForms.Persistance;
-using Ralvenor.VoyagerLibrary.WinForms.Extensions;
-using DevExpress.XtraGrid.Views.Grid;
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
-using System.Web;
-using System.Threading;
-using ExtendedControlsLibrary.Specialized.MessageBox;
-using SybeNix.Main.Code.AppHost;
-using SybeNix.Main.Code.Common;
-using SybeNix.Main.Properties;
-using SybeNix.Main.UI.Helper.Base;
-using SybeNix.Main.UI.Helper.TreeView;
-using SybeNix.RuntimeMain.Code;
-using SybeNix.RuntimeMain.UI.BugTracker;
-using SybeNix.RuntimeMain.UI.ImportExport.Externals;
-using SybeNix.RuntimeMain.UI.ImportExport.Externals.FileTransfer.XmlTestBedFile;
-using SybeNix.RuntimeWindowsMain.Code.UI;
-using SybeNix.Runtime.Code.BusinessObjects.Locking;
-using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
-using SybeNix.Runtime.Code.BusinessObjects.Users;
-using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
-using SybeNix.Main.UI.TestPlansAndRuns.PlannedTestCases.ForWizard;
-using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
-using SybeNix.Main.UI.Helper.ExtendedControl;
-using SybeNix.Main.UI.Main.LeftTree;
-using SybeNix.Main.UI.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns;
-using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
-
-using SybeNix.Main.UI.Main.LeftTree.TreeItemHoldersNew;
-using DevExpress.LookAndFeel;
-using DevExpress.XtraEditors;
-using SybeNix.Runtime.Code.BusinessObjects.Common.Helpers;
-using SybeNix.Main.Code.ExcelReporting;
-using SybeNix.Main.Code.UI.TreeViews;
-using SybeNix.Runtime.Code.BusinessObjects.Common;
-using SybeNix.Runtime.Code.BusinessObjects.Base;
-using SybeNix.Main.Code.UI.Databinding;
-using SybeNix.Main.Code.Search;
-using SybeNix.Main.Code.Search.Intro;
-using SybeNix.Main.Code.Search.Locatables;
-using SybeNix.Main.UI.Helper.Filter;
-using SybeNix.Main.UI.Helper.GridControlMouseWheel;
-using SybeNix.Main.UI.Helper.GridControlToolTip;
-using SybeNix.Main.UI.Main.TestPlans.PlannedTestCases.Editor;
-using SybeNix.Runtime.Code.BusinessObjects.Base.AttachmentHelper;
-using SybeNix.Runtime.Code.BusinessObjects.Base.AutoComplete;
-using SybeNix.Runtime.Code.BusinessObjects.Common.Support;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns.TestRuns.AdHocTests;
-using SybeNix.Runtime.Code.Notifications.Events;
-using SybeNix.Main.UI.Main.LeftTree.TreeItemHolders.Base;
-using System.Web.Services.Protocols;
-using DevExpress.XtraTreeList;
-using ExtendedControlsLibrary.Skinning.CustomButton;
-using SybeNix.DynamicScripting.Code.TemplateScripting;
-using SybeNix.Runtime.Code.BusinessObjects.Common.Enums;
-using ExtendedControlsLibrary.Skinning.CustomLabelEdit;
-using SybeNix.Runtime.Code.BusinessObjects.ExternalData;
-using ExtendedControlsLibrary.Skinning.CustomForm;
-using SybeNix.RuntimeMain.Code.ExcelReporting;
 using DevExpress.XtraTreeList.Nodes;
-using SybeNix.Runtime.Code.Common.LocationModule;
+using ExtendedControlsLibrary.Specialized.MessageBox;
+using Ralvenor.VoyagerLibrary.WinForms.Common;
+using Ralvenor.VoyagerLibrary.WinForms.Persistance;
+using SybeNix.DynamicScripting.Code.TemplateScripting;
+using SybeNix.Main.AppHost;
+using SybeNix.Main.Helper.Base;
+using SybeNix.Main.Main.LeftTree;
+using SybeNix.Main.Main.LeftTree.TreeImages;
+using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns;
+using SybeNix.Main.Properties;
 using SybeNix.Runtime.Code.BusinessLogic;
+using SybeNix.Runtime.Code.BusinessLogic.Locking;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
+using SybeNix.RuntimeWindowsMain.Code.UI;
 
-namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
+namespace SybeNix.Main.TestPlansAndRuns.TestRuns.Wizard
 {
 	public partial class PerformTestsWizardForm : ExtendedNonModalFormBase, IRenderScopeContextProvider
 	{
@@ -179,6 +132,21 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
 			PlannedTestCaseResultItem = null;
 		}
 
+		/// <summary>
+		/// Goes to the first variant of the run that was planned from that library test case;
+		/// false where the run holds none.
+		/// </summary>
+		internal bool JumpToTestCaseId(int testCaseId)
+		{
+			var variant = TestRun.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation { AdHocCache = _adHocCache })
+				.FirstOrDefault(v => v.PlannedTestCase.TestCaseID == testCaseId);
+			if (variant == null)
+				return false;
+
+			gotoElement(variant);
+			return true;
+		}
+
 		#endregion
 
 		#region Overrides
@@ -197,7 +165,7 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
 			var ptc = PlannedTestCaseResultItem.PlannedTestCase;
 			var ptu = ptc.PlannedTestUnit;
 
-			pathLabel.Text = ptu.VisualPathIntelli;
+			pathLabel.Text = ptu.VisualPath;
 			testCaseLabel.Text = ptc.TitleIntelligent;
 		}
 
@@ -233,7 +201,7 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
 				_lg = null;
 			}
 
-			var lg = AppHost.Host.Current.CurrentProject.LockManager.Lock(ptcv, false);
+			var lg = MainHost.Current.CurrentProject.LockManager.Lock(ptcv, false);
 			if (lg.CanEdit)
 			{
 				_lg = lg;
@@ -373,10 +341,10 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
 
 				TestRun.Store();
 
-				var l = AppHost.Host.Current.MainForm.MainTree.TreeView.CurrentSelectedItemHolders;
+				var l = MainHost.Current.MainForm.MainTree.TreeView.CurrentSelectedItemHolders;
 				if (l.Count > 0)
 				{
-					l[0].UpdateNodeStateImage(AppHost.Host.Current.ThreadPoolManager);
+					l[0].UpdateNodeStateImage(MainHost.Current.ThreadPoolManager);
 				}
 			}
 		}
@@ -413,7 +381,7 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
 			// the wizard writes an empty result item merely by showing a variant.
 			if (PlannedTestCaseResultItem.IsNullOrEmpty())
 			{
-				PlannedTestCaseResultItem = AppHost.Host.Current.CurrentProject.TestRunManager.CreateNewPlannedTestCaseResultItem();
+				PlannedTestCaseResultItem = MainHost.Current.CurrentProject.TestRunManager.CreateNewPlannedTestCaseResultItem();
 				PlannedTestCaseResultItem.PlannedTestCaseVariant = _currentTestedPlannedTestCaseVariant;
 				PlannedTestCaseResultItem.Store();
 			}
@@ -431,7 +399,7 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
 			// seeking by index.
 			if (PlannedTestCaseResultItem.IsNullOrEmpty())
 			{
-				PlannedTestCaseResultItem = AppHost.Host.Current.CurrentProject.TestRunManager.CreateNewPlannedTestCaseResultItem();
+				PlannedTestCaseResultItem = MainHost.Current.CurrentProject.TestRunManager.CreateNewPlannedTestCaseResultItem();
 				PlannedTestCaseResultItem.PlannedTestCaseVariant = _currentTestedPlannedTestCaseVariant;
 				PlannedTestCaseResultItem.Store();
 			}
@@ -444,7 +412,7 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
 			{
 				_tih.TestRunHolder.CheckRefreshDynamicChildren();
 
-				CoreMainTreeControlNew tv = AppHost.Host.Current.MainForm.MainTree.TreeView;
+				CoreMainTreeControlNew tv = MainHost.Current.MainForm.MainTree.TreeView;
 
 				// The main tree is updated to select the last tested case under this run's node,
 				// so it reflects the results just recorded.
@@ -685,7 +653,7 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
 							{
 								Tag = testUnit,
 								Text = testUnit.TitleIntelligent,
-								Image = TestRunResources.Img_TestUnit
+								Image = TreeImageResources.MainTree_PlannedTestUnit
 							};
 							// This placeholder child gives the test unit a submenu arrow before
 							// its children are known. fillChilds swaps it for the real entries
@@ -712,7 +680,7 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
 			{
 				testUnitMenuItem.DropDownItems.Clear();
 				var testUnit = (PlannedTestUnit)testUnitMenuItem.Tag;
-				var childUnits = testUnit.GetChildPlannedTestUnits();
+				var childUnits = testUnit.ChildPlannedTestUnits;
 				var childVariants = testUnit.GetChildPlannedTestVariants();
 
 				if (childUnits.Count <= 0 && childVariants.Count <= 0)
@@ -731,7 +699,7 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
 					{
 						Tag = testUnitChild,
 						Text = testUnitChild.TitleIntelligent,
-						Image = TestRunResources.Img_TestUnit
+						Image = TreeImageResources.MainTree_PlannedTestUnit
 					};
 					mi.DropDownItems.Add(new ToolStripMenuItem(Dummy));
 					mi.DropDownOpening += (sender, e) =>

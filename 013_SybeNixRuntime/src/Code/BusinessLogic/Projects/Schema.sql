@@ -130,7 +130,8 @@ CREATE TABLE [TestRuns] (
     [DateStarted] DATETIME NULL,
     [DateFinished] DATETIME NULL,
     [ValidFrom] DATETIME NULL,
-    [ValidTo] DATETIME NULL
+    [ValidTo] DATETIME NULL,
+    [LastPerformedRunnableTestCaseVariantID] INT NULL
 );
 
 CREATE TABLE [RunnableTestSuits] (

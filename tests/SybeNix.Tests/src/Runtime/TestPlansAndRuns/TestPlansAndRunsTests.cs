@@ -447,5 +447,24 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 Assert.Equal(100.0, (double)info.Grid.DistinctTestResultsTable.Rows[0]["Percent"]);
             }
         }
+
+        [Fact]
+        public void PerformingARunGoesOnWhereItWasLeftAndWrapsAtTheEnd()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var run = startRun(makePlan(project), "Windows");
+                var only = run.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()).Single();
+                Assert.Null(PlannedTestCaseVariantController.GetNext(only));
+                Assert.Null(PlannedTestCaseVariantController.GetPrevious(only));
+                Assert.Equal(only.ID, PlannedTestCaseVariantController.GetNextWithWrap(only).ID);
+
+                Assert.Null(run.LastPerformedPlannedTestCaseVariant);
+                run.LastPerformedPlannedTestCaseVariant = only;
+                run.Store();
+                Assert.Equal(only.ID, project.TestRunManager.GetTestRunByID(run.ID).LastPerformedPlannedTestCaseVariant.ID);
+            }
+        }
     }
 }

@@ -86,6 +86,14 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
             return new[] { this }.Concat(ChildPlannedTestUnits.SelectMany(u => u.GetAllPlannedTestUnitsDeepFlat()));
         }
 
+        /// <summary>
+        /// The variants of its own test cases, not those of the units below it.
+        /// </summary>
+        public PlannedTestCaseVariantCollection GetChildPlannedTestVariants()
+        {
+            return new PlannedTestCaseVariantCollection(PlannedTestCases.SelectMany(c => c.PlannedTestCaseVariants));
+        }
+
         public PlannedTestCaseVariantCollection GetAllPlannedTestCaseVariantsDeepFlat(ItemGetInformation information)
         {
             return new PlannedTestCaseVariantCollection(GetAllPlannedTestUnitsDeepFlat()

@@ -65,14 +65,25 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
         /// </summary>
         public bool IsLatest => TestPlan?.TestRuns.LastOrDefault()?.ID == ID;
 
+        public int LastPerformedPlannedTestCaseVariantID { get; set; }
+
         /// <summary>
-        /// The variant whose result was given last, or null where none was.
+        /// Where performing the run goes on: the variant stored when the tests were last
+        /// performed, else the one whose result was given last, or null where none was.
         /// </summary>
-        public PlannedTestCaseVariant LastPerformedPlannedTestCaseVariant =>
-            GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation())
-                .Where(v => !v.ResultItem.IsEmpty)
-                .OrderBy(v => v.ResultItem.DateTested).ThenBy(v => v.ResultItem.ID)
-                .LastOrDefault();
+        public PlannedTestCaseVariant LastPerformedPlannedTestCaseVariant
+        {
+            get
+            {
+                return LastPerformedPlannedTestCaseVariantID > 0
+                    ? Project.TestRunManager.GetPlannedTestCaseVariantByID(LastPerformedPlannedTestCaseVariantID)
+                    : GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation())
+                        .Where(v => !v.ResultItem.IsEmpty)
+                        .OrderBy(v => v.ResultItem.DateTested).ThenBy(v => v.ResultItem.ID)
+                        .LastOrDefault();
+            }
+            set { LastPerformedPlannedTestCaseVariantID = value?.ID ?? 0; }
+        }
 
         public string FullVisualParentPath => TestPlan?.FullVisualPath ?? string.Empty;
 
@@ -179,6 +190,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
             DateFinished = DBHelper.ReadField(row["DateFinished"], DateTime.MinValue);
             ValidFrom = DBHelper.ReadField(row["ValidFrom"], DateTime.MinValue);
             ValidTo = DBHelper.ReadField(row["ValidTo"], DateTime.MinValue);
+            LastPerformedPlannedTestCaseVariantID = DBHelper.ReadField(row["LastPerformedRunnableTestCaseVariantID"], 0);
         }
 
         protected override void Store(DataRow row)
@@ -193,6 +205,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
             row["DateFinished"] = WriteDate(DateFinished);
             row["ValidFrom"] = WriteDate(ValidFrom);
             row["ValidTo"] = WriteDate(ValidTo);
+            row["LastPerformedRunnableTestCaseVariantID"] = WriteID(LastPerformedPlannedTestCaseVariantID);
         }
 
         public override string ToString()
