@@ -1,6 +1,7 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
 {
     using System.Data;
+    using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Properties;
 
@@ -22,6 +23,13 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
         public override string UserReadableObjectType => Resources.AttributeStyle_UserReadableObjectType;
 
         public AttributeStyleFieldCollection Fields => Project.AttributeManager.GetAttributeStyleFields(this);
+
+        /// <summary>
+        /// The fields that hold a value to show as a column of a list: not hidden ones, labels,
+        /// separators or buttons.
+        /// </summary>
+        public AttributeStyleField[] ListDisplayableFields =>
+            Fields.Where(field => field.FieldInfo.IsListDisplayable).ToArray();
 
         public override void Load(DataRow row)
         {

@@ -44,6 +44,25 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
             }
         }
 
+        public bool IsListDisplayable
+        {
+            get
+            {
+                switch (_field.FieldType)
+                {
+                    case AttributeStyleFieldType.Hidden:
+                    case AttributeStyleFieldType.HiddenLarge:
+                    case AttributeStyleFieldType.Button:
+                    case AttributeStyleFieldType.Separator:
+                    case AttributeStyleFieldType.LabelLeft:
+                    case AttributeStyleFieldType.LabelRight:
+                        return false;
+                    default:
+                        return true;
+                }
+            }
+        }
+
         public bool AllowMarkdown =>
             _field.FieldType == AttributeStyleFieldType.Memo || _field.FieldType == AttributeStyleFieldType.MultilineString ||
             _field.FieldType == AttributeStyleFieldType.LongText || _field.FieldType == AttributeStyleFieldType.LongTextField;

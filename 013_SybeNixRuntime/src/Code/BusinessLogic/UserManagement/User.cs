@@ -48,6 +48,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
 
         public UserGroupCollection Groups => Project.UserManager.GetUserGroupsOfUser(this);
 
+        public UserProjectSettings ProjectSettings => new UserProjectSettings(this);
+
         public bool HasRoleOrGreater(UserRole role)
         {
             return UserManager.UserHasRoleOrGreater(this, role);

@@ -9,6 +9,7 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
     using SybeNix.Runtime.Code.BusinessLogic.Locking;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
+    using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
     using SybeNix.Runtime.Properties;
     using ZetaLongPaths;
 
@@ -30,6 +31,17 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
         public DateTime DateCreated { get; set; }
 
         public DateTime DateModified { get; set; }
+
+        /// <summary>
+        /// The users who created and last changed the object, where its table records them.
+        /// </summary>
+        public int UserCreatedID { get; set; }
+
+        public int UserModifiedID { get; set; }
+
+        public User UserCreated => Project?.UserManager.GetUserByID(UserCreatedID) ?? User.NullElement;
+
+        public User UserModified => Project?.UserManager.GetUserByID(UserModifiedID) ?? User.NullElement;
 
         /// <summary>
         /// The manager that loaded or created this object; null for an object loaded without one.
@@ -121,6 +133,11 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
             _id = DBHelper.ReadField(row["ID"], 0);
             DateCreated = DBHelper.ReadField(row["DateCreated"], DateTime.MinValue);
             DateModified = DBHelper.ReadField(row["DateModified"], DateTime.MinValue);
+            if (row.Table.Columns.Contains("UserCreatedID"))
+            {
+                UserCreatedID = DBHelper.ReadField(row["UserCreatedID"], 0);
+                UserModifiedID = DBHelper.ReadField(row["UserModifiedID"], 0);
+            }
         }
 
         /// <summary>
@@ -157,6 +174,18 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
             {
                 DateCreated = DateTime.Now;
                 row["DateCreated"] = DBHelper.WriteField(DateCreated);
+            }
+
+            if (row.Table.Columns.Contains("UserModifiedID"))
+            {
+                UserModifiedID = Project?.Settings?.CurrentUser?.ID ?? 0;
+                if (row["UserCreatedID"] is DBNull)
+                {
+                    UserCreatedID = UserModifiedID;
+                    row["UserCreatedID"] = DBHelper.WriteField(UserCreatedID);
+                }
+
+                row["UserModifiedID"] = DBHelper.WriteField(UserModifiedID);
             }
         }
 

@@ -149,5 +149,33 @@ namespace SybeNix.Tests.Runtime.UserManagement
                 }
             }
         }
+
+        [Fact]
+        public void A_test_case_records_who_created_and_who_last_changed_it()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var creator = addUser(project, "anna", null);
+                var editor = addUser(project, "ben", null);
+                var unit = project.TestUnitManager.CreateNewTestUnit();
+                unit.Title = "Login";
+                project.Settings.CurrentUser = creator;
+                unit.Store();
+                var testCase = project.TestCaseManager.CreateNewTestCase();
+                testCase.TestUnit = unit;
+                testCase.Title = "Wrong password";
+                testCase.Store();
+
+                project.Settings.CurrentUser = editor;
+                testCase.Title = "Wrong password twice";
+                testCase.Store();
+
+                var loaded = project.TestCaseManager.GetTestCaseByID(testCase.ID);
+                Assert.Equal("anna", loaded.UserCreated.NameIntelli);
+                Assert.Equal("ben", loaded.UserModified.NameIntelli);
+                Assert.Null(unit.UserCreated.NameIntelli);
+            }
+        }
     }
 }
