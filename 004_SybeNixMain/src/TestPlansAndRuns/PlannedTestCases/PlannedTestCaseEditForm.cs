@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using SybeNix.Main.TestPlansAndRuns.PlannedTestCases.Base;
-using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Locking;
 using SybeNix.Main.AppHost;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;

@@ -19,7 +19,7 @@ using SybeNix.Main.Helper.ExtendedControl;
 using SybeNix.Main.Helper.MultiLineEditors;
 using SybeNix.Main.TestUnitsAndCases.TestCases;
 using SybeNix.Main.TestPlansAndRuns.PlannedTestCases.Base;
-using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 
 namespace SybeNix.Main.TestPlansAndRuns.PlannedTestCasesQuick {

@@ -11,7 +11,7 @@ using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Properties;
 using SybeNix.Main.TestPlansAndRuns.TestContainers;
 using SybeNix.Runtime.Code.BusinessLogic;
-using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
 

@@ -5,7 +5,7 @@ using DevExpress.XtraEditors;
 using ExtendedControlsLibrary.Specialized.DevXpressUtilities;
 using SybeNix.Main.Helper;
 using SybeNix.Main.Helper.Base;
-using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Main.Properties;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;

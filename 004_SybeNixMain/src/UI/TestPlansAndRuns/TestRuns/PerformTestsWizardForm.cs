@@ -151,7 +151,7 @@ namespace SybeNix.Main.TestPlansAndRuns.TestRuns.Wizard
 
 		#region Overrides
 
-		protected override void UpdateUI()
+		public override void UpdateUI()
 		{
 			base.UpdateUI();
 

@@ -1,4 +1,4 @@
-namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
+namespace SybeNix.Main.TestPlansAndRuns.TestRuns.Wizard
 {
   using System.ComponentModel;
   using System.Windows.Forms;

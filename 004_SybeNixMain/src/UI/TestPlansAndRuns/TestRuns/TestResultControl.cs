@@ -3,16 +3,16 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SybeNix.LegacyUi;
-using SybeNix.Main.Code.AppHost;
-using SybeNix.Main.UI.Helper.Base;
+using SybeNix.Main.Helper.Base;
+using SybeNix.Runtime.Code.AppHost;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
 
-namespace SybeNix.Main.UI.TestPlansAndRuns.TestRuns
+namespace SybeNix.Main.TestPlansAndRuns.TestRuns.Wizard
 {
   /// <summary>
   /// The test result control.
   /// </summary>
-  public partial class TestResultControl : UserControlBase
+  public partial class TestResultControl : ExtendedUserControlBase
   {
     #region Fields
 

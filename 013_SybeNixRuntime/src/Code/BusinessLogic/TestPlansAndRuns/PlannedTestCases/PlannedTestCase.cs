@@ -5,6 +5,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.Chaining;
     using SybeNix.Runtime.Code.BusinessLogic.Path;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
@@ -18,7 +19,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     /// A test case as planned in a planned test unit: the test case's texts as they were when it
     /// was planned, the tester's remarks for all its variants, and its planned variants.
     /// </summary>
-    public class PlannedTestCase : TestPlansAndRunsObjectBase, ITestResultAware, IVisualPathProvider
+    public class PlannedTestCase : TestPlansAndRunsObjectBase, ITestResultAware, IVisualPathProvider, IChainElement
     {
         public string TestCaseTitle { get; set; }
 
@@ -110,6 +111,21 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         public string FullVisualPath => CombineVisualPath(FullVisualParentPath, TitleIntelligent);
 
         public override string TableName => "RunnableTestCases";
+
+        public int ChainItemID => ID;
+
+        public string ChainItemTableName => TableName;
+
+        public string ChainItemName => TitleIntelligent;
+
+        public string ChainItemUserReadableType => UserReadableObjectType;
+
+        public string ChainItemVisualParentPath => FullVisualParentPath;
+
+        /// <summary>
+        /// Its cumulated result.
+        /// </summary>
+        public string ChainItemCustomStatus => GetCumulatedTestResult()?.TestResult?.Name;
 
         public override string UserReadableObjectType => Resources.PlannedTestCase_UserReadableObjectType;
 

@@ -1,6 +1,7 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
 {
     using SybeNix.Runtime.Code.BusinessLogic.Attachments;
+    using SybeNix.Runtime.Code.BusinessLogic.Chaining;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using System;
     using System.Data;
@@ -15,7 +16,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     /// remarks, who tested, when, and how long it took; a quick test case adds one detail per
     /// step.
     /// </summary>
-    public class PlannedTestCaseResultItem : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, ISimpleResultItem
+    public class PlannedTestCaseResultItem : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, ISimpleResultItem, IChainElement
     {
         public IDynamicSettingsProvider ParentDynamicSettingsProvider => (IDynamicSettingsProvider)PlannedTestCase?.TestRun ?? Project;
 
@@ -29,7 +30,14 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
             set { PlannedTestCaseVariantID = value?.ID ?? 0; }
         }
 
-        public PlannedTestCase PlannedTestCase => PlannedTestCaseVariant?.PlannedTestCase;
+        /// <summary>
+        /// Setting a planned test case gives the item to its primary variant.
+        /// </summary>
+        public PlannedTestCase PlannedTestCase
+        {
+            get { return PlannedTestCaseVariant?.PlannedTestCase; }
+            set { PlannedTestCaseVariant = value?.PrimaryVariant; }
+        }
 
         public int TestResultID { get; set; }
 
@@ -76,6 +84,21 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         public PlannedTestCaseResultItem RealResultItem => this;
 
         public override string TableName => "RunnableTestCaseResultItems";
+
+        public int ChainItemID => ID;
+
+        public string ChainItemTableName => TableName;
+
+        public string ChainItemName => PlannedTestCaseVariant?.TitleIntelligent ?? UserReadableObjectType;
+
+        public string ChainItemUserReadableType => UserReadableObjectType;
+
+        public string ChainItemVisualParentPath => PlannedTestCase?.FullVisualParentPath ?? string.Empty;
+
+        /// <summary>
+        /// The result given, where one was.
+        /// </summary>
+        public string ChainItemCustomStatus => TestResultID > 0 ? TestResult.Name : null;
 
         public override string UserReadableObjectType => Resources.PlannedTestCaseResultItem_UserReadableObjectType;
 
