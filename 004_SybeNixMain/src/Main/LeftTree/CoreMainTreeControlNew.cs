@@ -26,9 +26,12 @@ using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
+using SybeNix.Main.UI.Helper.ExtendedTree;
 
 namespace SybeNix.Main.Main.LeftTree
 {
+   using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
    public class CoreMainTreeControlNew : ExtendedTreeListControl
    {
       private BarManager _barManager;

@@ -33,6 +33,8 @@ using SybeNix.Runtime.Code.BusinessObjects.Base;
 
 namespace SybeNix.Main.Main.LeftTree
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     /// <summary>
     /// Navigation tree host. UI commands, keyboard shortcuts and context menus go to the holder in
     /// the first selected node's Tag.

@@ -11,6 +11,8 @@ using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 
 namespace SybeNix.Main.Main.LeftTree
 {
+	using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
 	/// <summary>
 	/// Buduje korzeń drzewa (workbook, plany, unity, wymagania) dla bieżącego projektu i użytkownika.
 	/// </summary>

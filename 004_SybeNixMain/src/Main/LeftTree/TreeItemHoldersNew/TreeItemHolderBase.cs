@@ -30,6 +30,8 @@ using Keys = System.Windows.Forms.Keys;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     public abstract class TreeItemHolderBase : IRenderScopeContextProvider, IUICommandRoutingTarget,
                                                IUniqueID, IMultiSelectActions, ILockable
     {
@@ -334,7 +336,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew
         /// With no subscribers every item is accepted. With subscribers, the result comes from the
         /// last handler in the invocation list.
         /// </summary>
-        protected bool CheckWantAddTih(DBObjectBase item, object userState)
+        protected bool CheckWantAddTih(DBObjectBase item, object userState = null)
         {
             // The delegate is copied to a local so an unsubscribe between the check and the call
             // cannot leave a null reference.
@@ -622,7 +624,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew
             return string.Compare(a.Text, b.Text, StringComparison.OrdinalIgnoreCase);
         }
 
-        public void UpdateToNode(AsynchronousMode asynchronous)
+        public void UpdateToNode(AsynchronousMode asynchronous = AsynchronousMode.Default)
         {
             UpdateToNode(MainHost.Current.ThreadPoolManager, ConnectedNode, asynchronous);
         }
@@ -689,7 +691,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew
             Item?.CheckReloadIfModified();
         }
 
-        internal virtual void UpdateNodeStateImage(object threadPoolManager, AsynchronousMode asynchronous)
+        internal virtual void UpdateNodeStateImage(object threadPoolManager, AsynchronousMode asynchronous = AsynchronousMode.Default)
         {
             updateNodeStateImage(threadPoolManager, ConnectedNode, asynchronous);
         }
@@ -837,7 +839,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew
         /// <summary>
         /// Numbering is skipped entirely when the project hides numbers in the tree.
         /// </summary>
-        public void IntelligentUpdateChildNodeNumbering(AsynchronousMode asynchronous)
+        public void IntelligentUpdateChildNodeNumbering(AsynchronousMode asynchronous = AsynchronousMode.Default)
         {
             if (MainHost.Current.CurrentProject.Settings.ShowNumbersInTree)
             {
@@ -868,14 +870,14 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew
             }
         }
 
-        public void IntelligentUpdateNodeNumbering(AsynchronousMode asynchronous)
+        public void IntelligentUpdateNodeNumbering(AsynchronousMode asynchronous = AsynchronousMode.Default)
         {
             // The cast picks the single-holder overload. A null source means only this node's
             // siblings are renumbered.
             IntelligentUpdateNodeNumbering((TreeItemHolderBase) null, asynchronous);
         }
 
-        public void IntelligentUpdateNodeNumbering(IEnumerable<TreeItemHolderBase> sourceTih, AsynchronousMode asynchronous)
+        public void IntelligentUpdateNodeNumbering(IEnumerable<TreeItemHolderBase> sourceTih, AsynchronousMode asynchronous = AsynchronousMode.Default)
         {
             if (sourceTih != null)
             {

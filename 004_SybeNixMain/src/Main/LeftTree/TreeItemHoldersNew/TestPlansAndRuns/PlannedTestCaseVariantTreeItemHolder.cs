@@ -20,6 +20,7 @@ using SybeNix.Main.AppHost;
 using SybeNix.Main.CommandRouting;
 
 using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
+using SybeNix.Main.Main.LeftTree.TreeItemPopupMenus;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns
 {

@@ -29,6 +29,8 @@ using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     public class TestContainerTreeItemHolder : TreeItemHolderBase, IOrderPosition, IHierarchy
     {
         public TestContainerTreeItemHolder(TreeItemHolderContext context)

@@ -20,6 +20,8 @@ using SybeNix.Main.Properties;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     /// <summary>
     /// Tree node for one test environment. It forwards its hierarchy and ordering members to the
     /// wrapped TestEnvironment item and lists the environment's test runs that the current user may

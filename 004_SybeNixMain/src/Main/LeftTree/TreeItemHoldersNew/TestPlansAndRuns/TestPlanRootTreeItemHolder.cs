@@ -21,6 +21,8 @@ using SybeNix.Main.Properties;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     /// <summary>
     /// Root node for all test plans. Its children are the root test folders, when folders are
     /// enabled, followed by the root test plans.

@@ -25,6 +25,8 @@ using SybeNix.RuntimeWindowsMain.Code.UI;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     public class TestPlanTreeItemHolder : TreeItemHolderBase, IOrderPosition, IHierarchy
     {
         #region Construction

@@ -17,6 +17,8 @@ using SybeNix.RuntimeWindowsMain.Code.UI;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestUnitsAndCases
 {
+  using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
   /// <summary>
   /// Root node of all test units; children are only the root units the current user may view.
   /// </summary>

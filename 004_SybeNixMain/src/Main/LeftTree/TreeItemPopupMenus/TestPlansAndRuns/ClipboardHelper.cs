@@ -41,6 +41,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestPlansAndRuns
 	using ExtendedControlsLibrary;
 	using ExtendedControlsLibrary.Specialized;
 	using ExtendedControlsLibrary.Specialized.MessageBox;
+	using SybeNix.Runtime.Code.BusinessObjects.Base;
 
 	#endregion
 

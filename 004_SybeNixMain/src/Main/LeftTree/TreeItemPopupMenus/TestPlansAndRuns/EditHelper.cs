@@ -51,6 +51,8 @@ using Task=System.Threading.Tasks.Task;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestPlansAndRuns
 {
+	using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
 	internal static class EditHelper
 	{
 		internal static void DoStartNewTestRun(TestPlanTreeItemHolder testPlanExtendedTreeItemHolder)

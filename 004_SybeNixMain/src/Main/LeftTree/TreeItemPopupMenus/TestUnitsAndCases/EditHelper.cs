@@ -37,6 +37,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestUnitsAndCases
 	using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 	using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TreeControllers;
 	using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
+	using SybeNix.Runtime.Code.BusinessObjects.Base;
 
 	using Application = System.Windows.Forms.Application;
 
