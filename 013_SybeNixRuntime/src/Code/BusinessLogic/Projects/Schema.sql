@@ -31,6 +31,7 @@ CREATE TABLE [TestSuits] (
     [ParentTestSuitID] INT NULL,
     [DefaultTestVariantPresetID] INT NULL,
     [EntailDefaultTestVariantPreset] BIT NULL,
+    [DefaultQuickStyleID] INT NULL,
     [Title] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL
 );
@@ -51,6 +52,7 @@ CREATE TABLE [TestCases] (
     [HeadingNumber] NVARCHAR(255) NULL,
     [TestSuitID] INT NULL,
     [IsQuick] BIT NULL,
+    [QuickStyleID] INT NULL,
     [EstimatedDuration] BIGINT NULL,
     [Title] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL,
@@ -502,4 +504,22 @@ CREATE TABLE [QuickStyleFields] (
     [IsForInput] BIT NULL,
     [OrderPosition] INT NULL,
     [FieldInfo] NTEXT NULL
+);
+
+CREATE TABLE [TestCaseQuickRows] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [TestCaseVariantID] INT NULL,
+    [OrderPosition] INT NULL
+);
+
+CREATE TABLE [TestCaseQuickCells] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [TestCaseQuickRowID] INT NULL,
+    [QuickStyleFieldID] INT NULL,
+    [Value] NTEXT NULL,
+    [ValueRaw] NTEXT NULL
 );
