@@ -44,6 +44,8 @@ CREATE TABLE [TestCases] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
     [DateModified] DATETIME NULL,
+    [UserCreatedID] INT NULL,
+    [UserModifiedID] INT NULL,
     [OrderPosition] INT NULL,
     [ParentHierarchyIDs] NVARCHAR(1024) NULL,
     [ParentHierarchyOrderPositions] NVARCHAR(1024) NULL,
@@ -132,7 +134,8 @@ CREATE TABLE [TestRuns] (
     [DateStarted] DATETIME NULL,
     [DateFinished] DATETIME NULL,
     [ValidFrom] DATETIME NULL,
-    [ValidTo] DATETIME NULL
+    [ValidTo] DATETIME NULL,
+    [LastPerformedRunnableTestCaseVariantID] INT NULL
 );
 
 CREATE TABLE [RunnableTestSuits] (
@@ -233,6 +236,8 @@ CREATE TABLE [ReqChapters] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
     [DateModified] DATETIME NULL,
+    [UserCreatedID] INT NULL,
+    [UserModifiedID] INT NULL,
     [OrderPosition] INT NULL,
     [ParentHierarchyIDs] NVARCHAR(1024) NULL,
     [ParentHierarchyOrderPositions] NVARCHAR(1024) NULL,
