@@ -1,4 +1,4 @@
-namespace SybeNix.Main.UI.TestPlansAndRuns.PlannedTestUnits
+namespace SybeNix.Main.TestPlansAndRuns.PlannedTestUnits
 {
     partial class PlannedTestCaseVariantsSelectControl
     {

@@ -1,15 +1,14 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SybeNix.Main.UI.Helper.Base;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns;
+using SybeNix.Main.Helper.Base;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 using Ralvenor.VoyagerLibrary.Tools.Storage;
 using Ralvenor.VoyagerLibrary.Common;
 
-namespace SybeNix.Main.UI.TestPlansAndRuns.PlannedTestUnits
+namespace SybeNix.Main.TestPlansAndRuns.PlannedTestUnits
 {
     public partial class PlannedTestCaseVariantsSelectControl : ExtendedUserControlBase
     {
@@ -183,7 +182,7 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.PlannedTestUnits
             {
                 variantsComboBox.Properties.Items.Clear();
 
-                var variants = _plannedTestCase.Variants;
+                var variants = _plannedTestCase.PlannedTestCaseVariants;
                 var text_cnt = 0;
                 foreach (var variant in variants)
                 {

@@ -5,28 +5,13 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using SybeNix.Main.Code.Controls;
-using SybeNix.Main.Code.Helper.Common;
-using SybeNix.Main.Code.KeywordSettings;
-using SybeNix.Main.Code.TestCases;
-using SybeNix.Main.Code.TreeListHelpers;
-using SybeNix.Main.Forms;
-using SybeNix.Main.Forms.Base;
-using SybeNix.Main.Settings;
-using SybeNix.Main.UI.Helper.Base;
-using SybeNix.Runtime.Code.BusinessObjects.TestCases;
-using SybeNix.Runtime.Code.DataStore.TestPlansAndRuns;
-using SybeNix.Runtime.Code.DataStore.TestPlansAndRuns.PlannedTestCases;
+using SybeNix.Main.Helper.Base;
 using SybeNix.Runtime.Code.Helper;
-using SybeNix.Runtime.Code.Test;
 using Ralvenor.VoyagerLibrary.Tools;
-using SybeNix.Main.Code.Helper;
-using SybeNix.Main.UI.TestPlansAndRuns.TestCaseProperties;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns;
 using DevExpress.XtraEditors.Controls;
 
-namespace SybeNix.Main.UI.TestPlansAndRuns.PlannedTestCases.Base
+namespace SybeNix.Main.TestPlansAndRuns.PlannedTestCases.Base
 {
   public class BasePlannedTestCaseEditForm : ExtendedNonModalFormBase
   {
