@@ -9,6 +9,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using ExtendedControlsLibrary.Skinning.CustomForm;
+using ExtendedControlsLibrary.Skinning.CustomTextEdit;
 using ZetaLongPaths;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.Helper;

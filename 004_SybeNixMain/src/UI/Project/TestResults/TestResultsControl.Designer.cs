@@ -1,4 +1,4 @@
-namespace SybeNix.Main.UI.Project.TestResults
+namespace SybeNix.Main.Project.TestResults
 {
     partial class TestResultsControl
     {
@@ -30,7 +30,7 @@ namespace SybeNix.Main.UI.Project.TestResults
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof (TestResultsControl));
             this.resultImageList = new System.Windows.Forms.ImageList();
-            this.testResultsListView = new SybeNix.Main.UI.Helper.ExtendedControl.ExtendedListViewControl();
+            this.testResultsListView = new SybeNix.Main.Helper.ExtendedControl.ExtendedListViewControl();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.buttonEdit = new ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton();
@@ -127,7 +127,7 @@ namespace SybeNix.Main.UI.Project.TestResults
         #endregion
 
         private System.Windows.Forms.ImageList resultImageList;
-        private SybeNix.Main.UI.Helper.ExtendedControl.ExtendedListViewControl testResultsListView;
+        private SybeNix.Main.Helper.ExtendedControl.ExtendedListViewControl testResultsListView;
         private System.Windows.Forms.ColumnHeader columnHeader2;
         private ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton buttonEdit;
         private ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton buttonNew;

@@ -10,16 +10,13 @@ using ExtendedControlsLibrary.Specialized.MessageBox;
 using DevExpress.XtraGrid.Views.Grid;
 
 using SybeNix.LegacyUi;
-using SybeNix.Main.Code.AppHost;
-using SybeNix.Main.UI.Helper.Base;
-using SybeNix.Main.UI.Project.BugReport;
-using SybeNix.Runtime.Code.BusinessObjects.Attributes;
+using SybeNix.Runtime.Code.AppHost;
+using SybeNix.Main.Helper.Base;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
 
 using SybeNix.Main.Properties;
-using SybeNix.Main.UI.Project.Shared;
 
-namespace SybeNix.Main.UI.Project.TestResults
+namespace SybeNix.Main.Project.TestResults
 {
     public partial class TestResultsControl : ExtendedUserControlBase
     {

@@ -466,5 +466,30 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 Assert.Equal(only.ID, project.TestRunManager.GetTestRunByID(run.ID).LastPerformedPlannedTestCaseVariant.ID);
             }
         }
+
+        [Fact]
+        public void CopyOfAContainerTakesItsContainersAndPlansAlong()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var plan = makePlan(project);
+                var top = project.TestContainerManager.CreateNewTestContainer();
+                top.Name = "Releases";
+                top.Store();
+                plan.TestContainer.Parent = top;
+                plan.TestContainer.Store();
+
+                var copy = TestContainerCloneController.CopyNew(project, top, null, new TestContainerCopyOptions { NewElementName = "Releases 2" });
+
+                Assert.Equal("Releases 2", copy.Name);
+                var child = copy.ChildTestContainers.Single();
+                Assert.Equal("Release 1", child.Name);
+                var planCopy = child.ChildTestPlans.Single();
+                Assert.NotEqual(plan.ID, planCopy.ID);
+                Assert.Equal("Log in with a valid password", planCopy.TemplateAllPlannedTestCases.Single().TestCaseTitle);
+                Assert.Equal(2, project.TestPlanManager.GetAllTestPlansDeepFlat().Count);
+            }
+        }
     }
 }
