@@ -10,7 +10,7 @@ namespace SybeNix.ReportDesigner.UI.Helper
     /// </summary>
     public class FieldsFormBase : DevExpressXtraFormBase
     {
-        private readonly TableLayoutPanel _fields = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(8) };
+        private readonly TableLayoutPanel _fields = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2, Padding = new Padding(8) };
 
         protected readonly FlowLayoutPanel Buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true, Padding = new Padding(8) };
 
@@ -34,14 +34,24 @@ namespace SybeNix.ReportDesigner.UI.Helper
         }
 
         /// <summary>
-        /// Adds a row; a filling row takes the height that the other rows leave.
+        /// Adds a row; the control of a filling field takes, below its label, the room that the
+        /// rows and buttons leave.
         /// </summary>
         protected T AddField<T>(string label, T control, bool fill = false) where T : Control
         {
+            _fields.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            _fields.Controls.Add(new LabelControl { Text = label, AutoSize = true, Anchor = AnchorStyles.Left }, 0, _fields.RowCount++);
             control.Dock = DockStyle.Fill;
-            _fields.RowStyles.Add(fill ? new RowStyle(SizeType.Percent, 100) : new RowStyle(SizeType.AutoSize));
-            _fields.Controls.Add(new LabelControl { Text = label, AutoSize = true, Anchor = AnchorStyles.Left | AnchorStyles.Top }, 0, _fields.RowCount);
-            _fields.Controls.Add(control, 1, _fields.RowCount++);
+            if (fill)
+            {
+                Controls.Add(control);
+                control.BringToFront();
+            }
+            else
+            {
+                _fields.Controls.Add(control, 1, _fields.RowCount - 1);
+            }
+
             return control;
         }
     }

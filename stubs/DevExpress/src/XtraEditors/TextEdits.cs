@@ -51,6 +51,8 @@ namespace DevExpress.XtraEditors {
         public MemoEdit() {
             var tb = (TextBox)Inner;
             tb.Multiline = true;
+            // Mono cuts a new box to one line as its handle is made; the editor lays it out again after.
+            tb.HandleCreated += (s, e) => tb.BeginInvoke((Action)PerformLayout);
             ApplyProperties();
         }
 
