@@ -73,13 +73,17 @@ namespace SybeNix.ReportDesigner.UI.DataSetEditing
             var query = _dataDefinition.Queries.FirstOrDefault(q => q.Name == queryEdit.Text);
             if (query == null) return;
 
+            string[] columnNames;
             try
             {
-                columnEdit.Properties.Items.AddRange(_dataDefinition.GetQueryColumns(query.Query).Select(column => column.ColumnName).ToArray());
+                columnNames = _dataDefinition.GetQueryColumns(query.Query).Select(column => column.ColumnName).ToArray();
             }
             catch (DbException)
             {
+                columnNames = new string[0];
             }
+
+            columnEdit.Properties.Items.AddRange(columnNames);
         }
 
         private void updateUI()
