@@ -1,4 +1,4 @@
-using ExtendedControlsLibrary.Skinning.CustomUserControl;
+using ExtendedControlsLibrary.General.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Permissions.ActionControllers;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 
@@ -7,9 +7,21 @@ namespace SybeNix.Main.Helper.Base
     /// <summary>
     /// The program's editing control: like ExtendedFormBase, it enables its controls in UpdateUI.
     /// </summary>
-    public class ExtendedUserControlBase : MyUserControl
+    public class ExtendedUserControlBase : DevExpressXtraUserControlBase
     {
         public virtual void UpdateUI()
+        {
+        }
+
+        public virtual void InitiallyFillLists()
+        {
+        }
+
+        public virtual void FillItemToControls()
+        {
+        }
+
+        public virtual void FillControlsToItem()
         {
         }
 

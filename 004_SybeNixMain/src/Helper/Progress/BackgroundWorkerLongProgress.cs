@@ -11,7 +11,6 @@ using Ralvenor.VoyagerLibrary.WinForms.Common;
 
 using SybeNix.Main.Helper;
 using SybeNix.Main.Properties;
-using SybeNix.Main.Winforms;
 using SybeNix.Runtime.Code.ThreadPooling;
 using Ralvenor.VoyagerLibrary.Common;
 

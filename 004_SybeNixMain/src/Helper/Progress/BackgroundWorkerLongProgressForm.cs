@@ -15,7 +15,6 @@ using Ralvenor.VoyagerLibrary.WinForms.Common;
 using SybeNix.Main.Helper;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Properties;
-using SybeNix.Main.Winforms;
 using SybeNix.Runtime.Code.ThreadPooling;
 using Ralvenor.VoyagerLibrary.Common;
 

@@ -16,8 +16,9 @@ namespace Ralvenor.VoyagerLibrary.WinForms.Common
         private readonly Cursor _oldCursor;
         private readonly List<Control> _disabledControls = new List<Control>();
 
-        public WaitCursor(Control control = null, WaitCursorOption option = WaitCursorOption.Default)
+        public WaitCursor(IWin32Window owner = null, WaitCursorOption option = WaitCursorOption.Default)
         {
+            var control = owner as Control;
             _target = control?.FindForm() ?? control;
             if (_target == null || _target.IsDisposed || _target.InvokeRequired) _target = null;
 
