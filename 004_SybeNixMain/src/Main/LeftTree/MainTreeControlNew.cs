@@ -29,9 +29,12 @@ using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using SybeNix.RuntimeBase.Code.App;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 
 namespace SybeNix.Main.Main.LeftTree
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     /// <summary>
     /// Navigation tree host. UI commands, keyboard shortcuts and context menus go to the holder in
     /// the first selected node's Tag.

@@ -31,6 +31,7 @@ CREATE TABLE [TestSuits] (
     [ParentTestSuitID] INT NULL,
     [DefaultTestVariantPresetID] INT NULL,
     [EntailDefaultTestVariantPreset] BIT NULL,
+    [DefaultQuickStyleID] INT NULL,
     [Title] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL
 );
@@ -43,12 +44,15 @@ CREATE TABLE [TestCases] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
     [DateModified] DATETIME NULL,
+    [UserCreatedID] INT NULL,
+    [UserModifiedID] INT NULL,
     [OrderPosition] INT NULL,
     [ParentHierarchyIDs] NVARCHAR(1024) NULL,
     [ParentHierarchyOrderPositions] NVARCHAR(1024) NULL,
     [HeadingNumber] NVARCHAR(255) NULL,
     [TestSuitID] INT NULL,
     [IsQuick] BIT NULL,
+    [QuickStyleID] INT NULL,
     [EstimatedDuration] BIGINT NULL,
     [Title] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL,
@@ -130,7 +134,8 @@ CREATE TABLE [TestRuns] (
     [DateStarted] DATETIME NULL,
     [DateFinished] DATETIME NULL,
     [ValidFrom] DATETIME NULL,
-    [ValidTo] DATETIME NULL
+    [ValidTo] DATETIME NULL,
+    [LastPerformedRunnableTestCaseVariantID] INT NULL
 );
 
 CREATE TABLE [RunnableTestSuits] (
@@ -231,6 +236,8 @@ CREATE TABLE [ReqChapters] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
     [DateModified] DATETIME NULL,
+    [UserCreatedID] INT NULL,
+    [UserModifiedID] INT NULL,
     [OrderPosition] INT NULL,
     [ParentHierarchyIDs] NVARCHAR(1024) NULL,
     [ParentHierarchyOrderPositions] NVARCHAR(1024) NULL,
@@ -497,4 +504,22 @@ CREATE TABLE [QuickStyleFields] (
     [IsForInput] BIT NULL,
     [OrderPosition] INT NULL,
     [FieldInfo] NTEXT NULL
+);
+
+CREATE TABLE [TestCaseQuickRows] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [TestCaseVariantID] INT NULL,
+    [OrderPosition] INT NULL
+);
+
+CREATE TABLE [TestCaseQuickCells] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [TestCaseQuickRowID] INT NULL,
+    [QuickStyleFieldID] INT NULL,
+    [Value] NTEXT NULL,
+    [ValueRaw] NTEXT NULL
 );

@@ -1,5 +1,4 @@
 using System;
-using SybeNix.Runtime.Code.UI;
 using System.Windows.Forms;
 using SybeNix.Main.Main.LeftTree.TreeItemPopupMenus;
 using SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestPlansAndRuns;
@@ -10,40 +9,28 @@ using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids.Filler;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TreeControllers;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
 using System.Diagnostics;
-using SybeNix.Runtime.Code.BusinessLogic.Base.MultiLanguage;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew;
-using SybeNix.Runtime.Code.Sys.Exceptions;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using System.Drawing;
 using Ralvenor.VoyagerLibrary.Common;
 using SybeNix.Main.Main.LeftTree.TreeImages;
-using SybeNix.Runtime.Code.BusinessLogic.SmartSpecifications;
-using SybeNix.Runtime.Code.UserProjectSettings;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.CommandRouting;
 using SybeNix.Runtime.Code.BusinessLogic.Permissions;
 using SybeNix.Main.Properties;
-using SybeNix.Main.Main.RightArea.Dashboard.Filler;
-using SybeNix.Main.Main.RightArea.DashboardLegacy;
-using SybeNix.Main.Main.LeftTree.TreeItemHolders;
 using ZetaAsync;
-using SybeNix.Runtime.Code.Passthru;
-using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestCaseTemplates;
-using SybeNix.Sys.Runtime.BusinessLogic;
-using SybeNix.Runtime.BusinessLogic;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
 using SybeNix.Main.Helper.ExtendedTree;
 using SybeNix.RuntimeWindowsMain.Code.UI;
-using SybeNix.Runtime.Code.Sys.Validation;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
-using SybeNix.Main.CaptureStack.PictureAppendix;
-using SybeNix.Runtime.Code.BusinessLogic.CaptureStack.PictureAppendix;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     public class TestContainerTreeItemHolder : TreeItemHolderBase, IOrderPosition, IHierarchy
     {
         public TestContainerTreeItemHolder(TreeItemHolderContext context)

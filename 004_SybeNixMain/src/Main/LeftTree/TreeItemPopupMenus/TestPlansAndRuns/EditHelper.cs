@@ -30,18 +30,13 @@ using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns;
 using SybeNix.Main.Properties;
 using SybeNix.Main.TestPlansAndRuns.PlannedTestCases;
-using SybeNix.Main.TestPlansAndRuns.PlannedTestCases.Base;
 using SybeNix.Main.TestPlansAndRuns.PlannedTestCasesQuick;
-using SybeNix.Main.TestPlansAndRuns.Results;
-using SybeNix.Main.TestPlansAndRuns.Results.ResultLogsListingForms;
 using SybeNix.Main.TestPlansAndRuns.TestContainers;
 using SybeNix.Main.TestPlansAndRuns.TestPlans;
 using SybeNix.Main.TestPlansAndRuns.TestRuns;
 using SybeNix.Main.TestUnitsAndCases.TestUnits;
-using SybeNix.Main.Tools;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Chaining;
-using SybeNix.Runtime.Code.BusinessLogic.Extending;
 using SybeNix.Runtime.Code.BusinessLogic.Locking;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
@@ -56,6 +51,8 @@ using Task=System.Threading.Tasks.Task;
 
 namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestPlansAndRuns
 {
+	using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
 	internal static class EditHelper
 	{
 		internal static void DoStartNewTestRun(TestPlanTreeItemHolder testPlanExtendedTreeItemHolder)

@@ -28,10 +28,8 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestUnitsAndCases
 	using SybeNix.Main.TestUnitsAndCases.TestCases.Base;
 	using SybeNix.Main.TestUnitsAndCases.TestCasesQuick;
 	using SybeNix.Main.TestUnitsAndCases.TestUnits;
-	using SybeNix.Main.Tools;
 	using SybeNix.Runtime.Code.BusinessLogic.Base;
 	using SybeNix.Runtime.Code.BusinessLogic.Chaining;
-	using SybeNix.Runtime.Code.BusinessLogic.Linking;
 	using SybeNix.Runtime.Code.BusinessLogic.Locking;
 	using SybeNix.Runtime.Code.BusinessLogic.Permissions;
 	using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
@@ -39,6 +37,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestUnitsAndCases
 	using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 	using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TreeControllers;
 	using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
+	using SybeNix.Runtime.Code.BusinessObjects.Base;
 
 	using Application = System.Windows.Forms.Application;
 
