@@ -28,8 +28,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults
 
         public string ShortName { get; set; }
 
-        public string Title => Name;
-
         public string TitleIntelligent => string.IsNullOrEmpty(Name) ? UserReadableObjectType : Name;
 
         public TestResultMode Mode { get; set; }
