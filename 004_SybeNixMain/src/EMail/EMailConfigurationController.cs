@@ -3,6 +3,7 @@ using ExtendedControlsLibrary.Specialized.MessageBox;
 using SybeNix.AppVersion;
 using SybeNix.Main.AppHost;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 
 namespace SybeNix.Main.EMail

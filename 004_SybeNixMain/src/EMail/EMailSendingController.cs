@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 
 namespace SybeNix.Main.EMail
 {

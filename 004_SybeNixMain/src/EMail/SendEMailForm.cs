@@ -25,6 +25,7 @@ using SybeNix.Main.UserManagement;
 using SybeNix.Runtime.Code.AppHost;
 using SybeNix.Runtime.Code.BusinessLogic.Attachments;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.EMails;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 

@@ -10,6 +10,8 @@ using SybeNix.Main.Helper.Base;
 
 namespace SybeNix.Main.EMail
 {
+	using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
 	public partial class SmtpConfigurationForm : ExtendedFormBase
 	{
 		public SmtpConfigurationForm()

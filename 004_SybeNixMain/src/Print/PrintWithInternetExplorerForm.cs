@@ -21,8 +21,6 @@ using SybeNix.Main.Helper.ExtendedWebBrowser;
 using SybeNix.Main.HtmlConverter;
 using SybeNix.Main.Main;
 using SybeNix.Main.Project.Settings;
-using SybeNix.Main.Reports;
-using SybeNix.Main.Resourcen;
 using SybeNix.Runtime.Code.AppHost;
 using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings.Gui;
 using SybeNix.Runtime.Code.Helper;
