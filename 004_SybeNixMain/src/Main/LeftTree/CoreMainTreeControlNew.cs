@@ -225,14 +225,14 @@ namespace SybeNix.Main.Main.LeftTree
          if (nodes == null || nodes.Count <= 0)
          {
             bool isLoaded = MainHost.Current.CurrentProject.IsLoaded;
-            return isLoaded ? TreeSelectionType.Root : TreeSelectionType.Unkown;
+            return isLoaded ? TreeSelectionType.Project : TreeSelectionType.None;
          }
 
          var type = ((TreeItemHolderBase) nodes[0].Tag).NodeType;
          for (int i = 1; i < nodes.Count; i++)
          {
             if (((TreeItemHolderBase) nodes[i].Tag).NodeType != type)
-               return TreeSelectionType.Multiple;
+               return TreeSelectionType.MultipleDifferent;
          }
 
          return type;

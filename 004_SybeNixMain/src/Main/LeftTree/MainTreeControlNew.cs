@@ -448,7 +448,7 @@ namespace SybeNix.Main.Main.LeftTree
             // holders. For example, three nodes give a collection of three.
             if (mainTreeView.OptionsSelection.MultiSelect && selectedNodes.Count > 1)
             {
-                if (mainTreeView.CurrentSelectedType == TreeSelectionType.Multiple)
+                if (mainTreeView.CurrentSelectedType == TreeSelectionType.MultipleDifferent)
                 {
                     TreeItemHolderBaseCollection treeItemHolderBaseCollection2 = new TreeItemHolderBaseCollection();
                     foreach (TreeListNode item2 in selectedNodes)

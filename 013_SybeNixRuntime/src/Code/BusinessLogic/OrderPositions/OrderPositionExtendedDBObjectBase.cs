@@ -14,7 +14,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.OrderPositions
     /// ([ParentHierarchyOrderPositions]) and its [HeadingNumber]. A derived class names its
     /// parent, children and root siblings, and reads and writes its own fields.
     /// </summary>
-    public abstract class OrderPositionExtendedDBObjectBase : DBObjectBase, IOrderPositionExtended
+    public abstract class OrderPositionExtendedDBObjectBase : DBObjectBase, IOrderPositionExtended, IAutoNumbering
     {
         public int OrderPosition { get; set; }
 

@@ -213,6 +213,39 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
         }
 
         /// <summary>
+        /// Reloads the object when its stored row was changed after it was read, e.g. by another
+        /// user of the project.
+        /// </summary>
+        public void CheckReloadIfModified()
+        {
+            if (!IsNullOrEmpty(this))
+            {
+                var querier = Project.DataQuerier;
+                var stored = DBHelper.ReadField(querier.ExecuteValue(
+                    string.Format("SELECT [DateModified] FROM [{0}] WHERE [ID]=@ID", TableName),
+                    querier.CreateParameterCollection(querier.CreateParameter("@ID", ID))), DateTime.MinValue);
+                if (stored > DateModified)
+                {
+                    Reload();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Names the object across sessions: the same table and ID give the same value.
+        /// </summary>
+        public Guid UniqueID
+        {
+            get
+            {
+                using (var md5 = System.Security.Cryptography.MD5.Create())
+                {
+                    return new Guid(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(TableName + ":" + ID.ToString(CultureInfo.InvariantCulture))));
+                }
+            }
+        }
+
+        /// <summary>
         /// Makes the object new again, so that Store writes it as a new row (e.g. for a copy).
         /// </summary>
         public void ResetID()

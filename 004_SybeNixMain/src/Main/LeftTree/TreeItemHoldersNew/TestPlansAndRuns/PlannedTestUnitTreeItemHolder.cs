@@ -84,7 +84,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns {
 
         public override TreeSelectionType NodeType {
             get {
-                return TreeSelectionType.TestPlannedTestUnit;
+                return TreeSelectionType.PlannedTestUnit;
             }
         }
 

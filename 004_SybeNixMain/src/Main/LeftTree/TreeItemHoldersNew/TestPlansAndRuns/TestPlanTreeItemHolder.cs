@@ -150,7 +150,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns
         {
             get
             {
-                return TreeSelectionType.TestPlanHierarchy;
+                return TreeSelectionType.TestPlan;
             }
         }
 

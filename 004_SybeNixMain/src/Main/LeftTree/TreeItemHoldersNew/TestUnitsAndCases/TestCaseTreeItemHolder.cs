@@ -112,7 +112,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestUnitsAndCases
         {
             get
             {
-                return TreeSelectionType.TestCaseFolderStructureNode;
+                return TreeSelectionType.TestCase;
             }
         }
 

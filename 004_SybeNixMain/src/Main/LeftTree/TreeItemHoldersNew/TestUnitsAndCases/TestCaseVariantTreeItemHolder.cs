@@ -73,7 +73,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestUnitsAndCases
 
     public override TreeSelectionType NodeType
     {
-      get { return TreeSelectionType.TestVariant; }
+      get { return TreeSelectionType.TestCaseVariant; }
     }
 
     public override int ImageIndex

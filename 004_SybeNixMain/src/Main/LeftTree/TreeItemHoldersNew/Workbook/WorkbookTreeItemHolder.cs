@@ -57,7 +57,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.Workbook
 
       public override TreeSelectionType NodeType
       {
-         get { return TreeSelectionType.Special; }
+         get { return TreeSelectionType.Workbook; }
       }
 
       public override int ImageIndex
