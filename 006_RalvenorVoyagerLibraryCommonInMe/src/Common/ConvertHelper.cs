@@ -11,6 +11,15 @@ namespace Ralvenor.VoyagerLibrary.Common
     {
         private static bool isEmpty(object o) => o == null || o is DBNull;
 
+        /// <summary>
+        /// The object as T, or null when it is no T.
+        /// </summary>
+        public static T As<T>(this object o)
+            where T : class
+        {
+            return o as T;
+        }
+
         public static string ToString(object o, string fallback = null)
         {
             if (isEmpty(o)) return fallback;

@@ -409,7 +409,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestPlansAndRuns
     void moveDownToolStripMenuItem_Click(object sender, ItemClickEventArgs e)
       {
       // The numbering update must follow the move, because node numbers depend on sibling order.
-      Owner.TreeView.DoMoveElement(Owner.ConnectedNode, ExtendedControl.MoveDirection.Down);
+      Owner.TreeView.DoMoveElement(Owner.ConnectedNode, SybeNix.Main.Helper.ExtendedControl.MoveDirection.Down);
       Owner.IntelligentUpdateNodeNumbering();
       }
 
@@ -419,7 +419,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestPlansAndRuns
 
     void moveUpToolStripMenuItem_Click(object sender, ItemClickEventArgs e)
       {
-      Owner.TreeView.DoMoveElement(Owner.ConnectedNode, ExtendedControl.MoveDirection.Up);
+      Owner.TreeView.DoMoveElement(Owner.ConnectedNode, SybeNix.Main.Helper.ExtendedControl.MoveDirection.Up);
       Owner.IntelligentUpdateNodeNumbering();
       }
 

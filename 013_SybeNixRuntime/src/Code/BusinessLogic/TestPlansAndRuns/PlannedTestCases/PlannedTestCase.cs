@@ -93,6 +93,13 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         public PlannedTestCaseVariantCollection PlannedTestCaseVariants =>
             new PlannedTestCaseVariantCollection(Project.TestRunManager.LoadWhere<PlannedTestCaseVariant>("RunnableTestCaseID", ID));
 
+        public PlannedTestCaseVariantCollection Variants => PlannedTestCaseVariants;
+
+        /// <summary>
+        /// Whether the tree shows the case's variants below it.
+        /// </summary>
+        public bool HasMoreThanOneVariant => PlannedTestCaseVariants.Count > 1;
+
         /// <summary>
         /// The variant marked primary, else the first.
         /// </summary>

@@ -1,6 +1,8 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
 {
+    using System;
     using System.Collections.Generic;
+    using System.Linq;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
 
     public class PlannedTestCaseCollection : DBObjectCollectionBase<PlannedTestCase>
@@ -13,5 +15,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
             : base(collection)
         {
         }
+
+        /// <summary>
+        /// The estimated durations of the cases added up.
+        /// </summary>
+        public TimeSpan EstimatedDuration => new TimeSpan(this.Sum(c => c.TestCaseEstimatedDuration.Ticks));
     }
 }

@@ -70,6 +70,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
         public PlannedTestCaseCollection PlannedTestCases =>
             new PlannedTestCaseCollection(Project.TestRunManager.LoadWhere<PlannedTestCase>("RunnableTestSuitID", ID));
 
+        public PlannedTestUnitCollection GetChildPlannedTestUnits() => ChildPlannedTestUnits;
+
+        public PlannedTestCaseCollection GetChildPlannedTestCases() => PlannedTestCases;
+
+        public bool HasChildren => ChildPlannedTestUnits.Count > 0 || PlannedTestCases.Count > 0;
+
         public string FullVisualParentPath => Parent?.FullVisualPath ?? (IsTemplateContext ? TestPlan?.FullVisualPath : TestRun?.FullVisualPath) ?? string.Empty;
 
         public string FullVisualPath => CombineVisualPath(FullVisualParentPath, TitleIntelligent);

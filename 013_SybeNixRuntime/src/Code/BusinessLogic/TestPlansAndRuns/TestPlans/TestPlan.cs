@@ -75,6 +75,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
         public PlannedTestUnitCollection TemplateRootPlannedTestUnits => new PlannedTestUnitCollection(
             Project.TestRunManager.GetRootPlannedTestUnits(this, null));
 
+        public bool HasTemplateRootPlannedTestUnits => TemplateRootPlannedTestUnits.Count > 0;
+
         public PlannedTestUnitCollection TemplateAllPlannedTestUnits =>
             new PlannedTestUnitCollection(TemplateRootPlannedTestUnits.SelectMany(u => u.GetAllPlannedTestUnitsDeepFlat()));
 

@@ -98,6 +98,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
             return new PlannedTestUnitCollection(Project.TestRunManager.GetRootPlannedTestUnits(TestPlan, this));
         }
 
+        public bool HasRootPlannedTestUnits => GetRootPlannedTestUnits().Count > 0;
+
         public PlannedTestUnitCollection GetAllPlannedTestUnits()
         {
             return new PlannedTestUnitCollection(GetRootPlannedTestUnits().SelectMany(u => u.GetAllPlannedTestUnitsDeepFlat()));
