@@ -20,6 +20,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults
 
         public string Name { get; set; }
 
+        public string Title
+        {
+            get { return Name; }
+            set { Name = value; }
+        }
+
         public string ShortName { get; set; }
 
         public string TitleIntelligent => string.IsNullOrEmpty(Name) ? UserReadableObjectType : Name;
