@@ -33,5 +33,23 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjectProperties
 
         [LocalizableDescription("SR_FieldType_DateTime", typeof(Resources))]
         DateTime,
+
+        [LocalizableDescription("SR_FieldType_MultiLineString", typeof(Resources))]
+        MultiLineString,
+
+        [LocalizableDescription("SR_FieldType_CheckBox", typeof(Resources))]
+        CheckBox,
+
+        [LocalizableDescription("SR_FieldType_DateEdit", typeof(Resources))]
+        DateEdit,
+
+        [LocalizableDescription("SR_FieldType_TimeEdit", typeof(Resources))]
+        TimeEdit,
+
+        [LocalizableDescription("SR_FieldType_TimeSpanPicker", typeof(Resources))]
+        TimeSpanPicker,
+
+        [LocalizableDescription("SR_FieldType_ChecklistBox", typeof(Resources))]
+        ChecklistBox,
     }
 }

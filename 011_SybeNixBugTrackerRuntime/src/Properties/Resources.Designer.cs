@@ -100,6 +100,18 @@ namespace SybeNix.BugTrackerRuntime.Properties {
 
         internal static string SR_FieldType_String => ResourceManager.GetString("SR_FieldType_String", Culture);
 
+        internal static string SR_FieldType_MultiLineString => ResourceManager.GetString("SR_FieldType_MultiLineString", Culture);
+
+        internal static string SR_FieldType_CheckBox => ResourceManager.GetString("SR_FieldType_CheckBox", Culture);
+
+        internal static string SR_FieldType_DateEdit => ResourceManager.GetString("SR_FieldType_DateEdit", Culture);
+
+        internal static string SR_FieldType_TimeEdit => ResourceManager.GetString("SR_FieldType_TimeEdit", Culture);
+
+        internal static string SR_FieldType_TimeSpanPicker => ResourceManager.GetString("SR_FieldType_TimeSpanPicker", Culture);
+
+        internal static string SR_FieldType_ChecklistBox => ResourceManager.GetString("SR_FieldType_ChecklistBox", Culture);
+
         internal static string SR_General_Category => ResourceManager.GetString("SR_General_Category", Culture);
 
         internal static string SR_Information_Description => ResourceManager.GetString("SR_Information_Description", Culture);

@@ -11,7 +11,7 @@ using Ralvenor.VoyagerLibrary.WinForms.Common;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Properties;
-using SybeNix.Runtime.Code.BusinessLogic.BugTracker.Settings.PropertyGridProvider;
+using SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider;
 
 namespace SybeNix.Main.BugTracker.Settings
 {

@@ -9,7 +9,7 @@ using SybeNix.Main.AppHost;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Helper.Grid;
 using SybeNix.Main.Properties;
-using SybeNix.Runtime.Code.BusinessLogic.BugTracker.Settings;
+using SybeNix.BugTrackerRuntime.BusinessObjects.Settings;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 

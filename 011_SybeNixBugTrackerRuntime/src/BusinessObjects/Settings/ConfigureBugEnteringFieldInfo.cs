@@ -146,7 +146,7 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings
 		{
 		}
 
-		int IOrderPosition.OrderPosition
+		public int OrderPosition
 		{
 			get { return _orderPosition; }
 			set { _orderPosition = value; }
