@@ -12,6 +12,7 @@ using SybeNix.Runtime.Code.BusinessLogic.Search.ForAll;
 using SybeNix.Runtime.Code.ThreadPooling;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Attributes;
 using SybeNix.Main.AppHost;
 using SybeNix.RuntimeWindowsMain.Code.UI;
