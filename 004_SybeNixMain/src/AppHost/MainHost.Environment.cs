@@ -5,7 +5,10 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using Ralvenor.VoyagerLibrary.Common;
 using ZetaLongPaths;
+using SybeNix.Runtime.Code.FolderStorages;
+using SybeNix.RuntimeBase.Code.Config;
 using SybeNix.Main.UriSchemeHandling;
 
 namespace SybeNix.Main.AppHost
@@ -32,9 +35,41 @@ namespace SybeNix.Main.AppHost
             new ZlpFileInfo(EntryAssemblyLocation).Directory.CombineDirectory("Resources");
 
         /// <summary>
+        /// The folder beside the program with what is copied into the user's storage folder at
+        /// the first start: settings, templates and the stationary projects.
+        /// </summary>
+        public ZlpDirectoryInfo PackagingFolder => new ZlpFileInfo(EntryAssemblyLocation).Directory.CombineDirectory("Packaging");
+
+        /// <summary>
         /// The empty project that new projects are copied from.
         /// </summary>
-        public ZlpDirectoryInfo StationaryNewBlankFolder => ResourcesFolder.CombineDirectory("Stationary").CombineDirectory("NewBlank");
+        public ZlpDirectoryInfo StationaryNewBlankFolder => PackagingFolder.CombineDirectory("Stationary").CombineDirectory("NewBlank");
+
+        /// <summary>
+        /// Holds the example project copied into the projects folder at the first start.
+        /// </summary>
+        public ZlpDirectoryInfo StationaryFirstStartFolder => PackagingFolder.CombineDirectory("Stationary").CombineDirectory("FirstStart");
+
+        /// <summary>
+        /// The program keeps its settings and projects in the user's storage folder, not beside
+        /// itself; the setting "windowsVistaCompatibilityMode" = false turns this off.
+        /// </summary>
+        public bool IsWindowsVistaCompatibilityMode =>
+            ConvertHelper.ToBoolean(FlexibleConfigurationManager.AppSettings["windowsVistaCompatibilityMode"], true);
+
+        public bool PerformFirstStartOperations =>
+            ConvertHelper.ToBoolean(FlexibleConfigurationManager.AppSettings["performFirstStartOperations"], true);
+
+        public bool GlobalSettingsFilePathExistsOnStartup { get; private set; }
+
+        public bool IsFirstStart => !GlobalSettingsFilePathExistsOnStartup;
+
+        /// <summary>
+        /// The program runs for the first time since it was updated to this version.
+        /// </summary>
+        public bool IsFirstStartAtNewVersion { get; private set; }
+
+        public FolderStorageManager FolderStorageManager { get; private set; }
 
         public string UsedUILanguage2 => _uiCulture.TwoLetterISOLanguageName;
 

@@ -8,12 +8,14 @@ using Ralvenor.VoyagerLibrary.Common.InMemoryCaching;
 using Ralvenor.VoyagerLibrary.Logging;
 using Ralvenor.VoyagerLibrary.Tools.Storage;
 using SybeNix.Main.ErrorHandling;
+using SybeNix.Main.HttpWebServer;
 using SybeNix.Main.Main;
 using SybeNix.PlugInConnector;
 using SybeNix.PlugInConnector.Common;
 using SybeNix.Runtime.Code.AppHost;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
 using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
+using SybeNix.Runtime.Code.FolderStorages;
 using SybeNix.RuntimeBase.Code.Sys;
 using ZetaLongPaths;
 
@@ -33,6 +35,7 @@ namespace SybeNix.Main.AppHost
         private IPersistentPairStorage _userPersistentStorage;
         private BugTrackerModuleBase _bugTrackerModule;
         private Form _mainForm;
+        private GeneralPurposeWebServer _webServer;
         private event EventHandler<EventArgs> stateChanged;
 
         public MainHost()
@@ -53,7 +56,23 @@ namespace SybeNix.Main.AppHost
 
         public override IPlugInHost PlugInHost { get; set; }
 
-        public override IInlineImageUrlConverter InlineImageUrlConverter => null;
+        public override IInlineImageUrlConverter InlineImageUrlConverter => WebServer;
+
+        /// <summary>
+        /// The local web server that shows HTML texts with their images; started on first use.
+        /// </summary>
+        public GeneralPurposeWebServer WebServer
+        {
+            get
+            {
+                if (_webServer == null)
+                {
+                    _webServer = new GeneralPurposeWebServer();
+                    _webServer.Initialize();
+                }
+                return _webServer;
+            }
+        }
 
         public override BugTrackerModuleBase BugTrackerModule => _bugTrackerModule;
 
@@ -167,9 +186,11 @@ namespace SybeNix.Main.AppHost
 
         protected override void InitializeInstance()
         {
+            var globalSettingsFile = MiscSettingsFolderPath.CombineFile("settings.xml");
+            GlobalSettingsFilePathExistsOnStartup = globalSettingsFile.Exists;
             _globalPersistentStorage = new PersistentXmlFilePairStorage
             {
-                FilePath = MiscSettingsFolderPath.CombineFile("settings.xml").FullName
+                FilePath = globalSettingsFile.FullName
             };
             _userPersistentStorage = new PersistentXmlFilePairStorage
             {
@@ -177,6 +198,10 @@ namespace SybeNix.Main.AppHost
                     $"settings-{Environment.UserName.ToLowerInvariant()}@{Environment.UserDomainName.ToLowerInvariant()}.xml").FullName
             };
             PersistanceHelper.Storage = UserPersistentStorage;
+            var version = ApplicationBuildVersion.ToString();
+            IsFirstStartAtNewVersion = (PersistanceHelper.RestoreValue(GlobalPersistentStorage, "LastStartedVersion") as string) != version;
+            PersistanceHelper.SaveValue(GlobalPersistentStorage, "LastStartedVersion", version);
+            FolderStorageManager = new FolderStorageManager(this);
             MruController = new MruController(UserPersistentStorage, "MruProjects");
 
             base.InitializeInstance();
@@ -189,6 +214,7 @@ namespace SybeNix.Main.AppHost
         protected override void ExitInstance()
         {
             IsExiting = true;
+            _webServer?.Uninitialize();
             base.ExitInstance();
         }
 

@@ -29,7 +29,6 @@ using ExtendedControlsLibrary.Skinning.CustomTextEdit;
 using SybeNix.Runtime.Code.ThreadPooling;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Main.Helper.ExtendedControl;
-using SybeNix.Main.Helper.Utilities;
 
 using DevExpress.XtraTab;
 using Ralvenor.VoyagerLibrary.Common;

@@ -17,7 +17,7 @@ namespace Ralvenor.VoyagerLibrary.Tools
         /// The text of the value's Description attribute (localized where the attribute is); else
         /// the value's name, or an empty string when fallbackToName is false.
         /// </summary>
-        public static string GetEnumDescription(Enum value, bool fallbackToName = true)
+        public static string GetEnumDescription(this Enum value, bool fallbackToName = true)
         {
             if (value == null) return string.Empty;
             var field = value.GetType().GetField(value.ToString());

@@ -55,7 +55,7 @@ namespace ZetaLongPaths
         }
 
         public static SafeFileHandle CreateFileHandle(string filePath, CreationDisposition creationDisposition,
-            Native.FileAccess fileAccess, Native.FileShare fileShare)
+            Native.FileAccess fileAccess, Native.FileShare fileShare, bool useAsync = false)
         {
             var mode = creationDisposition switch
             {
@@ -68,7 +68,7 @@ namespace ZetaLongPaths
             var access = (fileAccess & Native.FileAccess.GenericWrite) != 0
                 ? ((fileAccess & Native.FileAccess.GenericRead) != 0 ? System.IO.FileAccess.ReadWrite : System.IO.FileAccess.Write)
                 : System.IO.FileAccess.Read;
-            var stream = new FileStream(filePath, mode, access, (System.IO.FileShare)fileShare);
+            var stream = new FileStream(filePath, mode, access, (System.IO.FileShare)fileShare, 4096, useAsync);
             GC.SuppressFinalize(stream);
             return stream.SafeFileHandle;
         }
