@@ -9,11 +9,8 @@ using SybeNix.Runtime.Code.Sys;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Helper.MultiLineEditors;
 using SybeNix.Main.TestPlansAndRuns.PlannedTestUnits;
-using SybeNix.Main.Tools;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
-using SybeNix.Runtime.Code.BusinessLogic.Users;
-using SybeNix.Runtime.Code.BusinessLogic.SybeNix;
 using DevExpress.XtraEditors;
 // ReSharper disable LocalizableElement
 

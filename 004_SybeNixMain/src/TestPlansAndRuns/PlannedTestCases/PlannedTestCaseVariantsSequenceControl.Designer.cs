@@ -139,7 +139,7 @@ namespace SybeNix.Main.TestPlansAndRuns.PlannedTestCases
 		private ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton buttonSelectFlip;
 		private ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton buttonSelectNone;
 		private ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton buttonSelectAll;
-		private Main.Helper.ExtendedTree.ExtendedTreeListControl variantsListView;
+		private SybeNix.Main.Helper.ExtendedTree.ExtendedTreeListControl variantsListView;
 
 	}
 }

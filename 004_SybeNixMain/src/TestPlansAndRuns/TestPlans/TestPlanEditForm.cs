@@ -20,7 +20,6 @@ using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
 using SybeNix.Runtime.Code.Helper;
 using SybeNix.Runtime.Code.Sys;
-using SybeNix.Runtime.Code.Tools;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Helper.ExtendedControl;
 using SybeNix.Main.Helper.MultiLineEditors;
