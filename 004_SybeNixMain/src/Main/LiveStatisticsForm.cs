@@ -37,6 +37,8 @@ using Ralvenor.VoyagerLibrary.Common;
 
 namespace SybeNix.Main.Main
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     /// <summary>
     /// This form is showing some "live" statistics of the server.
     /// </summary>

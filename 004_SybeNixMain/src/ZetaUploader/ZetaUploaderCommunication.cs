@@ -1,0 +1,18 @@
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using SybeNix.Main.WebAccess;
+
+namespace SybeNix.Main.ZetaUploader
+{
+    /// <summary>
+    /// The client of the upload server that takes exported projects.
+    /// </summary>
+    [WebServiceBinding(Name = "WindowsClientCommunicationServiceSoap", Namespace = "http://www.example.com/webservices/")]
+    public class ZetaUploaderCommunication : SoapHttpClientProtocol
+    {
+        public ZetaUploaderCommunication()
+        {
+            Url = WebServiceManager.ZulServiceUrl.AbsoluteUri;
+        }
+    }
+}

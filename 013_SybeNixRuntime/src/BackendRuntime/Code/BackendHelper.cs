@@ -1,0 +1,25 @@
+namespace SybeNix.BackendRuntime.Code
+{
+    using System;
+    using SybeNix.RuntimeBase.Code.Config;
+
+    /// <summary>
+    /// The address of the maker's server that the program's web services reach; the setting
+    /// "backendBaseUrl" moves them to another server.
+    /// </summary>
+    public static class BackendHelper
+    {
+        public const string DefaultBackendBaseUrl = "https://www.example.com/";
+
+        public static string ReplaceDefaultBackendUrl(string url)
+        {
+            var configured = FlexibleConfigurationManager.AppSettings["backendBaseUrl"];
+            if (string.IsNullOrEmpty(configured) || url == null ||
+                !url.StartsWith(DefaultBackendBaseUrl, StringComparison.OrdinalIgnoreCase))
+            {
+                return url;
+            }
+            return configured.TrimEnd('/') + "/" + url.Substring(DefaultBackendBaseUrl.Length);
+        }
+    }
+}
