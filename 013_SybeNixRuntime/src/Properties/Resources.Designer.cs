@@ -134,5 +134,11 @@ namespace SybeNix.Runtime.Properties {
         internal static string TestCaseQuickRow_UserReadableObjectType => ResourceManager.GetString("TestCaseQuickRow_UserReadableObjectType", Culture);
 
         internal static string TestCaseQuickCell_UserReadableObjectType => ResourceManager.GetString("TestCaseQuickCell_UserReadableObjectType", Culture);
+
+        internal static string AttachmentLimitController_FileTypeNotAllowed => ResourceManager.GetString("AttachmentLimitController_FileTypeNotAllowed", Culture);
+
+        internal static string AttachmentLimitController_FileTooLarge => ResourceManager.GetString("AttachmentLimitController_FileTooLarge", Culture);
+
+        internal static string AttachmentLimitController_AllowedFiles => ResourceManager.GetString("AttachmentLimitController_AllowedFiles", Culture);
     }
 }
