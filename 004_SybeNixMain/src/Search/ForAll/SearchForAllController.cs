@@ -29,9 +29,9 @@ namespace SybeNix.Main.Search.ForAll
     {
         //********************************************************************
 
-        public static void PerformSearch(BackgroundWorker backgroundWorker, SearchForAllInfo searchForAllInfo)
+        public static void PerformSearch(BackgroundWorker backgroundWorker, SearchForAllInfo searchForAllInfo, Project project)
         {
-            doSearchSubString(backgroundWorker, searchForAllInfo);
+            doSearchSubString(backgroundWorker, searchForAllInfo, project);
         } // PerformSearch
 
 
@@ -40,9 +40,9 @@ namespace SybeNix.Main.Search.ForAll
         /// <summary>
         /// Search like %string%
         /// </summary>
-        private static void doSearchSubString(BackgroundWorker bw, SearchForAllInfo searchForAllInfo)
+        private static void doSearchSubString(BackgroundWorker bw, SearchForAllInfo searchForAllInfo, Project project)
         {
-            Project proj = MainHost.Current.CurrentProject;
+            Project proj = project;
 
             string originalSearchFor = searchForAllInfo.SearchFor;
 
@@ -61,9 +61,9 @@ namespace SybeNix.Main.Search.ForAll
 
             var sqls = new System.Collections.Generic.List<MyTuple<string,string>>();
 
-            if (searchForAllInfo.SearchIn == SearchForAllInWhat.Globally || searchForAllInfo.SearchIn == SearchForAllInWhat.TestCaseLibrary)
+            if (searchForAllInfo.SearchIn == SearchForAllInWhat.EntireTree || searchForAllInfo.SearchIn == SearchForAllInWhat.AllTestCasesTree)
             {
-                if (searchForAllInfo.SearchIn == SearchForAllInWhat.Globally)
+                if (searchForAllInfo.SearchIn == SearchForAllInWhat.EntireTree)
                 {
                     sqls.Add(new MyTuple<string, string>(
                         $@"
@@ -80,7 +80,7 @@ namespace SybeNix.Main.Search.ForAll
                             ",
                         "RunnableTestCaseResultItems"));
                 }
-                if (searchForAllInfo.SearchIn == SearchForAllInWhat.Globally)
+                if (searchForAllInfo.SearchIn == SearchForAllInWhat.EntireTree)
                 {
                     sqls.Add(new MyTuple<string, string>(
                         $@"
@@ -110,7 +110,7 @@ namespace SybeNix.Main.Search.ForAll
                             ",
                         "RunnableTestCases"));
                 }
-                if (searchForAllInfo.SearchIn == SearchForAllInWhat.Globally)
+                if (searchForAllInfo.SearchIn == SearchForAllInWhat.EntireTree)
                 {
                     sqls.Add(new MyTuple<string, string>(
                         $@"
@@ -131,7 +131,7 @@ namespace SybeNix.Main.Search.ForAll
                             ",
                         "RunnableTestCaseVariants"));
                 }
-                if (searchForAllInfo.SearchIn == SearchForAllInWhat.Globally)
+                if (searchForAllInfo.SearchIn == SearchForAllInWhat.EntireTree)
                 {
                     sqls.Add(new MyTuple<string, string>(
                         $@"
@@ -215,7 +215,7 @@ namespace SybeNix.Main.Search.ForAll
                             ",
                     "TestSuits"));
 
-                if (searchForAllInfo.SearchIn == SearchForAllInWhat.Globally && testContEnabled)
+                if (searchForAllInfo.SearchIn == SearchForAllInWhat.EntireTree && testContEnabled)
                 {
                     sqls.Add(new MyTuple<string, string>(
                         $@"
@@ -234,7 +234,7 @@ namespace SybeNix.Main.Search.ForAll
                                 ",
                         "TestContainers"));
                 }
-                if (searchForAllInfo.SearchIn == SearchForAllInWhat.Globally && testEnvEnabled)
+                if (searchForAllInfo.SearchIn == SearchForAllInWhat.EntireTree && testEnvEnabled)
                 {
                     sqls.Add(new MyTuple<string, string>(
                         $@"
@@ -254,7 +254,7 @@ namespace SybeNix.Main.Search.ForAll
                         "TestEnvironments"));
                 }
 
-                if (searchForAllInfo.SearchIn == SearchForAllInWhat.Globally)
+                if (searchForAllInfo.SearchIn == SearchForAllInWhat.EntireTree)
                 {
                     sqls.Add(new MyTuple<string, string>(
                         $@"
@@ -273,7 +273,7 @@ namespace SybeNix.Main.Search.ForAll
                             ",
                         "TestPlans"));
                 }
-                if (searchForAllInfo.SearchIn == SearchForAllInWhat.Globally)
+                if (searchForAllInfo.SearchIn == SearchForAllInWhat.EntireTree)
                 {
                     sqls.Add(new MyTuple<string, string>(
                         $@"
@@ -294,7 +294,7 @@ namespace SybeNix.Main.Search.ForAll
                 }
             }
 
-            else if (searchForAllInfo.SearchIn == SearchForAllInWhat.CurrentTreeNodeAndChildNodes)
+            else if (searchForAllInfo.SearchIn == SearchForAllInWhat.SelectedTreeNode)
             {
                 sqls.Add(new MyTuple<string, string>(
                     $@"
@@ -621,7 +621,7 @@ namespace SybeNix.Main.Search.ForAll
 
             if (reqEnabled)
             {
-                if (searchForAllInfo.SearchIn == SearchForAllInWhat.Globally || searchForAllInfo.SearchIn == SearchForAllInWhat.Requirements)
+                if (searchForAllInfo.SearchIn == SearchForAllInWhat.EntireTree || searchForAllInfo.SearchIn == SearchForAllInWhat.RequirementsTree)
                 {
                     sqls.Add(new MyTuple<string, string>(
                         $@"

@@ -96,7 +96,7 @@ namespace SybeNix.Main.Search.ForAll
         }
 
         /// <summary>the user selected OK to go to the selected item.</summary>
-        public Runtime.Code.BusinessLogic.Base.DBObjectBase ObjectToGoTo { get; private set; }
+        public Runtime.Code.BusinessObjects.Base.DBObjectBase ObjectToGoTo { get; private set; }
 
         /// <summary>
         /// Initialisieren.

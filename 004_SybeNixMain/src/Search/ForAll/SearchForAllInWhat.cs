@@ -1,13 +1,13 @@
 namespace SybeNix.Main.Search.ForAll
 {
     /// <summary>
-    /// Search scope; only CurrentTreeNodeAndChildNodes limits the search to a tree object.
+    /// Search scope; only SelectedTreeNode limits the search to a tree object.
     /// </summary>
     enum SearchForAllInWhat
     {
-        Globally,
-        CurrentTreeNodeAndChildNodes,
-        TestCaseLibrary,
-        Requirements
+        EntireTree,
+        SelectedTreeNode,
+        AllTestCasesTree,
+        RequirementsTree
     }
 }

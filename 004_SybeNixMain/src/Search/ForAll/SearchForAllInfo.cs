@@ -43,12 +43,12 @@ namespace SybeNix.Main.Search.ForAll
             // values, passes null.
             switch (SearchIn)
             {
-                case SearchForAllInWhat.Requirements:
-                case SearchForAllInWhat.TestCaseLibrary:
+                case SearchForAllInWhat.RequirementsTree:
+                case SearchForAllInWhat.AllTestCasesTree:
                     return null;
-                case SearchForAllInWhat.CurrentTreeNodeAndChildNodes:
+                case SearchForAllInWhat.SelectedTreeNode:
                     return CurrentlySelectedObjectInTree;
-                case SearchForAllInWhat.Globally:
+                case SearchForAllInWhat.EntireTree:
                     return null;
             }
 

@@ -4,13 +4,15 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using SybeNix.Main.AppHost;
 using SybeNix.Runtime.Code.BusinessLogic.Attributes;
-using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TreeControllers;
 using SybeNix.Runtime.Code.ThreadPooling;
 
 namespace SybeNix.Main.Search.ForTestCases
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     /// <summary>
     /// Builds a table of the test cases that match a text filter and that the current user may
     /// view.
@@ -18,26 +20,27 @@ namespace SybeNix.Main.Search.ForTestCases
     sealed class SearchForTestCasesController
     {
         private DataTable _table;
+        private Project _project;
         
         /// <summary>
         /// Each call replaces the table, so the result must not be shared between concurrent
         /// searches on one instance.
         /// </summary>
-        public DataTable PerformSearch(BackgroundWorker backgroundWorker, SearchForTestCasesInfo searchForTestCasesInfo)
+        public DataTable PerformSearch(BackgroundWorker backgroundWorker, SearchForTestCasesInfo searchForTestCasesInfo, Project project, int maxCount)
         {
-            doSearchSubString(backgroundWorker, searchForTestCasesInfo);
+            _project = project;
+            doSearchSubString(backgroundWorker, searchForTestCasesInfo, maxCount);
             return _table;
         }
 
-        void doSearchSubString(BackgroundWorker bw, SearchForTestCasesInfo searchForTestCasesInfo)
+        void doSearchSubString(BackgroundWorker bw, SearchForTestCasesInfo searchForTestCasesInfo, int maxCount)
         {
             createTableStructure();
 
-            var project = MainHost.Current.CurrentProject;
+            var project = _project;
             var user = project.Settings.CurrentUser;
 
-            // Passes 100 to the filter query together with the search text.
-            TestCaseCollection testCases = project.TestCaseManager.GetTestCasesDeepFlatByFilter(searchForTestCasesInfo.SearchFor, 100);
+            TestCaseCollection testCases = project.TestCaseManager.GetTestCasesDeepFlatByFilter(searchForTestCasesInfo.SearchFor, maxCount);
 
             // Checks for cancellation after the query and then every 10 items (i = 0, 10, 20,
             // ...), including items that are not shown; cancelling throws instead of returning a
@@ -78,7 +81,7 @@ namespace SybeNix.Main.Search.ForTestCases
 
             // Adds one column per displayable field of the default style; addToTable writes to the
             // same names, so both must use the same style.
-            var ass = MainHost.Current.CurrentProject.Settings.SettingsAttributeStyles.GetDefaultAttributeStyleFor(AttributeStyleFor.TestCases);
+            var ass = _project.Settings.SettingsAttributeStyles.GetDefaultAttributeStyleFor(AttributeStyleFor.TestCases);
 
             // ReSharper disable once UseNullPropagation
             // ReSharper disable once LoopCanBeConvertedToQuery
@@ -107,7 +110,7 @@ namespace SybeNix.Main.Search.ForTestCases
 
             // Looked up again for every row; it must match the style used when the columns were
             // built.
-            var ass = MainHost.Current.CurrentProject.Settings.SettingsAttributeStyles.GetDefaultAttributeStyleFor(AttributeStyleFor.TestCases);
+            var ass = _project.Settings.SettingsAttributeStyles.GetDefaultAttributeStyleFor(AttributeStyleFor.TestCases);
 
             // ReSharper disable once UseNullPropagation
             // ReSharper disable once LoopCanBeConvertedToQuery

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using SybeNix.Main.Helper;
 using SybeNix.Main.Helper.Grid;
 using SybeNix.Runtime.Code.BusinessLogic.Attributes;
-using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Search.ForTestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.RuntimeWindowsMain.Code.UI;

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Ralvenor.VoyagerLibrary.Common.Collections;
 using SybeNix.Main.Properties;
-using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;

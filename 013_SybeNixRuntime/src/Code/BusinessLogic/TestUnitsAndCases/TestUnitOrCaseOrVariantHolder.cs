@@ -9,17 +9,17 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases
     /// </summary>
     public class TestUnitOrCaseOrVariantHolder
     {
-        public TestUnitOrCaseOrVariantHolder(DBObjectBase item)
+        public TestUnitOrCaseOrVariantHolder(DBObjectBase value)
         {
-            Item = item;
+            Value = value;
         }
 
-        public DBObjectBase Item { get; }
+        public DBObjectBase Value { get; }
 
-        public TestUnit TestUnit => Item as TestUnit;
+        public TestUnit TestUnit => Value as TestUnit;
 
-        public TestCase TestCase => Item as TestCase;
+        public TestCase TestCase => Value as TestCase;
 
-        public TestCaseVariant TestCaseVariant => Item as TestCaseVariant;
+        public TestCaseVariant TestCaseVariant => Value as TestCaseVariant;
     }
 }
