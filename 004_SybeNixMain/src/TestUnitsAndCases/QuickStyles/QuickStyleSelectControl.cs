@@ -10,9 +10,6 @@ using SybeNix.Main.Helper.Base;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.Properties;
 using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
-using SybeNix.Main.Helper.BindingAdapters;
-using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.Quicks;
-using SybeNix.Runtime.Code.BusinessLogic.Settings;
 
 namespace SybeNix.Main.TestUnitsAndCases.QuickStyles
 {

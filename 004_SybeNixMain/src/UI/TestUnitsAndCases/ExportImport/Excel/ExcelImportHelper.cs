@@ -7,7 +7,7 @@ using Aspose.Cells;
 using System.Web;
 using Ralvenor.VoyagerLibrary.Tools;
 using DevExpress.XtraEditors;
-using SybeNix.Main.Code.AppHost;
+using SybeNix.Main.AppHost;
 using BugTrackerApi;
 
 namespace SybeNix.Main.UI.TestUnitsAndCases.ExportImport.Excel
