@@ -28,6 +28,7 @@ using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.ThreadPooling;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
+using SybeNix.Main.UI.Attachments;
 
 namespace SybeNix.Main.Attachments {
 	/// <summary>

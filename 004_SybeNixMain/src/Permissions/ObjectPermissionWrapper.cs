@@ -6,6 +6,7 @@ using Ralvenor.VoyagerLibrary.Tools;
 
 using SybeNix.Runtime.Code.BusinessLogic;
 using SybeNix.Runtime.Code.BusinessLogic.Permissions;
+using SybeNix.Main.UI.Permissions;
 
 namespace SybeNix.Main.Permissions {
     /// <summary>

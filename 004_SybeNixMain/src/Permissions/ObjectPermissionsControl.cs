@@ -20,10 +20,11 @@ using SybeNix.Main.Clipboard;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Helper.Progress;
 using SybeNix.Main.Properties;
-using SybeNix.Main.UserManagement;
+using SybeNix.Main.UI.UserManagement;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Permissions;
 using SybeNix.RuntimeWindowsMain.Code.UI;
+using SybeNix.Main.UI.Permissions;
 using MyMessageBox = ExtendedControlsLibrary.Specialized.MessageBox.MyMessageBox;
 
 namespace SybeNix.Main.Permissions

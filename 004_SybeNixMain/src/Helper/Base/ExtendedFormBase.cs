@@ -1,4 +1,4 @@
-using ExtendedControlsLibrary.Skinning.CustomForm;
+using ExtendedControlsLibrary.General.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Permissions.ActionControllers;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 
@@ -8,7 +8,7 @@ namespace SybeNix.Main.Helper.Base
     /// The program's dialog: fills its lists and the item into its controls, and enables its
     /// controls in UpdateUI whenever the user changes something.
     /// </summary>
-    public class ExtendedFormBase : MyForm
+    public class ExtendedFormBase : DevExpressXtraFormBase
     {
         public virtual void UpdateUI()
         {

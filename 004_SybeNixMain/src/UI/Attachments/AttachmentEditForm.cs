@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
-using SybeNix.Main.Code.AppHost;
-using SybeNix.Main.UI.Helper.Base;
-using SybeNix.Runtime.Code.BusinessObjects.Attachments;
+using SybeNix.Runtime.Code.AppHost;
+using SybeNix.Main.Helper.Base;
+using SybeNix.Runtime.Code.BusinessLogic.Attachments;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 
 namespace SybeNix.Main.UI.Attachments
@@ -21,7 +21,7 @@ namespace SybeNix.Main.UI.Attachments
 
         #region Props
 
-        SybeNix.Runtime.Code.BusinessObjects.Attachments.Attachment
+        SybeNix.Runtime.Code.BusinessLogic.Attachments.Attachment
         _attachment;
 
         #endregion Props

@@ -2,24 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ExtendedControlsLibrary.Consts;
-using ExtendedControlsLibrary.Skinning.Base;
-using Ralvenor.VoyagerLibrary.Common.ReflectionTools;
 using Ralvenor.VoyagerLibrary.Tools;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
-using SybeNix.Main.BusinessObjects.Helper.Base;
-using SybeNix.Main.Code.AppHost;
+using SybeNix.Main.AppHost;
 using SybeNix.Main.Properties;
-using SybeNix.Main.UI.Helper.Base;
+using SybeNix.Main.Helper.Base;
 using SybeNix.Main.UI.UserManagement;
 using SybeNix.Runtime;
 using SybeNix.Runtime.Code;
 using SybeNix.Runtime.Code.BusinessObjects;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
-using SybeNix.Runtime.Code.BusinessObjects.Permissions;
-using SybeNix.Runtime.Code.BusinessObjects.Sys;
-using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
-using SybeNix.Runtime.Code.Misc;
+using SybeNix.Runtime.Code.BusinessLogic.Permissions;
+using SybeNix.Runtime.Code.Sys;
+using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 
 
 namespace SybeNix.Main.UI.Permissions
@@ -70,7 +65,7 @@ namespace SybeNix.Main.UI.Permissions
             Initialize(obj, myPermission, myIgnoreIDs.ToArray());
         }
 
-        protected override void UpdateUI()
+        public override void UpdateUI()
         {
             base.UpdateUI();
             buttonOK.Enabled = userGroupComboBox.SelectedItem != null;

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SybeNix.Main.UI.Helper.Base;
-using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
+using SybeNix.Main.Helper.Base;
+using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 using System.Drawing;
 using DevExpress.XtraGrid.Views.Grid;

@@ -14,7 +14,7 @@ namespace Ralvenor.VoyagerLibrary.WinForms.Persistance
     /// </summary>
     public static class WinFormsPersistanceHelper
     {
-        public static void SaveState(Control c) => SaveState(null, c, null);
+        public static void SaveState(this Control c) => SaveState(null, c, null);
 
         public static void SaveState(IPersistentPairStorage storage, Control c, SaveInformation information)
         {
@@ -40,7 +40,7 @@ namespace Ralvenor.VoyagerLibrary.WinForms.Persistance
             }
         }
 
-        public static RestoreResult RestoreState(Control c) => RestoreState(null, c, null);
+        public static RestoreResult RestoreState(this Control c) => RestoreState(null, c, null);
 
         public static RestoreResult RestoreState(Control c, RestoreInformation information) => RestoreState(null, c, information);
 
