@@ -140,5 +140,7 @@ namespace SybeNix.Runtime.Properties {
         internal static string TestCaseQuickCell_UserReadableObjectType => ResourceManager.GetString("TestCaseQuickCell_UserReadableObjectType", Culture);
 
         internal static string TestCaseQuickRow_UserReadableObjectType => ResourceManager.GetString("TestCaseQuickRow_UserReadableObjectType", Culture);
+
+        internal static string ProjectRestoreBackupController_FolderExists => ResourceManager.GetString("ProjectRestoreBackupController_FolderExists", Culture);
     }
 }
