@@ -29,7 +29,6 @@ using ExtendedControlsLibrary.Skinning.CustomTextEdit;
 using SybeNix.Runtime.Code.ThreadPooling;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Main.Helper.ExtendedControl;
-using SybeNix.Main.Helper.Utilities;
 
 using DevExpress.XtraTab;
 using Ralvenor.VoyagerLibrary.Common;
@@ -38,6 +37,8 @@ using Ralvenor.VoyagerLibrary.Common;
 
 namespace SybeNix.Main.Main
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     /// <summary>
     /// This form is showing some "live" statistics of the server.
     /// </summary>
