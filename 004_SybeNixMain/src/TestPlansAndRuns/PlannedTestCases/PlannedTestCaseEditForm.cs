@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using SybeNix.Main.TestPlansAndRuns.PlannedTestCases.Base;
-using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Locking;
 using SybeNix.Main.AppHost;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
@@ -9,11 +9,8 @@ using SybeNix.Runtime.Code.Sys;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Helper.MultiLineEditors;
 using SybeNix.Main.TestPlansAndRuns.PlannedTestUnits;
-using SybeNix.Main.Tools;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
-using SybeNix.Runtime.Code.BusinessLogic.Users;
-using SybeNix.Runtime.Code.BusinessLogic.SybeNix;
 using DevExpress.XtraEditors;
 // ReSharper disable LocalizableElement
 
