@@ -1,12 +1,12 @@
 namespace SybeNix.Main.DynamicModules
 {
     using System.Linq;
-    using Main.WebAccess;
+    using SybeNix.Main.WebAccess;
     using SybeNix.Main.Properties;
     using Ralvenor.VoyagerLibrary.Common.IO;
     using System.ComponentModel;
-    using Main.AppHost;
-    using Main.Helper.Progress;
+    using SybeNix.Main.AppHost;
+    using SybeNix.Main.Helper.Progress;
     using ZetaLongPaths;
     using System.Threading;
 

@@ -8,7 +8,6 @@ using SybeNix.AppVersion;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.CheckUpdate;
 using SybeNix.Main.Properties;
-using SybeNix.Main.Tools;
 using SybeNix.Main.WebAccess;
 using SybeNix.Runtime.Code;
 using SybeNix.Runtime.Code.FolderStorages;
