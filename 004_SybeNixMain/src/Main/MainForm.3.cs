@@ -34,6 +34,7 @@ using SybeNix.Main.TestUnitsAndCases.TestVariants;
 using SybeNix.Main.Updating.Program;
 using SybeNix.Main.UriSchemeHandling;
 using SybeNix.Main.UserManagement;
+using SybeNix.Main.UI.Attributes;
 using SybeNix.Main.UI.Main;
 using SybeNix.Runtime.Code.App;
 using SybeNix.Runtime.Code.AppHost;

@@ -29,7 +29,6 @@ using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns;
 
 using Point = System.Drawing.Point;
 using Size = System.Drawing.Size;
-using SybeNix.RuntimeMain.Code.Helper;
 
 #endregion
 
