@@ -491,5 +491,24 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 Assert.Equal(2, project.TestPlanManager.GetAllTestPlansDeepFlat().Count);
             }
         }
+
+        [Fact]
+        public void PlanBelowAnArchiveContainerIsInTheArchive()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var plan = makePlan(project);
+                var controller = new TestPlanController(project);
+                Assert.False(controller.IsInArchive(plan));
+
+                var archive = project.TestContainerManager.CreateNewTestContainer();
+                archive.IsArchive = true;
+                archive.Store();
+                plan.TestContainer.Parent = archive;
+                plan.TestContainer.Store();
+                Assert.True(controller.IsInArchive(project.TestPlanManager.GetTestPlanByID(plan.ID)));
+            }
+        }
     }
 }

@@ -76,6 +76,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
 
         public TimeSpan Duration { get; set; }
 
+        /// <summary>
+        /// When testing began: the time the result was given less the time it took.
+        /// </summary>
+        public DateTime DateStarted => DateTested == DateTime.MinValue ? DateTime.MinValue : DateTested - Duration;
+
         public AttachmentCollection Attachments => Project.AttachmentManager.GetAttachments(this);
 
         public PlannedTestCaseResultItemDetailCollection Details => new PlannedTestCaseResultItemDetailCollection(

@@ -7,6 +7,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
 
     public static class TestContainerCloneController
     {
+        public static TestContainer DeepClone(TestContainer source, Project project, TestContainer parent, TestContainerCopyOptions options)
+        {
+            return CopyNew(project, source, parent, options);
+        }
+
         /// <summary>
         /// A copy of the container in the parent (null: at the top) with its settings, and below
         /// it copies of its containers and plans under their own names.

@@ -1,9 +1,30 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
 {
     using System.Linq;
+    using SybeNix.Runtime.Code.BusinessLogic.Projects;
 
-    public static class TestContainerController
+    public class TestContainerController
     {
+        /// <summary>
+        /// The container tree is read through each container's own project.
+        /// </summary>
+        public TestContainerController(Project project)
+        {
+        }
+
+        /// <summary>
+        /// Whether the container or one above it is an archive.
+        /// </summary>
+        public bool IsInArchive(TestContainer testContainer)
+        {
+            for (var container = testContainer; container != null; container = container.Parent)
+            {
+                if (container.IsArchive)
+                    return true;
+            }
+            return false;
+        }
+
         /// <summary>
         /// Whether the container holds child containers (active ones only, unless inactive ones
         /// count too).
