@@ -510,5 +510,25 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
                 Assert.True(controller.IsInArchive(project.TestPlanManager.GetTestPlanByID(plan.ID)));
             }
         }
+
+        [Fact]
+        public void PlannedCasePastedIntoAnotherPlansUnitBelongsToThatPlan()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var source = makePlan(project).TemplateAllPlannedTestCases.Single();
+                var target = makePlan(project);
+                var unit = target.TemplateRootPlannedTestUnits.Single();
+
+                var pasted = project.TestRunManager.CreateNewPlannedTestCase();
+                pasted.CopyFrom(source);
+                pasted.PlannedTestUnit = unit;
+                pasted.Store();
+
+                Assert.Equal(2, target.TemplateAllPlannedTestCases.Count);
+                Assert.Equal(source.TestCaseTitle, project.TestRunManager.GetPlannedTestCaseByID(pasted.ID).TestCaseTitle);
+            }
+        }
     }
 }

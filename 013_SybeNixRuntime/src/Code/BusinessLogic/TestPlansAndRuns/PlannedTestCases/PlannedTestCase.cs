@@ -86,7 +86,15 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         public PlannedTestUnit PlannedTestUnit
         {
             get { return Project.TestRunManager.GetPlannedTestUnitByID(PlannedTestUnitID); }
-            set { PlannedTestUnitID = value?.ID ?? 0; }
+            set
+            {
+                PlannedTestUnitID = value?.ID ?? 0;
+                if (value != null)
+                {
+                    TestPlanID = value.TestPlanID;
+                    TestRunID = value.TestRunID;
+                }
+            }
         }
 
         public bool IsTemplateContext => TestRunID <= 0;
@@ -145,22 +153,29 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         /// Copies the case with its variants (those includeVariant lets through) into the planned
         /// test unit (of a run or a template).
         /// </summary>
+        /// <summary>
+        /// Takes over the other case's texts, duration, remarks and library test case; where it
+        /// stands and its variants stay as they are.
+        /// </summary>
+        public void CopyFrom(PlannedTestCase source)
+        {
+            TestCaseTitle = source.TestCaseTitle;
+            TestCaseDescription = source.TestCaseDescription;
+            TestCaseTestStepsDescription = source.TestCaseTestStepsDescription;
+            TestCasePrerequisitesDescription = source.TestCasePrerequisitesDescription;
+            TestCaseExpectedResultsDescription = source.TestCaseExpectedResultsDescription;
+            TestCaseEstimatedDuration = source.TestCaseEstimatedDuration;
+            DescriptionRaw = source.DescriptionRaw;
+            IsQuick = source.IsQuick;
+            TestCaseID = source.TestCaseID;
+        }
+
         public PlannedTestCase CopyTo(PlannedTestUnit plannedTestUnit, IDictionary<int, int> templateVariantIDs,
             Func<PlannedTestCaseVariant, bool> includeVariant = null)
         {
             var copy = Project.TestRunManager.CreateNewPlannedTestCase();
-            copy.TestCaseTitle = TestCaseTitle;
-            copy.TestCaseDescription = TestCaseDescription;
-            copy.TestCaseTestStepsDescription = TestCaseTestStepsDescription;
-            copy.TestCasePrerequisitesDescription = TestCasePrerequisitesDescription;
-            copy.TestCaseExpectedResultsDescription = TestCaseExpectedResultsDescription;
-            copy.TestCaseEstimatedDuration = TestCaseEstimatedDuration;
-            copy.DescriptionRaw = DescriptionRaw;
-            copy.IsQuick = IsQuick;
-            copy.TestCaseID = TestCaseID;
-            copy.TestPlanID = plannedTestUnit.TestPlanID;
-            copy.TestRunID = plannedTestUnit.TestRunID;
-            copy.PlannedTestUnitID = plannedTestUnit.ID;
+            copy.CopyFrom(this);
+            copy.PlannedTestUnit = plannedTestUnit;
             copy.Store();
             foreach (var variant in PlannedTestCaseVariants.Where(v => includeVariant == null || includeVariant(v)))
             {

@@ -87,6 +87,20 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
 
         public Image Image { get; set; }
 
+        /// <summary>
+        /// Tells images apart (the same for equal images); null where there is none.
+        /// </summary>
+        public string ImageHashCode
+        {
+            get
+            {
+                if (Image == null)
+                    return null;
+                using (var md5 = System.Security.Cryptography.MD5.Create())
+                    return System.Convert.ToBase64String(md5.ComputeHash((byte[])WriteImage(Image)));
+            }
+        }
+
         public TestContainerTypes TestContainerType => IsArchive ? TestContainerTypes.Archive : TestContainerTypes.TestContainer;
 
         public TestContainerCollection ChildTestContainers =>
