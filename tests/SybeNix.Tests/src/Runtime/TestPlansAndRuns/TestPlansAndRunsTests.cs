@@ -4,6 +4,7 @@ using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids.Filler;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
@@ -528,6 +529,25 @@ namespace SybeNix.Tests.Runtime.TestPlansAndRuns
 
                 Assert.Equal(2, target.TemplateAllPlannedTestCases.Count);
                 Assert.Equal(source.TestCaseTitle, project.TestRunManager.GetPlannedTestCaseByID(pasted.ID).TestCaseTitle);
+            }
+        }
+
+        [Fact]
+        public void CopiedRunUnitKeepsTheResultsGivenWhereAsked()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var plan = makePlan(project);
+                var run = startRun(plan, "Windows");
+                giveResult(run, "Failed");
+                var unit = run.GetRootPlannedTestUnits().Single();
+
+                PlannedTestUnitCloneController.DeepClone(unit, project, plan, run, new PlannedTestUnitCopyOptions { CopyTestCaseResultItems = true }, null);
+                PlannedTestUnitCloneController.DeepClone(unit, project, plan, run, new PlannedTestUnitCopyOptions(), null);
+
+                var results = run.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()).Select(v => v.ResultItem.IsEmpty ? null : v.ResultItem.TestResult.Name).ToList();
+                Assert.Equal(new[] { "Failed", "Failed", null }, results);
             }
         }
     }

@@ -2,6 +2,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
 {
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Common.Collections;
+    using SybeNix.Runtime.Code.BusinessLogic.Projects;
+    using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
@@ -14,6 +16,60 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
     /// </summary>
     public static class PlannedTestUnitCloneController
     {
+        /// <summary>
+        /// A copy of the unit with all below it under another planned unit, in that unit's plan
+        /// or run.
+        /// </summary>
+        public static PlannedTestUnit DeepClone(PlannedTestUnit source, Project project, PlannedTestUnit parent, PlannedTestUnitCopyOptions options)
+        {
+            return DeepClone(source, project, parent.TestPlan, parent.TestRun, options, parent);
+        }
+
+        /// <summary>
+        /// A copy of the unit with all below it into the run (null: the plan's template), under
+        /// the parent (null: at the top); where asked with the results given and their bug
+        /// tracker items.
+        /// </summary>
+        public static PlannedTestUnit DeepClone(PlannedTestUnit source, Project project, TestPlan testPlan, TestRun testRun,
+            PlannedTestUnitCopyOptions options, PlannedTestUnit parent)
+        {
+            var copy = source.CopyTo(testPlan, testRun, parent);
+            if (copy == null || !options.CopyTestCaseResultItems)
+                return copy;
+
+            var information = new ItemGetInformation();
+            var copiedVariants = copy.GetAllPlannedTestCaseVariantsDeepFlat(information);
+            var sourceVariants = source.GetAllPlannedTestCaseVariantsDeepFlat(information);
+            for (var i = 0; i < copiedVariants.Count && i < sourceVariants.Count; i++)
+            {
+                var item = sourceVariants[i].ResultItem;
+                if (item.IsEmpty)
+                    continue;
+
+                var itemCopy = project.TestRunManager.CreateNewPlannedTestCaseResultItem();
+                itemCopy.PlannedTestCaseVariant = copiedVariants[i];
+                itemCopy.TestResultID = item.TestResultID;
+                itemCopy.DescriptionRaw = item.DescriptionRaw;
+                itemCopy.TestingUserSamName = item.TestingUserSamName;
+                itemCopy.DateTested = item.DateTested;
+                itemCopy.Duration = item.Duration;
+                itemCopy.Store();
+                if (options.CopyBugTrackerItems)
+                    copyBugTrackerItems(project, item.ID, itemCopy.ID);
+            }
+
+            return copy;
+        }
+
+        private static void copyBugTrackerItems(Project project, int sourceResultItemID, int resultItemID)
+        {
+            var querier = project.DataQuerier;
+            querier.ExecuteNonQuery(
+                "INSERT INTO [BugTrackerItems] ([DateCreated], [DateModified], [PlannedTestCaseResultItemID], [IssueID], [AlternativeIssueID], [UserSamNameCreated]) " +
+                "SELECT [DateCreated], [DateModified], @NewID, [IssueID], [AlternativeIssueID], [UserSamNameCreated] FROM [BugTrackerItems] WHERE [PlannedTestCaseResultItemID]=@ID",
+                querier.CreateParameterCollection(querier.CreateParameter("@NewID", resultItemID), querier.CreateParameter("@ID", sourceResultItemID)));
+        }
+
         public static FillTestRunWithTestUnitsAndTestCasesResult FillWithTestUnitsAndTestCases(PlannedTestUnit plannedTestUnit,
             ITree<TestUnitOrCaseOrVariantHolder> items, TestCaseVariantValueCollectionCollection variantValues)
         {
