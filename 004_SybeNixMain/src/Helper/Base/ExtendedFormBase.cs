@@ -56,6 +56,13 @@ namespace SybeNix.Main.Helper.Base
             WinFormsPersistanceHelper.RestoreState(control, information);
 
         /// <summary>
+        /// Restores the dialog's place and size as saved by PersistState; true when it moved the dialog.
+        /// </summary>
+        protected virtual bool RestoreState() => WinFormsPersistanceHelper.RestoreState(null, this, null).DidMoveForm;
+
+        protected virtual void PersistState() => WinFormsPersistanceHelper.SaveState(null, this, null);
+
+        /// <summary>
         /// Whether the current user may change the given object here.
         /// </summary>
         public virtual bool ControlsAreWritable(DBObjectBase obj)

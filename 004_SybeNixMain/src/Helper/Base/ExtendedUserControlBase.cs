@@ -13,6 +13,12 @@ namespace SybeNix.Main.Helper.Base
         {
         }
 
+        /// <summary>
+        /// Whether the packages of test containers are offered in the program; off unless the
+        /// host turns them on.
+        /// </summary>
+        public static bool ShowPackages { get; set; }
+
         public virtual void InitiallyFillLists()
         {
         }

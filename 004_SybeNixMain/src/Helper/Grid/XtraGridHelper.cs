@@ -16,13 +16,19 @@ namespace SybeNix.Main.Helper.Grid
         /// Returns the handles (after the move) of the rows whose order position changed.
         /// makeOrderPosition turns a row into its order position; without it the row is one.
         /// </summary>
-        public static IEnumerable<int> MoveItemUpByOne(GridView view, int rowHandle, object threadPoolManager,
+        public static IEnumerable<int> MoveItemUpByOne(this GridView view, int rowHandle, object threadPoolManager) =>
+            MoveItemUpByOne(view, rowHandle, threadPoolManager, null, AsynchronousMode.Synchronous, null);
+
+        public static IEnumerable<int> MoveItemDownByOne(this GridView view, int rowHandle, object threadPoolManager) =>
+            MoveItemDownByOne(view, rowHandle, threadPoolManager, null, AsynchronousMode.Synchronous, null);
+
+        public static IEnumerable<int> MoveItemUpByOne(this GridView view, int rowHandle, object threadPoolManager,
             object postExecuteCallback, AsynchronousMode asynchronousMode, Func<object, IOrderPosition> makeOrderPosition)
         {
             return moveItemByOne(view, rowHandle, -1, threadPoolManager, postExecuteCallback, asynchronousMode, makeOrderPosition);
         }
 
-        public static IEnumerable<int> MoveItemDownByOne(GridView view, int rowHandle, object threadPoolManager,
+        public static IEnumerable<int> MoveItemDownByOne(this GridView view, int rowHandle, object threadPoolManager,
             object postExecuteCallback, AsynchronousMode asynchronousMode, Func<object, IOrderPosition> makeOrderPosition)
         {
             return moveItemByOne(view, rowHandle, 1, threadPoolManager, postExecuteCallback, asynchronousMode, makeOrderPosition);
