@@ -3,7 +3,6 @@ namespace SybeNix.Main.Backup
     using System;
     using Ralvenor.VoyagerLibrary.Tools;
     using Ralvenor.VoyagerLibrary.Common;
-    using SybeNix.Main.ResourceHelper;
     using SybeNix.Runtime.Code.BackupAndRestore.Backup;
     using SybeNix.RuntimeBase.Code.Sys;
     using ZetaLongPaths;

@@ -27,7 +27,6 @@ using ExtendedControlsLibrary.Specialized.MessageBox;
 using SybeNix.Runtime.Code.AppHost;
 using DevExpress.XtraGrid.Columns;
 using ExtendedControlsLibrary.Skinning.CustomGrid;
-using ExtendedControlsLibrary.Skinning.CustomComboEdit;
 
 namespace SybeNix.Main.Backup
 {

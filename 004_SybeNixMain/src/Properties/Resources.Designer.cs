@@ -4586,5 +4586,11 @@ namespace SybeNix.Main.Properties {
                 return ResourceManager.GetString("SR_OK", resourceCulture);
             }
         }
+
+        internal static string SR_UserProjectSettingsForm_Text {
+            get {
+                return ResourceManager.GetString("SR_UserProjectSettingsForm_Text", resourceCulture);
+            }
+        }
     }
 }

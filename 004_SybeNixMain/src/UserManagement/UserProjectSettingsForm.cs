@@ -1,0 +1,76 @@
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ExtendedControlsLibrary.Skinning.CustomButton;
+using ExtendedControlsLibrary.Skinning.CustomCheckEdit;
+using SybeNix.Main.Helper.Base;
+using SybeNix.Main.Properties;
+using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
+
+namespace SybeNix.Main.UserManagement
+{
+    /// <summary>
+    /// Edits a user's own settings in the project, one check box per switch; OK writes them.
+    /// </summary>
+    public class UserProjectSettingsForm : ExtendedFormBase
+    {
+        private readonly FlowLayoutPanel _switchesPanel = new FlowLayoutPanel
+        {
+            Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true, Padding = new Padding(8)
+        };
+
+        private UserProjectSettings _settings;
+
+        public UserProjectSettingsForm()
+        {
+            Text = Resources.SR_UserProjectSettingsForm_Text;
+            StartPosition = FormStartPosition.CenterParent;
+            Size = new System.Drawing.Size(460, 380);
+            var buttonOK = new MySimpleButton { Text = Resources.SR_OK, DialogResult = DialogResult.OK };
+            var buttonCancel = new MySimpleButton { Text = Resources.SR_Cancel, DialogResult = DialogResult.Cancel };
+            var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
+            buttons.Controls.AddRange(new Control[] { buttonCancel, buttonOK });
+            Controls.Add(_switchesPanel);
+            Controls.Add(buttons);
+            AcceptButton = buttonOK;
+            CancelButton = buttonCancel;
+            buttonOK.Click += (sender, e) => FillControlsToItem();
+        }
+
+        public void Fill(User user)
+        {
+            _settings = user.ProjectSettings;
+            FillItemToControls();
+        }
+
+        protected override void FillItemToControls()
+        {
+            base.FillItemToControls();
+            _switchesPanel.Controls.Clear();
+            foreach (var property in typeof(UserProjectSettings).GetProperties().Where(property => property.PropertyType == typeof(bool)))
+            {
+                _switchesPanel.Controls.Add(new MyCheckEdit
+                {
+                    Text = property.GetCustomAttribute<DescriptionAttribute>()?.Description ?? property.Name,
+                    Checked = (bool)property.GetValue(_settings),
+                    Tag = property,
+                    Width = 400
+                });
+            }
+        }
+
+        protected override void FillControlsToItem()
+        {
+            base.FillControlsToItem();
+            foreach (MyCheckEdit checkEdit in _switchesPanel.Controls)
+            {
+                var property = (PropertyInfo)checkEdit.Tag;
+                if ((bool)property.GetValue(_settings) != checkEdit.Checked)
+                {
+                    property.SetValue(_settings, checkEdit.Checked);
+                }
+            }
+        }
+    }
+}
