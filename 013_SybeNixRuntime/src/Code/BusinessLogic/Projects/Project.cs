@@ -15,6 +15,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
     using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
     using SybeNix.Runtime.Code.BusinessLogic.Requirements;
+    using SybeNix.Runtime.Code.BusinessLogic.Reviews;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments;
@@ -65,6 +66,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             ObjectPermissionManager = new ObjectPermissionManager(this);
             LockManager = new LockManager(this);
             RequirementsManager = new RequirementsManager(this);
+            ReviewManager = new ReviewManager(this);
             AttributeManager = new AttributeManager(this);
             AttachmentManager = new AttachmentManager(this);
             QuickManager = new QuickManager(this);
@@ -97,6 +99,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public LockManager LockManager { get; }
 
         public RequirementsManager RequirementsManager { get; }
+
+        public ReviewManager ReviewManager { get; }
 
         public AttributeManager AttributeManager { get; }
 

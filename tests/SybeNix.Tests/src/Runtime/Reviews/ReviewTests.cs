@@ -1,4 +1,5 @@
 using SybeNix.Runtime.Code.BusinessLogic.Reviews;
+using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using Xunit;
 
 namespace SybeNix.Tests.Runtime.Reviews
@@ -38,6 +39,44 @@ namespace SybeNix.Tests.Runtime.Reviews
                 Assert.True(project.Settings.ReviewSettings.EnableReview);
                 Assert.False(project.Settings.ReviewSettings.AllowUsageOfUnreviewedItems);
                 Assert.Equal("Reviewers (ID=3)", project.Settings.ReviewSettings.DefaultReviewUserGroup);
+            }
+        }
+
+        [Fact]
+        public void The_items_in_review_are_counted_for_the_users_of_their_review_group()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var reviewers = project.UserManager.CreateNewUserGroup();
+                reviewers.Name = "Reviewers";
+                reviewers.Store();
+                var reviewer = project.UserManager.CreateNewUser();
+                reviewer.SamName = "anna";
+                reviewer.Store();
+                UserManager.AddUserToGroup(reviewer, reviewers);
+                var other = project.UserManager.CreateNewUser();
+                other.SamName = "ben";
+                other.Store();
+
+                var testCase = project.TestCaseManager.CreateNewTestCase();
+                testCase.ReviewState = ReviewItemState.InReview;
+                testCase.ReviewUserGroupID = reviewers.ID;
+                testCase.Store();
+                var approved = project.TestCaseManager.CreateNewTestCase();
+                approved.ReviewState = ReviewItemState.Approved;
+                approved.ReviewUserGroupID = reviewers.ID;
+                approved.Store();
+                var document = project.RequirementsManager.CreateNewReqDocument();
+                document.Store();
+                var chapter = project.RequirementsManager.CreateNewReqChapter();
+                chapter.Document = document;
+                chapter.ReviewState = ReviewItemState.InReview;
+                chapter.ReviewUserGroupID = reviewers.ID;
+                chapter.Store();
+
+                Assert.Equal(2, project.ReviewManager.CountItemsToReviewForUser(reviewer, null));
+                Assert.Equal(0, project.ReviewManager.CountItemsToReviewForUser(other, null));
             }
         }
     }
