@@ -8,7 +8,7 @@ using Ralvenor.VoyagerLibrary.Common;
 using Ralvenor.VoyagerLibrary.Common.IO;
 using Ralvenor.VoyagerLibrary.Tools;
 using SybeNix.Runtime.Code.BusinessLogic.Attributes;
-using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Chaining;
 using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.Models;
@@ -365,7 +365,7 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Excel
         /// </summary>
         private Attribute checkCreateAttribute(TestCase aaw, string attributeName, AttributeStyleFieldType? attributeStyleFieldType)
         {
-            var testUnitAttributeStyle = new AttributeStyleDefaultController(MainHost.Current.CurrentProject).GetDefaultAttributeStyleForTestCases(aaw.TestUnit);
+            var testUnitAttributeStyle = new AttributeStyleDefaultController(this._project).GetDefaultAttributeStyleForTestCases(aaw.TestUnit);
 
             var styleField = this.checkCreateAttributeStyleField(testUnitAttributeStyle, attributeName, attributeStyleFieldType);
             var attribute = aaw.GetAttribute(attributeName, styleField);

@@ -35,6 +35,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
         public string UICategoryName { get; set; }
 
         /// <summary>
+        /// Whether the objects below this one take the attribute over when they have none of
+        /// that name.
+        /// </summary>
+        public bool Entail { get; set; } = true;
+
+        /// <summary>
         /// The value as lists show it: a date of a date field in the user's format.
         /// </summary>
         public string ValueFormatted
@@ -116,6 +122,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
             Name = source.Name;
             Value = source.Value;
             UICategoryName = source.UICategoryName;
+            Entail = source.Entail;
         }
 
         public bool HasSameContent(Attribute other)
@@ -135,6 +142,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
             Name = DBHelper.ReadFieldString(row["Name"]);
             Value = DBHelper.ReadFieldString(row["Value"]);
             UICategoryName = DBHelper.ReadFieldString(row["UICategoryName"]);
+            Entail = DBHelper.ReadField(row["Entail"], true);
         }
 
         protected override void Store(DataRow row)
@@ -152,6 +160,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
             row["Name"] = DBHelper.WriteField(Name);
             row["Value"] = DBHelper.WriteField(Value);
             row["UICategoryName"] = DBHelper.WriteField(UICategoryName);
+            row["Entail"] = DBHelper.WriteField(Entail);
         }
     }
 }

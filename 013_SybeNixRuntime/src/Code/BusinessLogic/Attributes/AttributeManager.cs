@@ -116,7 +116,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
         }
 
         /// <summary>
-        /// The object's own attributes, then those of its attribute parents that none nearer
+        /// The object's own attributes, then those its attribute parents entail and none nearer
         /// has by name already.
         /// </summary>
         public AttributeCollection GetCumulatedAttributes(IAttributeAware obj)
@@ -125,7 +125,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
             for (var current = obj; current != null; current = current.AttributeParent)
             {
                 var names = new HashSet<string>(result.Select(attribute => attribute.Name), StringComparer.OrdinalIgnoreCase);
-                result.AddRange(GetAttributes((DBObjectBase)current).Where(attribute => !names.Contains(attribute.Name)));
+                result.AddRange(GetAttributes((DBObjectBase)current).Where(attribute => !names.Contains(attribute.Name) && (current == obj || attribute.Entail)));
             }
 
             return result;

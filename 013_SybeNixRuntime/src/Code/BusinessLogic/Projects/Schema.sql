@@ -453,7 +453,8 @@ CREATE TABLE [Attributes] (
     [AttributeStyleFieldID] INT NULL,
     [Name] NVARCHAR(1024) NULL,
     [Value] NTEXT NULL,
-    [UICategoryName] NVARCHAR(1024) NULL
+    [UICategoryName] NVARCHAR(1024) NULL,
+    [Entail] BIT NULL
 );
 
 CREATE TABLE [ChainElements] (

@@ -10,14 +10,14 @@ using DevExpress.XtraEditors;
 using SybeNix.Main.AppHost;
 using BugTrackerApi;
 
-namespace SybeNix.Main.UI.TestUnitsAndCases.ExportImport.Excel
+namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Excel
 {
   public static class ExcelImportHelper
   {
     public static IEnumerable<string> GetSourceMacroNames()
     {
       List<string> resultList = new List<string>();
-      resultList.AddRange(Host.Current.FilePathMacroNames);
+      resultList.AddRange(MainHost.Current.FilePathMacroNames);
       resultList.Add("ExcelImporter.SourceFileName");
       resultList.Add("ExcelImporter.SourceFilePath");
       resultList.Add("ExcelImporter.SourceFolderPath");

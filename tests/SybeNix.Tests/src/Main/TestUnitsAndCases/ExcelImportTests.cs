@@ -1,0 +1,64 @@
+using System.Data;
+using System.IO;
+using System.Linq;
+using Aspose.Cells;
+using SybeNix.Main.TestUnitsAndCases.ExportImport.Excel;
+using SybeNix.Runtime.Code.AppHost;
+using SybeNix.Tests.Runtime;
+using Xunit;
+
+namespace SybeNix.Tests.Main.TestUnitsAndCases
+{
+    public class ExcelImportTests
+    {
+        [Fact]
+        public void Rows_of_a_worksheet_become_test_cases_in_the_units_their_hierarchy_column_names()
+        {
+            var previous = Host.CurrentInstance;
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                Host.CurrentInstance = new ProjectHost(project);
+                var data = new DataTable("Cases");
+                foreach (var column in new[] { "Area", "Name", "Steps", "Priority" })
+                {
+                    data.Columns.Add(column, typeof(string));
+                }
+
+                data.Rows.Add("Login; Passwords", "Wrong password", "Type a wrong password", "High");
+                data.Rows.Add("Login", "Logout", "Press logout", "Low");
+                var workbook = new Workbook();
+                workbook.Worksheets.Clear();
+                workbook.Worksheets.Add("Cases").Cells.ImportDataTable(data, true, 0, 0, true);
+                var file = new FileInfo(Path.Combine(folder.Folder.FullName, "cases.xlsx"));
+                workbook.Save(file.FullName, FileFormatType.Xlsx);
+
+                var root = project.TestUnitManager.CreateNewTestUnit();
+                root.Title = "Imported";
+                root.Store();
+                var associations = new ExcelImportAssociationInformationCollection();
+                foreach (var (source, destination) in new[] { ("Area", ExcelImportDestinationFieldType.Hierarchy), ("Name", ExcelImportDestinationFieldType.TestCaseName),
+                             ("Steps", ExcelImportDestinationFieldType.TestCaseTestSteps), ("Priority", ExcelImportDestinationFieldType.Attribute) })
+                {
+                    associations.Add(new ExcelImportAssociationInformation { SourceFieldName = source, SourceFieldType = ExcelImportSourceFieldType.Field, DestinationFieldType = destination, DestinationAttributeName = source });
+                }
+
+                var result = new TestCaseExcelImportController(project).Import(new ExcelImportInformation
+                {
+                    Project = project, ParentTestUnit = root, SourceFilePath = file, SheetRangeName = "Cases", FirstRowContainsHeader = true, RowCount = 2,
+                    Associations = associations
+                }, null);
+
+                Assert.Equal(2, result.ImportedRowCount);
+                var login = root.ChildTestUnits.Single();
+                Assert.Equal("Login", login.Title);
+                Assert.Equal("Logout", login.ChildTestCases.Single().Title);
+                var wrong = login.ChildTestUnits.Single(u => u.Title == "Passwords").ChildTestCases.Single();
+                Assert.Equal("Wrong password", wrong.Title);
+                Assert.Contains("Type a wrong password", wrong.PrimaryVariant.TestStepsDescription);
+                Assert.Equal("High", project.AttributeManager.GetCumulatedAttributeValue(wrong, "Priority"));
+                Host.CurrentInstance = previous;
+            }
+        }
+    }
+}
