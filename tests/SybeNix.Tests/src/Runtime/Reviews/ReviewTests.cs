@@ -1,3 +1,4 @@
+using System;
 using SybeNix.Runtime.Code.BusinessLogic.Reviews;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using Xunit;
@@ -77,6 +78,37 @@ namespace SybeNix.Tests.Runtime.Reviews
 
                 Assert.Equal(2, project.ReviewManager.CountItemsToReviewForUser(reviewer, null));
                 Assert.Equal(0, project.ReviewManager.CountItemsToReviewForUser(other, null));
+            }
+        }
+
+        [Fact]
+        public void The_review_history_of_an_item_tells_each_state_change_in_order_with_its_comment()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var testCase = project.TestCaseManager.CreateNewTestCase();
+                testCase.Store();
+                void log(ReviewItemState from, ReviewItemState to, string comment, int minutes)
+                {
+                    new ReviewItem
+                    {
+                        OwningManager = testCase.OwningManager,
+                        ObjectID = testCase.ReviewItemID,
+                        ObjectType = testCase.ReviewItemTableName,
+                        PreviousReviewState = from,
+                        ReviewState = to,
+                        ReviewComment = comment,
+                        ReviewDate = new DateTime(2024, 5, 1, 10, minutes, 0)
+                    }.Store(null);
+                }
+
+                log(ReviewItemState.InReview, ReviewItemState.Approved, "Fine now", 30);
+                log(ReviewItemState.Unreviewed, ReviewItemState.InReview, null, 0);
+
+                var history = new ReviewController().CreateFullReview(testCase);
+                Assert.True(history.IndexOf("Unreviewed -> In review") < history.IndexOf("In review -> Approved"));
+                Assert.Contains("Fine now", history);
             }
         }
     }
