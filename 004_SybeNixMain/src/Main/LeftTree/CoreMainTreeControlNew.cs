@@ -254,7 +254,7 @@ namespace SybeNix.Main.Main.LeftTree
                User currentUser = project.Settings.CurrentUser;
                if (!DBObjectBase.IsNullOrEmpty(currentUser) && currentUser != null)
                   currentUser.ProjectSettings.TreeFilterInformationObjectID = filterInformation != null
-                      ? (long?) filterInformation.ObjectID
+                      ? filterInformation.ObjectID
                       : null;
             }
          }

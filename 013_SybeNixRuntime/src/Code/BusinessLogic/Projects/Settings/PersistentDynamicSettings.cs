@@ -66,6 +66,14 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects.Settings
         {
         }
 
+        /// <summary>
+        /// Returns once every value is stored, which Flush already guarantees.
+        /// </summary>
+        public void FlushSynchron()
+        {
+            Flush();
+        }
+
         private Ralvenor.VoyagerLibrary.Data.IAdoNetParameterCollection keyParameters(string name)
         {
             var q = _project.DataQuerier;

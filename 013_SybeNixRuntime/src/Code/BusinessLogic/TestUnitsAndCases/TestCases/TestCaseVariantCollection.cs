@@ -19,11 +19,15 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
         /// Changes when a variant is added, removed, moved, made primary or rewritten, so that an
         /// editor can tell whether the variants changed.
         /// </summary>
-        public int CalculateHash()
+        public string CalculateHash()
         {
-            return this.Aggregate(17, (hash, variant) => hash * 31 + string.Join("\u0001",
+            var text = string.Join("\u0002", this.Select(variant => string.Join("\u0001",
                 variant.ID, variant.OrderPosition, variant.IsPrimary, variant.TestStepsDescription,
-                variant.PrerequisitesDescription, variant.ExpectedResultsDescription).GetHashCode());
+                variant.PrerequisitesDescription, variant.ExpectedResultsDescription)));
+            using (var md5 = System.Security.Cryptography.MD5.Create())
+            {
+                return System.BitConverter.ToString(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(text)));
+            }
         }
     }
 }
