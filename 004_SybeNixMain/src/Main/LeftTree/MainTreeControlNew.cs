@@ -30,6 +30,7 @@ using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using SybeNix.RuntimeBase.Code.App;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
 
 namespace SybeNix.Main.Main.LeftTree
 {

@@ -3,6 +3,7 @@ using SybeNix.Main.AppHost;
 using SybeNix.Main.Helper.ExtendedTree;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.Workbook;
 using ZetaAsync;
+using SybeNix.Main.UI.Helper.ExtendedTree;
 
 namespace SybeNix.Main.Main.LeftTree
 {

@@ -109,7 +109,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.Requirements
                                     var folder = ReqFolderCloneController.DeepClone(null, aFolder, MainHost.Current.CurrentProject, newParent as ReqFolder, Runtime.Code.BusinessLogic.Attributes.AttributeMaterialization.Eager);
                                     // The copy gets a changed title so it can be told apart from
                                     // its source in the same parent.
-                                    Runtime.Code.BusinessLogic.Base.DBObjectBase.MakeCopyOfTitle(folder);
+                                    Runtime.Code.BusinessObjects.Base.DBObjectBase.MakeCopyOfTitle(folder);
                                     folder.Store();
                                     copyItems.Add(folder);
                                 }
@@ -289,7 +289,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.Requirements
                                     // Despite its name, this variable holds a cloned ReqDocument.
                                     // It is stored and collected just like the folders above.
                                     var folder = ReqDocumentCloneController.DeepClone(null, aDocument, MainHost.Current.CurrentProject, newParent as ReqFolder, Runtime.Code.BusinessLogic.Attributes.AttributeMaterialization.Eager);
-                                    Runtime.Code.BusinessLogic.Base.DBObjectBase.MakeCopyOfTitle(folder);
+                                    Runtime.Code.BusinessObjects.Base.DBObjectBase.MakeCopyOfTitle(folder);
                                     folder.Store();
                                     copyItems.Add(folder);
                                 }
@@ -455,7 +455,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.Requirements
                                     // Chapters alone reset their chaining unique IDs after
                                     // cloning, so a copy does not share those IDs with its source.
                                     Runtime.Code.BusinessLogic.Chaining.ChainingManager.ResetUniqueIDs(chapter, false);
-                                    Runtime.Code.BusinessLogic.Base.DBObjectBase.MakeCopyOfTitle(chapter);
+                                    Runtime.Code.BusinessObjects.Base.DBObjectBase.MakeCopyOfTitle(chapter);
                                     chapter.Store();
                                     copyItems.Add(chapter);
                                 }
