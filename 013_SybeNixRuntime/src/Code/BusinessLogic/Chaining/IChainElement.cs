@@ -17,5 +17,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Chaining
         string ChainItemVisualParentPath { get; }
 
         string ChainItemCustomStatus { get; }
+
+        /// <summary>
+        /// Whether the element stands in the main tree, so that it can be gone to from the list of
+        /// chained items.
+        /// </summary>
+        bool IsHotLinkable { get; }
     }
 }

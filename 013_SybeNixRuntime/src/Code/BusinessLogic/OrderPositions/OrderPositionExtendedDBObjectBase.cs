@@ -47,19 +47,19 @@ namespace SybeNix.Runtime.Code.BusinessLogic.OrderPositions
 
         public virtual bool DoParticipateInResultCumulation => true;
 
-        int IOrderPositionExtended.OrderPositionExtendedItemID => ID;
+        public int OrderPositionExtendedItemID => ID;
 
-        string IOrderPositionExtended.OrderPositionExtendedItemTypeName => GetType().Name;
+        public string OrderPositionExtendedItemTypeName => GetType().Name;
 
         string IOrderPositionExtended.OrderPositionExtendedItemTableName => TableName;
 
-        int IHierarchy.HierarchyItemID => ID;
+        public int HierarchyItemID => ID;
 
-        string IHierarchy.HierarchyItemTypeName => GetType().Name;
+        public string HierarchyItemTypeName => GetType().Name;
 
-        IHierarchy IHierarchy.ParentHierarchyItem => ParentOrderPositionItem;
+        public IHierarchy ParentHierarchyItem => ParentOrderPositionItem;
 
-        IHierarchy[] IHierarchy.ChildHierarchyItems => ChildOrderPositionItems.Cast<IHierarchy>().ToArray();
+        public IHierarchy[] ChildHierarchyItems => ChildOrderPositionItems.Cast<IHierarchy>().ToArray();
 
         /// <summary>
         /// Takes the given item as the new parent; one that can't be a parent of this item makes

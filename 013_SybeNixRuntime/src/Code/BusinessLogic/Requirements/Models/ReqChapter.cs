@@ -71,6 +71,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Requirements.Models
 
         string IChainElement.ChainItemCustomStatus => null;
 
+        bool IChainElement.IsHotLinkable => Document != null;
+
         public override string TableName => "ReqChapters";
 
         public override string ShortTableName => "RC";

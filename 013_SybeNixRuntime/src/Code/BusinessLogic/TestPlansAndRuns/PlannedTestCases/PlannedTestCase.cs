@@ -7,6 +7,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Chaining;
     using SybeNix.Runtime.Code.BusinessLogic.Path;
+    using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
@@ -19,7 +20,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     /// A test case as planned in a planned test unit: the test case's texts as they were when it
     /// was planned, the tester's remarks for all its variants, and its planned variants.
     /// </summary>
-    public class PlannedTestCase : TestPlansAndRunsObjectBase, ITestResultAware, IVisualPathProvider, IChainElement
+    public class PlannedTestCase : TestPlansAndRunsHierarchyObjectBase, ITestResultAware, IVisualPathProvider, IChainElement
     {
         public string TestCaseTitle { get; set; }
 
@@ -142,6 +143,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         /// </summary>
         public string ChainItemCustomStatus => GetCumulatedTestResult()?.TestResult?.Name;
 
+        public bool IsHotLinkable => PlannedTestUnit != null;
+
         public override string UserReadableObjectType => Resources.PlannedTestCase_UserReadableObjectType;
 
         public TestResultCumulationInfo GetCumulatedTestResult(int maxCacheAgeSeconds = -1)
@@ -232,6 +235,18 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         public override string ToString()
         {
             return TitleIntelligent;
+        }
+
+        public override IHierarchy ParentHierarchyItem => PlannedTestUnit;
+
+        public override IHierarchy[] ChildHierarchyItems => new IHierarchy[0];
+
+        protected override void SetParent(IHierarchy parent)
+        {
+            if (parent is PlannedTestUnit unit)
+            {
+                PlannedTestUnit = unit;
+            }
         }
     }
 }

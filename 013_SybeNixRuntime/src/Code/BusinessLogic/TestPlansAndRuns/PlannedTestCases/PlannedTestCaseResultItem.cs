@@ -98,12 +98,19 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
 
         public string ChainItemUserReadableType => UserReadableObjectType;
 
-        public string ChainItemVisualParentPath => PlannedTestCase?.FullVisualParentPath ?? string.Empty;
+        public string VisualParentPath => PlannedTestCase?.FullVisualParentPath ?? string.Empty;
+
+        public string ChainItemVisualParentPath => VisualParentPath;
 
         /// <summary>
         /// The result given, where one was.
         /// </summary>
         public string ChainItemCustomStatus => TestResultID > 0 ? TestResult.Name : null;
+
+        /// <summary>
+        /// A result has no node of its own in the main tree.
+        /// </summary>
+        public bool IsHotLinkable => false;
 
         public override string UserReadableObjectType => Resources.PlannedTestCaseResultItem_UserReadableObjectType;
 

@@ -6,6 +6,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Path;
+    using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
@@ -17,7 +18,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
     /// A test unit as planned in a plan's template or copied into a test run, holding planned
     /// test cases and further planned test units.
     /// </summary>
-    public class PlannedTestUnit : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
+    public class PlannedTestUnit : TestPlansAndRunsHierarchyObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
     {
         public string Title { get; set; }
 
@@ -195,6 +196,37 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
         public override string ToString()
         {
             return TitleIntelligent;
+        }
+
+        public override IHierarchy ParentHierarchyItem =>
+            (IHierarchy)Parent ?? (IsTemplateContext ? (IHierarchy)TestPlan : TestRun);
+
+        public override IHierarchy[] ChildHierarchyItems => Concat(ChildPlannedTestUnits, PlannedTestCases);
+
+        /// <summary>
+        /// Below another planned test unit it takes that one's plan and run; directly below a run
+        /// or a plan's template it becomes a root unit there.
+        /// </summary>
+        protected override void SetParent(IHierarchy parent)
+        {
+            switch (parent)
+            {
+                case PlannedTestUnit unit:
+                    Parent = unit;
+                    TestPlanID = unit.TestPlanID;
+                    TestRunID = unit.TestRunID;
+                    break;
+                case TestRun testRun:
+                    Parent = null;
+                    TestRun = testRun;
+                    TestPlanID = testRun.TestPlanID;
+                    break;
+                case TestPlan testPlan:
+                    Parent = null;
+                    TestRun = null;
+                    TestPlan = testPlan;
+                    break;
+            }
         }
     }
 }

@@ -7,6 +7,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Path;
     using SybeNix.Runtime.Code.BusinessLogic.Permissions;
+    using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
@@ -23,7 +24,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
     /// A test plan: its template (the planned test units and cases with no test run) and the test
     /// runs made from it, each in one of its test environments.
     /// </summary>
-    public class TestPlan : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider, IPermittableObject, ITitle, IAllowedEnvironmentsProvider
+    public class TestPlan : TestPlansAndRunsHierarchyObjectBase, IDynamicSettingsProvider, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider, IPermittableObject, ITitle, IAllowedEnvironmentsProvider
     {
         public IDynamicSettingsProvider ParentDynamicSettingsProvider => TestContainer;
 
@@ -203,6 +204,18 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
         public override string ToString()
         {
             return TitleIntelligent;
+        }
+
+        public override IHierarchy ParentHierarchyItem => TestContainer;
+
+        public override IHierarchy[] ChildHierarchyItems => Concat(TestRuns, TemplateRootPlannedTestUnits);
+
+        protected override void SetParent(IHierarchy parent)
+        {
+            if (parent is TestContainer testContainer)
+            {
+                TestContainer = testContainer;
+            }
         }
     }
 }

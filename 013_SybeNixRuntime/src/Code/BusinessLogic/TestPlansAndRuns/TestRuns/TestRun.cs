@@ -6,6 +6,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Path;
+    using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
@@ -18,7 +19,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
     /// One performing of a test plan in one test environment: a copy of the plan's template whose
     /// variants each get a result item.
     /// </summary>
-    public class TestRun : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
+    public class TestRun : TestPlansAndRunsHierarchyObjectBase, IDynamicSettingsProvider, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
     {
         public IDynamicSettingsProvider ParentDynamicSettingsProvider => TestPlan;
 
@@ -213,6 +214,18 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
         public override string ToString()
         {
             return TitleIntelligent;
+        }
+
+        public override IHierarchy ParentHierarchyItem => TestPlan;
+
+        public override IHierarchy[] ChildHierarchyItems => Concat(GetRootPlannedTestUnits());
+
+        protected override void SetParent(IHierarchy parent)
+        {
+            if (parent is TestPlan testPlan)
+            {
+                TestPlan = testPlan;
+            }
         }
     }
 }

@@ -263,6 +263,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
         /// </summary>
         public string ChainItemCustomStatus => null;
 
+        public bool IsHotLinkable => TestUnit != null;
+
         public Attribute GetAttribute(AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, field);
 
         public Attribute GetAttribute(string name, AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, name, field);
