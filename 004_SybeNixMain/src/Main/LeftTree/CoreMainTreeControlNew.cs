@@ -438,7 +438,7 @@ namespace SybeNix.Main.Main.LeftTree
       /// traversal under a wait cursor. Whichever finds the node selects it. If none does, a
       /// message is logged, the selection is left unchanged and an empty list is returned.
       /// </summary>
-      public MyTreeListNodeList SelectOneObjectIntelligent(DBObjectBase obj, MyTreeListNodeList nodesToStartSearchingAt)
+      public MyTreeListNodeList SelectOneObjectIntelligent(DBObjectBase obj, MyTreeListNodeList nodesToStartSearchingAt = null)
       {
          if (obj == null)
          {

@@ -14,7 +14,7 @@ namespace SybeNix.Main.TestPlansAndRuns.TestRuns
 {
     internal static class TestRunHelper
     {
-        internal static INonModalShowResult PerformTests(INonModalShowInput nmsi, TestRun testRun, TestRunTreeItemHolder treeItemHolder, PlannedTestCaseVariant wantStartWithPlannedTestCaseVariant)
+        internal static INonModalShowResult PerformTests(INonModalShowInput nmsi, TestRun testRun, TestRunTreeItemHolder treeItemHolder, PlannedTestCaseVariant wantStartWithPlannedTestCaseVariant = null)
         {
             // A run without test cases is rejected with a warning message box before any wizard
             // opens.

@@ -17,7 +17,7 @@ namespace DevExpress.Utils {
             }
         }
 
-        public void Add(Image image, string key) { Add(image); SetKeyName(Count - 1, key); }
+        public int Add(Image image, string key) { Add(image); SetKeyName(Count - 1, key); return Count - 1; }
         public void SetKeyName(int index, string key) { Keys[index] = key; }
         public Image this[string key] { get { var i = Keys.IndexOf(key); return i >= 0 ? this[i] : null; } }
     }
