@@ -123,6 +123,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
 
         public ProjectSettings Settings { get; private set; }
 
+        /// <summary>
+        /// Writes the project's changed settings.
+        /// </summary>
+        public void Store() => Settings.Store();
+
         public ObjectCacheManager ApplicationCacheManager { get; private set; }
 
         public ObjectCacheManager PersistentCacheManager { get; private set; }
