@@ -131,14 +131,16 @@ namespace SybeNix.Runtime.Properties {
 
         internal static string QuickStyleField_UserReadableObjectType => ResourceManager.GetString("QuickStyleField_UserReadableObjectType", Culture);
 
-        internal static string TestCaseQuickRow_UserReadableObjectType => ResourceManager.GetString("TestCaseQuickRow_UserReadableObjectType", Culture);
-
-        internal static string TestCaseQuickCell_UserReadableObjectType => ResourceManager.GetString("TestCaseQuickCell_UserReadableObjectType", Culture);
-
         internal static string AttachmentLimitController_FileTypeNotAllowed => ResourceManager.GetString("AttachmentLimitController_FileTypeNotAllowed", Culture);
 
         internal static string AttachmentLimitController_FileTooLarge => ResourceManager.GetString("AttachmentLimitController_FileTooLarge", Culture);
 
         internal static string AttachmentLimitController_AllowedFiles => ResourceManager.GetString("AttachmentLimitController_AllowedFiles", Culture);
+
+        internal static string TestCaseQuickCell_UserReadableObjectType => ResourceManager.GetString("TestCaseQuickCell_UserReadableObjectType", Culture);
+
+        internal static string TestCaseQuickRow_UserReadableObjectType => ResourceManager.GetString("TestCaseQuickRow_UserReadableObjectType", Culture);
+
+        internal static string ProjectRestoreBackupController_FolderExists => ResourceManager.GetString("ProjectRestoreBackupController_FolderExists", Culture);
     }
 }
