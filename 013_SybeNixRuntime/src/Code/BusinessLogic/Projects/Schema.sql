@@ -300,6 +300,7 @@ CREATE TABLE [TestVariants] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
     [DateModified] DATETIME NULL,
+    [OrderPosition] INT NULL,
     [Title] NVARCHAR(1024) NULL
 );
 

@@ -11,6 +11,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants
     {
         public string Title { get; set; }
 
+        public int OrderPosition { get; set; }
+
         public override string TableName => "TestVariants";
 
         public override string ShortTableName => "TV";
@@ -24,12 +26,14 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants
         {
             base.Load(row);
             Title = DBHelper.ReadFieldString(row["Title"]);
+            OrderPosition = DBHelper.ReadField(row["OrderPosition"], 0);
         }
 
         protected override void Store(DataRow row)
         {
             base.Store(row);
             row["Title"] = DBHelper.WriteField(Title);
+            row["OrderPosition"] = DBHelper.WriteField(OrderPosition);
         }
 
         /// <summary>

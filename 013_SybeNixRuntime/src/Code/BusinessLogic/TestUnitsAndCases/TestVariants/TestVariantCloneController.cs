@@ -19,6 +19,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants
             {
                 clone = project.TestVariantManager.CreateNewTestVariant();
                 clone.Title = source.Title;
+                clone.OrderPosition = source.OrderPosition;
                 clone.Store();
             }
 

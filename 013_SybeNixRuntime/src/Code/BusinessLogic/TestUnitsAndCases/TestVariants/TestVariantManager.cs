@@ -102,7 +102,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants
         {
             var querier = Project.DataQuerier;
             return new TestVariantCollection(LoadArrayFromTable<TestVariant>(querier.ExecuteTable(
-                "SELECT * FROM [TestVariants] ORDER BY [Title], [ID]", new DataCacheInformation("TestVariants"))));
+                "SELECT * FROM [TestVariants] ORDER BY [OrderPosition], [Title], [ID]", new DataCacheInformation("TestVariants"))));
         }
 
         public TestVariantValueCollection GetTestVariantValues(TestVariant testVariant)
