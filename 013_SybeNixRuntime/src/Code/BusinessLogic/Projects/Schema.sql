@@ -300,6 +300,7 @@ CREATE TABLE [TestVariants] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
     [DateModified] DATETIME NULL,
+    [OrderPosition] INT NULL,
     [Title] NVARCHAR(1024) NULL
 );
 
@@ -453,7 +454,8 @@ CREATE TABLE [Attributes] (
     [AttributeStyleFieldID] INT NULL,
     [Name] NVARCHAR(1024) NULL,
     [Value] NTEXT NULL,
-    [UICategoryName] NVARCHAR(1024) NULL
+    [UICategoryName] NVARCHAR(1024) NULL,
+    [Entail] BIT NULL
 );
 
 CREATE TABLE [ChainElements] (
