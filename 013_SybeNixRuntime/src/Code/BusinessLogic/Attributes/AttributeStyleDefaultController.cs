@@ -12,7 +12,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
     /// </summary>
     public class AttributeStyleDefaultController
     {
-        private const string ChildElementsKey = "DefaultAttributeStyleForChildElements";
+        internal const string ChildElementsKey = "DefaultAttributeStyleForChildElements";
         private readonly Project _project;
 
         public AttributeStyleDefaultController(Project project)

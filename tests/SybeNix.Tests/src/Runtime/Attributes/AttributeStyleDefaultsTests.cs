@@ -47,6 +47,12 @@ namespace SybeNix.Tests.Runtime.Attributes
                 Assert.Equal(webStyle.ID, testCase.EffectiveDefaulAttributeStyleForThisElement.ID);
                 Assert.Equal(webStyle.ID, new AttributeStyleDefaultController(project).GetDefaultAttributeStyleForTestCases(unit).ID);
 
+                unit.DefaultAttributeStyleForChildElements = projectDefault;
+                Assert.Equal(projectDefault.ID, testCase.EffectiveDefaulAttributeStyleForThisElement.ID);
+                new AttributeStyleResetController(project).ResetAllChildren(parent);
+                Assert.Null(unit.DefaultAttributeStyleForChildElements);
+                Assert.Equal(webStyle.ID, testCase.EffectiveDefaulAttributeStyleForThisElement.ID);
+
                 parent.DefaultAttributeStyleForChildElements = null;
                 Assert.Equal(projectDefault.ID, testCase.EffectiveDefaulAttributeStyleForThisElement.ID);
             }
