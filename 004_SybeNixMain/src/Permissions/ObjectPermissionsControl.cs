@@ -25,6 +25,7 @@ using SybeNix.Runtime.Code.BusinessLogic.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Permissions;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using SybeNix.Main.UI.Permissions;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using MyMessageBox = ExtendedControlsLibrary.Specialized.MessageBox.MyMessageBox;
 
 namespace SybeNix.Main.Permissions

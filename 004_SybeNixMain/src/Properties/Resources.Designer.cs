@@ -4592,5 +4592,23 @@ namespace SybeNix.Main.Properties {
                 return ResourceManager.GetString("SR_UserProjectSettingsForm_Text", resourceCulture);
             }
         }
+
+        internal static string SR_UserGroupSelectionForm_Text {
+            get {
+                return ResourceManager.GetString("SR_UserGroupSelectionForm_Text", resourceCulture);
+            }
+        }
+
+        internal static string SR_ObjectPermissionEditForm_FillItemToControls_ID {
+            get {
+                return ResourceManager.GetString("SR_ObjectPermissionEditForm_FillItemToControls_ID", resourceCulture);
+            }
+        }
+
+        internal static string SR_ObjectPermissionEditForm_FillItemToControls_ID2 {
+            get {
+                return ResourceManager.GetString("SR_ObjectPermissionEditForm_FillItemToControls_ID2", resourceCulture);
+            }
+        }
     }
 }

@@ -142,5 +142,7 @@ namespace SybeNix.Runtime.Properties {
         internal static string TestCaseQuickRow_UserReadableObjectType => ResourceManager.GetString("TestCaseQuickRow_UserReadableObjectType", Culture);
 
         internal static string ProjectRestoreBackupController_FolderExists => ResourceManager.GetString("ProjectRestoreBackupController_FolderExists", Culture);
+
+        internal static string ObjectPermission_Validate_NoUserGroup => ResourceManager.GetString("ObjectPermission_Validate_NoUserGroup", Culture);
     }
 }

@@ -15,6 +15,9 @@ using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Permissions;
 using SybeNix.Runtime.Code.Sys;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
+using SybeNix.Runtime.Code.BusinessLogic;
+using SybeNix.Runtime.Code.AppHost;
+using SybeNix.Main.UserManagement;
 
 
 namespace SybeNix.Main.UI.Permissions
@@ -51,7 +54,7 @@ namespace SybeNix.Main.UI.Permissions
         /// effective permission on the object, except the group of the permission being edited, so
         /// that group stays selectable. Names are matched without regard to case.
         /// </summary>
-        public void Initialize(IPermittableObject obj, ObjectPermission myPermission, bool showUserGroupField)
+        public void Initialize(IPermittableObject obj, ObjectPermission myPermission, bool showUserGroupField = true)
         {
             var myIgnoreIDs = new List<string>();
             var permissions = obj.CumulatedEffectivePermissions;
@@ -122,12 +125,12 @@ namespace SybeNix.Main.UI.Permissions
             var itf = _obj as ITitle;
             if (itf == null)
             {
-                objectTextBox.Text = string.Format(Resources.SR_ObjectPermissionEditForm_FillItemToControls_ID, _obj.UserReadableType, _obj.ID);    
+                objectTextBox.Text = string.Format(Resources.SR_ObjectPermissionEditForm_FillItemToControls_ID, ((DBObjectBase)_obj).UserReadableObjectType, _obj.ID);    
             }
             else
             {
                 objectTextBox.Text = string.Format(Resources.SR_ObjectPermissionEditForm_FillItemToControls_ID2,
-                    itf.Title, _obj.UserReadableType, _obj.ID);
+                    itf.Title, ((DBObjectBase)_obj).UserReadableObjectType, _obj.ID);
             }
             
             permissionsListView.Items.Clear();

@@ -7,6 +7,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Permissions
     using SybeNix.Runtime.Code.BusinessObjects.Base;
     using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
     using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
+    using SybeNix.Runtime.Code.Sys;
     using SybeNix.Runtime.Properties;
 
     /// <summary>
@@ -47,6 +48,17 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Permissions
             {
                 ObjectID = (value as DBObjectBase)?.ID ?? (value as IPermittableObject)?.ID ?? 0;
                 ObjectType = value == null ? null : LockManager.GetTypeName(value);
+            }
+        }
+
+        /// <summary>
+        /// Throws when the permission names no user group.
+        /// </summary>
+        public void Validate()
+        {
+            if (UserGroup == null)
+            {
+                throw new ValidationException(Resources.ObjectPermission_Validate_NoUserGroup);
             }
         }
 

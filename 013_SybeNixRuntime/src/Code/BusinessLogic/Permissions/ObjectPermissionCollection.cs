@@ -1,6 +1,7 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.Permissions
 {
     using System.Collections.Generic;
+    using System.Linq;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
 
     public class ObjectPermissionCollection : DBObjectCollectionBase<ObjectPermission>
@@ -13,5 +14,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Permissions
             : base(collection)
         {
         }
+
+        public bool ContainsNonNullElements => this.Any(permission => permission != null);
     }
 }

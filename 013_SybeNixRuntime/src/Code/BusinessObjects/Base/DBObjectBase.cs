@@ -99,6 +99,8 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
             return converter != null ? converter.MapPath(folderPath) : new Uri(folderPath).AbsoluteUri;
         }
 
+        public bool IsEmpty => IsNullOrEmpty(this);
+
         public static bool IsNullOrEmpty(DBObjectBase obj)
         {
             return obj == null || obj.ID <= 0;
