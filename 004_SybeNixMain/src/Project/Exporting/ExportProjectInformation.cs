@@ -1,4 +1,4 @@
-using SybeNix.Main.WebAccess.ProxyProtect;
+using static SybeNix.Main.WebAccess.ProxyProtect;
 
 namespace SybeNix.Main.Project.Exporting {
   public class ExportProjectInformation {
