@@ -16,6 +16,8 @@ using SybeNix.Main.AppHost;
 
 namespace SybeNix.Main.Project.Moving
 {
+	using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
 	public partial class NewConfigureVistaDBConnectionUserControl : ExtendedUserControlBase, IMoveConfigurationControl
 	{
 		private ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton buttonBrowseForFile;
