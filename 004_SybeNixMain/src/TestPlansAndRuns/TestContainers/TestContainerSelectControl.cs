@@ -10,7 +10,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Nodes.Operations;
-using ExtendedControlsLibrary.Base.CustomInterfaceExtension;
 using ExtendedControlsLibrary.Skinning.CustomButton;
 using SybeNix.Main.Helper;
 using SybeNix.Main.Helper.Base;

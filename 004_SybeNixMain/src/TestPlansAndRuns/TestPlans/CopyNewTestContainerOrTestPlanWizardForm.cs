@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ExtendedControlsLibrary.Specialized.DevXpressUtilities;
 using SybeNix.Main.Helper;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
