@@ -1,6 +1,6 @@
 using System.Windows.Forms;
-using SybeNix.Runtime.Code.BusinessObjects.BugTracker;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 
 namespace SybeNix.Main.Code.Modules
 {

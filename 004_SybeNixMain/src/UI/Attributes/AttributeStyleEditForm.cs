@@ -23,7 +23,7 @@ using SybeNix.Main.UI.Helper.ExtendedControl;
 using SybeNix.Main.UI.StatisticsManagement;
 using SybeNix.Main.UI.Validation;
 using SybeNix.Runtime.Code.BusinessObjects;
-using SybeNix.Runtime.Code.BusinessObjects.Attributes;
+using SybeNix.Runtime.Code.BusinessLogic.Attributes;
 using SybeNix.Runtime.Code.BusinessObjects.Code;
 using SybeNix.Runtime.Code.BusinessObjects.Scripting;
 using SybeNix.Runtime.Code.BusinessObjects.Sys;

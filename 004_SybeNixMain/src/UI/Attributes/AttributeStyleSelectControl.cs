@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using SybeNix.Main.Code.AppHost;
 using SybeNix.Main.Properties;
-using SybeNix.Runtime.Code.BusinessObjects.Attributes;
+using SybeNix.Runtime.Code.BusinessLogic.Attributes;
 
 namespace SybeNix.Main.UI.Attributes {
 

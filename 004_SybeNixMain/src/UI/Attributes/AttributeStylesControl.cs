@@ -6,7 +6,7 @@ using DevExpress.XtraGrid.Columns;
 using ExtendedControlsLibrary.Specialized.MessageBox;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
-using SybeNix.Runtime.Code.BusinessObjects.Attributes;
+using SybeNix.Runtime.Code.BusinessLogic.Attributes;
 
 namespace SybeNix.Main.UI.Attributes
 {

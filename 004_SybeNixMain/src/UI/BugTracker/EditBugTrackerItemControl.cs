@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using BugTrackerApi.Common;
 using DevExpress.XtraEditors.Controls;
 using SybeNix.Main.UI.Helper.Base;
-using SybeNix.Runtime.Code.BusinessObjects.Attachments;
+using SybeNix.Runtime.Code.BusinessLogic.Attachments;
 using SybeNix.Runtime.Code.BusinessObjects.BugTracker.Settings;
 using SybeNix.Runtime.Code.BusinessObjectProperties.BugTracker;
 using SybeNix.Runtime.Code.Helper;

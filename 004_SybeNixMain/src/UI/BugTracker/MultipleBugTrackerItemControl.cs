@@ -14,8 +14,8 @@ using SybeNix.Main.Code.App;
 using SybeNix.Main.UI.BugTracker.Settings.PropertyGridProviderWrapper;
 using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
 using SybeNix.Runtime.Code.BusinessObjectProperties.BugTracker;
-using SybeNix.Runtime.Code.BusinessObjects.Attachments;
-using SybeNix.Runtime.Code.BusinessObjects.BugTracker;
+using SybeNix.Runtime.Code.BusinessLogic.Attachments;
+using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
 using SybeNix.Runtime.Code.BusinessObjects.BugTracker.Settings.PropertyGridProvider;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
@@ -23,7 +23,7 @@ using SybeNix.Main.UI.Helper.Base;
 using ExtendedControlsLibrary.Skinning.CustomButton;
 using ExtendedControlsLibrary.Skinning.CustomGrid;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 
 #endregion
 

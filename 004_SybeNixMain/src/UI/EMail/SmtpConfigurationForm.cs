@@ -5,7 +5,7 @@ using System.Globalization;
 using System.Windows.Forms;
 using SybeNix.Main.Code.AppHost;
 using SybeNix.Main.UI.Helper.Base;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using Ralvenor.VoyagerLibrary.Common;
 
 #endregion

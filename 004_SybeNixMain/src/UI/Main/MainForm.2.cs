@@ -37,7 +37,7 @@ using SybeNix.Runtime.Code.BusinessObjects.AutomatedTestRunners;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessObjects.Locking;
 using SybeNix.Runtime.Code.BusinessObjects.Notes;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 using SybeNix.Runtime.Code.BusinessObjects.TestReports;
 using SybeNix.Runtime.Code.BusinessObjects.UserManagement;

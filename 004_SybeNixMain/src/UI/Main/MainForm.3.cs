@@ -26,7 +26,7 @@ using SybeNix.Main.CheckUpdate;
 using SybeNix.Main.UI.Main.RightArea;
 using SybeNix.Main.UI.Main.LeftTree;
 
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
 using SybeNix.RuntimeWindowsMain.Code.UI;

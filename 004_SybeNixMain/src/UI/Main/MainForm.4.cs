@@ -63,7 +63,7 @@ using SybeNix.Runtime.Code.BusinessLogic.Filtering;
 using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessObjects.Locking;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessObjects.Settings;
 using SybeNix.Runtime.Code.BusinessObjects.TestConfiguration;
 using SybeNix.Runtime.Code.BusinessObjects.UserManagement;

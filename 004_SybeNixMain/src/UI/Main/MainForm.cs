@@ -73,7 +73,7 @@ using SybeNix.Runtime.Code.BusinessObjects.CacheStatistics;
 using SybeNix.Runtime.Code.BusinessObjects.CommonMetaData;
 using SybeNix.Runtime.Code.BusinessObjects.InfoCenter;
 using SybeNix.Runtime.Code.BusinessObjects.ManualTestRun;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessObjects.TreeNode;
 using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 using SybeNix.Runtime.Code.Branding;

@@ -15,9 +15,9 @@ using SybeNix.Main.UI.Helper.Base;
 using SybeNix.Main.UI.Helper.Progress;
 using SybeNix.Main.UI.UserManagement;
 using SybeNix.Runtime.Code.BusinessLogic.Permissions;
-using SybeNix.Runtime.Code.BusinessObjects.Attributes;
+using SybeNix.Runtime.Code.BusinessLogic.Attributes;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
-using SybeNix.Runtime.Code.BusinessObjects.Permissions;
+using SybeNix.Runtime.Code.BusinessLogic.Permissions;
 using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 
 #endregion

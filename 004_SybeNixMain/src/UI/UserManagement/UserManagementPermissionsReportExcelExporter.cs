@@ -12,7 +12,7 @@ using Ralvenor.VoyagerLibrary.WinForms;
 using Ralvenor.VoyagerLibrary.WinForms.Common;
 using SybeNix.Runtime.Code.BusinessLogic.Reporting;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 
 namespace SybeNix.Main.UI.UserManagement
 {

@@ -1,7 +1,7 @@
 using System;
 using ZetaHtmlEditControl.Code.Configuration;
 using ZetaHtmlEditControl.UI;
-using SybeNix.Runtime.Code.BusinessObjects.Projects.HtmlEditorTextModules;
+using SybeNix.Runtime.Code.BusinessLogic.Projects.HtmlEditorTextModules;
 using Ralvenor.VoyagerLibrary.Logging;
 using SybeNix.Main.Code.AppHost;
 using SybeNix.Main.UI.Project;

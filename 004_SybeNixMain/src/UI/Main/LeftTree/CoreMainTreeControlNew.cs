@@ -18,7 +18,7 @@ using SybeNix.Main.UI.Main.LeftTree.TreeItemHoldersNew.TestUnitsAndCases;
 using SybeNix.Runtime.Code.BusinessLogic.Filtering;
 using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using Ralvenor.VoyagerLibrary.Logging;

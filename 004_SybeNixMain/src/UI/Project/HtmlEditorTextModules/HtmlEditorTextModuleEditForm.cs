@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
-using SybeNix.Runtime.Code.BusinessObjects.Projects.HtmlEditorTextModules;
+using SybeNix.Runtime.Code.BusinessLogic.Projects.HtmlEditorTextModules;
 using SybeNix.Main.UI.Helper.Base;
 using SybeNix.Main.Code.AppHost;
 using SybeNix.Runtime.Code.BusinessObjects.Projects.MixedProjectDataObjects;

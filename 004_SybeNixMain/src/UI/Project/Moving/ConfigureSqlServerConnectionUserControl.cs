@@ -13,7 +13,7 @@ using Ralvenor.VoyagerLibrary.WinForms;
 using Ralvenor.VoyagerLibrary.WinForms.Common;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 using SybeNix.Main.UI.Helper.Base;
-using SybeNix.Runtime.Code.BusinessObjects.Projects.Moving;
+using SybeNix.Runtime.Code.BusinessLogic.Projects.Moving;
 
 namespace SybeNix.Main.UI.Project.Moving
 {

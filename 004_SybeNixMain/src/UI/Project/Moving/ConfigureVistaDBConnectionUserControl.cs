@@ -14,10 +14,10 @@ using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 using SybeNix.Main.Code;
 using Ralvenor.VoyagerLibrary;
 using SybeNix.Main.UI.Helper.Base;
-using SybeNix.Runtime.Code.BusinessObjects.Projects.Moving;
+using SybeNix.Runtime.Code.BusinessLogic.Projects.Moving;
 using VistaDB;
 using VistaDB.Provider;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Main.Code.AppHost;
 
 namespace SybeNix.Main.UI.Project.Moving

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using SybeNix.Runtime.Code.BusinessObjects.Projects.Moving;
+using SybeNix.Runtime.Code.BusinessLogic.Projects.Moving;
 
 namespace SybeNix.Main.UI.Project.Moving
 {

@@ -1,4 +1,4 @@
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns;
 using Ralvenor.VoyagerLibrary.Common.Collections;
 
 namespace SybeNix.Main.UI.TestPlansAndRuns.PlannedTestUnits

@@ -11,7 +11,7 @@ using Ralvenor.VoyagerLibrary.Common.Collections;
 using Ralvenor.VoyagerLibrary.WinForms.Common;
 using SybeNix.Main.UI.Helper.Base;
 using SybeNix.Main.UI.Helper.ExtendedTree;
-using SybeNix.Runtime.Code.BusinessObjects.TestPlansAndRuns;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
 using SybeNix.Main.UI.Main.LeftTree.TreeItemHoldersNew;
 using SybeNix.Main.UI.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns;

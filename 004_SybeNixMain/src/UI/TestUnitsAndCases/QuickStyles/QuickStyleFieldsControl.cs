@@ -11,7 +11,7 @@ using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using ExtendedControlsLibrary.Skinning.CustomButton;
 using ExtendedControlsLibrary.Specialized.MessageBox;
-using SybeNix.Runtime.Code.BusinessObjects.Quicks.Styles;
+using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
 using SybeNix.Main.Code.AppHost;
 using SybeNix.Main.Properties;
 using SybeNix.Main.UI.Helper.Base;

@@ -12,7 +12,7 @@ using SybeNix.Main.Properties;
 using SybeNix.Main.UI.Helper.Base;
 using SybeNix.Main.UI.Helper.Progress;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.Quicks;
-using SybeNix.Runtime.Code.BusinessObjects.Quicks.Styles;
+using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
 using ExtendedControlsLibrary.Specialized.MessageBox;
 using System.Windows.Forms;
 

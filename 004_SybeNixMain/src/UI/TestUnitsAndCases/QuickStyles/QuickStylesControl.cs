@@ -7,7 +7,7 @@ using ExtendedControlsLibrary.Specialized.MessageBox;
 using SybeNix.Main.Code.AppHost;
 using SybeNix.Main.Properties;
 using SybeNix.Main.UI.Helper.Base;
-using SybeNix.Runtime.Code.BusinessObjects.Quicks.Styles;
+using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
 
 namespace SybeNix.Main.UI.TestUnitsAndCases.QuickStyles
 {

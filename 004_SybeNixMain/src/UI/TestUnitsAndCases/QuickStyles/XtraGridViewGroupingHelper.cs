@@ -5,8 +5,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Ralvenor.VoyagerLibrary.Common;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
-using SybeNix.Runtime.Code.BusinessObjects.Quicks.Styles;
-using SybeNix.Runtime.Code.BusinessObjects.Quicks.Styles.StyleFieldPropertyGridProviders;
+using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
+using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles.StyleFieldPropertyGridProviders;
 using DevExpress.XtraEditors.Controls;
 
 namespace SybeNix.Main.UI.TestUnitsAndCases.QuickStyles

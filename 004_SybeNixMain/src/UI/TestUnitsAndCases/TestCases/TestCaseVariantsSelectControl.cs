@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using ExtendedControlsLibrary.Specialized.MessageBox;
 using SybeNix.Main.UI.Helper.Base;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Main.Code.AppHost;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;

@@ -7,8 +7,8 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.Repository;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
 using Ralvenor.VoyagerLibrary.Common;
-using SybeNix.Runtime.Code.BusinessObjects.Quicks.Styles;
-using SybeNix.Runtime.Code.BusinessObjects.Quicks.Styles.StyleFieldPropertyGridProviders;
+using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
+using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles.StyleFieldPropertyGridProviders;
 using DevExpress.XtraEditors.Controls;
 using SybeNix.Runtime.Code.BusinessObjects.Quicks.GeneratorHandlers;
 

@@ -24,7 +24,7 @@ using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 using SybeNix.Runtime.Code.Business.FileLoggers;
 using SybeNix.Main.UI.App;
 using SybeNix.Main.UI.Tools;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Main.UI.Helper.ProgressForms;
 using SybeNix.Main.UI.Helper.GridHelper.Models;
 using System.IO;

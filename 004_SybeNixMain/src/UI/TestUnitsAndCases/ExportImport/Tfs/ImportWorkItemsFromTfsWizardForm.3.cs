@@ -15,7 +15,7 @@ using SybeNix.Runtime.Code.BusinessLogic.Project;
 using SybeNix.Runtime.Code.BusinessLogic.Specific.WorkItemSystems;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessObjects.Specific.ExportImport.Tfs;
 using SybeNix.Runtime.Code.BusinessObjects.Specific.WorkItemSystems;
 using SybeNix.Runtime.Code.BusinessObjects.Users;

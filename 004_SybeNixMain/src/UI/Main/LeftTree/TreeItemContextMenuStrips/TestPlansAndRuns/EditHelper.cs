@@ -23,7 +23,7 @@ namespace SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips.TestPlansAndRu
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
     using SybeNix.Runtime.Code.BusinessObjects.Locking;
-    using SybeNix.Runtime.Code.BusinessObjects.Projects;
+    using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;

@@ -11,7 +11,7 @@ using SybeNix.Main.UI.Helper.ExtendedTree;
 using SybeNix.Runtime.Code.BusinessObjects.TimeRecording;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
 using SybeNix.Main.UI.Helper.ExtendedMenus;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using Ralvenor.VoyagerLibrary.WinForms.Common;
 using SybeNix.Main.Code.AppHost;
 using SybeNix.Runtime.Code.BusinessLogic.Filters;

@@ -13,7 +13,7 @@ using SybeNix.Main.Properties;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids.Base;
 using SybeNix.Runtime.Code.Defaults;
 using SybeNix.Runtime.Code.Helper;

@@ -20,7 +20,7 @@ using SybeNix.RuntimeWindowsMain.Code.UI;
 using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Main.Code.AppHost;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
 using SybeNix.Runtime.Code.BusinessObjects.IO;
 

@@ -1,12 +1,12 @@
 using System;
 using System.Linq;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
-using SybeNix.Runtime.Code.BusinessObjects.Attachments;
+using SybeNix.Runtime.Code.BusinessLogic.Attachments;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
-using SybeNix.Runtime.Code.BusinessObjects.Permissions;
-using SybeNix.Runtime.Code.BusinessObjects.Attributes;
-using SybeNix.Runtime.Code.BusinessObjects.Tags;
-using SybeNix.Runtime.Code.BusinessObjects.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Permissions;
+using SybeNix.Runtime.Code.BusinessLogic.Attributes;
+using SybeNix.Runtime.Code.BusinessLogic.Tags;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
