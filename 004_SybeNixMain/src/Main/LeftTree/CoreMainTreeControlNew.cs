@@ -242,7 +242,7 @@ namespace SybeNix.Main.Main.LeftTree
       /// With persist, the filter's ObjectID, or null for no filter, is stored for the current
       /// user. Nothing is stored when there is no project or user.
       /// </summary>
-      public void SetFilterInformation(TreeFilterInformation filterInformation, bool fill, bool persist)
+      public void SetFilterInformation(TreeFilterInformation filterInformation, bool fill = true, bool persist = true)
       {
          _filterInformation = filterInformation;
 
