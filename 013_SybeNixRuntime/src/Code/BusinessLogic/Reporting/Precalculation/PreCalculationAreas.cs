@@ -11,10 +11,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Reporting.Precalculation
     {
         None = 0,
 
-        [Description("Cumulated test results of the test plans and test runs")]
-        TestResultCumulations = 1,
-
         [Description("As in the report it was made from")]
-        UseFromOriginalReport = 2
+        UseFromOriginalReport = 1
     }
 }
