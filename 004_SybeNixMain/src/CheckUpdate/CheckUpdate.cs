@@ -11,7 +11,7 @@ namespace SybeNix.Main.CheckUpdate
     [WebServiceBinding(Name = "CheckUpdateSoap", Namespace = XmlNamespace)]
     public class CheckUpdate : SoapHttpClientProtocol
     {
-        internal const string XmlNamespace = "http://www.example.com/webservices/";
+        internal const string XmlNamespace = BackendHelper.WebServicesXmlNamespace;
 
         public CheckUpdate()
         {

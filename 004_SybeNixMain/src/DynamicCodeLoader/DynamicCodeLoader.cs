@@ -11,7 +11,7 @@ namespace SybeNix.Main.DynamicCodeLoader
     [WebServiceBinding(Name = "DynamicCodeLoaderSoap", Namespace = XmlNamespace)]
     public class DynamicCodeLoader : SoapHttpClientProtocol
     {
-        private const string XmlNamespace = "http://www.example.com/webservices/";
+        private const string XmlNamespace = BackendHelper.WebServicesXmlNamespace;
 
         public DynamicCodeLoader()
         {

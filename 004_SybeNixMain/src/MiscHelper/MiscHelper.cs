@@ -10,7 +10,7 @@ namespace SybeNix.Main.MiscHelper
     [WebServiceBinding(Name = "MiscHelperSoap", Namespace = XmlNamespace)]
     public class MiscHelper : SoapHttpClientProtocol
     {
-        private const string XmlNamespace = "http://www.example.com/webservices/";
+        private const string XmlNamespace = BackendHelper.WebServicesXmlNamespace;
 
         public MiscHelper()
         {

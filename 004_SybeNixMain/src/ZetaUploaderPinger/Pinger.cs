@@ -10,7 +10,7 @@ namespace SybeNix.Main.ZetaUploaderPinger
     [WebServiceBinding(Name = "PingerSoap", Namespace = XmlNamespace)]
     public class Pinger : SoapHttpClientProtocol
     {
-        private const string XmlNamespace = "http://www.example.com/webservices/";
+        private const string XmlNamespace = BackendHelper.WebServicesXmlNamespace;
 
         public Pinger()
         {

@@ -11,6 +11,11 @@ namespace SybeNix.BackendRuntime.Code
     {
         public const string DefaultBackendBaseUrl = "https://www.example.com/";
 
+        /// <summary>
+        /// The XML namespace of the maker's web services.
+        /// </summary>
+        public const string WebServicesXmlNamespace = "http://www.example.com/webservices/";
+
         public static string ReplaceDefaultBackendUrl(string url)
         {
             var configured = FlexibleConfigurationManager.AppSettings["backendBaseUrl"];
