@@ -3,7 +3,7 @@ using DevExpress.XtraBars;
 namespace SybeNix.Main
 {
     /// <summary>
-    /// Shows and hides the items of the ribbon, the menus and the status bar.
+    /// Shows, hides, enables and disables the items of the ribbon, the menus and the status bar.
     /// </summary>
     public static class BarItemExtensions
     {
@@ -23,6 +23,11 @@ namespace SybeNix.Main
         public static void SetVisibleIfAlreadyVisible(this BarItem item, bool visible)
         {
             if (!visible) item.SetVisible(false);
+        }
+
+        public static void SetEnable(this BarItem item, bool enabled)
+        {
+            item.Enabled = enabled;
         }
     }
 }
