@@ -956,7 +956,7 @@ namespace SybeNix.Main.Helper.ExtendedTree
       } // finally
     } // MoveItemDownByOne
 
-    public void EnsureItemsOrderPositionsSet(object threadPoolManager, object postExecuteCallback, AsynchronousMode asynchronousMode, TreeListNode parentNode)
+    public void EnsureItemsOrderPositionsSet(object threadPoolManager, object postExecuteCallback = null, AsynchronousMode asynchronousMode = AsynchronousMode.Default, TreeListNode parentNode = null)
     {
       // Makes positions strictly increasing in display order while keeping existing gaps: for
       // example 0,5,5,2 becomes 0,5,6,7. Every child's Tag must be an IOrderPosition, or the cast
