@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 using Ralvenor.VoyagerLibrary.Tools.Storage;
 using Ralvenor.VoyagerLibrary.Common;
