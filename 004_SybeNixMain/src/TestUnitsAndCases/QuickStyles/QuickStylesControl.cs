@@ -10,6 +10,7 @@ using SybeNix.AppVersion;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Properties;
+using SybeNix.Main.UI.TestUnitsAndCases.QuickStyles;
 using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 

@@ -5,25 +5,15 @@ using System.Windows.Forms;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.App;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements;
-using SybeNix.Main.TestUnitsAndCases.PropertiesHelpers;
-using SybeNix.Main.Helper.Extern;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Tags;
-using SybeNix.Runtime.Code.BusinessLogic.Tasks;
-using SybeNix.Runtime.Code.BusinessLogic.TestRuns;
-using SybeNix.Runtime.Code.BusinessLogic.TestUnits;
-using SybeNix.Runtime.Code.BusinessLogic.Versions;
 using SybeNix.Main.Helper;
 using SybeNix.Main.Helper.Base;
-using SybeNix.Main.Helper.Localization;
-using SybeNix.Main.Helper.Picking;
 using SybeNix.Main.TestUnitsAndCases.TestCases;
 using Ralvenor.VoyagerLibrary.Tools;
-using SybeNix.Main.Attachments.AttachmentsHelper;
 using DevExpress.XtraBars;
 using SybeNix.Runtime.Code.BusinessLogic.Attachments;
-using SybeNix.Runtime.Code.BusinessLogic.Users;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 
 namespace SybeNix.Main.TestUnitsAndCases.TestCasesQuick

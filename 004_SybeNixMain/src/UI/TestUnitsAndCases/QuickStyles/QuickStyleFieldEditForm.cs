@@ -4,17 +4,13 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using System.Linq;
-using SybeNix.Runtime.Code.BusinessObjects.Quicks;
 using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
 using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles.StyleFieldPropertyGridProviders;
-using SybeNix.Main.UI.Workspacing.TabPageDocuments;
 using SybeNix.Main.UI.Helper.Base;
-using Ralvenor.VoyagerLibrary.WinForms.Controls;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 using Ralvenor.VoyagerLibrary.Logging;
 using Ralvenor.VoyagerLibrary.Common;
 using Ralvenor.VoyagerLibrary.Tools;
-using SybeNix.Main.UI.Helper.Base.EnhancedEventHandlerStuff;
 
 namespace SybeNix.Main.UI.TestUnitsAndCases.QuickStyles {
     public class QuickStyleFieldEditForm : ExtendedFormBase {

@@ -1,7 +1,7 @@
 using DevExpress.XtraEditors.Controls;
 using System;
 using System.Windows.Forms;
-using SybeNix.Main.Code.AppHost;
+using SybeNix.Main.AppHost;
 using SybeNix.Main.UI.Helper;
 using SybeNix.Main.UI.Helper.Base;
 using SybeNix.Main.UI.UserManagement;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using ExtendedControlsLibrary.Skinning;
 using SybeNix.LegacyUi;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
-using SybeNix.Main.Code.AppHost;
+using SybeNix.Main.AppHost;
 using SybeNix.Main.UI.Helper;
 using SybeNix.Main.UI.Helper.Base;
 using SybeNix.Main.UI.TestUnitsAndCases.TestVariants;

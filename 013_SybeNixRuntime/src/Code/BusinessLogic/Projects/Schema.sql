@@ -54,6 +54,7 @@ CREATE TABLE [TestCases] (
     [IsQuick] BIT NULL,
     [QuickStyleID] INT NULL,
     [EstimatedDuration] BIGINT NULL,
+    [DependsUponTestCaseIDs] NVARCHAR(1024) NULL,
     [Title] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL,
     [TestStepsDescription] NTEXT NULL,

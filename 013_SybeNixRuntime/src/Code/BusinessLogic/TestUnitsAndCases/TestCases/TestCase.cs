@@ -75,6 +75,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
 
         public System.TimeSpan EstimatedDuration { get; set; }
 
+        /// <summary>
+        /// The test cases to be tested before this one.
+        /// </summary>
+        public int[] DependsUponTestCaseIDs { get; set; } = new int[0];
+
         public override string TableName => "TestCases";
 
         public override string ShortTableName => "TC";
@@ -187,6 +192,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             IsQuick = DBHelper.ReadField(row["IsQuick"], false);
             QuickStyleID = DBHelper.ReadField(row["QuickStyleID"], 0);
             EstimatedDuration = System.TimeSpan.FromTicks(DBHelper.ReadField(row["EstimatedDuration"], 0L));
+            DependsUponTestCaseIDs = DBHelper.ReadFieldString(row["DependsUponTestCaseIDs"])
+                .Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray();
             ReviewFields.Load(this, row);
         }
 
@@ -202,6 +209,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             row["IsQuick"] = DBHelper.WriteField(IsQuick);
             row["QuickStyleID"] = DBHelper.WriteField(QuickStyleID);
             row["EstimatedDuration"] = DBHelper.WriteField(EstimatedDuration.Ticks);
+            row["DependsUponTestCaseIDs"] = DBHelper.WriteField(string.Join(",", DependsUponTestCaseIDs));
             ReviewFields.Store(this, row);
         }
 

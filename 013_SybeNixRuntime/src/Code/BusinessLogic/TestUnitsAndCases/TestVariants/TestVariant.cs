@@ -11,6 +11,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants
     {
         public string Title { get; set; }
 
+        public string Name => Title;
+
         public int OrderPosition { get; set; }
 
         public override string TableName => "TestVariants";
@@ -21,6 +23,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants
 
         public TestVariantValueCollection Values =>
             IsNullOrEmpty(this) ? new TestVariantValueCollection() : Project.TestVariantManager.GetTestVariantValues(this);
+
+        public int ValuesCount => Values.Count;
 
         public override void Load(DataRow row)
         {
