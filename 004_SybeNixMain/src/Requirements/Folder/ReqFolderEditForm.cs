@@ -15,7 +15,6 @@ using SybeNix.Main.Permissions;
 using SybeNix.Runtime.Code.BusinessLogic.Permissions.ActionControllers;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.Models;
 using SybeNix.Runtime.Code.Sys;
-using SybeNix.Runtime.Code.SysOptions;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 
 namespace SybeNix.Main.Requirements.Folder

@@ -1,4 +1,4 @@
-// Stand-in for Aspose.Words.DocumentBuilder: inserts content at a merge field's place; HTML goes in as its text.
+// Stand-in for Aspose.Words.DocumentBuilder: inserts content at a merge field's place or writes paragraphs at the end; HTML goes in as its text.
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Wordprocessing;
 using OxmlParagraph = DocumentFormat.OpenXml.Wordprocessing.Paragraph;
@@ -10,9 +10,30 @@ namespace Aspose.Words
         private readonly Document _document;
         private OpenXmlElement _cursor;
 
+        private readonly OxmlParagraph _format = new OxmlParagraph();
+
         public DocumentBuilder(Document doc)
         {
             _document = doc;
+            ParagraphFormat = new ParagraphFormat(doc, _format);
+        }
+
+        /// <summary>
+        /// The format of the paragraphs Writeln writes next.
+        /// </summary>
+        public ParagraphFormat ParagraphFormat { get; }
+
+        /// <summary>
+        /// Writes the text as a paragraph of the current format at the end of the document.
+        /// </summary>
+        public void Writeln(string text)
+        {
+            var paragraph = new OxmlParagraph();
+            if (_format.ParagraphProperties != null)
+                paragraph.AppendChild(_format.ParagraphProperties.CloneNode(true));
+            paragraph.AppendChild(new Run(new Text(text ?? string.Empty) { Space = SpaceProcessingModeValues.Preserve }));
+            _document.InsertBeforeSectionEnd(paragraph);
+            _cursor = null;
         }
 
         /// <summary>
