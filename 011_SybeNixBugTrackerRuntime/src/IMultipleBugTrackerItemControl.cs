@@ -1,7 +1,7 @@
 #region
 
 using SybeNix.BugTrackerRuntime.BusinessLogic;
-using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
+using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
 
 #endregion
 
@@ -14,6 +14,6 @@ namespace SybeNix.BugTrackerRuntime
     {
         BugTrackerItemCollection Items { get; set; }
 
-        void Initialize(PlannedTestCaseResultItem ptcri);
+        void Initialize(IBugTrackerAware bugTrackerAware);
     }
 }

@@ -1,6 +1,6 @@
 #region
 
-using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
+using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
 
 #endregion
 
@@ -16,6 +16,6 @@ namespace SybeNix.BugTrackerRuntime
 
         int BugTrackerID { get; set; }
 
-        void Initialize(PlannedTestCaseResultItem ptcri);
+        void Initialize(IBugTrackerAware ptcri);
     }
 }

@@ -10,6 +10,7 @@ using Ralvenor.VoyagerLibrary.Tools.Storage;
 using SybeNix.Main.ErrorHandling;
 using SybeNix.Main.HttpWebServer;
 using SybeNix.Main.Main;
+using SybeNix.Main.Modules;
 using SybeNix.PlugInConnector;
 using SybeNix.PlugInConnector.Common;
 using SybeNix.Runtime.Code.AppHost;
@@ -33,7 +34,7 @@ namespace SybeNix.Main.AppHost
         private Project _currentProject;
         private IPersistentPairStorage _globalPersistentStorage;
         private IPersistentPairStorage _userPersistentStorage;
-        private BugTrackerModuleBase _bugTrackerModule;
+        private BugTrackerModule _bugTrackerModule;
         private Form _mainForm;
         private GeneralPurposeWebServer _webServer;
         private event EventHandler<EventArgs> stateChanged;
@@ -74,7 +75,9 @@ namespace SybeNix.Main.AppHost
             }
         }
 
-        public override BugTrackerModuleBase BugTrackerModule => _bugTrackerModule;
+        public new BugTrackerModule BugTrackerModule => _bugTrackerModule;
+
+        protected override BugTrackerModuleBase BugTrackerModuleInstance => _bugTrackerModule;
 
         public override IPersistentPairStorage GlobalPersistentStorage => _globalPersistentStorage;
 
@@ -111,6 +114,7 @@ namespace SybeNix.Main.AppHost
             }
 
             _currentProject = ManufactureNewProject();
+            _bugTrackerModule = new BugTrackerModule(_currentProject);
         }
 
         /// <summary>

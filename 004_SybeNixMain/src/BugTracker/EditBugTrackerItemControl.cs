@@ -19,8 +19,8 @@ using Ralvenor.VoyagerLibrary.Common;
 using Ralvenor.VoyagerLibrary.Common.Collections;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Attachments;
-using SybeNix.Runtime.Code.BusinessLogic.BugTracker.Properties;
-using SybeNix.Runtime.Code.BusinessLogic.BugTracker.Settings;
+using SybeNix.BugTrackerRuntime.BusinessObjectProperties;
+using SybeNix.BugTrackerRuntime.BusinessObjects.Settings;
 using SybeNix.Runtime.Code.Helper;
 
 #endregion

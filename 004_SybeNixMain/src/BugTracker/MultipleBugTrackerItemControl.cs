@@ -18,17 +18,20 @@ using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Helper.Progress;
 using SybeNix.Runtime.Code.AppHost;
 using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
-using SybeNix.Runtime.Code.BusinessLogic.BugTracker.Properties;
+using SybeNix.BugTrackerRuntime;
+using SybeNix.BugTrackerRuntime.BusinessLogic;
+using SybeNix.BugTrackerRuntime.BusinessObjects;
+using SybeNix.BugTrackerRuntime.BusinessObjectProperties;
 using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using Ralvenor.VoyagerLibrary.WinForms.Common;
 using SybeNix.BackendRuntime;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
 using SybeNix.Main.Properties;
-using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Attachments;
-using SybeNix.Runtime.Code.BusinessLogic.BugTracker.Settings;
-using SybeNix.Runtime.Code.BusinessLogic.BugTracker.Settings.PropertyGridProvider;
+using SybeNix.BugTrackerRuntime.BusinessObjects.Settings;
+using BugTrackerPropertyGridProviderBase = SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider.BugTrackerPropertyGridProviderBase;
 
 namespace SybeNix.Main.BugTracker
 {

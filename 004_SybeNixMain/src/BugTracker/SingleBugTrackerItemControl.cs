@@ -12,21 +12,20 @@ using ExtendedControlsLibrary.Skinning.CustomDropDownButton;
 using ExtendedControlsLibrary.Skinning.CustomTextEdit;
 using MoreLinq;
 using Ralvenor.VoyagerLibrary.Common;
-using SybeNix.Loc;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.BugTracker.Settings.PropertyGridProviderWrapper;
 using SybeNix.Main.Helper;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Helper.Progress;
-using SybeNix.RuntimeBase.CustomMessageBoxes;
 using SybeNix.Runtime.Code.BusinessLogic.Attachments;
 using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
-using SybeNix.Runtime.Code.BusinessLogic.BugTracker.Properties;
-using SybeNix.Runtime.Code.BusinessLogic.BugTracker.Settings.PropertyGridProvider;
+using SybeNix.BugTrackerRuntime;
+using SybeNix.BugTrackerRuntime.BusinessLogic;
+using SybeNix.BugTrackerRuntime.BusinessObjects;
+using SybeNix.BugTrackerRuntime.BusinessObjectProperties;
+using BugTrackerPropertyGridProviderBase = SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider.BugTrackerPropertyGridProviderBase;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
-using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestCaseResults;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
-using SybeNix.Runtime.Code.Interfaces;
 
 namespace SybeNix.Main.BugTracker
 {

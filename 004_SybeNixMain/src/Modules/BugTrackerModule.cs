@@ -9,8 +9,8 @@ using SybeNix.Main.AppHost;
 using SybeNix.Main.BugTracker.Settings;
 using SybeNix.Main.WebAccess;
 
-using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
-using SybeNix.Runtime.Code.BusinessLogic.BugTracker.Settings.PropertyGridProvider;
+using SybeNix.BugTrackerRuntime.Module;
+using SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.Models;
@@ -37,7 +37,7 @@ using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
                 // Get current active window to show progress.
                 var currentForm = MainHost.GetIntelligentActiveForm();
 
-                ProxyProtect.DoProxyProtect(null, currentForm, () => { a(); return; });
+                ProxyProtect.DoProxyProtect((HttpWebClientProtocol)null, currentForm, () => { a(); return; });
             }, project) { }
 
         /// <summary>

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
-using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
-using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
+using SybeNix.BugTrackerRuntime.Module;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 
 namespace SybeNix.Main.Modules
 {

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Net;
 using System.Text;
 using BugTrackerApi.Common;
@@ -17,6 +18,7 @@ using SybeNix.BugTrackerRuntime.Module;
 using SybeNix.Runtime.Code.BusinessLogic.Attachments;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 using SybeNix.Runtime.Code.ThreadPooling;
 
@@ -59,15 +61,32 @@ namespace SybeNix.BugTrackerRuntime.BusinessLogic
                                                                              IWebProxy proxy,
                                                                              IAsynchronousCancel cancel)
         {
+            return CheckForModifiedBugTrackerIssues(_project.Settings.DynamicSettings, item => true, bugTrackerModule,
+                                                    proxy, action => action(), cancel);
+        }
+
+        /// <summary>
+        /// Checks the items that inScope picks; the check date and result are kept in settings
+        /// (the project's for a check of all items). Each tracker call runs through
+        /// remoteActionRunner.
+        /// </summary>
+        protected BugTrackerModificationResult CheckForModifiedBugTrackerIssues(PersistentDynamicSettings settings,
+                                                                                Func<BugTrackerItem, bool> inScope,
+                                                                                BugTrackerModuleBase bugTrackerModule,
+                                                                                IWebProxy proxy,
+                                                                                Action<Action> remoteActionRunner,
+                                                                                IAsynchronousCancel cancel)
+        {
             var modificationResult = new BugTrackerModificationResult();
 
-            var lastCheckDate = lastCheckDateForModifiedBugTrackerIssues;
-            doCheckForModifiedBugTrackerIssues(bugTrackerModule, proxy, cancel, modificationResult, lastCheckDate);
+            var lastCheckDate = ConvertHelper.ToDateTime(settings[SettingsKeyBugTrackerLastCheckForModifiedBugTrackerIssues]);
+            doCheckForModifiedBugTrackerIssues(bugTrackerModule, proxy, remoteActionRunner, cancel, inScope,
+                                               modificationResult, lastCheckDate);
 
-            lastCheckResult = modificationResult;
+            settings[SettingsKeyBugTrackerLastCheckForModifiedBugTrackerIssuesResult] = modificationResult.SerializeToString();
             // Local time is stored here and later compared directly with note dates, so both sides
             // must use the same time zone.
-            lastCheckDateForModifiedBugTrackerIssues = DateTime.Now;
+            settings[SettingsKeyBugTrackerLastCheckForModifiedBugTrackerIssues] = DateTime.Now;
 
             return modificationResult;
         }
@@ -79,47 +98,35 @@ namespace SybeNix.BugTrackerRuntime.BusinessLogic
 
         public BugTrackerModificationResult GetLastCheckResult()
         {
-            return lastCheckResult;
+            return GetLastCheckResult(_project.Settings.DynamicSettings);
         }
-
-        #region Persisting of Check-Result
 
         /// <summary>
-        /// Persisted as an XML string in the project settings; assigning null clears the entry, and
-        /// an empty or missing entry reads back as null.
+        /// An empty or missing entry reads back as null.
         /// </summary>
-        private BugTrackerModificationResult lastCheckResult
+        protected static BugTrackerModificationResult GetLastCheckResult(PersistentDynamicSettings settings)
         {
-            set
+            var serialized = settings[SettingsKeyBugTrackerLastCheckForModifiedBugTrackerIssuesResult] as string;
+            if (string.IsNullOrEmpty(serialized))
             {
-                _project.Settings.DynamicSettings[SettingsKeyBugTrackerLastCheckForModifiedBugTrackerIssuesResult] =
-                    value == null ? null : value.SerializeToString();
+                return null;
             }
-            get
-            {
-                var serialized =
-                    _project.Settings.DynamicSettings[SettingsKeyBugTrackerLastCheckForModifiedBugTrackerIssuesResult]
-                        as string;
-                if (string.IsNullOrEmpty(serialized))
-                {
-                    return null;
-                }
 
-                var modificationResult = new BugTrackerModificationResult();
-                modificationResult.DeserializeFromString(serialized);
-                return modificationResult;
-            }
+            var modificationResult = new BugTrackerModificationResult();
+            modificationResult.DeserializeFromString(serialized);
+            return modificationResult;
         }
 
-        #endregion
+
 
         /// <summary>
         /// The date condition in the query is commented out, so every bug tracker item is loaded on
         /// each run and only the note dates filter what gets imported.
         /// </summary>
         private void doCheckForModifiedBugTrackerIssues(BugTrackerModuleBase bugTrackerModule, IWebProxy proxy,
-                                                        IAsynchronousCancel cancel, BugTrackerModificationResult result,
-                                                        DateTime lastCheckDate)
+                                                        Action<Action> remoteActionRunner, IAsynchronousCancel cancel,
+                                                        Func<BugTrackerItem, bool> inScope,
+                                                        BugTrackerModificationResult result, DateTime lastCheckDate)
         {
             string sqlItem1;
 
@@ -133,7 +140,7 @@ namespace SybeNix.BugTrackerRuntime.BusinessLogic
                                                        new DataCacheInformation(new[] {"BugTrackerItems"}));
             var bugTrackerItems =
                 new BugTrackerItemCollection(
-                    DBObjectsManagerBase.LoadArrayFromTable<BugTrackerItem>(null, dataTable));
+                    DBObjectsManagerBase.LoadArrayFromTable<BugTrackerItem>(null, dataTable).Where(inScope));
 
             // When no items exist, result.Items stays as the caller created it, and no empty array
             // is assigned.
@@ -164,7 +171,8 @@ namespace SybeNix.BugTrackerRuntime.BusinessLogic
                                                                           advancedSettings);
 
                         var info = new NoteQueryInformation {BugID = bugTrackerItem.IssueID};
-                        NoteQueryResult[] noteQueryResults = btApi.GetNotesForIssue(info);
+                        NoteQueryResult[] noteQueryResults = null;
+                        remoteActionRunner(() => noteQueryResults = btApi.GetNotesForIssue(info));
 
                         bool foundNotes = false;
                         if (noteQueryResults != null)
@@ -236,23 +244,6 @@ namespace SybeNix.BugTrackerRuntime.BusinessLogic
         }
 
 
-        #region Persisting of LastCheckDate
 
-        /// <summary>
-        /// Stored as a DateTime in the project settings; what a missing value converts to is left
-        /// to ConvertHelper.ToDateTime.
-        /// </summary>
-        protected DateTime lastCheckDateForModifiedBugTrackerIssues
-        {
-            set { _project.Settings.DynamicSettings[SettingsKeyBugTrackerLastCheckForModifiedBugTrackerIssues] = value; }
-            get
-            {
-                return
-                    ConvertHelper.ToDateTime(
-                        _project.Settings.DynamicSettings[SettingsKeyBugTrackerLastCheckForModifiedBugTrackerIssues]);
-            }
-        }
-
-        #endregion
     }
 }

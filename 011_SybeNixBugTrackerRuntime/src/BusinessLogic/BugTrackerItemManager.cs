@@ -12,6 +12,7 @@ using Ralvenor.VoyagerLibrary.Data.Base;
 
 using SybeNix.Runtime.Code.BusinessObjects;
 
+using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 
 
@@ -71,11 +72,12 @@ namespace SybeNix.BugTrackerRuntime.BusinessLogic
 		}
 
         /// <summary>
-        /// Gets the bugtracker items for a specific planned test case result item
+        /// Gets the bugtracker items linked to an object (a result item by its own column, any
+        /// other object by its table and ID)
         /// </summary>
-        /// <param name="ptcri">The planned test case result item</param>
+        /// <param name="owner">The object</param>
         /// <returns>A BugTrackerItemCollection object</returns>
-		public BugTrackerItemCollection GetBugTrackerItemsForObject(PlannedTestCaseResultItem ptcri)
+		public BugTrackerItemCollection GetBugTrackerItemsForObject(IBugTrackerAware owner)
 		{
 			// The querier comes from the host's current project, not from the project passed to
 			// the constructor, so queries follow whichever project is current when called.
@@ -84,11 +86,14 @@ namespace SybeNix.BugTrackerRuntime.BusinessLogic
 			string query = 
 				@"SELECT *
 						FROM [BugTrackerItems] 
-						WHERE [PlannedTestCaseResultItemID]=@PlannedTestCaseResultItemID
+						WHERE " + (owner is PlannedTestCaseResultItem
+							? "[PlannedTestCaseResultItemID]=@ID"
+							: "[OwnerTableName]=@TableName AND [OwnerID]=@ID") + @"
 						ORDER BY DateCreated ASC";
 
 			IAdoNetParameterCollection parameters = querier.CreateParameterCollection(
-							querier.CreateParameter("@PlannedTestCaseResultItemID", ptcri.ID)
+							querier.CreateParameter("@ID", owner.ID),
+							querier.CreateParameter("@TableName", owner.TableName)
 							);
 
 			// The "BugTrackerItems" table name is passed as the cache tag, so cached results stay

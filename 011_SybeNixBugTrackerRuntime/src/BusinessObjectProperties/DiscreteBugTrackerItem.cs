@@ -16,6 +16,7 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjectProperties
         RootUrl,
         RawProjectUrl,
         RawTicketUrl,
-        BugTrackerItems
+        Collection,
+        RelatedItem
     }
 }

@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using SybeNix.Runtime.Code.AppHost;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
+using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
+using SybeNix.Runtime.Code.BusinessLogic.Chaining;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 using Ralvenor.VoyagerLibrary.Data;
 using Ralvenor.VoyagerLibrary.Data.Caching;
@@ -9,9 +11,10 @@ using SybeNix.BugTrackerRuntime.Properties;
 
 namespace SybeNix.BugTrackerRuntime.BusinessObjects
 {
-  public class BugTrackerItem : DBObjectBase
+  public class BugTrackerItem : DBObjectBase, IChainElement
   {
     private PlannedTestCaseResultItem _plannedTestCaseResultItem;
+    private IBugTrackerAware _ownerObject;
 
     #region Properties
 
@@ -36,6 +39,36 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects
     }
 
     public string UserSamNameCreated { get; set; }
+
+    /// <summary>
+    /// The issue's state as the tracker last reported it.
+    /// </summary>
+    public string State { get; set; }
+
+    /// <summary>
+    /// Table and ID of the object the issue is linked to, where it is no result item (a result
+    /// item is kept in PlannedTestCaseResultItemID).
+    /// </summary>
+    public string OwnerTableName { get; set; }
+    public int OwnerID { get; set; }
+
+    public IBugTrackerAware OwnerObject
+    {
+      get
+      {
+        return _ownerObject ?? (_ownerObject = string.IsNullOrEmpty(OwnerTableName)
+          ? PlannedTestCaseResultItem
+          : Host.Current.CurrentProject.LoadDynamicDBObject(OwnerID, OwnerTableName) as IBugTrackerAware);
+      }
+      set
+      {
+        _ownerObject = value;
+        _plannedTestCaseResultItem = value as PlannedTestCaseResultItem;
+        PlannedTestCaseResultItemID = _plannedTestCaseResultItem == null ? 0 : value.ID;
+        OwnerTableName = _plannedTestCaseResultItem == null ? value.TableName : null;
+        OwnerID = _plannedTestCaseResultItem == null ? value.ID : 0;
+      }
+    }
 
     public string UserSamNameCreatedIntelligent
     {
@@ -95,6 +128,9 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects
       IssueID = DBHelper.ReadField(row["IssueID"], 0);
       AlternativeIssueID = DBHelper.ReadField(row["AlternativeIssueID"], string.Empty);
       UserSamNameCreated = DBHelper.ReadFieldString(row["UserSamNameCreated"]);
+      State = DBHelper.ReadFieldString(row["State"]);
+      OwnerTableName = DBHelper.ReadFieldString(row["OwnerTableName"]);
+      OwnerID = DBHelper.ReadField(row["OwnerID"], 0);
     }
 
     public override void Store()
@@ -127,6 +163,9 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects
       row["IssueID"] = DBHelper.WriteField(IssueID);
       row["AlternativeIssueID"] = DBHelper.WriteField(AlternativeIssueID);
       row["UserSamNameCreated"] = DBHelper.WriteField(UserSamNameCreated);
+      row["State"] = DBHelper.WriteField(State);
+      row["OwnerTableName"] = DBHelper.WriteField(OwnerTableName);
+      row["OwnerID"] = DBHelper.WriteField(OwnerID);
       // DateModified is always stamped with local time on every store.
       row["DateModified"] = DBHelper.WriteField(DateTime.Now);
     }
@@ -135,6 +174,20 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects
     {
       return UserReadableObjectType;
     }
+
+    int IChainElement.ChainItemID => ID;
+
+    string IChainElement.ChainItemTableName => TableName;
+
+    string IChainElement.ChainItemName => AlternativeIssueIDIntelligent;
+
+    string IChainElement.ChainItemUserReadableType => UserReadableObjectType;
+
+    string IChainElement.ChainItemVisualParentPath => (OwnerObject as IChainElement)?.ChainItemName;
+
+    string IChainElement.ChainItemCustomStatus => State;
+
+    bool IChainElement.IsHotLinkable => false;
 
     #endregion
   }

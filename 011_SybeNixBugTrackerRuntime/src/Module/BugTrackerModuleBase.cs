@@ -8,9 +8,13 @@ using SybeNix.BugTrackerRuntime.BusinessLogic;
 using SybeNix.BugTrackerRuntime.BusinessObjectProperties;
 using SybeNix.BugTrackerRuntime.BusinessObjects;
 using SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider;
+using SybeNix.BugTrackerRuntime.Properties;
 using SybeNix.Runtime.Code.AppHost;
 using SybeNix.Runtime.Code.BusinessLogic.Attachments;
+using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
+using SybeNix.Runtime.Code.BusinessLogic.Chaining;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.Requirements.Models;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
@@ -31,11 +35,28 @@ namespace SybeNix.BugTrackerRuntime.Module
 	public abstract class BugTrackerModuleBase : SybeNix.Runtime.Code.BusinessLogic.BugTracker.BugTrackerModuleBase, IBugTrackerModuleBase
 	{
 		public BugTrackerItemManager BugTrackerItemManager { get; private set; }
+
+		private readonly Func<IWebProxy> _webProxy;
+		private readonly Action<Action> _remoteActionRunner;
+
 		#region CTOR
 
-		protected BugTrackerModuleBase(Project project)
+		/// <summary>
+		/// webProxy gives the proxy for each tracker call; remoteActionRunner runs each call (the
+		/// host wraps it to ask for proxy credentials and to retry).
+		/// </summary>
+		protected BugTrackerModuleBase(Func<IWebProxy> webProxy, Action<Action> remoteActionRunner, Project project)
 		{
+			_webProxy = webProxy;
+			_remoteActionRunner = remoteActionRunner;
 			BugTrackerItemManager = new BugTrackerItemManager(project);
+		}
+
+		public IWebProxy WebProxy => _webProxy();
+
+		public void RunRemoteAction(Action action)
+		{
+			_remoteActionRunner(action);
 		}
 
 		#endregion
@@ -120,26 +141,30 @@ namespace SybeNix.BugTrackerRuntime.Module
 		}
 		#endregion
 
-        #region public void ExtractInformation(PlannedTestCaseResultItem ptcri, out string summary, out string description, out AttachmentCollection attachments)
+        #region public void ExtractInformation(IBugTrackerAware bugTrackerAware, out string summary, out string description, out AttachmentCollection attachments)
 
 		/// <summary>
-		/// Collects what is filed as a new issue: the planned test case title as summary and the
-		/// result description without HTML tags or entities, trimmed. Attachments are never null;
-		/// an empty collection stands in for none.
+		/// Collects what is filed as a new issue: the title (for a result, its planned test case's)
+		/// as summary and the description without HTML tags or entities, trimmed. Attachments are
+		/// never null; an empty collection stands in for none.
 		/// </summary>
-		public void ExtractInformation(PlannedTestCaseResultItem ptcri, out string summary, out string description, out AttachmentCollection attachments)
+		public void ExtractInformation(IBugTrackerAware bugTrackerAware, out string summary, out string description, out AttachmentCollection attachments)
 		{
-			PlannedTestCase pt = ptcri.PlannedTestCase;
-			summary = pt.TitleIntelligent;
+			var ptcri = bugTrackerAware as PlannedTestCaseResultItem;
+			summary = ptcri != null ? ptcri.PlannedTestCase.TitleIntelligent : ((IChainElement)bugTrackerAware).ChainItemName;
 
-			description = SybeNixHtmlHelper.CleanupHtmlEntities(SybeNixHtmlHelper.StripHtmlTags(ptcri.Description));
+			string html = ptcri != null ? ptcri.Description
+				: bugTrackerAware is TestCase tc ? tc.Description
+				: bugTrackerAware is PlannedTestCase ptc ? ptc.Description
+				: (bugTrackerAware as ReqObjectBase)?.Description;
+			description = SybeNixHtmlHelper.CleanupHtmlEntities(SybeNixHtmlHelper.StripHtmlTags(html));
 
 			if (!string.IsNullOrEmpty(description))
 			{
 				description = description.Trim();
 			}
 
-			AttachmentCollection attachmentsResult = ptcri.Attachments;
+			AttachmentCollection attachmentsResult = ptcri != null ? ptcri.Attachments : (bugTrackerAware as IAttachmentAware)?.Attachments;
 
 			if (attachmentsResult != null && attachmentsResult.Count > 0)
 			{
@@ -152,18 +177,18 @@ namespace SybeNix.BugTrackerRuntime.Module
 		}
 		#endregion
 
-        #region public void DoAddBugTrackerItem(PlannedTestCaseResultItem plannedTestCaseResultItem, string summary, string description, AttachmentCollection attachments, Dictionary<string, string> advancedSettings, IWebProxy proxy)
+        #region public void DoAddBugTrackerItem(IBugTrackerAware bugTrackerAware, string summary, string description, AttachmentCollection attachments, Dictionary<string, string> advancedSettings)
 
 		/// <summary>
-		/// Files a new issue and then stores a local BugTrackerItem linking its IDs to the result
-		/// item. If AddIssue throws, nothing is stored locally.
+		/// Files a new issue and then stores a local BugTrackerItem linking its IDs to the object.
+		/// If AddIssue throws, nothing is stored locally.
 		/// </summary>
-		public void DoAddBugTrackerItem(PlannedTestCaseResultItem plannedTestCaseResultItem, string summary, string description, AttachmentCollection attachments, Dictionary<string, string> advancedSettings, IWebProxy proxy)
+		public void DoAddBugTrackerItem(IBugTrackerAware bugTrackerAware, string summary, string description, AttachmentCollection attachments, Dictionary<string, string> advancedSettings)
 		{
 			BugTrackerApi.Common.BugTrackerApi bt;
 			PlannedTestCaseResultItemPropertyGridProvider rtchProvider;
 			Dictionary<string, string> ads;
-			GetBugTrackerApiInstance(this, plannedTestCaseResultItem, advancedSettings, proxy, out bt, out rtchProvider, out ads);
+			GetBugTrackerApiInstance(this, bugTrackerAware, advancedSettings, WebProxy, out bt, out rtchProvider, out ads);
 
 			// The caller's advancedSettings go into the issue unexpanded, while the API settings
 			// get the merged and expanded copy.
@@ -176,12 +201,13 @@ namespace SybeNix.BugTrackerRuntime.Module
                 ,Attachments = getAttachments(attachments)
 			};
 
-			IssueResult issueResult = bt.AddIssue(newIssueInformation);
+			IssueResult issueResult = null;
+			RunRemoteAction(() => issueResult = bt.AddIssue(newIssueInformation));
 
 			BugTrackerItem bugTrackerItem = BugTrackerItemManager.CreateNewBugTrackerItem();
 			bugTrackerItem.IssueID = issueResult.IssueID;
 			bugTrackerItem.AlternativeIssueID = issueResult.AlternativeIssueID;
-			bugTrackerItem.PlannedTestCaseResultItemID = plannedTestCaseResultItem.ID;
+			bugTrackerItem.OwnerObject = bugTrackerAware;
             // The creator is taken from the current host project, not from the result item's
             // project.
             bugTrackerItem.UserSamNameCreated = Host.Current.CurrentProject.Settings.CurrentUserSamName;
@@ -189,21 +215,25 @@ namespace SybeNix.BugTrackerRuntime.Module
 		}
 
 		/// <summary>
-		/// Gathers settings for one result item. Advanced settings come from the caller or else the
-		/// result item, merged with the test result's settings, and are expanded before use.
-		/// User-level credentials win over result-item ones; author credentials come only from the
-		/// user.
+		/// Gathers settings for one object. Advanced settings come from the caller or else the
+		/// object, for a result item merged with its test result's settings, and are expanded
+		/// before use. User-level credentials win over the object's; author credentials come only
+		/// from the user.
 		/// </summary>
-		internal static void GetBugTrackerApiInstance(BugTrackerModuleBase bugTrackerModuleBase, PlannedTestCaseResultItem plannedTestCaseResultItem, Dictionary<string, string> advancedSettings, IWebProxy proxy, out BugTrackerApi.Common.BugTrackerApi bt, out PlannedTestCaseResultItemPropertyGridProvider rtchProvider, out Dictionary<string, string> ads)
+		internal static void GetBugTrackerApiInstance(BugTrackerModuleBase bugTrackerModuleBase, IBugTrackerAware bugTrackerAware, Dictionary<string, string> advancedSettings, IWebProxy proxy, out BugTrackerApi.Common.BugTrackerApi bt, out PlannedTestCaseResultItemPropertyGridProvider rtchProvider, out Dictionary<string, string> ads)
         {
-            rtchProvider = new PlannedTestCaseResultItemPropertyGridProvider(bugTrackerModuleBase, plannedTestCaseResultItem);
-            ProjectPropertyGridProvider projectConfigProvider = new ProjectPropertyGridProvider(bugTrackerModuleBase, plannedTestCaseResultItem.Project);
-            UserPropertyGridProvider userProvider = new UserPropertyGridProvider(bugTrackerModuleBase, plannedTestCaseResultItem.Project.Settings.CurrentUser);
+            rtchProvider = new PlannedTestCaseResultItemPropertyGridProvider(bugTrackerModuleBase, bugTrackerAware);
+            ProjectPropertyGridProvider projectConfigProvider = new ProjectPropertyGridProvider(bugTrackerModuleBase, bugTrackerAware.Project);
+            UserPropertyGridProvider userProvider = new UserPropertyGridProvider(bugTrackerModuleBase, bugTrackerAware.Project.Settings.CurrentUser);
 
-            TestResultPropertyGridProvider trProvider = new TestResultPropertyGridProvider(bugTrackerModuleBase, plannedTestCaseResultItem.TestResult);
             Dictionary<string, string> bugTrackerAdvancedSettings = advancedSettings ?? rtchProvider.LookupBugTrackerAdvancedSettings();
 
-            bugTrackerAdvancedSettings = BugTrackerPropertyGridProviderBase.MergeAdvancedSettings(trProvider.BugTrackerAdvancedSettings.AdvancedSettings, bugTrackerAdvancedSettings);
+            var testResult = (bugTrackerAware as PlannedTestCaseResultItem)?.TestResult;
+            if (testResult != null)
+            {
+                TestResultPropertyGridProvider trProvider = new TestResultPropertyGridProvider(bugTrackerModuleBase, testResult);
+                bugTrackerAdvancedSettings = BugTrackerPropertyGridProviderBase.MergeAdvancedSettings(trProvider.BugTrackerAdvancedSettings.AdvancedSettings, bugTrackerAdvancedSettings);
+            }
 
             // Zunächst Platzhalter ersetzen:
             ads = ExpandPlaceHolders(bugTrackerAdvancedSettings);
@@ -256,35 +286,39 @@ namespace SybeNix.BugTrackerRuntime.Module
 		}
 		#endregion
 
-        #region public void DoUpdateBugTrackerItem(BugTrackerItem bugTrackerItem, string description, Dictionary<string, string> advancedSettings, IWebProxy proxy)
+        #region public void DoUpdateBugTrackerItem(BugTrackerItem bugTrackerItem, string description, AttachmentCollection attachments, Dictionary<string, string> advancedSettings)
 
 		/// <summary>
-		/// Adds a note to the issue already linked to this item, using its stored IssueID.
+		/// Adds the description (and the attachments) as a note on the issue already linked to
+		/// this item. Unlike adding an issue, the note carries the merged and expanded advanced
+		/// settings.
 		/// </summary>
-		public void DoUpdateBugTrackerItem(BugTrackerItem bugTrackerItem, string description, Dictionary<string, string> advancedSettings, IWebProxy proxy)
-		{
-			this.DoUpdateBugTrackerItem(bugTrackerItem.PlannedTestCaseResultItem, bugTrackerItem.IssueID, description, advancedSettings, proxy);
-		}
-
-		/// <summary>
-		/// Adds the description as a note on an existing issue. Unlike adding an issue, the note
-		/// carries the merged and expanded advanced settings.
-		/// </summary>
-		public void DoUpdateBugTrackerItem(PlannedTestCaseResultItem plannedTestCaseResultItem, int issueId, string description, Dictionary<string, string> advancedSettings, IWebProxy proxy)
+		public void DoUpdateBugTrackerItem(BugTrackerItem bugTrackerItem, string description, AttachmentCollection attachments, Dictionary<string, string> advancedSettings)
 		{
 			BugTrackerApi.Common.BugTrackerApi bt;
 			PlannedTestCaseResultItemPropertyGridProvider rtchProvider;
 			Dictionary<string, string> ads;
-			GetBugTrackerApiInstance(this, plannedTestCaseResultItem, advancedSettings, proxy, out bt, out rtchProvider, out ads);
+			GetBugTrackerApiInstance(this, bugTrackerItem.OwnerObject, advancedSettings, WebProxy, out bt, out rtchProvider, out ads);
 
 			NoteInformation newNoteInformation = new NoteInformation()
 				{
-					BugID = issueId
+					BugID = bugTrackerItem.IssueID
 					,Note = description
 					,AdvancedSettings = ads
+					,Attachments = getAttachments(attachments)
 				};
 
-			bt.AddNote(newNoteInformation);
+			RunRemoteAction(() => bt.AddNote(newNoteInformation));
+		}
+
+		/// <summary>
+		/// The note left in a tracker issue that is linked to an object: which object, of which
+		/// type and where it stands.
+		/// </summary>
+		public static string MakeNote(IBugTrackerAware bugTrackerAware)
+		{
+			var element = (IChainElement)bugTrackerAware;
+			return string.Format(Resources.BugTrackerModuleBase_MakeNote, element.ChainItemUserReadableType, element.ChainItemName, element.ChainItemVisualParentPath);
 		}
 		#endregion
 
@@ -341,8 +375,8 @@ namespace SybeNix.BugTrackerRuntime.Module
         #region public object GetDiscreteValue(DiscreteBugTrackerItem key, object scopeElement)
 
 		/// <summary>
-		/// scopeElement must be an IDynamicSettingsProvider, and a PlannedTestCaseResultItem for
-		/// BugTrackerItems, or the cast throws. The URL values come back with placeholders
+		/// scopeElement must be an IDynamicSettingsProvider, and an IBugTrackerAware for the
+		/// item keys, or the cast throws. The URL values come back with placeholders
 		/// expanded.
 		/// </summary>
 		public object GetDiscreteValue(DiscreteBugTrackerItem key, object scopeElement)
@@ -379,11 +413,11 @@ namespace SybeNix.BugTrackerRuntime.Module
 					return ExpandPlaceHolders(ppgpRawProjectUrl.BugTrackerRawProjectUrl);
 				#endregion
 
-				#region case DiscreteBugTrackerItem.BugTrackerItems
+				#region case DiscreteBugTrackerItem.Collection, DiscreteBugTrackerItem.RelatedItem
 
-				case DiscreteBugTrackerItem.BugTrackerItems:
-                    PlannedTestCaseResultItem plannedTestCaseResultItem = (PlannedTestCaseResultItem)dispProvider;
-                    return BugTrackerItemManager.GetBugTrackerItemsForObject(plannedTestCaseResultItem);
+				case DiscreteBugTrackerItem.Collection:
+				case DiscreteBugTrackerItem.RelatedItem:
+                    return BugTrackerItemManager.GetBugTrackerItemsForObject((IBugTrackerAware)dispProvider);
 				#endregion
 
 				default:
@@ -430,21 +464,23 @@ namespace SybeNix.BugTrackerRuntime.Module
 		}
 		#endregion
 
-		#region public string GetBugTicketUrl(int issueID)
+		#region public string GetBugTicketUrl(int issueID, string alternativeIssueID, IBugTrackerAware bugTrackerAware)
 
 		/// <summary>
-		/// The issue ID goes through the API's TranslateIssueID before replacing {BugID}. The API
+		/// {BugID} is replaced by the tracker's alternative ID where it gave one, else by the issue
+		/// ID as the API's TranslateIssueID gives it for the object's tracker project. The API
 		/// instance is built even when no ticket URL template exists.
 		/// </summary>
-		public string GetBugTicketUrl(int issueID)
+		public string GetBugTicketUrl(int issueID, string alternativeIssueID, IBugTrackerAware bugTrackerAware)
 		{
-			BugTrackerApi.Common.BugTrackerApi bt = getGeneralBugTrackerApi(null, null);
+			BugTrackerApi.Common.BugTrackerApi bt = getGeneralBugTrackerApi(null, WebProxy);
 
 			string rawTicketUrl = GetDiscreteValue(DiscreteBugTrackerItem.RawTicketUrl, Host.Current.CurrentProject) as string;
 
 			if (!string.IsNullOrEmpty(rawTicketUrl))
 			{
-				rawTicketUrl = rawTicketUrl.Replace("{BugID}", bt.TranslateIssueID(0, issueID, null));
+				int projectID = bugTrackerAware == null ? 0 : new PlannedTestCaseResultItemPropertyGridProvider(this, bugTrackerAware).LookupBugTrackerProjectID();
+				rawTicketUrl = rawTicketUrl.Replace("{BugID}", string.IsNullOrEmpty(alternativeIssueID) ? bt.TranslateIssueID(projectID, issueID, null) : alternativeIssueID);
 			}
 			else
 			{

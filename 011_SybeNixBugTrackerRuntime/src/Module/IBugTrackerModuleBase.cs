@@ -1,15 +1,13 @@
 #region
 
 using System.Collections.Generic;
-using System.Net;
-using System.Runtime.Remoting;
 using BugTrackerApi.Common;
 using SybeNix.BugTrackerRuntime.BusinessObjectProperties;
 using SybeNix.BugTrackerRuntime.BusinessObjects;
 using SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider;
 using SybeNix.Runtime.Code.BusinessLogic.Attachments;
+using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
-using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 
 #endregion
 
@@ -32,28 +30,26 @@ namespace SybeNix.BugTrackerRuntime.Module
         object GetDiscreteValue(DiscreteBugTrackerItem key, object scopeElement);
 
         /// <summary>
-        /// Builds the issue summary, description and attachments from a test result, and they are
+        /// Builds the issue summary, description and attachments from an object, and they are
         /// then handed to DoAddBugTrackerItem.
         /// </summary>
-        void ExtractInformation(PlannedTestCaseResultItem plannedTestCaseResultItem,
+        void ExtractInformation(IBugTrackerAware bugTrackerAware,
                                 out string summary,
                                 out string description,
                                 out AttachmentCollection attachments);
 
         /// <summary>
-        /// The proxy is used for the module's web calls and may be null when no proxy is
-        /// configured.
+        /// Files a new issue for the object and links it; the module's web proxy is used.
         /// </summary>
-        void DoAddBugTrackerItem(PlannedTestCaseResultItem plannedTestCaseResultItem,
+        void DoAddBugTrackerItem(IBugTrackerAware bugTrackerAware,
                                  string summary,
                                  string description,
                                  AttachmentCollection attachments,
-                                 Dictionary<string, string> advancedSettings,
-                                 IWebProxy proxy);
+                                 Dictionary<string, string> advancedSettings);
 
         void DoUpdateBugTrackerItem(BugTrackerItem bugTrackerItem,
                                     string description,
-                                    Dictionary<string, string> advancedSettings,
-                                    IWebProxy proxy);
-        }
+                                    AttachmentCollection attachments,
+                                    Dictionary<string, string> advancedSettings);
+    }
 }

@@ -145,5 +145,7 @@ namespace SybeNix.BugTrackerRuntime.Properties {
         internal static string SR_UseTheUserLoginNameAsUserName_DisplayName => ResourceManager.GetString("SR_UseTheUserLoginNameAsUserName_DisplayName", Culture);
 
         internal static string SR_WebService_Category => ResourceManager.GetString("SR_WebService_Category", Culture);
+
+        internal static string BugTrackerModuleBase_MakeNote => ResourceManager.GetString("BugTrackerModuleBase_MakeNote", Culture);
     }
 }

@@ -8,8 +8,8 @@ using SybeNix.Main.AppHost;
 using SybeNix.Main.Helper.Progress;
 using SybeNix.Main.Properties;
 using SybeNix.Main.WebAccess;
-using SybeNix.Runtime.Code.BusinessLogic.Base;
-using SybeNix.Runtime.Code.BusinessLogic.BugTracker.ImportIntoPlannedTestCases;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
+using SybeNix.BugTrackerRuntime.ImportIntoPlannedTestCases;
 using SybeNix.Runtime.Code.ThreadPooling;
 using ExtendedControlsLibrary.Specialized.MessageBox;
 

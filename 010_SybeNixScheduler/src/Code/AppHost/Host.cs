@@ -85,7 +85,7 @@ namespace SybeNix.Scheduler.Code.AppHost
 
         public override IPersistentPairStorage UserPersistentStorage => _userPersistentStorage;
 
-        public override BugTrackerModuleBase BugTrackerModule => null;
+        protected override BugTrackerModuleBase BugTrackerModuleInstance => null;
 
         public override SybeNix.Runtime.Code.BusinessLogic.Projects.Project CurrentProject => _currentProject;
 

@@ -119,7 +119,7 @@ namespace SybeNix.Scheduler.Code.AppHost
 			get { return _userPersistentStorage; }
 		}
 
-		public override BugTrackerModuleBase BugTrackerModule
+		protected override BugTrackerModuleBase BugTrackerModuleInstance
 		{
 			get { return null; }
 			}

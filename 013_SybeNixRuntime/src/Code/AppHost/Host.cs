@@ -44,9 +44,12 @@ namespace SybeNix.Runtime.Code.AppHost
         public abstract IInlineImageUrlConverter InlineImageUrlConverter { get; }
 
         /// <summary>
-        /// The bug tracker connection; null where the program has none.
+        /// The bug tracker connection; null where the program has none. A host may name it by its
+        /// own module type under the same name.
         /// </summary>
-        public abstract BugTrackerModuleBase BugTrackerModule { get; }
+        public BugTrackerModuleBase BugTrackerModule => BugTrackerModuleInstance;
+
+        protected abstract BugTrackerModuleBase BugTrackerModuleInstance { get; }
 
         public virtual bool WantParseCommandLine => false;
 

@@ -7,5 +7,6 @@ namespace BugTrackerApi.Common
         public int BugID { get; set; }
         public string Note { get; set; }
         public Dictionary<string, string> AdvancedSettings { get; set; }
+        public Attachment[] Attachments { get; set; }
     }
 }

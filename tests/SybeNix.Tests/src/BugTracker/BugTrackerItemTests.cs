@@ -59,7 +59,7 @@ namespace SybeNix.Tests.BugTracker
         private sealed class Module : BugTrackerModuleBase
         {
             public Module(Project project)
-                : base(project)
+                : base(() => null, action => action(), project)
             {
             }
         }

@@ -24,7 +24,7 @@ namespace SybeNix.Tests.Runtime
         public override IntPtr MainFormHandle => IntPtr.Zero;
         public override IPlugInHost PlugInHost { get; set; }
         public override IInlineImageUrlConverter InlineImageUrlConverter => null;
-        public override SybeNix.Runtime.Code.BusinessLogic.BugTracker.BugTrackerModuleBase BugTrackerModule => null;
+        protected override SybeNix.Runtime.Code.BusinessLogic.BugTracker.BugTrackerModuleBase BugTrackerModuleInstance => null;
         public override IPersistentPairStorage GlobalPersistentStorage => null;
         public override IPersistentPairStorage UserPersistentStorage => null;
         public override object ExecuteMethod(string methodName, params object[] arguments) =>

@@ -17,7 +17,10 @@ CREATE TABLE [BugTrackerItems] (
     [PlannedTestCaseResultItemID] INT NULL,
     [IssueID] INT NULL,
     [AlternativeIssueID] NVARCHAR(255) NULL,
-    [UserSamNameCreated] NVARCHAR(255) NULL
+    [UserSamNameCreated] NVARCHAR(255) NULL,
+    [State] NVARCHAR(255) NULL,
+    [OwnerTableName] NVARCHAR(255) NULL,
+    [OwnerID] INT NULL
 );
 
 CREATE TABLE [TestSuits] (

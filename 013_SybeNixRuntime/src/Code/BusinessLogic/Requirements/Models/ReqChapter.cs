@@ -3,6 +3,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Requirements.Models
     using System.Data;
     using Ralvenor.VoyagerLibrary.Data;
     using Ralvenor.VoyagerLibrary.Tools;
+    using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
+    using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Code.BusinessLogic.Chaining;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
@@ -13,8 +15,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Requirements.Models
     /// A chapter of a requirements document: a top-level chapter has the document as its parent,
     /// a sub-chapter its parent chapter. Every chapter knows its document.
     /// </summary>
-    public class ReqChapter : ReqObjectBase, IChainElement, IReviewable
+    public class ReqChapter : ReqObjectBase, IChainElement, IReviewable, IBugTrackerAware
     {
+        public IDynamicSettingsProvider ParentDynamicSettingsProvider => Project;
+
         public ReviewItemState ReviewState { get; set; }
 
         public int ReviewUserGroupID { get; set; }

@@ -5,6 +5,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
+    using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Code.BusinessLogic.Chaining;
     using SybeNix.Runtime.Code.BusinessLogic.Path;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
@@ -20,8 +22,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     /// A test case as planned in a planned test unit: the test case's texts as they were when it
     /// was planned, the tester's remarks for all its variants, and its planned variants.
     /// </summary>
-    public class PlannedTestCase : TestPlansAndRunsHierarchyObjectBase, ITestResultAware, IVisualPathProvider, IChainElement
+    public class PlannedTestCase : TestPlansAndRunsHierarchyObjectBase, ITestResultAware, IVisualPathProvider, IChainElement, IBugTrackerAware
     {
+        public IDynamicSettingsProvider ParentDynamicSettingsProvider => (IDynamicSettingsProvider)TestRun ?? Project;
+
         public string TestCaseTitle { get; set; }
 
         public string Title

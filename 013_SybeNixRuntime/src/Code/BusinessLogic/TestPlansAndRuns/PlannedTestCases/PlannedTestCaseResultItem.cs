@@ -1,5 +1,6 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
 {
+    using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
     using SybeNix.Runtime.Code.BusinessLogic.Attachments;
     using SybeNix.Runtime.Code.BusinessLogic.Chaining;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
@@ -16,7 +17,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     /// remarks, who tested, when, and how long it took; a quick test case adds one detail per
     /// step.
     /// </summary>
-    public class PlannedTestCaseResultItem : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, ISimpleResultItem, IChainElement
+    public class PlannedTestCaseResultItem : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, ISimpleResultItem, IChainElement, IBugTrackerAware
     {
         public IDynamicSettingsProvider ParentDynamicSettingsProvider => (IDynamicSettingsProvider)PlannedTestCase?.TestRun ?? Project;
 

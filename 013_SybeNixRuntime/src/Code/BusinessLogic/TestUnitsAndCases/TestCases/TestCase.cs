@@ -4,6 +4,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
     using Ralvenor.VoyagerLibrary.Tools;
+    using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
+    using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Code.BusinessLogic.Attachments;
     using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Code.BusinessLogic.Chaining;
@@ -21,8 +23,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     /// <summary>
     /// A test case of the library, in one test unit, with its variants (one of them primary).
     /// </summary>
-    public class TestCase : OrderPositionExtendedDBObjectBase, IPermittableObject, IAttributeAware, IAttachmentAware, ITaggable, IChainElement, IReviewable, ITitle, IVisualPathProvider
+    public class TestCase : OrderPositionExtendedDBObjectBase, IPermittableObject, IAttributeAware, IAttachmentAware, ITaggable, IChainElement, IReviewable, ITitle, IVisualPathProvider, IBugTrackerAware
     {
+        public IDynamicSettingsProvider ParentDynamicSettingsProvider => (IDynamicSettingsProvider)TestUnit ?? Project;
+
         public ReviewItemState ReviewState { get; set; }
 
         public int ReviewUserGroupID { get; set; }
