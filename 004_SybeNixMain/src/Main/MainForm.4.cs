@@ -30,7 +30,6 @@ using SybeNix.Main.Search.ForTestCases;
 using SybeNix.Main.TestUnitsAndCases.QuickStyles;
 using SybeNix.Main.Updating.Program;
 using SybeNix.Main.UserManagement;
-using SybeNix.Main.UserManagement.ExtendedUserGroups;
 using SybeNix.Runtime.Code.App;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Filtering;
