@@ -144,7 +144,7 @@ namespace SybeNix.Main.App
                             {
                                 LogCentral.Current.Info("[FirstStartPerformer.Perform()] Copying standard project, because it is indicated to be copied.");
                                 // Creates the folder if needed before copying into it.
-                                projectDestinationFolderPath = host.ProjectsFolder.CombineDirectory("Standard").CheckCreateFolder();
+                                projectDestinationFolderPath = host.ProjectsFolder.CombineDirectory("Standard").CheckCreate();
                                 LogCentral.Current.Info("[FirstStartPerformer.Perform()] About to copy standard project from '{0}' to '{1}'.", srcPrj, projectDestinationFolderPath);
                                 SybeNixFileHelper.CopyFolderTree(srcPrj.FullName, projectDestinationFolderPath.FullName, this);
                                 LogCentral.Current.Info("[FirstStartPerformer.Perform()] Finished copying standard project from '{0}' to '{1}'.", srcPrj, projectDestinationFolderPath);

@@ -1,10 +1,13 @@
 using System;
+using System.IO;
+using System.Net;
+using Aspose.Words;
 using ZetaLongPaths;
 
 namespace SybeNix.Main.HtmlConverter
 {
 	/// <summary>
-	/// Only stores its input; this class has no conversion method.
+	/// Converts an HTML file or the page at a URL to a PDF file.
 	/// </summary>
 	public sealed class HtmlToPdfHiqConverter : IHtmlConverter
 	{
@@ -19,6 +22,31 @@ namespace SybeNix.Main.HtmlConverter
 		public void SetHtmlText(Uri url)
 		{
 			this._htmlUrl = url;
+		}
+
+		public void ConvertToFile(ZlpFileInfo destinationFilePath)
+		{
+			if (destinationFilePath.Exists)
+				ZlpSafeFileOperations.SafeDeleteFile(destinationFilePath.FullName);
+
+			Document doc;
+			if (_htmlFilePath != null)
+			{
+				doc = new Document(_htmlFilePath.FullName);
+			}
+			else if (_htmlUrl != null)
+			{
+				using (var wc = new WebClient())
+				using (var dataStream = new MemoryStream(wc.DownloadData(_htmlUrl)))
+				{
+					doc = new Document(dataStream);
+				}
+			}
+			else
+			{
+				throw new Exception("Unknown way to generate PDF from HTML.");
+			}
+			doc.Save(destinationFilePath.FullName, SaveFormat.Pdf);
 		}
 	}
 }

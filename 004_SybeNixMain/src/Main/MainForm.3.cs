@@ -335,7 +335,7 @@ namespace SybeNix.Main.Main
 
                         finished.Set();
                     },
-                    CancelButtonClicked = (sender, val) =>
+                    CancelButtonClicked = () =>
                     {
                         // This flag is recorded before the token is cancelled, so the value
                         // returned to the caller reflects the user's request even if Close
@@ -346,7 +346,7 @@ namespace SybeNix.Main.Main
 
                         // The cancel handler blocks until the worker has set the event, so the
                         // dialog never closes while Close is still running on the worker.
-                        finished.WaitOne();
+                        return finished;
                     },
                     Text = Properties.Resources.SR_MainForm_closeProject_PleaseWaitWhileClosingProject,
                     CancellationMode = canCancel ? ProgressCancellationMode.FullyAllowed : ProgressCancellationMode.NotAllowed,

@@ -25,6 +25,8 @@ using SybeNix.Runtime.Code.ThreadPooling;
 
 namespace SybeNix.Main.Main
 {
+	using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
 	public partial class MainForm : RibbonFormBase, IUICommandRoutingTarget
 	{
 		/// <summary>

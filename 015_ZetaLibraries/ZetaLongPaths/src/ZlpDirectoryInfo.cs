@@ -25,6 +25,13 @@ namespace ZetaLongPaths
         }
         public Native.FileAttributes Attributes => (Native.FileAttributes)File.GetAttributes(FullName);
 
+        /// <summary>
+        /// Exists and the other members read the disk on each call, so there is no cached state to reload.
+        /// </summary>
+        public void Refresh()
+        {
+        }
+
         public void Create()
         {
             Directory.CreateDirectory(FullName);

@@ -1,4 +1,5 @@
 using ExtendedControlsLibrary.General.Base;
+using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 
 namespace SybeNix.Main.Helper.Base
 {
@@ -10,5 +11,15 @@ namespace SybeNix.Main.Helper.Base
         public virtual void UpdateUI()
         {
         }
+
+        protected virtual void InitiallyFillLists()
+        {
+        }
+
+        /// <summary>
+        /// Restores the window's place and size as saved by SaveState.
+        /// </summary>
+        public RestoreResult RestoreState(RestoreInformation information) =>
+            WinFormsPersistanceHelper.RestoreState(this, information);
     }
 }

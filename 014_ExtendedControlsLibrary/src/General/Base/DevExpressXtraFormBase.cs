@@ -10,6 +10,12 @@ namespace ExtendedControlsLibrary.General.Base
     {
         private readonly UIUpdateGuard _updateGuard = new UIUpdateGuard();
 
+        /// <summary>
+        /// Whether F1 opens the program's help for this dialog; a control that answers F1 itself,
+        /// through HelpRequested, turns it off.
+        /// </summary>
+        public bool AllowF1Help { get; set; } = true;
+
         public virtual void DoUpdateUI(UpdateUIInformation information)
         {
         }

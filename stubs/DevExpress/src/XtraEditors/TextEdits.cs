@@ -30,6 +30,22 @@ namespace DevExpress.XtraEditors {
 
         public void ScrollToCaret() => Box?.ScrollToCaret();
 
+        protected override void OnMouseUp(MouseEventArgs e) {
+            base.OnMouseUp(e);
+            if (e.Button == MouseButtons.Right && Box != null && Properties.HasBeforeShowMenu) showMenu(e.Location);
+        }
+
+        /// <summary>The editor's own items (cut, copy, paste, select all) and what BeforeShowMenu adds after them.</summary>
+        void showMenu(Point location) {
+            var menu = new DevExpress.Utils.Menu.DXPopupMenu();
+            menu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("Cut", (s, a) => Box.Cut()) { Enabled = !Box.ReadOnly && Box.SelectionLength > 0 });
+            menu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("Copy", (s, a) => Box.Copy()) { Enabled = Box.SelectionLength > 0 });
+            menu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("Paste", (s, a) => Box.Paste()) { Enabled = !Box.ReadOnly });
+            menu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("Select All", (s, a) => Box.SelectAll()) { BeginGroup = true });
+            Properties.RaiseBeforeShowMenu(this, new BeforeShowMenuEventArgs(menu, location));
+            menu.ToContextMenuStrip().Show(Inner, location);
+        }
+
         protected override void OnKeyDown(KeyEventArgs e) {
             base.OnKeyDown(e);
             if (EnterMoveNextControl && e.KeyCode == Keys.Enter && !e.Handled) Parent?.SelectNextControl(this, true, true, true, true);

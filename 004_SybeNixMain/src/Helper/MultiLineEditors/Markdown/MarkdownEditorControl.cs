@@ -138,7 +138,7 @@ namespace SybeNix.Main.Helper.MultiLineEditors.Markdown
          WantCloseDialogWithOK?.Invoke(this, EventArgs.Empty);
          var f = this.FindForm();
          if (f?.AcceptButton != null
-             && f.AcceptButton.Enabled)
+             && ((Control)f.AcceptButton).Enabled)
             {
             f.AcceptButton.PerformClick();
             }

@@ -43,4 +43,12 @@ namespace DevExpress.XtraEditors.Controls {
     }
 
     public delegate void ItemCheckingEventHandler(object sender, ItemCheckingEventArgs e);
+
+    public class BeforeShowMenuEventArgs : EventArgs {
+        public BeforeShowMenuEventArgs(DevExpress.Utils.Menu.DXPopupMenu menu, System.Drawing.Point location) { Menu = menu; Location = location; }
+        public DevExpress.Utils.Menu.DXPopupMenu Menu { get; }
+        public System.Drawing.Point Location { get; }
+    }
+
+    public delegate void BeforeShowMenuEventHandler(object sender, BeforeShowMenuEventArgs e);
 }

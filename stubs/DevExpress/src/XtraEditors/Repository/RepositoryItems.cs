@@ -21,6 +21,13 @@ namespace DevExpress.XtraEditors.Repository {
         public string NullValuePrompt { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public bool HideSelection { get; set; } = true;
+
+        /// <summary>Raised before the editor's context menu opens; handlers add their items to the menu.</summary>
+        public event BeforeShowMenuEventHandler BeforeShowMenu;
+
+        internal bool HasBeforeShowMenu => BeforeShowMenu != null;
+
+        internal void RaiseBeforeShowMenu(object sender, BeforeShowMenuEventArgs e) => BeforeShowMenu?.Invoke(sender, e);
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit {
