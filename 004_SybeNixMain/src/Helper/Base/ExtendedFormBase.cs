@@ -1,8 +1,15 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
+using DevExpress.XtraTab;
 using ExtendedControlsLibrary.General.Base;
 using ExtendedControlsLibrary.Skinning;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
+using SybeNix.Main.AppHost;
+using SybeNix.Main.Helper.ExtendedControl;
+using SybeNix.Main.Properties;
+using SybeNix.Runtime.Code.Helper;
+using SybeNix.Runtime.Code.Localization;
 using SybeNix.Runtime.Code.BusinessLogic.Permissions.ActionControllers;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 
@@ -61,6 +68,87 @@ namespace SybeNix.Main.Helper.Base
         protected virtual bool RestoreState() => WinFormsPersistanceHelper.RestoreState(null, this, null).DidMoveForm;
 
         protected virtual void PersistState() => WinFormsPersistanceHelper.SaveState(null, this, null);
+
+        /// <summary>
+        /// Removes the permissions page when the project keeps no users; true when the page stays.
+        /// </summary>
+        public static bool CheckHidePermissionsTabPage(XtraTabPage page) =>
+            checkHideTabPage(page, !MainHost.Current.CurrentProject.Settings.IsUserManagementDisabled);
+
+        /// <summary>
+        /// Removes the attributes page when the project uses no attributes; true when the page stays.
+        /// </summary>
+        public static bool CheckHideAttributesTabPage(XtraTabPage page) =>
+            checkHideTabPage(page, MainHost.Current.CurrentProject.Settings.SettingsAttributeStyles.AttributesEnabled);
+
+        /// <summary>
+        /// Removes the page of bug tracker and TFS links when neither is in use; true when the page stays.
+        /// </summary>
+        public static bool CheckHideBugTrackerTabPage(XtraTabPage page) =>
+            checkHideTabPage(page, isBugTrackerEnabled || LegacyTfsSettingsHelper.IsEnabled);
+
+        /// <summary>
+        /// Removes the page of bug tracker items when no bug tracker is in use; true when the page stays.
+        /// </summary>
+        public static bool CheckHideBugTrackerOnlyTabPage(XtraTabPage page) => checkHideTabPage(page, isBugTrackerEnabled);
+
+        /// <summary>
+        /// Removes the information page when the user turned these pages off; true when the page stays.
+        /// </summary>
+        public static bool CheckHideInformationTabPage(XtraTabPage page) =>
+            checkHideTabPage(page, MainHost.Current.Options.ShowInformationTabPages);
+
+        /// <summary>
+        /// Shows the object's ID and who created and last changed it when, read-only.
+        /// </summary>
+        public static void BindInformationsToPropertyGrid(DBObjectBase obj, ExtendedPropertyGridControl propertyGrid) =>
+            propertyGrid.SelectedObject = new ObjectInformations(obj);
+
+        private static bool isBugTrackerEnabled =>
+            (MainHost.Current.BugTrackerModule as SybeNix.BugTrackerRuntime.Module.BugTrackerModuleBase)?.IsEnabled == true;
+
+        /// <summary>
+        /// A page already taken out of its tab control stays out.
+        /// </summary>
+        private static bool checkHideTabPage(XtraTabPage page, bool show)
+        {
+            if (!(page.Parent is XtraTabControl tabControl)) return false;
+            if (show) return true;
+            tabControl.TabPages.Remove(page);
+            return false;
+        }
+
+        private sealed class ObjectInformations
+        {
+            private readonly DBObjectBase _obj;
+
+            public ObjectInformations(DBObjectBase obj)
+            {
+                _obj = obj;
+            }
+
+            [ReadOnly(true), LocalizableDisplayName(nameof(Resources.SR_Attribute_AddToPropertyGrid_ObjectID), typeof(Resources))]
+            public int ID => _obj.ID;
+
+            [ReadOnly(true), LocalizableDisplayName(nameof(Resources.SR_Attribute_AddToPropertyGrid_ObjectType), typeof(Resources))]
+            public string ObjectType => _obj.UserReadableObjectType;
+
+            [ReadOnly(true), LocalizableCategory(nameof(Resources.SR_DBObjectBase_AddToPropertyGrid_CreationInformation), typeof(Resources))]
+            [LocalizableDisplayName(nameof(Resources.SR_AddToPropertyGrid_DateCreated), typeof(Resources))]
+            public DateTime DateCreated => _obj.DateCreated;
+
+            [ReadOnly(true), LocalizableCategory(nameof(Resources.SR_DBObjectBase_AddToPropertyGrid_CreationInformation), typeof(Resources))]
+            [LocalizableDisplayName(nameof(Resources.SR_DBObjectBase_AddToPropertyGrid_CreationInformationUserName), typeof(Resources))]
+            public string UserCreated => _obj.UserCreated.Name;
+
+            [ReadOnly(true), LocalizableCategory(nameof(Resources.SR_DBObjectBase_AddToPropertyGrid_ModifingInformation), typeof(Resources))]
+            [LocalizableDisplayName(nameof(Resources.SR_AddToPropertyGrid_DateModified), typeof(Resources))]
+            public DateTime DateModified => _obj.DateModified;
+
+            [ReadOnly(true), LocalizableCategory(nameof(Resources.SR_DBObjectBase_AddToPropertyGrid_ModifingInformation), typeof(Resources))]
+            [LocalizableDisplayName(nameof(Resources.SR_DBObjectBase_AddToPropertyGrid_ModifingInformationUserName), typeof(Resources))]
+            public string UserModified => _obj.UserModified.Name;
+        }
 
         /// <summary>
         /// Whether the current user may change the given object here.

@@ -29,6 +29,15 @@ namespace SybeNix.Runtime.Code.AppHost
             set => store(nameof(OpenExportDocumentsAfterExporting), value);
         }
 
+        /// <summary>
+        /// Whether the edit dialogs show an item's information tab (its ID, who created and changed it when).
+        /// </summary>
+        public bool ShowInformationTabPages
+        {
+            get => ConvertHelper.ToBoolean(restore(nameof(ShowInformationTabPages)), true);
+            set => store(nameof(ShowInformationTabPages), value);
+        }
+
         private object restore(string name) => PersistanceHelper.RestoreValue(Host.UserPersistentStorage, "Options." + name);
 
         private void store(string name, object value) => PersistanceHelper.SaveValue(Host.UserPersistentStorage, "Options." + name, value);
