@@ -4610,5 +4610,53 @@ namespace SybeNix.Main.Properties {
                 return ResourceManager.GetString("SR_ObjectPermissionEditForm_FillItemToControls_ID2", resourceCulture);
             }
         }
+
+        internal static string SR_TestVariantPresetEditForm_buttonAddClick_CombinationWillNotBeAdded {
+            get {
+                return ResourceManager.GetString("SR_TestVariantPresetEditForm_buttonAddClick_CombinationWillNotBeAdded", resourceCulture);
+            }
+        }
+
+        internal static string SR_TestVariantPresetEditForm_doAddAll_Continue {
+            get {
+                return ResourceManager.GetString("SR_TestVariantPresetEditForm_doAddAll_Continue", resourceCulture);
+            }
+        }
+
+        internal static string SR_TestVariantPresetEditForm_doAddAll_Added {
+            get {
+                return ResourceManager.GetString("SR_TestVariantPresetEditForm_doAddAll_Added", resourceCulture);
+            }
+        }
+
+        internal static string SR_TestCaseTreeContextMenuStrip_deleteToolStripMenuItemClick_Unmodified {
+            get {
+                return ResourceManager.GetString("SR_TestCaseTreeContextMenuStrip_deleteToolStripMenuItemClick_Unmodified", resourceCulture);
+            }
+        }
+
+        internal static string SR_TestCaseVariantsEditForm_doRemove_CannotRemove {
+            get {
+                return ResourceManager.GetString("SR_TestCaseVariantsEditForm_doRemove_CannotRemove", resourceCulture);
+            }
+        }
+
+        internal static string SR_TestCaseVariantsEditForm_doRemove_ConfirmeSome {
+            get {
+                return ResourceManager.GetString("SR_TestCaseVariantsEditForm_doRemove_ConfirmeSome", resourceCulture);
+            }
+        }
+
+        internal static string SR_TestCaseVariantsEditForm_doRemove_ConfirmAll {
+            get {
+                return ResourceManager.GetString("SR_TestCaseVariantsEditForm_doRemove_ConfirmAll", resourceCulture);
+            }
+        }
+
+        internal static string SR_TestCaseVariantsSelectControl_applyPresetToolStripMenuItemDropDownOpening_NoPresetsAreDefined {
+            get {
+                return ResourceManager.GetString("SR_TestCaseVariantsSelectControl_applyPresetToolStripMenuItemDropDownOpening_NoPresetsAreDefined", resourceCulture);
+            }
+        }
     }
 }

@@ -35,6 +35,23 @@ namespace SybeNix.LegacyUi
         [DefaultValue(false)]
         public bool UseTriStateCheckBoxes { get; set; }
 
+        /// <summary>
+        /// Selects the item alone in its list, focuses it and scrolls it into view.
+        /// </summary>
+        public static void SafeSelectSingleItem(ListViewItem item)
+        {
+            var listView = item?.ListView;
+            if (listView == null)
+            {
+                return;
+            }
+
+            listView.SelectedItems.Clear();
+            item.Selected = true;
+            item.Focused = true;
+            item.EnsureVisible();
+        }
+
         protected override void OnColumnClick(ColumnClickEventArgs e)
         {
             base.OnColumnClick(e);

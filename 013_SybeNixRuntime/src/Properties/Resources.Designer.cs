@@ -144,5 +144,7 @@ namespace SybeNix.Runtime.Properties {
         internal static string ProjectRestoreBackupController_FolderExists => ResourceManager.GetString("ProjectRestoreBackupController_FolderExists", Culture);
 
         internal static string ObjectPermission_Validate_NoUserGroup => ResourceManager.GetString("ObjectPermission_Validate_NoUserGroup", Culture);
+
+        internal static string ProjectSettings_GetPrimaryTestCaseVariantName => ResourceManager.GetString("ProjectSettings_GetPrimaryTestCaseVariantName", Culture);
     }
 }

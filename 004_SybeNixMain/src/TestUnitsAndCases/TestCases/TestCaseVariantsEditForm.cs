@@ -28,6 +28,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases
     using SybeNix.Main.Helper.Base;
     using SybeNix.Main.Helper.ExtendedControl;
     using SybeNix.Main.Properties;
+    using SybeNix.Runtime.Code.BusinessObjects.Base;
     using SybeNix.Main.TestUnitsAndCases.TestVariants;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
@@ -129,9 +130,9 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases
                 this.buttonRemoveAll.Enabled = this.buttonOK.Enabled && (this.assignedVariantsListView.Items.Count > 0);
                 // Add is disabled once the assigned list reaches the project's maximum number of
                 // combinations.
-                this.buttonAdd.Enabled = this.buttonOK.Enabled && (this.assignedVariantsListView.Items.Count < Host.Current.CurrentProject.Settings.TestVariantCombinationsAddMaximumAmount);
+                this.buttonAdd.Enabled = this.buttonOK.Enabled && (this.assignedVariantsListView.Items.Count < MainHost.Current.CurrentProject.Settings.TestVariantCombinationsAddMaximumAmount);
                 this.buttonAddAll.Enabled = this.buttonOK.Enabled && (this.availableVariantsListView.Items.Count > 0) &&
-                    (this.assignedVariantsListView.Items.Count < Host.Current.CurrentProject.Settings.TestVariantCombinationsAddMaximumAmount);
+                    (this.assignedVariantsListView.Items.Count < MainHost.Current.CurrentProject.Settings.TestVariantCombinationsAddMaximumAmount);
             }
         }
 
@@ -142,7 +143,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases
         {
             base.InitiallyFillLists();
 
-            var variants = Host.Current.CurrentProject.TestVariantManager.GetAllTestVariants();
+            var variants = MainHost.Current.CurrentProject.TestVariantManager.GetAllTestVariants();
 
             foreach (TestVariant testVariant in variants)
             {
@@ -209,7 +210,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases
                     item.SubItems.Add(testCaseVariantValues.Count <= 0 ? string.Empty : "-");
                 }
 
-                item.SubItems[0].Text = testCaseVariantValues.Count <= 0 ? Host.Current.CurrentProject.Settings.GetPrimaryTestCaseVariantName() : "-";
+                item.SubItems[0].Text = testCaseVariantValues.Count <= 0 ? MainHost.Current.CurrentProject.Settings.GetPrimaryTestCaseVariantName() : "-";
 
                 foreach (TestCaseVariantValue testCaseVariantValue in testCaseVariantValues)
                 {
@@ -262,7 +263,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases
                 // pointed at it and stored themselves.
                 if (DBObjectBase.IsNullOrEmpty(testCaseVariantValues.TestCaseVariant))
                 {
-                    TestCaseVariant newTestCaseVariant = Host.Current.CurrentProject.TestCaseManager.CreateNewTestCaseVariant();
+                    TestCaseVariant newTestCaseVariant = MainHost.Current.CurrentProject.TestCaseManager.CreateNewTestCaseVariant();
                     newTestCaseVariant.TestCase = this._testCase;
                     newTestCaseVariant.Store();
 
@@ -500,7 +501,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases
 
             // The confirmation is only asked when the cached product reaches the project's warning
             // threshold. No defaults to No, so pressing Enter cancels.
-            if (maxCartesianProduct >= Host.Current.CurrentProject.Settings.TestVariantCombinationsAddWarningThreshold)
+            if (maxCartesianProduct >= MainHost.Current.CurrentProject.Settings.TestVariantCombinationsAddWarningThreshold)
             {
                 doAdd = MyMessageBox.Show(new MyMessageBoxInformation
                     {
@@ -566,13 +567,13 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases
                         // TestVariantCombinationsAddMaximumAmount through this loop. When it is
                         // reached the user is told once and the remaining combinations are
                         // skipped.
-                        if (this.assignedVariantsListView.Items.Count >= Host.Current.CurrentProject.Settings.TestVariantCombinationsAddMaximumAmount)
+                        if (this.assignedVariantsListView.Items.Count >= MainHost.Current.CurrentProject.Settings.TestVariantCombinationsAddMaximumAmount)
                         {
                             MyMessageBox.Show(
                                 new MyMessageBoxInformation
                                 {
                                     Owner = this,
-                                    Text = string.Format(Resources.SR_TestVariantPresetEditForm_doAddAll_Added, Host.Current.CurrentProject.Settings.TestVariantCombinationsAddMaximumAmount),
+                                    Text = string.Format(Resources.SR_TestVariantPresetEditForm_doAddAll_Added, MainHost.Current.CurrentProject.Settings.TestVariantCombinationsAddMaximumAmount),
                                     Caption = "SybeNix Management",
                                     Buttons = MessageBoxButtons.OK,
                                     Icon = MessageBoxIcon.Exclamation
@@ -614,7 +615,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases
                 foreach (ListViewItem sourceItem in sourceItems)
                 {
                     var testVariantValue = (TestVariantValue)sourceItem.Tag;
-                    var newTestCaseVariantValue = Host.Current.CurrentProject.TestCaseManager.CreateNewTestCaseVariantValue();
+                    var newTestCaseVariantValue = MainHost.Current.CurrentProject.TestCaseManager.CreateNewTestCaseVariantValue();
                     newTestCaseVariantValue.TestVariantValue = testVariantValue;
 
                     testCaseVariantValues.Add(newTestCaseVariantValue);
@@ -636,7 +637,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases
                     item.SubItems.Add(testCaseVariantValues.Count <= 0 ? string.Empty : "-");
                 }
 
-                item.SubItems[0].Text = testCaseVariantValues.Count <= 0 ? Host.Current.CurrentProject.Settings.GetPrimaryTestCaseVariantName() : "-";
+                item.SubItems[0].Text = testCaseVariantValues.Count <= 0 ? MainHost.Current.CurrentProject.Settings.GetPrimaryTestCaseVariantName() : "-";
 
                 foreach (TestCaseVariantValue testCaseVariantValue in testCaseVariantValues)
                 {
@@ -717,9 +718,9 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases
                 {
                     // Variants referenced by a test plan can only be removed when the project
                     // setting allows it. Otherwise removal is refused with a message.
-                    if (Host.Current.CurrentProject.TestCaseManager.HasElementOrChildrenTestPlanReferences(testCaseVariantsToDelete))
+                    if (MainHost.Current.CurrentProject.TestCaseManager.HasElementOrChildrenTestPlanReferences(testCaseVariantsToDelete))
                     {
-                        if (Host.Current.CurrentProject.Settings.CanDeletePoolElementsThatHaveTestPlanReferences)
+                        if (MainHost.Current.CurrentProject.Settings.CanDeletePoolElementsThatHaveTestPlanReferences)
                         {
                             deletingConfirmed = MyMessageBox.Show(
                                 new MyMessageBoxInformation
@@ -854,7 +855,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases
 
             while (testCaseVariantValues.Count < checkedItems.Count)
             {
-                TestCaseVariantValue testCaseVariantValue = Host.Current.CurrentProject.TestCaseManager.CreateNewTestCaseVariantValue();
+                TestCaseVariantValue testCaseVariantValue = MainHost.Current.CurrentProject.TestCaseManager.CreateNewTestCaseVariantValue();
                 testCaseVariantValues.Add(testCaseVariantValue);
             }
 

@@ -5,15 +5,12 @@ using System.Windows.Forms;
 using Ralvenor.VoyagerLibrary.Common;
 using Ralvenor.VoyagerLibrary.Logging;
 using Ralvenor.VoyagerLibrary.Tools.Storage;
-using SybeNix.CommonInterfaces.ChangeNotification;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
-using SybeNix.Runtime.Code.BusinessLogic.Login;
-using SybeNix.Runtime.Code.BusinessLogic.Projects.ChangeNotification;
 using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
 using SybeNix.Main.Helper.Base;
-using SybeNix.Main.Helper.UI;
 using SybeNix.Main.Properties;
 using System.Linq;
 using ExtendedControlsLibrary.Specialized.MessageBox;
@@ -366,7 +363,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases {
             // The submenu is rebuilt on every opening from the project's current presets. This
             // also removes the placeholder item added by the designer.
             applyPresetToolStripMenuItem.DropDownItems.Clear();
-            TestVariantPresetCollection coll = AppHost.Host.Current.CurrentProject.TestVariantManager.GetAllTestVariantPresets();
+            TestVariantPresetCollection coll = AppHost.MainHost.Current.CurrentProject.TestVariantManager.GetAllTestVariantPresets();
             if (coll.Count <= 0) {
                 ToolStripMenuItem mi = new ToolStripMenuItem(Resources.SR_TestCaseVariantsSelectControl_applyPresetToolStripMenuItemDropDownOpening_NoPresetsAreDefined) {
                     Enabled = false
@@ -426,8 +423,8 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases {
                     // Variants referenced by test plans need the project setting that allows
                     // deleting them, plus a confirmation. Without that setting the action stops
                     // with a message.
-                    if (AppHost.Host.Current.CurrentProject.TestCaseManager.HasElementOrChildrenTestPlanReferences(toDelete)) {
-                        if (AppHost.Host.Current.CurrentProject.Settings.CanDeletePoolElementsThatHaveTestPlanReferences) {
+                    if (AppHost.MainHost.Current.CurrentProject.TestCaseManager.HasElementOrChildrenTestPlanReferences(toDelete)) {
+                        if (AppHost.MainHost.Current.CurrentProject.Settings.CanDeletePoolElementsThatHaveTestPlanReferences) {
                             if (MyMessageBox.Show(new MyMessageBoxInformation {
                                 Owner = this,
                                 Text = Resources.SR_TestCaseTreeContextMenuStrip_deleteToolStripMenuItemClick_Unmodified,
@@ -464,12 +461,12 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases {
                     foreach (TestVariantPresetValueGroup p in toAdd) {
                         // Each new variant is stored before its values are created, because every
                         // value points to it through TestCaseVariant.
-                        TestCaseVariant cpl = AppHost.Host.Current.CurrentProject.TestCaseManager.CreateNewTestCaseVariant();
+                        TestCaseVariant cpl = AppHost.MainHost.Current.CurrentProject.TestCaseManager.CreateNewTestCaseVariant();
                         cpl.TestCase = _testCase;
                         cpl.Store();
 
                         foreach (TestVariantPresetValue val in p.PresetValues) {
-                            TestCaseVariantValue cplVal = AppHost.Host.Current.CurrentProject.TestCaseManager.CreateNewTestCaseVariantValue();
+                            TestCaseVariantValue cplVal = AppHost.MainHost.Current.CurrentProject.TestCaseManager.CreateNewTestCaseVariantValue();
                             cplVal.TestCaseVariant = cpl;
                             cplVal.TestVariantValue = val.TestVariantValue;
                             cplVal.Store();

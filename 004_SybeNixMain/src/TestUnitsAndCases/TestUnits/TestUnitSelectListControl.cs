@@ -31,6 +31,7 @@ using SybeNix.Main.Helper.Grid;
 using SybeNix.Main.Properties;
 using SybeNix.Runtime.Code.BusinessLogic.Attributes;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.Search.ForAll;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases;
@@ -44,6 +45,8 @@ using Attribute = SybeNix.Runtime.Code.BusinessLogic.Attributes.Attribute;
 
 namespace SybeNix.Main.TestUnitsAndCases.TestUnits
 {
+  using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
   public partial class TestUnitSelectListControl : ExtendedUserControlBase, ITestSuitSelectControl
   {
     // computed in the constructor: gap between count label and clear link

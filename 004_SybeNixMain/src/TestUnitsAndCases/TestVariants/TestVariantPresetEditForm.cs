@@ -20,6 +20,7 @@ using Ralvenor.VoyagerLibrary.WinForms.Common;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.Helper;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
 using SybeNix.LegacyUi;
 using SybeNix.Main.Helper.Base;
@@ -110,7 +111,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestVariants
                 buttonRemoveAll.Enabled = buttonOK.Enabled && assignedVariantsListView.Items.Count > 0;
                 buttonAdd.Enabled = buttonOK.Enabled &&
                                     (assignedVariantsListView.Items.Count <
-                                     Host.Current.CurrentProject.Settings
+                                     MainHost.Current.CurrentProject.Settings
                                          .TestVariantCombinationsAddMaximumAmount);
 
                 // Add all is offered only when the estimated product stays below the project
@@ -119,9 +120,9 @@ namespace SybeNix.Main.TestUnitsAndCases.TestVariants
                     buttonOK.Enabled &&
                     availableVariantsListView.Items.Count > 0 &&
                     (assignedVariantsListView.Items.Count <
-                     Host.Current.CurrentProject.Settings.TestVariantCombinationsAddMaximumAmount) &&
+                     MainHost.Current.CurrentProject.Settings.TestVariantCombinationsAddMaximumAmount) &&
                     (maximumCartesianProduct <
-                     Host.Current.CurrentProject.Settings.TestVariantCombinationsAddMaximumAmount);
+                     MainHost.Current.CurrentProject.Settings.TestVariantCombinationsAddMaximumAmount);
 
                 // Set primary needs exactly one selected row that is not already primary.
                 buttonSetPrimary.Enabled = assignedVariantsListView.SelectedItems.Count == 1 &&
@@ -142,7 +143,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestVariants
             // takes free text.
             categoryComboBox.Properties.Items.AddRange(
                 Array.ConvertAll(
-                    Host.Current.CurrentProject.TestVariantManager.GetAllDistinctTestVariantPresetCategoryNames()
+                    MainHost.Current.CurrentProject.TestVariantManager.GetAllDistinctTestVariantPresetCategoryNames()
                         .ToArray(),
                     x => ((object)x)));
 
@@ -151,7 +152,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestVariants
                 BindInformationsToPropertyGrid(_preset, propertyGrid1);
             }
 
-            var testVariants = Host.Current.CurrentProject.TestVariantManager.GetAllTestVariants();
+            var testVariants = MainHost.Current.CurrentProject.TestVariantManager.GetAllTestVariants();
 
             foreach (var testVariant in testVariants)
             {
@@ -222,7 +223,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestVariants
                 {
                     item.SubItems.Add(presetValues.Count <= 0 ? string.Empty : "-");
                 }
-                item.SubItems[0].Text = presetValues.Count <= 0 ? Host.Current.CurrentProject.Settings.GetPrimaryTestCaseVariantName() : "-";
+                item.SubItems[0].Text = presetValues.Count <= 0 ? MainHost.Current.CurrentProject.Settings.GetPrimaryTestCaseVariantName() : "-";
 
                 foreach (var presetValue in presetValues)
                 {
@@ -534,7 +535,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestVariants
             bool doAddSpecialClear;
             // The confirmation is asked only at or above the warning threshold. No is the default
             // button, so pressing Enter cancels the bulk add.
-            if (maxCartesianProductCount >= Host.Current.CurrentProject.Settings.TestVariantCombinationsAddWarningThreshold)
+            if (maxCartesianProductCount >= MainHost.Current.CurrentProject.Settings.TestVariantCombinationsAddWarningThreshold)
             {
                 var info = new MyMessageBoxInformation
                 {
@@ -594,12 +595,12 @@ namespace SybeNix.Main.TestUnitsAndCases.TestVariants
                         // The limit is checked before each add, so the list never grows past the
                         // project maximum. On reaching it the user is told and the remaining
                         // combinations are dropped.
-                        if (assignedVariantsListView.Items.Count >= Host.Current.CurrentProject.Settings.TestVariantCombinationsAddMaximumAmount)
+                        if (assignedVariantsListView.Items.Count >= MainHost.Current.CurrentProject.Settings.TestVariantCombinationsAddMaximumAmount)
                         {
                             var info = new MyMessageBoxInformation
                             {
                                 Owner = this,
-                                Text = string.Format(Properties.Resources.SR_TestVariantPresetEditForm_doAddAll_Added, Host.Current.CurrentProject.Settings.TestVariantCombinationsAddMaximumAmount),
+                                Text = string.Format(Properties.Resources.SR_TestVariantPresetEditForm_doAddAll_Added, MainHost.Current.CurrentProject.Settings.TestVariantCombinationsAddMaximumAmount),
                                 Caption = "SybeNix Management",
                                 Buttons = MessageBoxButtons.OK,
                                 Icon = MessageBoxIcon.Exclamation
@@ -640,13 +641,13 @@ namespace SybeNix.Main.TestUnitsAndCases.TestVariants
             if (sourceItems != null)
             {
                 var presetValues = new MyTuple<TestVariantPresetValueGroup, TestVariantPresetValueCollection>(
-                    Host.Current.CurrentProject.TestVariantManager.CreateNewTestVariantPresetValueGroup(),
+                    MainHost.Current.CurrentProject.TestVariantManager.CreateNewTestVariantPresetValueGroup(),
                     new TestVariantPresetValueCollection());
 
                 foreach (var presetValuesListViewItem in sourceItems)
                 {
                     var testVariantValue = (TestVariantValue) presetValuesListViewItem.Tag;
-                    var tpv = Host.Current.CurrentProject.TestVariantManager.CreateNewTestVariantPresetValue();
+                    var tpv = MainHost.Current.CurrentProject.TestVariantManager.CreateNewTestVariantPresetValue();
                     tpv.TestVariantValue = testVariantValue;
                     presetValues.Item2.Add(tpv);
                 }
@@ -665,7 +666,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestVariants
                     // name in the first column. Otherwise a column without a value shows "-".
                     item.SubItems.Add(presetValues.Item2.Count <= 0 ? string.Empty : "-");
                 }
-                item.SubItems[0].Text = presetValues.Item2.Count <= 0 ? Host.Current.CurrentProject.Settings.GetPrimaryTestCaseVariantName() : "-";
+                item.SubItems[0].Text = presetValues.Item2.Count <= 0 ? MainHost.Current.CurrentProject.Settings.GetPrimaryTestCaseVariantName() : "-";
                 foreach (TestVariantPresetValue presetValue in presetValues.Item2)
                 {
                     var testVariant = presetValue.TestVariantValue.TestVariant;

@@ -10,7 +10,7 @@ namespace SybeNix.Runtime.Code.ThreadPooling
     /// </summary>
     public static class CancelHelper
     {
-        public static void CheckThrowCancel(BackgroundWorker worker)
+        public static void CheckThrowCancel(this BackgroundWorker worker)
         {
             if (worker != null && worker.CancellationPending)
             {

@@ -95,7 +95,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
 
         public TestCaseVariantValueCollection GetTestCaseVariantValues(TestCaseVariant testCaseVariant)
         {
-            return new TestCaseVariantValueCollection(loadByParent<TestCaseVariantValue>("TestCaseVariantValues", "TestCaseVariantID", testCaseVariant.ID, "[ID]"));
+            return new TestCaseVariantValueCollection(loadByParent<TestCaseVariantValue>("TestCaseVariantValues", "TestCaseVariantID", testCaseVariant.ID, "[ID]"))
+            {
+                TestCaseVariant = testCaseVariant
+            };
         }
 
         public TestCaseQuickRowCollection GetTestCaseQuickRows(TestCaseVariant testCaseVariant)
@@ -116,6 +119,17 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             var querier = Project.DataQuerier;
             return DBHelper.ReadField(querier.ExecuteValue("SELECT COUNT(*) FROM [RunnableTestCases] WHERE [TestCaseID]=@ID",
                 querier.CreateParameterCollection(querier.CreateParameter("@ID", testCase.ID))), 0) > 0;
+        }
+
+        /// <summary>
+        /// Whether a test plan or run holds one of the variants.
+        /// </summary>
+        public bool HasElementOrChildrenTestPlanReferences(TestCaseVariantCollection testCaseVariants)
+        {
+            var querier = Project.DataQuerier;
+            return testCaseVariants.Any(variant => DBHelper.ReadField(querier.ExecuteValue(
+                "SELECT COUNT(*) FROM [RunnableTestCaseVariants] WHERE [TestCaseVariantID]=@ID",
+                querier.CreateParameterCollection(querier.CreateParameter("@ID", variant.ID))), 0) > 0);
         }
 
         private T[] loadByParent<T>(string tableName, string parentColumn, int parentID, string orderBy = "[OrderPosition], [ID]")

@@ -69,7 +69,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
         /// </summary>
         public TestCaseVariantValueCollection TestCaseVariantValues =>
             IsNullOrEmpty(this)
-                ? _newValues ?? (_newValues = new TestCaseVariantValueCollection())
+                ? _newValues ?? (_newValues = new TestCaseVariantValueCollection { TestCaseVariant = this })
                 : Project.TestCaseManager.GetTestCaseVariantValues(this);
 
         public TestCaseQuickRowCollection QuickRows =>

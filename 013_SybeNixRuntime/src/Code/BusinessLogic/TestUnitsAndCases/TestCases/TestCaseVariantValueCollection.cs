@@ -16,6 +16,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
         }
 
         /// <summary>
+        /// The variant whose values these are; none for a combination not stored yet.
+        /// </summary>
+        public TestCaseVariant TestCaseVariant { get; set; }
+
+        /// <summary>
         /// Whether both hold the same test variant values, in any order.
         /// </summary>
         public bool HasSameContent(TestCaseVariantValueCollection other)

@@ -1,8 +1,11 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
 {
     using System;
+    using System.Collections.Generic;
     using System.Linq;
+    using Ralvenor.VoyagerLibrary.Common.Collections;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 
     public class TestUnitController
     {
@@ -37,6 +40,39 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
             }
 
             return current;
+        }
+
+        /// <summary>
+        /// A tree of the test cases under the units they stand in, each unit once with the units
+        /// above it, units and cases in the order given.
+        /// </summary>
+        public static ITree<TestUnitOrCaseOrVariantHolder> BuildTreeFromFlatTestCases(TestCase[] testCases)
+        {
+            var tree = NodeTree<TestUnitOrCaseOrVariantHolder>.NewTree();
+            var unitNodes = new Dictionary<int, INode<TestUnitOrCaseOrVariantHolder>>();
+            foreach (var testCase in testCases)
+            {
+                getUnitNode(tree, unitNodes, testCase.TestUnit).AddChild(new TestUnitOrCaseOrVariantHolder(testCase));
+            }
+
+            return tree;
+        }
+
+        private static INode<TestUnitOrCaseOrVariantHolder> getUnitNode(ITree<TestUnitOrCaseOrVariantHolder> tree,
+            Dictionary<int, INode<TestUnitOrCaseOrVariantHolder>> unitNodes, TestUnit unit)
+        {
+            if (unit == null)
+            {
+                return tree;
+            }
+
+            if (!unitNodes.TryGetValue(unit.ID, out var node))
+            {
+                node = getUnitNode(tree, unitNodes, unit.Parent).AddChild(new TestUnitOrCaseOrVariantHolder(unit));
+                unitNodes[unit.ID] = node;
+            }
+
+            return node;
         }
     }
 }

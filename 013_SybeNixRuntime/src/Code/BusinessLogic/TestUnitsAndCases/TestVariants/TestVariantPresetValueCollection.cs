@@ -23,5 +23,14 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants
             return other != null && this.Select(value => value.TestVariantValueID).OrderBy(id => id)
                 .SequenceEqual(other.Select(value => value.ID).OrderBy(id => id));
         }
+
+        /// <summary>
+        /// Whether both hold the same test variant values, in any order.
+        /// </summary>
+        public bool HasSameContent(TestVariantPresetValueCollection other)
+        {
+            return other != null && this.Select(value => value.TestVariantValueID).OrderBy(id => id)
+                .SequenceEqual(other.Select(value => value.TestVariantValueID).OrderBy(id => id));
+        }
     }
 }
