@@ -16,6 +16,7 @@ using SybeNix.Main.Helper.ExtendedWebBrowser;
 using SybeNix.Main.Properties;
 using SybeNix.Main.TestPlansAndRuns.PlannedTestCasesQuick.ForWizard;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
+using SybeNix.Runtime.Code.BusinessLogic.Base;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using CustomLabelEdit = ExtendedControlsLibrary.Skinning.CustomLabelEdit;

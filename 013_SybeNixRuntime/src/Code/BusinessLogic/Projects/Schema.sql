@@ -293,7 +293,31 @@ CREATE TABLE [RunnableTestCaseResultItemDetails] (
     [OrderPosition] INT NULL,
     [RunnableTestCaseResultItemID] INT NULL,
     [TestResultID] INT NULL,
-    [Description] NTEXT NULL
+    [Description] NTEXT NULL,
+    [RunnableTestCaseQuickRowID] INT NULL,
+    [RunnableTestCaseID] INT NULL,
+    [RunnableTestCaseVariantID] INT NULL
+);
+
+CREATE TABLE [RunnableTestCaseQuickRows] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [OrderPosition] INT NULL,
+    [RunnableTestCaseVariantID] INT NULL,
+    [TestCaseQuickRowID] INT NULL
+);
+
+CREATE TABLE [RunnableTestCaseQuickCells] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [OrderPosition] INT NULL,
+    [RunnableTestCaseQuickRowID] INT NULL,
+    [RunnableTestCaseResultItemDetailID] INT NULL,
+    [QuickStyleFieldID] INT NULL,
+    [Value] NTEXT NULL,
+    [ValueRaw] NTEXT NULL
 );
 
 CREATE TABLE [TestVariants] (
@@ -492,7 +516,8 @@ CREATE TABLE [QuickStyles] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
     [DateModified] DATETIME NULL,
-    [Name] NVARCHAR(1024) NULL
+    [Name] NVARCHAR(1024) NULL,
+    [ResultColumnsComeFirst] BIT NULL
 );
 
 CREATE TABLE [QuickStyleFields] (

@@ -12,6 +12,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
     {
         public string Name { get; set; }
 
+        public QuickStyleAdvancedSettings AdvancedSettings { get; } = new QuickStyleAdvancedSettings();
+
         public QuickStyleFieldCollection Fields => Project.QuickManager.GetQuickStyleFields(this);
 
         public override string TableName => "QuickStyles";
@@ -24,12 +26,14 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
         {
             base.Load(row);
             Name = DBHelper.ReadFieldString(row["Name"]);
+            AdvancedSettings.ResultColumnsComeFirst = DBHelper.ReadField(row["ResultColumnsComeFirst"], false);
         }
 
         protected override void Store(DataRow row)
         {
             base.Store(row);
             row["Name"] = DBHelper.WriteField(Name);
+            row["ResultColumnsComeFirst"] = AdvancedSettings.ResultColumnsComeFirst;
         }
 
         /// <summary>

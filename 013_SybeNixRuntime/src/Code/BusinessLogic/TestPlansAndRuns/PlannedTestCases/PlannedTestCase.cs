@@ -7,6 +7,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Chaining;
     using SybeNix.Runtime.Code.BusinessLogic.Path;
+    using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
@@ -65,6 +66,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
             get { return TestCaseID > 0 ? Project.TestCaseManager.GetTestCaseByID(TestCaseID) : null; }
             set { TestCaseID = value?.ID ?? 0; }
         }
+
+        /// <summary>
+        /// The quick style of the library test case a quick planned test case was planned from.
+        /// </summary>
+        public QuickStyle QuickStyle => TestCase?.QuickStyle;
 
         public int TestPlanID { get; set; }
 

@@ -16,7 +16,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     /// remarks, who tested, when, and how long it took; a quick test case adds one detail per
     /// step.
     /// </summary>
-    public class PlannedTestCaseResultItem : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, ISimpleResultItem, IChainElement
+    public class PlannedTestCaseResultItem : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, ISimpleResultItem, IChainElement, IAttachmentAware
     {
         public IDynamicSettingsProvider ParentDynamicSettingsProvider => (IDynamicSettingsProvider)PlannedTestCase?.TestRun ?? Project;
 

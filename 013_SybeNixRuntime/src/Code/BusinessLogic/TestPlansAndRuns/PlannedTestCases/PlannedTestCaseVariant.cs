@@ -33,6 +33,27 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         /// </summary>
         public int TemplatePlannedTestCaseVariantID { get; set; }
 
+        /// <summary>
+        /// The steps of a quick variant: those stored for it, else (not stored yet) those of the
+        /// library variant it was planned from.
+        /// </summary>
+        public PlannedTestCaseQuickRowCollection PlannedQuickRows
+        {
+            get
+            {
+                var stored = IsEmpty ? new PlannedTestCaseQuickRow[0] : Project.TestRunManager.LoadWhere<PlannedTestCaseQuickRow>("RunnableTestCaseVariantID", ID);
+                if (stored.Length > 0 || TestCaseVariantID <= 0)
+                {
+                    return new PlannedTestCaseQuickRowCollection(stored);
+                }
+
+                var libraryVariant = Project.TestCaseManager.GetTestCaseVariantByID(TestCaseVariantID);
+                return new PlannedTestCaseQuickRowCollection(libraryVariant == null
+                    ? Enumerable.Empty<PlannedTestCaseQuickRow>()
+                    : Project.TestCaseManager.GetTestCaseQuickRows(libraryVariant).Select(row => PlannedTestCaseQuickRow.CreateFrom(this, row)));
+            }
+        }
+
         public string TestCaseTestStepsDescription { get; set; }
 
         public string TestCasePrerequisitesDescription { get; set; }
