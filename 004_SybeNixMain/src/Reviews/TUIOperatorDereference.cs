@@ -13,7 +13,7 @@ using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Helper.ExtendedControl;
 using SybeNix.Main.Properties;
 using SybeNix.Main.UserManagement;
-using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.ActionControllers;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.Models;

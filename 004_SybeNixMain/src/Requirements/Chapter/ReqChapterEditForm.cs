@@ -17,6 +17,8 @@ using SybeNix.Runtime.Code.Sys;
 
 namespace SybeNix.Main.Requirements.Chapter
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     public partial class ReqChapterEditForm : ExtendedFormBase
     {
         ReviewBeforeStoreResult _beforeStoreResult;
