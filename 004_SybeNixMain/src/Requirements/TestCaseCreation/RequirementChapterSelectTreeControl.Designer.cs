@@ -1,6 +1,7 @@
 using ExtendedControlsLibrary.Skinning.CustomButton;
 using System.ComponentModel;
 using SybeNix.Main.Helper.ExtendedTree;
+using SybeNix.Main.UI.Helper.ExtendedTree;
 namespace SybeNix.Main.Requirements.TestCaseCreation
 {
 	partial class RequirementChapterSelectTreeControl

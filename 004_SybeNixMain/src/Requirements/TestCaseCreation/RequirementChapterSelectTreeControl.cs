@@ -19,6 +19,7 @@ using SybeNix.Runtime.Code.BusinessLogic.Requirements;
 using DevExpress.XtraBars;
 using Ralvenor.VoyagerLibrary.WinForms.Common;
 using SybeNix.Main.Helper.ExtendedTree;
+using SybeNix.Main.UI.Helper.ExtendedTree;
 using Ralvenor.VoyagerLibrary.Common.Collections;
 
 namespace SybeNix.Main.Requirements.TestCaseCreation

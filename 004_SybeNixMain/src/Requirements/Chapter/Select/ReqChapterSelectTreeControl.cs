@@ -10,6 +10,7 @@ using ExtendedControlsLibrary.Skinning.CustomUserControl;
 using ZetaLongPaths;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Helper.ExtendedTree;
+using SybeNix.Main.UI.Helper.ExtendedTree;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.Requirements;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
