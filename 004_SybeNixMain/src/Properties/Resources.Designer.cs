@@ -4610,5 +4610,17 @@ namespace SybeNix.Main.Properties {
                 return ResourceManager.GetString("SR_ObjectPermissionEditForm_FillItemToControls_ID2", resourceCulture);
             }
         }
+
+        internal static string PerformTestsWizardForm_fillChilds__No_items_present_ {
+            get {
+                return ResourceManager.GetString("PerformTestsWizardForm_fillChilds__No_items_present_", resourceCulture);
+            }
+        }
+
+        internal static string SynchronizeTestCasesWizardForm_CheckShow_All_planned_test_cases_match_the_library_ {
+            get {
+                return ResourceManager.GetString("SynchronizeTestCasesWizardForm_CheckShow_All_planned_test_cases_match_the_library_", resourceCulture);
+            }
+        }
     }
 }

@@ -57,7 +57,7 @@ namespace SybeNix.Main.TestPlansAndRuns.PlannedTestCases
         {
             // The tab caption shows the linked item count through the BugTrackerCount format
             // resource.
-            bugTrackerTabPage.Text = string.Format(Main.Properties.Resources.BugTrackerCount,
+            bugTrackerTabPage.Text = string.Format(Properties.Resources.BugTrackerCount,
                                                    bugTrackerItemsControl.BugTrackerItemCount);
         }
 

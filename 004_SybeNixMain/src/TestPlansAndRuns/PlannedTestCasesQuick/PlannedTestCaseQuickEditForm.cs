@@ -23,6 +23,7 @@ using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 
 namespace SybeNix.Main.TestPlansAndRuns.PlannedTestCasesQuick {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
 
     /// <summary>
     /// Simplified PlannedTestCase dialog with a quick raw grid.

@@ -12,6 +12,7 @@ using ExtendedControlsLibrary.Skinning.CustomButton;
 using ExtendedControlsLibrary.Skinning.CustomUserControl;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Helper.ExtendedTree;
+using SybeNix.Main.UI.Helper.ExtendedTree;
 using SybeNix.Main.Main.LeftTree.TreeImages;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns;

@@ -49,6 +49,8 @@ using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
 
 namespace SybeNix.Main.TestPlansAndRuns.TestContainers
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     /// <summary>
     /// Edit dialog for one TestContainer. The caller sets TestContainer before showing it and may
     /// read PackageChanged after OK. Load restores state, then fills lists, then fills values, then

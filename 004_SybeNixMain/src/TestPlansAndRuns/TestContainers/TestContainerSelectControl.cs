@@ -14,6 +14,7 @@ using ExtendedControlsLibrary.Skinning.CustomButton;
 using SybeNix.Main.Helper;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Helper.ExtendedTree;
+using SybeNix.Main.UI.Helper.ExtendedTree;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns;
 using SybeNix.Runtime.Code.BusinessObjects.Base;

@@ -82,8 +82,8 @@ namespace SybeNix.Main.TestPlansAndRuns.TestEnvironments
         {
             base.FillItemToControls();
 
-            var prj = Main.AppHost.MainHost.Current.CurrentProject;
-            var usr = Main.AppHost.MainHost.Current.CurrentProject.Settings.CurrentUser;
+            var prj = AppHost.MainHost.Current.CurrentProject;
+            var usr = AppHost.MainHost.Current.CurrentProject.Settings.CurrentUser;
 
             var uac = new TestEnvironmentUserActionsController(prj, usr);
             // Either condition grants editing, so the fields unlock when the base class reports
@@ -94,7 +94,7 @@ namespace SybeNix.Main.TestPlansAndRuns.TestEnvironments
             descriptionControl.Enabled = allowWrite;
 
             titleTextBox.Text = TestEnvironment.Name;
-            descriptionControl.SetRawText(TestEnvironment.DescriptionRaw, TestEnvironment.HtmlEditorInlineImagesFolderPath.FullName, TestEnvironment.GetHtmlEditorInlineImagesFolderUrl(Main.AppHost.MainHost.Current.WebServer.GetFolderGetBaseUrl()), true, true);
+            descriptionControl.SetRawText(TestEnvironment.DescriptionRaw, TestEnvironment.HtmlEditorInlineImagesFolderPath.FullName, TestEnvironment.GetHtmlEditorInlineImagesFolderUrl(AppHost.MainHost.Current.WebServer.GetFolderGetBaseUrl()), true, true);
         }
 
         private void testEnvironmentEditForm_Load(object sender, EventArgs e)

@@ -32,6 +32,8 @@ using Ralvenor.VoyagerLibrary.Common.IO;
 
 namespace SybeNix.Main.TestPlansAndRuns.TestPlans
 {
+    using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
     /// <summary>
     /// Form for editing a test plan.
     /// </summary>

@@ -102,7 +102,7 @@ namespace SybeNix.Main.TestPlansAndRuns.TestRuns.Wizard
 		{
 			get
 			{
-				return new object[] { TreeSelectionType.TestRunResultItems };
+				return new object[] { TreeSelectionType.PlannedTestCase };
 			}
 		}
 

@@ -1,15 +1,21 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common
 {
+    using System;
     using System.Linq;
+    using Ralvenor.VoyagerLibrary.Common.Collections;
     using ZetaAsync;
+    using SybeNix.Runtime.Code.BusinessLogic.Attachments;
+    using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
+    using Attribute = SybeNix.Runtime.Code.BusinessLogic.Attributes.Attribute;
 
     /// <summary>
     /// A test container, plan, run, planned test unit or planned test case as it stands in the
     /// tree below the test plans root: its path is worked out from its parents, which are read
-    /// through the IDs the object keeps.
+    /// through the IDs the object keeps. It has attributes (styled by its type, default styles
+    /// inherited along the tree) and attachments.
     /// </summary>
-    public abstract class TestPlansAndRunsHierarchyObjectBase : TestPlansAndRunsObjectBase, IHierarchy
+    public abstract class TestPlansAndRunsHierarchyObjectBase : TestPlansAndRunsObjectBase, IHierarchy, IAttributeAware, IAttachmentAware
     {
         private string _parentHierarchyIDs;
 
@@ -39,6 +45,44 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common
         /// Takes the given item as the new parent, where it can be one for this type.
         /// </summary>
         protected abstract void SetParent(IHierarchy parent);
+
+        /// <summary>
+        /// Which attribute styles apply to the element: the one of its type.
+        /// </summary>
+        protected virtual AttributeStyleFor AttributeStyleFor => (AttributeStyleFor)Enum.Parse(typeof(AttributeStyleFor), GetType().Name);
+
+        public IAttributeAware AttributeParent => ParentHierarchyItem as IAttributeAware;
+
+        public AttributeCollection CumulatedEffectiveAttributes => Project.AttributeManager.GetCumulatedAttributes(this);
+
+        public AttributeStyle DefaultAttributeStyleForChildElements
+        {
+            get { return new AttributeStyleDefaultController(Project).GetDefaultAttributeStyleForChildElements(this); }
+            set { new AttributeStyleDefaultController(Project).SetDefaultAttributeStyleForChildElements(this, value); }
+        }
+
+        public AttributeStyle EffectiveDefaulAttributeStyleForThisElement =>
+            new AttributeStyleDefaultController(Project).GetEffectiveDefaultAttributeStyle(this, AttributeStyleFor);
+
+        public AttachmentCollection Attachments => Project.AttachmentManager.GetAttachments(this);
+
+        public Attribute GetAttribute(AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, field);
+
+        public Attribute GetAttribute(string name, AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, name, field);
+
+        /// <summary>
+        /// Deletes the element with its attributes and attachments.
+        /// </summary>
+        public override void Delete()
+        {
+            if (!IsEmpty)
+            {
+                Project.AttributeManager.GetAttributes(this).ForEach(attribute => attribute.Delete());
+                Attachments.ForEach(attachment => attachment.Delete());
+            }
+
+            base.Delete();
+        }
 
         public void RecalculateParentHierarchyIDs()
         {

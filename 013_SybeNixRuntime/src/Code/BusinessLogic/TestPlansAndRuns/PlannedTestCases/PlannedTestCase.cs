@@ -47,6 +47,43 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
 
         public TimeSpan TestCaseEstimatedDuration { get; set; }
 
+        /// <summary>
+        /// Whether the texts taken over from the library test case still match it (true where it
+        /// was made in the plan).
+        /// </summary>
+        public bool IsInSyncWithLibrary
+        {
+            get
+            {
+                var testCase = TestCase;
+                return testCase == null ||
+                       TestCaseTitle == testCase.Title && TestCaseDescription == testCase.Description &&
+                       TestCaseTestStepsDescription == testCase.TestStepsDescription &&
+                       TestCasePrerequisitesDescription == testCase.PrerequisitesDescription &&
+                       TestCaseExpectedResultsDescription == testCase.ExpectedResultsDescription;
+            }
+        }
+
+        /// <summary>
+        /// Takes the texts over again from the library test case and stores the planned test case;
+        /// one made in the plan stays as it is.
+        /// </summary>
+        public void RefreshFromLibrary()
+        {
+            var testCase = TestCase;
+            if (testCase == null)
+            {
+                return;
+            }
+
+            TestCaseTitle = testCase.Title;
+            TestCaseDescription = testCase.Description;
+            TestCaseTestStepsDescription = testCase.TestStepsDescription;
+            TestCasePrerequisitesDescription = testCase.PrerequisitesDescription;
+            TestCaseExpectedResultsDescription = testCase.ExpectedResultsDescription;
+            Store();
+        }
+
         public string DescriptionRaw { get; set; }
 
         public string Description

@@ -60,6 +60,27 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
 
         public string TestCaseExpectedResultsDescription { get; set; }
 
+        /// <summary>
+        /// The texts taken over from the library variant, as stored (with their image placeholders).
+        /// </summary>
+        public string TestCaseTestStepsDescriptionRaw
+        {
+            get { return TestCaseTestStepsDescription; }
+            set { TestCaseTestStepsDescription = value; }
+        }
+
+        public string TestCasePrerequisitesDescriptionRaw
+        {
+            get { return TestCasePrerequisitesDescription; }
+            set { TestCasePrerequisitesDescription = value; }
+        }
+
+        public string TestCaseExpectedResultsDescriptionRaw
+        {
+            get { return TestCaseExpectedResultsDescription; }
+            set { TestCaseExpectedResultsDescription = value; }
+        }
+
         public bool IsPrimary { get; set; }
 
         public string ElementName { get; set; }

@@ -26,6 +26,14 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers
         }
 
         /// <summary>
+        /// Moves the container with all it holds into the archive container.
+        /// </summary>
+        public void Archive(TestContainer testContainer, TestContainer archive)
+        {
+            testContainer.SetAndStoreNewParent(archive, ZetaAsync.AsynchronousMode.Default);
+        }
+
+        /// <summary>
         /// Whether the container holds child containers (active ones only, unless inactive ones
         /// count too).
         /// </summary>

@@ -61,16 +61,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
                 {
                     foreach (var plannedTestCase in copy.TemplateAllPlannedTestCases)
                     {
-                        var testCase = plannedTestCase.TestCase;
-                        if (testCase != null)
-                        {
-                            plannedTestCase.TestCaseTitle = testCase.Title;
-                            plannedTestCase.TestCaseDescription = testCase.Description;
-                            plannedTestCase.TestCaseTestStepsDescription = testCase.TestStepsDescription;
-                            plannedTestCase.TestCasePrerequisitesDescription = testCase.PrerequisitesDescription;
-                            plannedTestCase.TestCaseExpectedResultsDescription = testCase.ExpectedResultsDescription;
-                            plannedTestCase.Store();
-                        }
+                        plannedTestCase.RefreshFromLibrary();
                     }
                 }
             }

@@ -16,5 +16,13 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans
         /// Whether the plan lies in an archive container, at any depth.
         /// </summary>
         public bool IsInArchive(TestPlan testPlan) => _containers.IsInArchive(testPlan.TestContainer);
+
+        /// <summary>
+        /// Moves the plan with its runs into the archive container.
+        /// </summary>
+        public void Archive(TestPlan testPlan, TestContainer archive)
+        {
+            testPlan.SetAndStoreNewParent(archive, ZetaAsync.AsynchronousMode.Default);
+        }
     }
 }

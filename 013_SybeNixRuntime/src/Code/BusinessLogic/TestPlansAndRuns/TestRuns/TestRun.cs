@@ -13,6 +13,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
+    using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Properties;
 
     /// <summary>
@@ -22,6 +23,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
     public class TestRun : TestPlansAndRunsHierarchyObjectBase, IDynamicSettingsProvider, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
     {
         public IDynamicSettingsProvider ParentDynamicSettingsProvider => TestPlan;
+
+        /// <summary>
+        /// A run's attributes are styled like those of its plan.
+        /// </summary>
+        protected override AttributeStyleFor AttributeStyleFor => AttributeStyleFor.TestPlan;
 
         public string Name { get; set; }
 
