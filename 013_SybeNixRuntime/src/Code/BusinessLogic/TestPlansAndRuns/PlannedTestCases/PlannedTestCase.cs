@@ -9,6 +9,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Code.BusinessLogic.Chaining;
     using SybeNix.Runtime.Code.BusinessLogic.Path;
+    using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
@@ -46,6 +47,43 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
 
         public TimeSpan TestCaseEstimatedDuration { get; set; }
 
+        /// <summary>
+        /// Whether the texts taken over from the library test case still match it (true where it
+        /// was made in the plan).
+        /// </summary>
+        public bool IsInSyncWithLibrary
+        {
+            get
+            {
+                var testCase = TestCase;
+                return testCase == null ||
+                       TestCaseTitle == testCase.Title && TestCaseDescription == testCase.Description &&
+                       TestCaseTestStepsDescription == testCase.TestStepsDescription &&
+                       TestCasePrerequisitesDescription == testCase.PrerequisitesDescription &&
+                       TestCaseExpectedResultsDescription == testCase.ExpectedResultsDescription;
+            }
+        }
+
+        /// <summary>
+        /// Takes the texts over again from the library test case and stores the planned test case;
+        /// one made in the plan stays as it is.
+        /// </summary>
+        public void RefreshFromLibrary()
+        {
+            var testCase = TestCase;
+            if (testCase == null)
+            {
+                return;
+            }
+
+            TestCaseTitle = testCase.Title;
+            TestCaseDescription = testCase.Description;
+            TestCaseTestStepsDescription = testCase.TestStepsDescription;
+            TestCasePrerequisitesDescription = testCase.PrerequisitesDescription;
+            TestCaseExpectedResultsDescription = testCase.ExpectedResultsDescription;
+            Store();
+        }
+
         public string DescriptionRaw { get; set; }
 
         public string Description
@@ -69,6 +107,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
             get { return TestCaseID > 0 ? Project.TestCaseManager.GetTestCaseByID(TestCaseID) : null; }
             set { TestCaseID = value?.ID ?? 0; }
         }
+
+        /// <summary>
+        /// The quick style of the library test case a quick planned test case was planned from.
+        /// </summary>
+        public QuickStyle QuickStyle => TestCase?.QuickStyle;
 
         public int TestPlanID { get; set; }
 
