@@ -5,11 +5,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using ExtendedControlsLibrary.Specialized.MessageBox;
 using SybeNix.Main.Helper.Base;
-using SybeNix.Main.TestUnitsAndCases.QuickStyles;
 using SybeNix.Runtime.Code.BusinessLogic.Attributes;
 using SybeNix.RuntimeWindowsMain.Code.UI;
 using SybeNix.Main.Properties;
 using SybeNix.Main.AppHost;
+using SybeNix.Main.UI.Attributes;
 
 namespace SybeNix.Main.Attributes
 {

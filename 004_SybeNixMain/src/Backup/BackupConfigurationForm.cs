@@ -45,7 +45,7 @@ namespace SybeNix.Main.Backup
 
 		public override void DoUpdateUI(ExtendedControlsLibrary.General.UIUpdating.UpdateUIInformation information)
 		{
-			if (!DesignMode && !MainHost.Current.IsExiting && UuiController.ShouldProcess(information))
+			if (!DesignMode && !MainHost.Current.IsExiting)
 			{
 				base.DoUpdateUI(information);
 

@@ -20,6 +20,8 @@ using Ralvenor.VoyagerLibrary.Tools.Storage;
 
 namespace SybeNix.Main.Backup
 {
+	using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
 	/// <summary>
 	/// A wizard with welcome, processing, error and success pages that creates a zip backup of the
 	/// current project on a BackgroundWorker.
@@ -60,7 +62,7 @@ namespace SybeNix.Main.Backup
 			base.FillItemToControls();
 
 			var project = MainHost.Current.CurrentProject;
-			var user = project.Settings.CurrentUser;
+			var user = project.Settings.DynamicSettingsUser;
 			ProjectBackupSettings settings = new ProjectBackupSettings(project, MainHost.Current);
 
 			// A value stored for this user wins; the scheduled-backup settings act only as the
@@ -73,7 +75,7 @@ namespace SybeNix.Main.Backup
 		{
 			base.FillControlsToItem();
 
-			var user = MainHost.Current.CurrentProject.Settings.CurrentUser;
+			var user = MainHost.Current.CurrentProject.Settings.DynamicSettingsUser;
 			PersistanceHelper.SaveValue(user, "BackupIncludeAttachmentsControl.Checked", BackupIncludeAttachmentsControl.Checked);
 			PersistanceHelper.SaveValue(user, "backupIncludeProjectResourcesCheckEdit.Checked", backupIncludeProjectResourcesCheckEdit.Checked);
 
@@ -83,7 +85,6 @@ namespace SybeNix.Main.Backup
 
 		public override void DoUpdateUI(UpdateUIInformation information)
 		{
-			if (UuiController.ShouldProcess(information))
 			{
 				base.DoUpdateUI(information);
 
@@ -201,10 +202,7 @@ namespace SybeNix.Main.Backup
 					return createBackupBackgroundWorker.CancellationPending ? CancelMode.Cancel : CancelMode.None;
 				}),
 				CloseProjectAction = _closeProjectAction,
-				OpenProjectAction = _openProjectAction,
-
-
-				VistaDBFilePathStationaryNewBlank = BackupHelper.GetVistaDBFilePathStationaryNewBlank(MainHost.Current.FolderStorageManager)
+				OpenProjectAction = _openProjectAction
 			});
 		}
 

@@ -158,7 +158,6 @@ namespace SybeNix.Main.Backup
         /// </summary>
         public override void DoUpdateUI(ExtendedControlsLibrary.General.UIUpdating.UpdateUIInformation information)
         {
-            if (UuiController.ShouldProcess(information))
             {
                 base.DoUpdateUI(information);
 

@@ -9,10 +9,8 @@ using ZetaLongPaths;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Properties;
-using SybeNix.PlugIns.Syncing;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
 using SybeNix.Runtime.Code.BusinessLogic.ExternalTools;
-using SybeNix.Runtime.Code.BusinessLogic.Project;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 

@@ -112,6 +112,10 @@ namespace SybeNix.Runtime.Properties {
 
         internal static string Attachment_UserReadableObjectType => ResourceManager.GetString("Attachment_UserReadableObjectType", Culture);
 
+        internal static string ExternalToolCall_UserReadableObjectType => ResourceManager.GetString("ExternalToolCall_UserReadableObjectType", Culture);
+
+        internal static string CannedExternalToolCall_UserReadableObjectType => ResourceManager.GetString("CannedExternalToolCall_UserReadableObjectType", Culture);
+
         internal static string Attribute_UserReadableObjectType => ResourceManager.GetString("Attribute_UserReadableObjectType", Culture);
 
         internal static string AttributeStyle_UserReadableObjectType => ResourceManager.GetString("AttributeStyle_UserReadableObjectType", Culture);

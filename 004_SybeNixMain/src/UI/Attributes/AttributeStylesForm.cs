@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using SybeNix.Main.UI.Helper.Base;
+using SybeNix.Main.Helper.Base;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
-using SybeNix.Main.Code.AppHost;
+using SybeNix.Main.AppHost;
 
 namespace SybeNix.Main.UI.Attributes
 {
@@ -39,7 +39,7 @@ namespace SybeNix.Main.UI.Attributes
 
             // Reads the open project's settings. There must be a current project whenever this
             // form loads or a style changes.
-            var attributeStyles = Host.Current.CurrentProject.Settings.SettingsAttributeStyles;
+            var attributeStyles = MainHost.Current.CurrentProject.Settings.SettingsAttributeStyles;
             defaultAttributeStyleProjectControl.SelectedStyle = attributeStyles.DefaultAttributeStyleForProjects;
             defaultAttributeStyleTestCaseControl.SelectedStyle = attributeStyles.DefaultAttributeStyleForTestCases;
             defaultAttributeStyleTestContainerControl.SelectedStyle = attributeStyles.DefaultAttributeStyleForTestContainers;
@@ -55,7 +55,7 @@ namespace SybeNix.Main.UI.Attributes
         {
             base.FillControlsToItem();
 
-            var projectSettings = Host.Current.CurrentProject.Settings;
+            var projectSettings = MainHost.Current.CurrentProject.Settings;
             var x = projectSettings.SettingsAttributeStyles;
             x.DefaultAttributeStyleForProjects = defaultAttributeStyleProjectControl.SelectedStyle;
             x.DefaultAttributeStyleForTestCases = defaultAttributeStyleTestCaseControl.SelectedStyle;

@@ -56,6 +56,16 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         /// </summary>
         public static void Upgrade(DataQuerier querier)
         {
+            foreach (var statement in UpgradeStatements(querier).ToList())
+            {
+                querier.ExecuteNonQuery(statement);
+            }
+        }
+
+        public static bool NeedsUpgrade(DataQuerier querier) => UpgradeStatements(querier).Any();
+
+        private static IEnumerable<string> UpgradeStatements(DataQuerier querier)
+        {
             List<string> existing;
             using (var connection = querier.OpenConnection())
             {
@@ -66,14 +76,14 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             {
                 if (!existing.Contains(table.Name, StringComparer.OrdinalIgnoreCase))
                 {
-                    querier.ExecuteNonQuery(table.CreateStatement + string.Concat(table.InsertStatements));
+                    yield return table.CreateStatement + string.Concat(table.InsertStatements);
                     continue;
                 }
 
                 var columns = querier.ExecuteTable(string.Format("SELECT * FROM [{0}] WHERE 1=0", table.Name)).Columns;
                 foreach (var column in table.Columns.Where(c => !columns.Contains(c.Key)))
                 {
-                    querier.ExecuteNonQuery(string.Format("ALTER TABLE [{0}] ADD [{1}] {2}", table.Name, column.Key, column.Value));
+                    yield return string.Format("ALTER TABLE [{0}] ADD [{1}] {2}", table.Name, column.Key, column.Value);
                 }
             }
         }

@@ -488,6 +488,30 @@ CREATE TABLE [ReviewItems] (
     [ReviewUserID] INT NULL
 );
 
+CREATE TABLE [CannedExternalToolCalls] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [Name] NVARCHAR(1024) NULL,
+    [StartupCode] NTEXT NULL,
+    [FinishedCode] NTEXT NULL,
+    [ScriptIsCancellable] BIT NULL,
+    [KillExternalProgramOnCancel] BIT NULL
+);
+
+CREATE TABLE [ExternalToolCalls] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [TestCaseID] INT NULL,
+    [CannedExternalToolCallID] INT NULL,
+    [Edited] BIT NULL,
+    [StartupCode] NTEXT NULL,
+    [FinishedCode] NTEXT NULL,
+    [ScriptIsCancellable] BIT NULL,
+    [KillExternalProgramOnCancel] BIT NULL
+);
+
 CREATE TABLE [QuickStyles] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
