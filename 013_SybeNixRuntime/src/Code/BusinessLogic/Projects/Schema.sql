@@ -345,7 +345,8 @@ CREATE TABLE [UserGroups] (
     [Name] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL,
     [Role] INT NULL,
-    [UICategoryName] NVARCHAR(1024) NULL
+    [UICategoryName] NVARCHAR(1024) NULL,
+    [ImportConfigurationID] NVARCHAR(64) NULL
 );
 
 CREATE TABLE [UserGroupUsers] (

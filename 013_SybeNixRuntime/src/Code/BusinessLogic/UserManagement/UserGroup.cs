@@ -1,5 +1,6 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
 {
+    using System;
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
@@ -20,6 +21,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
 
         public string UICategoryName { get; set; }
 
+        /// <summary>
+        /// The directory import the group came from; Guid.Empty for a group made by hand.
+        /// </summary>
+        public Guid ImportConfigurationID { get; set; }
+
         public UserCollection Users => Project.UserManager.GetUsersOfUserGroup(this);
 
         public bool HasUsers => Users.Count > 0;
@@ -35,6 +41,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
             Description = DBHelper.ReadFieldString(row["Description"]);
             Role = (UserRole)DBHelper.ReadField(row["Role"], (int)UserRole.Tester);
             UICategoryName = DBHelper.ReadFieldString(row["UICategoryName"]);
+            ImportConfigurationID = DBHelper.ReadField(row["ImportConfigurationID"], Guid.Empty);
         }
 
         protected override void Store(DataRow row)
@@ -44,6 +51,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
             row["Description"] = DBHelper.WriteField(Description);
             row["Role"] = (int)Role;
             row["UICategoryName"] = DBHelper.WriteField(UICategoryName);
+            row["ImportConfigurationID"] = ImportConfigurationID == Guid.Empty ? (object)DBNull.Value : ImportConfigurationID.ToString();
         }
 
         /// <summary>
