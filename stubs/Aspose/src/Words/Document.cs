@@ -42,6 +42,7 @@ namespace Aspose.Words
             {
                 _package = WordprocessingDocument.Create(_stream, WordprocessingDocumentType.Document);
                 _package.AddMainDocumentPart().Document = new DocumentFormat.OpenXml.Wordprocessing.Document(new Body());
+                _package.MainDocumentPart.AddNewPart<StyleDefinitionsPart>().Styles = builtInStyles();
                 if (content != null && content.Length > 0)
                 {
                     var part = _package.MainDocumentPart.AddAlternativeFormatImportPart(AlternativeFormatImportPartType.Html);
@@ -129,6 +130,26 @@ namespace Aspose.Words
         internal static string TextOf(OpenXmlElement element)
         {
             return string.Concat(element.Descendants().Select(e => e is Text text ? text.Text : e is Break || e is TabChar ? " " : string.Empty));
+        }
+
+        /// <summary>
+        /// Normal and the nine headings, as a new Word document has them.
+        /// </summary>
+        private static Styles builtInStyles()
+        {
+            var styles = new Styles(new Style(new StyleName { Val = "Normal" }, new PrimaryStyle()) { Type = StyleValues.Paragraph, StyleId = "Normal", Default = true });
+            for (var level = 1; level <= 9; level++)
+            {
+                styles.AppendChild(new Style(
+                    new StyleName { Val = "heading " + level },
+                    new BasedOn { Val = "Normal" },
+                    new NextParagraphStyle { Val = "Normal" },
+                    new PrimaryStyle(),
+                    new StyleParagraphProperties(new KeepNext(), new SpacingBetweenLines { Before = "240", After = "60" }, new OutlineLevel { Val = level - 1 }),
+                    new StyleRunProperties(new Bold(), new FontSize { Val = (Math.Max(22, 36 - 4 * (level - 1))).ToString() }))
+                { Type = StyleValues.Paragraph, StyleId = "Heading" + level });
+            }
+            return styles;
         }
 
         private static byte[] readAll(Stream stream)
