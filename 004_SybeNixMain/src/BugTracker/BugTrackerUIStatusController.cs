@@ -4,6 +4,7 @@ using DevExpress.XtraEditors;
 using SybeNix.Main.Helper.Progress;
 using SybeNix.Main.Properties;
 using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
+using SybeNix.BugTrackerRuntime.BusinessLogic;
 
 namespace SybeNix.Main.BugTracker
 {
@@ -46,7 +47,7 @@ namespace SybeNix.Main.BugTracker
                                      // Each web action runs through the proxy guard, with the
                                      // owner window's control as parent. This means the window
                                      // must still have a valid handle while the sync runs.
-                                     WebAccess.ProxyProtect.DoProxyProtect(null, Control.FromHandle(window.Handle), delegate
+                                     WebAccess.ProxyProtect.DoProxyProtect((System.Web.Services.Protocols.HttpWebClientProtocol)null, Control.FromHandle(window.Handle), delegate
                                      {
                                          a();
                                      });
@@ -123,7 +124,7 @@ namespace SybeNix.Main.BugTracker
                              {
                                  // Same proxy guard as the whole-project sync. The owner window
                                  // must keep a valid handle during the run.
-                                 WebAccess.ProxyProtect.DoProxyProtect(null, Control.FromHandle(window.Handle), delegate
+                                 WebAccess.ProxyProtect.DoProxyProtect((System.Web.Services.Protocols.HttpWebClientProtocol)null, Control.FromHandle(window.Handle), delegate
                                  {
                                      a();
                                  });

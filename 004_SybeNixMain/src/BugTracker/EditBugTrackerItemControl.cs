@@ -211,8 +211,8 @@ namespace SybeNix.Main.BugTracker
                 // shown.
                 if (!_isNew)
                 {
-                    if (info.FieldType != FieldType.AttachmentsList &&
-                        info.FieldType != FieldType.Description)
+                    if (info.FieldType != FieldType.Attachments &&
+                        info.FieldType != FieldType.BugDescription)
                     {
                         continue;
                     }
@@ -247,7 +247,7 @@ namespace SybeNix.Main.BugTracker
             Control control;
             switch (info.FieldType)
             {
-                case FieldType.IntegerValue:
+                case FieldType.Integer:
                     // NumericUpDown keeps its default 0 to 100 range, and assigning a Value
                     // outside its range throws.
                     control = new NumericUpDown { Enabled = !info.IsReadOnly };
@@ -258,7 +258,7 @@ namespace SybeNix.Main.BugTracker
 
                     break;
 
-                case FieldType.List:
+                case FieldType.DropDownList:
                     control = new MyComboBoxEdit { Enabled = !info.IsReadOnly };
                     ((MyComboBoxEdit)control).Properties.TextEditStyle = TextEditStyles.HideTextEditor;
                     ((MyComboBoxEdit)control).Properties.DropDownRows = 15;
@@ -281,7 +281,7 @@ namespace SybeNix.Main.BugTracker
                     };
                     break;
 
-                case FieldType.MultiSelectionList:
+                case FieldType.MultiSelectDropDownList:
                     control = new CheckedComboBoxEdit { Enabled = !info.IsReadOnly };
                     ((CheckedComboBoxEdit)control).Properties.TextEditStyle = TextEditStyles.HideTextEditor;
                     ((CheckedComboBoxEdit)control).Properties.SeparatorChar = ';';
@@ -306,7 +306,7 @@ namespace SybeNix.Main.BugTracker
                     };
                     break;
 
-                case FieldType.AttachmentsList:
+                case FieldType.Attachments:
                     control = new CheckedComboBoxEdit { Enabled = !info.IsReadOnly };
                     ((CheckedComboBoxEdit)control).Properties.TextEditStyle = TextEditStyles.HideTextEditor;
                     ((CheckedComboBoxEdit)control).Properties.SeparatorChar = ';';
@@ -332,9 +332,9 @@ namespace SybeNix.Main.BugTracker
                     };
                     break;
 
-                case FieldType.Summary:
-                case FieldType.Description:
-                case FieldType.StringValue:
+                case FieldType.BugTitle:
+                case FieldType.BugDescription:
+                case FieldType.String:
                     // Only more than one line gives a multiline memo. Anything else gets a
                     // single-line edit.
                     if (info.HeightInLines > 1)
@@ -365,7 +365,7 @@ namespace SybeNix.Main.BugTracker
 
                     break;
 
-                case FieldType.DateValue:
+                case FieldType.DateTime:
                     control = new DateTimePicker { Enabled = !info.IsReadOnly, ShowCheckBox = true };
                     ((DateTimePicker)control).ValueChanged += (a, b) =>
                     {
@@ -422,36 +422,36 @@ namespace SybeNix.Main.BugTracker
             {
                 switch (info.FieldType)
                 {
-                    case FieldType.IntegerValue:
+                    case FieldType.Integer:
                         // Compares as integers, so an empty value that converts to 0 treats 0 as
                         // unfilled.
                         return ((NumericUpDown)control).Value != ConvertHelper.ToInt32(emptyValue);
 
-                    case FieldType.StringValue:
+                    case FieldType.String:
                         return !SybeNixStringHelper.IsEqualLazy(control.Text, emptyValue);
 
-                    case FieldType.Summary:
+                    case FieldType.BugTitle:
                         return !SybeNixStringHelper.IsEqualLazy(control.Text, null);
 
-                    case FieldType.Description:
+                    case FieldType.BugDescription:
                         return !SybeNixStringHelper.IsEqualLazy(control.Text, null);
 
-                    case FieldType.List:
+                    case FieldType.DropDownList:
                         // We can't use the Text, as it might nor present in the list
                         return !SybeNixStringHelper.IsEqualLazy(
                                 (((MyComboBoxEdit)control).SelectedItem as MyTuple<string, string>)?.Item2,
                                 emptyValue);
 
-                    case FieldType.MultiSelectionList:
+                    case FieldType.MultiSelectDropDownList:
                         // We can't use the Text, as it might not be present in the list
                         return !SybeNixStringHelper.IsEqualLazy(getFieldValue((CheckedComboBoxEdit)control),
                             emptyValue);
 
-                    case FieldType.AttachmentsList:
+                    case FieldType.Attachments:
                         return !SybeNixStringHelper.IsEqualLazy(getFieldValue((CheckedComboBoxEdit)control),
                             null);
 
-                    case FieldType.DateValue:
+                    case FieldType.DateTime:
                         var dateTimePicker = (DateTimePicker)control;
                         var emptyValueDate = ConvertHelper.ToDateTime(emptyValue);
                         // A required date counts as filled only when its checkbox is ticked and
@@ -479,24 +479,24 @@ namespace SybeNix.Main.BugTracker
 
             switch (info.FieldType)
             {
-                case FieldType.IntegerValue:
+                case FieldType.Integer:
                     ((NumericUpDown)control).Value = ConvertHelper.ToInt32(defaultValue);
 
                     break;
 
-                case FieldType.StringValue:
+                case FieldType.String:
                     control.Text = defaultValue;
 
                     break;
-                case FieldType.Summary:
+                case FieldType.BugTitle:
                     // Summary and description are filled from the values passed in, not from
                     // defaults.
                     control.Text = _summary;
                     break;
-                case FieldType.Description:
+                case FieldType.BugDescription:
                     control.Text = _description;
                     break;
-                case FieldType.List:
+                case FieldType.DropDownList:
                     var dropDown = (MyComboBoxEdit)control;
 
                     // Select the first value if supplied...
@@ -530,7 +530,7 @@ namespace SybeNix.Main.BugTracker
 
                     break;
 
-                case FieldType.MultiSelectionList:
+                case FieldType.MultiSelectDropDownList:
                     var list = (CheckedComboBoxEdit)control;
 
                     // Select the first value if supplied...
@@ -572,7 +572,7 @@ namespace SybeNix.Main.BugTracker
 
                     break;
 
-                case FieldType.AttachmentsList:
+                case FieldType.Attachments:
                     var list2 = (CheckedComboBoxEdit)control;
 
                     // Select the first value if supplied...
@@ -611,7 +611,7 @@ namespace SybeNix.Main.BugTracker
 
                     break;
 
-                case FieldType.DateValue:
+                case FieldType.DateTime:
                     var picker = (DateTimePicker)control;
                     var dateTime = ConvertHelper.ToDateTime(defaultValue);
                     // MinValue and MaxValue are not assigned to the picker. The checkbox is ticked
@@ -668,19 +668,19 @@ namespace SybeNix.Main.BugTracker
             string newValue;
             switch (info.FieldType)
             {
-                case FieldType.IntegerValue:
+                case FieldType.Integer:
                     // The cast to int drops any fractional part.
                     newValue = Convert.ToString((int)((NumericUpDown)control).Value);
                     break;
 
-                case FieldType.StringValue:
-                case FieldType.Summary:
-                case FieldType.Description:
+                case FieldType.String:
+                case FieldType.BugTitle:
+                case FieldType.BugDescription:
                     // Surrounding whitespace is not stored.
                     newValue = control.Text.Trim();
                     break;
 
-                case FieldType.List:
+                case FieldType.DropDownList:
                     var comboBox = (MyComboBoxEdit)control;
                     var selectedTuple = (MyTuple<string, string>)comboBox.SelectedItem;
                     if (selectedTuple == null)
@@ -696,12 +696,12 @@ namespace SybeNix.Main.BugTracker
 
                     break;
 
-                case FieldType.MultiSelectionList:
-                case FieldType.AttachmentsList:
+                case FieldType.MultiSelectDropDownList:
+                case FieldType.Attachments:
                     newValue = getFieldValue((CheckedComboBoxEdit)control);
                     break;
 
-                case FieldType.DateValue:
+                case FieldType.DateTime:
                     var dateTimePicker = (DateTimePicker)control;
                     // The date is written in the current culture's short date format. An unchecked
                     // picker stores an empty string.
@@ -739,14 +739,14 @@ namespace SybeNix.Main.BugTracker
         {
             switch (info.FieldType)
             {
-                case FieldType.Summary:
+                case FieldType.BugTitle:
                     _summary = value;
                     break;
-                case FieldType.Description:
+                case FieldType.BugDescription:
                     _description = value;
                     break;
 
-                case FieldType.AttachmentsList:
+                case FieldType.Attachments:
                     // The collection passed to SetAdvancedSettings is held by reference, so
                     // removing attachments here also changes the caller's collection. Only
                     // attachments whose IDs appear in the ';'-separated list survive.
@@ -771,11 +771,11 @@ namespace SybeNix.Main.BugTracker
                     _attachments.RemoveAll(x => !(ConvertHelper.ToBoolean(x.Tag)));
                     break;
 
-                case FieldType.StringValue:
-                case FieldType.List:
-                case FieldType.MultiSelectionList:
-                case FieldType.IntegerValue:
-                case FieldType.DateValue:
+                case FieldType.String:
+                case FieldType.DropDownList:
+                case FieldType.MultiSelectDropDownList:
+                case FieldType.Integer:
+                case FieldType.DateTime:
                     // The value is stored under SymbolicName with its exact case, and an existing
                     // key of identical case is overwritten. Lookups in getEffectiveDefaultValue
                     // ignore case.
@@ -811,8 +811,8 @@ namespace SybeNix.Main.BugTracker
                 if (info.IsVisible)
                 {
                     if (_isNew ||
-                        (info.FieldType == FieldType.AttachmentsList) ||
-                        (info.FieldType == FieldType.Description)
+                        (info.FieldType == FieldType.Attachments) ||
+                        (info.FieldType == FieldType.BugDescription)
                         )
                     {
                         continue;

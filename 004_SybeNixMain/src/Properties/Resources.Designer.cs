@@ -4610,5 +4610,11 @@ namespace SybeNix.Main.Properties {
                 return ResourceManager.GetString("SR_ObjectPermissionEditForm_FillItemToControls_ID2", resourceCulture);
             }
         }
+
+        internal static string EditBugTrackerItemForm_RequiredFieldsMissing {
+            get {
+                return ResourceManager.GetString("EditBugTrackerItemForm_RequiredFieldsMissing", resourceCulture);
+            }
+        }
     }
 }

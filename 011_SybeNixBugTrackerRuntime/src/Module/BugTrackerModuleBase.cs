@@ -491,13 +491,13 @@ namespace SybeNix.BugTrackerRuntime.Module
 		}
         #endregion
 
-        #region private BugTrackerApi.Common.BugTrackerApi getGeneralBugTrackerApi(Dictionary<string, string> advancedSettings, IWebProxy proxy)
+        #region internal BugTrackerApi.Common.BugTrackerApi getGeneralBugTrackerApi(Dictionary<string, string> advancedSettings, IWebProxy proxy)
 
         /// <summary>
         /// Builds an API client from the current project alone, with no test result context.
         /// Credentials fall back to project-level ones instead of result-item ones.
         /// </summary>
-        private BugTrackerApi.Common.BugTrackerApi getGeneralBugTrackerApi(Dictionary<string, string> advancedSettings, IWebProxy proxy)
+        internal BugTrackerApi.Common.BugTrackerApi getGeneralBugTrackerApi(Dictionary<string, string> advancedSettings, IWebProxy proxy)
         {
             Project project = Host.Current.CurrentProject;
 

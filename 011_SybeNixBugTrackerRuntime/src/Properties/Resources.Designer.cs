@@ -146,6 +146,10 @@ namespace SybeNix.BugTrackerRuntime.Properties {
 
         internal static string SR_WebService_Category => ResourceManager.GetString("SR_WebService_Category", Culture);
 
+        internal static string SR_BugTrackerUploadAttachmentsWithoutBugEnterForm_DisplayName => ResourceManager.GetString("SR_BugTrackerUploadAttachmentsWithoutBugEnterForm_DisplayName", Culture);
+
+        internal static string SR_BugTrackerUploadAttachmentsWithoutBugEnterForm_Description => ResourceManager.GetString("SR_BugTrackerUploadAttachmentsWithoutBugEnterForm_Description", Culture);
+
         internal static string BugTrackerModuleBase_MakeNote => ResourceManager.GetString("BugTrackerModuleBase_MakeNote", Culture);
     }
 }

@@ -9,6 +9,7 @@ using SybeNix.Main.Helper.Progress;
 using SybeNix.Main.Properties;
 using SybeNix.Main.WebAccess;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
+using SybeNix.BugTrackerRuntime.BusinessLogic;
 using SybeNix.BugTrackerRuntime.ImportIntoPlannedTestCases;
 using SybeNix.Runtime.Code.ThreadPooling;
 using ExtendedControlsLibrary.Specialized.MessageBox;
@@ -44,7 +45,7 @@ namespace SybeNix.Main.BugTracker.ImportOfCommentsIntoTestRuns
                                 MainHost.Current.BugTrackerModule,
                                 ()=>WebServiceManager.Current.WebProxy,
                                 (a) => ProxyProtect.DoProxyProtect(
-                                    null,
+                                    (System.Web.Services.Protocols.HttpWebClientProtocol)null,
                                     // ReSharper disable AccessToModifiedClosure
                                     Control.FromHandle(owner.Handle),
                                     (() => a())),

@@ -30,6 +30,7 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings
 		private bool _isVisible = true;
 		private bool _inputRequired = false;
 		private string _defaultValue = null;
+		private string _emptyValue = null;
 		private string _name = null;
 		private string _symbolicName = null;
 		private string[] _listValues = null;
@@ -66,6 +67,7 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings
 			}
 			XmlHelper.ReadAttribute(out _symbolicName, itemNode.Attributes["symbolicName"], String.Empty);
 			XmlHelper.ReadAttribute(out _defaultValue, itemNode.Attributes["defaultValue"], String.Empty);
+			XmlHelper.ReadAttribute(out _emptyValue, itemNode.Attributes["emptyValue"], String.Empty);
 			// Reset first so that a reload never keeps values from an earlier load. Empty items
 			// are dropped, and a list left with no items becomes null rather than an empty array.
 			_listValues = null;
@@ -118,6 +120,9 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings
 			itemNode.Attributes.Append(attr);
 			attr = itemNode.OwnerDocument.CreateAttribute("defaultValue");
 			attr.InnerText = _defaultValue;
+			itemNode.Attributes.Append(attr);
+			attr = itemNode.OwnerDocument.CreateAttribute("emptyValue");
+			attr.InnerText = _emptyValue;
 			itemNode.Attributes.Append(attr);
 			attr = itemNode.OwnerDocument.CreateAttribute("fieldType");
 			attr.InnerText = ((int)_fieldType).ToString(CultureInfo.InvariantCulture);
@@ -176,6 +181,16 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings
 		{
 			get { return _defaultValue; }
 			set { _defaultValue = value; }
+		}
+
+		/// <summary>
+		/// The value that counts as not filled in for a required field (e.g. a "please choose"
+		/// list entry).
+		/// </summary>
+		public string EmptyValue
+		{
+			get { return _emptyValue; }
+			set { _emptyValue = value; }
 		}
 
 		public string Name
@@ -250,6 +265,7 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings
 			_isVisible = s._isVisible;
 			_inputRequired = s._inputRequired;
 			_defaultValue = s._defaultValue;
+			_emptyValue = s._emptyValue;
 			_fieldType = s._fieldType;
 			_listValues = (s._listValues == null) ? null : new List<string>(s._listValues).ToArray();
 			_symbolicName = s._symbolicName;

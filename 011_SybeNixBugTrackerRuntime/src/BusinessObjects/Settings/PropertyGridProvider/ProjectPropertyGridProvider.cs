@@ -63,6 +63,45 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvide
         }
 
         /// <summary>
+        /// If set to true the attachments of the element are sent with a new issue or note also
+        /// when no bug entering form is shown.
+        /// </summary>
+        [LocalizableCategory("SR_General_Category",
+            typeof(Properties.Resources))]
+        [LocalizableDisplayName("SR_BugTrackerUploadAttachmentsWithoutBugEnterForm_DisplayName",
+            typeof(Properties.Resources))]
+        [LocalizableDescription("SR_BugTrackerUploadAttachmentsWithoutBugEnterForm_Description",
+            typeof(Properties.Resources))]
+        [TypeConverter(typeof(BooleanLocalizedConverter))]
+        [DefaultValue(false)]
+        public bool BugTrackerUploadAttachmentsWithoutBugEnterForm
+        {
+            get
+            {
+                return ConvertHelper.ToBoolean(
+                    Settings.DynamicSettings["BugTracker-UploadAttachmentsWithoutBugEnterForm"]);
+            }
+            set
+            {
+                Settings.DynamicSettings["BugTracker-UploadAttachmentsWithoutBugEnterForm"] = value;
+            }
+        }
+
+        /// <summary>
+        /// A tracker client with the current user's (else the project's) credentials and the
+        /// module's web proxy.
+        /// </summary>
+        [Browsable(false)]
+        public BugTrackerApi.Common.BugTrackerApi BugTrackerApi
+        {
+            get
+            {
+                var module = (BugTrackerModuleBase)Module;
+                return module.getGeneralBugTrackerApi(null, module.WebProxy);
+            }
+        }
+
+        /// <summary>
         /// If set to true it is possible to use the <see cref="BugTracker"/>.
         /// If set to false it won't be possible to activate
         /// "ownage" settings per Project.
