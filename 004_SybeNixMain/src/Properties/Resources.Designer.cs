@@ -4670,5 +4670,11 @@ namespace SybeNix.Main.Properties {
                 return ResourceManager.GetString("SynchronizeTestCasesWizardForm_CheckShow_All_planned_test_cases_match_the_library_", resourceCulture);
             }
         }
+        
+        internal static string EditBugTrackerItemForm_RequiredFieldsMissing {
+            get {
+                return ResourceManager.GetString("EditBugTrackerItemForm_RequiredFieldsMissing", resourceCulture);
+            }
+        }
     }
 }
