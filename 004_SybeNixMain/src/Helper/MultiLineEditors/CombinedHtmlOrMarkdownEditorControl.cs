@@ -24,7 +24,7 @@ namespace SybeNix.Main.Helper.MultiLineEditors
       /// </summary>
       public static void InitializeOnce(IExternalWebServer externalWebServer)
          {
-         ExtendedWebBrowser.ExternalWebServer = externalWebServer;
+         ZetaHtmlEditControl.UI.EditControlBases.ExtendedWebBrowser.ExternalWebServer = externalWebServer;
          }
       /// <summary>
       /// Host that creates one editor child from the current project's TextEditorMode and forwards
