@@ -29,6 +29,7 @@ using SybeNix.Main.Helper.Grid;
 using SybeNix.Main.Properties;
 using SybeNix.Main.TestUnitsAndCases.TestVariantPresets;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
 using SybeNix.RuntimeWindowsMain.Code.UI;

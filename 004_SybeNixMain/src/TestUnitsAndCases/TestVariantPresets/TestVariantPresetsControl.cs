@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.Properties;
 using SybeNix.Main.TestUnitsAndCases.QuickStyles;
+using SybeNix.Main.UI.TestUnitsAndCases.QuickStyles;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
 using ExtendedControlsLibrary.Skinning.CustomButton;
 using ExtendedControlsLibrary.Skinning.CustomGrid;

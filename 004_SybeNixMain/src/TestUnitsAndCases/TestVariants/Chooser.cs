@@ -13,7 +13,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestVariants
         /// Yields the sequences one after another, so that a caller may stop before the last.
         /// Choose({0, 1}, 2) gives (0,0), (0,1), (1,0), (1,1).
         /// </summary>
-        public static IEnumerable<IEnumerable<int>> Choose(int[] elements, int length)
+        public static IEnumerable<IEnumerable<T>> Choose<T>(T[] elements, int length)
         {
             if (elements.Length == 0 || length <= 0)
             {

@@ -277,6 +277,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
 
         public bool IsHotLinkable => TestUnit != null;
 
+        /// <summary>
+        /// The value of the named attribute, the case's own or inherited, else the default.
+        /// </summary>
+        public object GetAttributeValueOrDefault(string name, object defaultValue) =>
+            Project.AttributeManager.GetCumulatedAttributeValue(this, name) ?? defaultValue;
+
         public Attribute GetAttribute(AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, field);
 
         public Attribute GetAttribute(string name, AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, name, field);

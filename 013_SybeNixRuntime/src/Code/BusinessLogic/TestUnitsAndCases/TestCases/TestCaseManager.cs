@@ -1,5 +1,7 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
 {
+    using System.Collections.Generic;
+    using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
     using Ralvenor.VoyagerLibrary.Data.Caching;
@@ -74,6 +76,28 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
         private static string escapeLike(string text)
         {
             return (text ?? string.Empty).Replace("\\", "\\\\").Replace("%", "\\%").Replace("_", "\\_").Replace("[", "\\[");
+        }
+
+        /// <summary>
+        /// The test cases below the unit, all levels down in tree order, that have an own
+        /// attribute of that name (in any case).
+        /// </summary>
+        public TestCaseCollection GetTestCasesDeepFlatWithAttributeName(TestUnit testUnit, string attributeName)
+        {
+            var querier = Project.DataQuerier;
+            var ids = new HashSet<int>(querier.ExecuteTable(
+                    "SELECT [ObjectID] FROM [Attributes] WHERE [ObjectType]=@ObjectType AND LOWER([Name])=LOWER(@Name)",
+                    querier.CreateParameterCollection(
+                        querier.CreateParameter("@ObjectType", "TestCases"),
+                        querier.CreateParameter("@Name", attributeName)),
+                    new DataCacheInformation("Attributes"))
+                .Rows.Cast<DataRow>().Select(row => DBHelper.ReadField(row["ObjectID"], 0)));
+            return new TestCaseCollection(getTestCasesDeepFlat(testUnit).Where(testCase => ids.Contains(testCase.ID)));
+        }
+
+        private IEnumerable<TestCase> getTestCasesDeepFlat(TestUnit testUnit)
+        {
+            return testUnit.ChildTestUnits.SelectMany(getTestCasesDeepFlat).Concat(GetTestCasesByTestUnit(testUnit));
         }
 
         public TestCaseCollection GetTestCasesByTestUnit(TestUnit testUnit)

@@ -11,7 +11,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     /// One row of the quick grid of a test case variant: a step, with one cell per input field of
     /// the case's quick style.
     /// </summary>
-    public class TestCaseQuickRow : AttributesObjectBase
+    public class TestCaseQuickRow : AttributesObjectBase, IAttributeAware
     {
         private TestCaseVariant _variant;
 
@@ -34,6 +34,26 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
                 TestCaseVariantID = value?.ID ?? 0;
             }
         }
+
+        /// <summary>
+        /// A row's attributes are its own and those its test case passes down.
+        /// </summary>
+        public IAttributeAware AttributeParent => Variant?.TestCase;
+
+        public AttributeCollection CumulatedEffectiveAttributes => Project.AttributeManager.GetCumulatedAttributes(this);
+
+        public AttributeStyle DefaultAttributeStyleForChildElements
+        {
+            get { return new AttributeStyleDefaultController(Project).GetDefaultAttributeStyleForChildElements(this); }
+            set { new AttributeStyleDefaultController(Project).SetDefaultAttributeStyleForChildElements(this, value); }
+        }
+
+        public AttributeStyle EffectiveDefaulAttributeStyleForThisElement =>
+            new AttributeStyleDefaultController(Project).GetEffectiveDefaultAttributeStyle(this, AttributeStyleFor.TestCase);
+
+        public Attribute GetAttribute(AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, field);
+
+        public Attribute GetAttribute(string name, AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, name, field);
 
         public TestCaseQuickCellCollection Cells => Project.TestCaseManager.GetTestCaseQuickCells(this);
 

@@ -3,6 +3,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants
     using System;
     using System.Data;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
 
     /// <summary>
@@ -12,16 +13,26 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants
     {
         public override void Store()
         {
-            StoreRow();
-
-            base.Store();
+            Store((DBObjectStoreOptions)null);
         }
 
-        protected override void Store(DataRow row)
+        /// <summary>
+        /// Writes the row; the modification date is stamped unless the options say otherwise (then
+        /// the object's own is written).
+        /// </summary>
+        public void Store(DBObjectStoreOptions options)
         {
-            base.Store(row);
-            DateModified = DateTime.Now;
-            row["DateModified"] = DBHelper.WriteField(DateModified);
+            StoreRow(row =>
+            {
+                if (options?.SetModifyUserAndDate ?? true)
+                {
+                    DateModified = DateTime.Now;
+                }
+
+                row["DateModified"] = DBHelper.WriteField(DateModified);
+            });
+
+            base.Store();
         }
 
         public bool IsEmpty => IsNullOrEmpty(this);
