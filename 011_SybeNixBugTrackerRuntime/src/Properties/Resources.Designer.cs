@@ -150,6 +150,8 @@ namespace SybeNix.BugTrackerRuntime.Properties {
 
         internal static string SR_BugTrackerUploadAttachmentsWithoutBugEnterForm_Description => ResourceManager.GetString("SR_BugTrackerUploadAttachmentsWithoutBugEnterForm_Description", Culture);
 
+        internal static string ProjectPropertyGridProvider_GetUserFriendlyConfigurationSummary => ResourceManager.GetString("ProjectPropertyGridProvider_GetUserFriendlyConfigurationSummary", Culture);
+
         internal static string BugTrackerModuleBase_MakeNote => ResourceManager.GetString("BugTrackerModuleBase_MakeNote", Culture);
     }
 }

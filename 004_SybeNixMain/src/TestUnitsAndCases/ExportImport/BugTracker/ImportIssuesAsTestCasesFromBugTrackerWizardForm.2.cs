@@ -19,13 +19,15 @@ using SybeNix.Main.Helper.Progress;
 using SybeNix.Main.Properties;
 using SybeNix.Runtime.Code.BusinessLogic.Attributes;
 using SybeNix.Runtime.Code.BusinessLogic.BugTracker;
-using SybeNix.Runtime.Code.BusinessLogic.BugTracker.Settings.PropertyGridProvider;
+using SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 
 namespace SybeNix.Main.TestUnitsAndCases.ExportImport.BugTracker
 {
+	using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
 	public partial class ImportIssuesAsTestCasesFromBugTrackerWizardForm : ExtendedFormBase
 	{
 		#region WINDOW STATE MANAGMENT
@@ -198,12 +200,11 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.BugTracker
 						}
 					}
 
-					// Null and Quick are not offered as destinations. Each node's tag holds the
+					// Quick is not offered as a destination. Each node's tag holds the
 					// enum value itself.
 					foreach (BugTrackerImportIntoTestCasesDestinationFieldType value in Enum.GetValues(typeof(BugTrackerImportIntoTestCasesDestinationFieldType)))
 					{
-						if ((value != BugTrackerImportIntoTestCasesDestinationFieldType.Null) &&
-							(value != BugTrackerImportIntoTestCasesDestinationFieldType.Quick))
+						if (value != BugTrackerImportIntoTestCasesDestinationFieldType.Quick)
 						{
 							destinationFieldsTreeView.AppendNode(new object[] { value.GetEnumDescription(true) }, null, value);
 						}

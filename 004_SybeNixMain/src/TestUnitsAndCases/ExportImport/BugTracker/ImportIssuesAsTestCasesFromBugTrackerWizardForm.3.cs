@@ -27,13 +27,14 @@ using SybeNix.Main.Helper.Progress;
 using SybeNix.Main.Modules;
 using SybeNix.Main.Properties;
 using SybeNix.Main.TestUnitsAndCases.ExportImport.Tfs;
-using SybeNix.Runtime.Code.BusinessLogic.BugTracker.FileRefs;
-using SybeNix.Runtime.Code.BusinessLogic.BugTracker.Settings.PropertyGridProvider;
+using SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 
 namespace SybeNix.Main.TestUnitsAndCases.ExportImport.BugTracker
 {
+	using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
 	/// <summary>
 	/// Wizard for importing bug tracker issues as test cases.
 	/// </summary>

@@ -348,12 +348,13 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.BugTracker
             // switch throws, so a new kind must be added here or adding it will fail.
             switch (information.DestinationFieldType)
             {
-                case BugTrackerImportIntoTestCasesDestinationFieldType.Description:
-                case BugTrackerImportIntoTestCasesDestinationFieldType.Expected:
-                    return true;
-                case BugTrackerImportIntoTestCasesDestinationFieldType.Creator:
-                case BugTrackerImportIntoTestCasesDestinationFieldType.Responsible:
-                case BugTrackerImportIntoTestCasesDestinationFieldType.Attached_To:
+                case BugTrackerImportIntoTestCasesDestinationFieldType.TestCaseName:
+                case BugTrackerImportIntoTestCasesDestinationFieldType.TestCaseEstimatedDuration:
+                case BugTrackerImportIntoTestCasesDestinationFieldType.TestCasePrerequisites:
+                case BugTrackerImportIntoTestCasesDestinationFieldType.TestCaseTestSteps:
+                case BugTrackerImportIntoTestCasesDestinationFieldType.TestCaseExpectedResults:
+                case BugTrackerImportIntoTestCasesDestinationFieldType.TestCaseDescription:
+                case BugTrackerImportIntoTestCasesDestinationFieldType.Hierarchy:
                 case BugTrackerImportIntoTestCasesDestinationFieldType.Attribute:
                 case BugTrackerImportIntoTestCasesDestinationFieldType.Quick:
                     return true;

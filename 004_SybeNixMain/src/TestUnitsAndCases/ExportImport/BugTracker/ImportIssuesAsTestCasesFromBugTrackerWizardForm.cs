@@ -22,31 +22,20 @@ using ExtendedControlsLibrary.Skinning.CustomTabControl;
 using ExtendedControlsLibrary.Skinning.CustomTextEdit;
 using ExtendedControlsLibrary.Skinning.CustomWizard;
 using SybeNix.Main.AppHost;
-using SybeNix.Main.General;
 using SybeNix.Main.Helper.ExtendedControl;
 using SybeNix.Main.Helper.ExtendedTree;
-using SybeNix.Main.Helper.ProjectAttributes;
-using SybeNix.Main.IO.FileSystem;
-using SybeNix.Main.Log;
 using SybeNix.Main.TestUnitsAndCases.ExportImport.Tfs;
-using SybeNix.Main.Tools;
-using SybeNix.Main.UserInterfaceElements;
-using SybeNix.Main.WorkItems;
-using SybeNix.Runtime.Code.BusinessLogic.Base;
-using SybeNix.Runtime.Code.BusinessLogic.BugTracker.Browser;
-using SybeNix.Runtime.Code.BusinessLogic.BugTracker.Settings.PropertyGridProvider;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
+using SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvider;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
-using SybeNix.Runtime.Code.BusinessLogic.Settings;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
-using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits.Hierarchy;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using Ralvenor.VoyagerLibrary.Common;
 using Ralvenor.VoyagerLibrary.Tools.Storage;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
-using SybeNix.Main.Helper.TestUnitsAndCases;
 
 namespace SybeNix.Main.TestUnitsAndCases.ExportImport.BugTracker
 {
@@ -636,7 +625,7 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.BugTracker
             }
             else if (wizardControl.SelectedPage == destinationWizardPage)
             {
-                e.NextButton.Text = Main.Properties.Resources.SR_Start;
+                e.NextButton.Text = Properties.Resources.SR_Start;
             }
             else if (wizardControl.SelectedPage == progressWizardPage)
             {
@@ -651,7 +640,7 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.BugTracker
             else if (wizardControl.SelectedPage == successWizardPage)
             {
                 e.CancelButton.Visible = true;
-                e.CancelButton.Text = Main.Properties.Resources.SR_Close;
+                e.CancelButton.Text = Properties.Resources.SR_Close;
                 e.PrevButton.Visible = false;
                 e.NextButton.Visible = false;
             }

@@ -54,6 +54,14 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvide
 			get { return _settings; }
 		}
 
+		/// <summary>
+		/// The settings of the project this element belongs to, as the module gives them.
+		/// </summary>
+		public ProjectPropertyGridProvider GetProjectPropertyGridProvider()
+		{
+			return (ProjectPropertyGridProvider)_module.GetPropertyGridProvider(_settings.RootSettingsProvider);
+		}
+
 	    protected static int ReadBugTrackerProjectID(IDynamicSettingsProvider settings)
 		{
 			return ConvertHelper.ToInt32(settings.DynamicSettings[SettingsKeyProjectID]);

@@ -88,6 +88,23 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvide
         }
 
         /// <summary>
+        /// Whether the tracker can be reached: it is switched on and has a web service address.
+        /// </summary>
+        [Browsable(false)]
+        public bool IsUsable => BugTrackerIsActive && !string.IsNullOrEmpty(BugTrackerWebServiceUrl);
+
+        /// <summary>
+        /// The connection as a reader sees it: tracker type, web service and start page addresses,
+        /// user name and tracker project, one per line.
+        /// </summary>
+        public string GetUserFriendlyConfigurationSummary()
+        {
+            return string.Format(Properties.Resources.ProjectPropertyGridProvider_GetUserFriendlyConfigurationSummary,
+                StringHelper.GetEnumDescription(BugtrackerType), BugTrackerWebServiceUrl, BugTrackerRootUrl,
+                LookupBugTrackerUserName(), LookupBugTrackerProjectID());
+        }
+
+        /// <summary>
         /// A tracker client with the current user's (else the project's) credentials and the
         /// module's web proxy.
         /// </summary>

@@ -51,6 +51,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
 
         public bool CanConfigureBackup() => mayMaintain;
 
+        public bool CanConfigureBugTracker() => mayMaintain;
+
         public bool CanRestoreBackup() => true;
     }
 }
