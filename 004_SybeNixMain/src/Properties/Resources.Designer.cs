@@ -4610,5 +4610,17 @@ namespace SybeNix.Main.Properties {
                 return ResourceManager.GetString("SR_ObjectPermissionEditForm_FillItemToControls_ID2", resourceCulture);
             }
         }
+
+        internal static string SR_PasswordMinimumLength_DisplayName {
+            get {
+                return ResourceManager.GetString("SR_PasswordMinimumLength_DisplayName", resourceCulture);
+            }
+        }
+
+        internal static string SR_PasswordMinimumLength_Description {
+            get {
+                return ResourceManager.GetString("SR_PasswordMinimumLength_Description", resourceCulture);
+            }
+        }
     }
 }

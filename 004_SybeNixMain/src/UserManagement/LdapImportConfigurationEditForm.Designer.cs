@@ -2,8 +2,6 @@ namespace SybeNix.Main.UserManagement
 {
     using System.Windows.Forms;
 
-    using SybeNix.Main.Localization;
-    using SybeNix.Main.RunTime;
 
     /// <summary>
     /// This class represents the form for importing LDAPs users and groups.

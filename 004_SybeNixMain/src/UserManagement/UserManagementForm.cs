@@ -12,8 +12,8 @@ using SybeNix.Main.Helper;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Helper.Progress;
 using SybeNix.Main.Properties;
+using SybeNix.Main.UI.UserManagement;
 using SybeNix.Runtime.Code.BusinessLogic.Locking;
-using SybeNix.Runtime.Code.BusinessLogic.Projects.SettingProperties;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement.Import;
 using SybeNix.RuntimeWindowsMain.Code.UI;
@@ -117,7 +117,7 @@ namespace SybeNix.Main.UserManagement
             fillConfigurationsList();
             // The options tab edits the project's user management settings through this provider.
             propertyGrid.SelectedObject =
-                new ProjectUserManagementSettingsPropertyGridProvider(AppHost.MainHost.Current.CurrentProject.Project);
+                new ProjectUserManagementSettingsPropertyGridProvider(AppHost.MainHost.Current.CurrentProject);
         }
 
         private void fillConfigurationsList()

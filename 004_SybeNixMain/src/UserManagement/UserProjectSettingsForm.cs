@@ -21,6 +21,7 @@ namespace SybeNix.Main.UserManagement
         };
 
         private UserProjectSettings _settings;
+        private UserProjectSettings[] _furtherSettings = new UserProjectSettings[0];
 
         public UserProjectSettingsForm()
         {
@@ -42,6 +43,20 @@ namespace SybeNix.Main.UserManagement
         {
             _settings = user.ProjectSettings;
             FillItemToControls();
+        }
+
+        /// <summary>
+        /// Shows the first user's switches; a switch changed on OK is changed for all the users.
+        /// </summary>
+        public void Fill(UserCollection users)
+        {
+            _furtherSettings = users.Skip(1).Select(user => user.ProjectSettings).ToArray();
+            if (_furtherSettings.Length > 0)
+            {
+                Text = Resources.SR_UserProjectSettingsForm_Text + " - " + Resources.SR_UserProjectSettingsForm_Fill_Multiple;
+            }
+
+            Fill(users[0]);
         }
 
         protected override void FillItemToControls()
@@ -68,7 +83,10 @@ namespace SybeNix.Main.UserManagement
                 var property = (PropertyInfo)checkEdit.Tag;
                 if ((bool)property.GetValue(_settings) != checkEdit.Checked)
                 {
-                    property.SetValue(_settings, checkEdit.Checked);
+                    foreach (var settings in _furtherSettings.Concat(new[] { _settings }))
+                    {
+                        property.SetValue(settings, checkEdit.Checked);
+                    }
                 }
             }
         }

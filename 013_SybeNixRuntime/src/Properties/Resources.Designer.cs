@@ -98,6 +98,12 @@ namespace SybeNix.Runtime.Properties {
 
         internal static string User_Validate_SamNameExists => ResourceManager.GetString("User_Validate_SamNameExists", Culture);
 
+        internal static string UserGroup_Validate_NameEmpty => ResourceManager.GetString("UserGroup_Validate_NameEmpty", Culture);
+
+        internal static string UserGroup_Validate_NameExists => ResourceManager.GetString("UserGroup_Validate_NameExists", Culture);
+
+        internal static string UserManagementPasswordComplexityController_TooShort => ResourceManager.GetString("UserManagementPasswordComplexityController_TooShort", Culture);
+
         internal static string UserController_CanUserLogin_UnknownOrInactive => ResourceManager.GetString("UserController_CanUserLogin_UnknownOrInactive", Culture);
 
         internal static string UserController_CanUserLogin_WrongPassword => ResourceManager.GetString("UserController_CanUserLogin_WrongPassword", Culture);

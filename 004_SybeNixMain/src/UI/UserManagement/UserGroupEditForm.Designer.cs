@@ -17,7 +17,7 @@ namespace SybeNix.Main.UI.UserManagement
 		private ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage xtraTabPage1;
 		private ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage xtraTabPage2;
 		private ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage informationTabPage;
-		private SybeNix.Main.UI.Helper.ExtendedControl.ExtendedPropertyGridControl propertyGrid;
+		private SybeNix.Main.Helper.ExtendedControl.ExtendedPropertyGridControl propertyGrid;
 		private ExtendedControlsLibrary.Skinning.CustomComboBoxEdit.MyComboBoxEdit categoryComboBox;
 		private ExtendedControlsLibrary.Skinning.CustomComboBoxEdit.MyComboBoxEdit roleComboBox;
 		private ExtendedControlsLibrary.Skinning.CustomGrid.MyGridControl usersGrid;
@@ -27,7 +27,7 @@ namespace SybeNix.Main.UI.UserManagement
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn3;
 		private ExtendedControlsLibrary.Skinning.CustomComboBoxEdit.MyComboBoxEdit ldapConfigurationComboBoxEdit;
-		private SybeNix.Main.UI.Helper.ExtendedControl.LineUserControl ldapLineControl;
+		private SybeNix.Main.Helper.ExtendedControl.LineUserControl ldapLineControl;
 		private ExtendedControlsLibrary.Skinning.CustomLabelEdit.MyLabelControl ldapLabelControl;
 
 		protected override void Dispose(bool disposing)
@@ -54,7 +54,7 @@ namespace SybeNix.Main.UI.UserManagement
 			this.panelControl1 = new ExtendedControlsLibrary.Skinning.CustomPanel.MyPanelControl();
 			this.xtraTabControl1 = new ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabControl();
 			this.xtraTabPage1 = new ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage();
-			this.ldapLineControl = new SybeNix.Main.UI.Helper.ExtendedControl.LineUserControl();
+			this.ldapLineControl = new SybeNix.Main.Helper.ExtendedControl.LineUserControl();
 			this.ldapConfigurationComboBoxEdit = new ExtendedControlsLibrary.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
 			this.categoryComboBox = new ExtendedControlsLibrary.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
 			this.roleComboBox = new ExtendedControlsLibrary.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
@@ -67,7 +67,7 @@ namespace SybeNix.Main.UI.UserManagement
 			this.gridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn3 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.informationTabPage = new ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage();
-			this.propertyGrid = new SybeNix.Main.UI.Helper.ExtendedControl.ExtendedPropertyGridControl();
+			this.propertyGrid = new SybeNix.Main.Helper.ExtendedControl.ExtendedPropertyGridControl();
 			((System.ComponentModel.ISupportInitialize)(this.nameTextBox.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.isActiveCheckBox.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();

@@ -1,18 +1,19 @@
 using System;
 using System.Windows.Forms;
-using SybeNix.Main.UI.Helper.Base;
+using SybeNix.Main.Helper.Base;
 using ExtendedControlsLibrary.Specialized.MessageBox;
 using SybeNix.Main.Properties;
-using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
+using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using Ralvenor.VoyagerLibrary.Common.Collections;
 using DevExpress.XtraGrid.Views.Base;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
-using SybeNix.Runtime.Code.BusinessObjects.Sys;
 using Ralvenor.VoyagerLibrary.Tools;
 using System.Linq;
-using SybeNix.Main.Code.AppHost;
+using SybeNix.Main.AppHost;
+using SybeNix.Main.UserManagement;
+using SybeNix.Runtime.Code.BusinessLogic.UserManagement.Import;
+using SybeNix.Runtime.Code.Sys;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
-using SybeNix.Runtime.Code.BusinessObjects.UserManagement.Import;
 using System.Collections.Generic;
 
 namespace SybeNix.Main.UI.UserManagement
@@ -45,7 +46,7 @@ namespace SybeNix.Main.UI.UserManagement
 				}
 			}
 
-		protected override void UpdateUI()
+		public override void UpdateUI()
 			{
 			base.UpdateUI();
 			this.buttonOK.Enabled = this.nameTextBox.Text.Trim().Length > 0;
@@ -78,7 +79,7 @@ namespace SybeNix.Main.UI.UserManagement
 			// new one.
 			this.categoryComboBox.Properties.Items.AddRange(
 				Array.ConvertAll<string, object>(
-					Host.Current.CurrentProject.UserManager.GetAllDistinctUserGroupCategoryNames().ToArray(),
+					MainHost.Current.CurrentProject.UserManager.GetAllDistinctUserGroupCategoryNames().ToArray(),
 					x => x));
 
 			if (CheckHideInformationTabPage(this.informationTabPage))
@@ -87,7 +88,7 @@ namespace SybeNix.Main.UI.UserManagement
 				}
 
 			this.ldapConfigurationComboBoxEdit.Properties.Items.Clear();
-			foreach (var config in Host.Current.CurrentProject.Settings.LdapImportConfigurations)
+			foreach (var config in MainHost.Current.CurrentProject.Settings.LdapImportConfigurations)
 				{
 				this.ldapConfigurationComboBoxEdit.Properties.Items.Add(config);
 				}

@@ -4,9 +4,9 @@ using System.Windows.Forms;
 using Ralvenor.VoyagerLibrary.Common;
 using Ralvenor.VoyagerLibrary.Logging;
 using SybeNix.LegacyUi;
-using SybeNix.Main.Code.AppHost;
+using SybeNix.Main.AppHost;
 using SybeNix.Main.Properties;
-using SybeNix.Main.UI.Helper.Progress;
+using SybeNix.Main.Helper.Progress;
 using SybeNix.Main.UI.Print;
 using Ralvenor.VoyagerLibrary.WinForms;
 using Ralvenor.VoyagerLibrary.WinForms.Common;
@@ -71,7 +71,7 @@ namespace SybeNix.Main.UI.UserManagement
 					{
 					}
 					PrintButton.InitialStoreFolderPath = Path.GetDirectoryName(dlg.FileName);
-					if (Host.Current.Options.OpenExportDocumentsAfterExporting)
+					if (MainHost.Current.Options.OpenExportDocumentsAfterExporting)
 					{
 						((SybeNix.Runtime.Code.AppHost.Host)Host.Current).ShellExecute(xlsFilePath.FullName);
 					}

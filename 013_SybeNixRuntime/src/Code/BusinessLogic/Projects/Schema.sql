@@ -346,7 +346,8 @@ CREATE TABLE [UserGroups] (
     [Description] NTEXT NULL,
     [Role] INT NULL,
     [UICategoryName] NVARCHAR(1024) NULL,
-    [ImportConfigurationID] NVARCHAR(64) NULL
+    [ImportConfigurationID] NVARCHAR(64) NULL,
+    [IsActive] BIT NULL
 );
 
 CREATE TABLE [UserGroupUsers] (

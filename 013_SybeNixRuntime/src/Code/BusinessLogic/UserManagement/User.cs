@@ -1,5 +1,6 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
 {
+    using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using System;
     using System.Data;
@@ -14,7 +15,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
     /// <summary>
     /// A user of the project, signed in by SAM name; the password is stored encrypted.
     /// </summary>
-    public class User : UserManagementObjectBase, IDynamicSettingsProvider
+    public class User : UserManagementObjectBase, IDynamicSettingsProvider, IAttributeAware
     {
         public IDynamicSettingsProvider ParentDynamicSettingsProvider => Project;
 
@@ -49,6 +50,27 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
         public UserGroupCollection Groups => Project.UserManager.GetUserGroupsOfUser(this);
 
         public UserProjectSettings ProjectSettings => new UserProjectSettings(this);
+
+        /// <summary>
+        /// A user's attributes inherit from nothing; new ones are offered from the project's
+        /// default style for users.
+        /// </summary>
+        public IAttributeAware AttributeParent => null;
+
+        public AttributeCollection CumulatedEffectiveAttributes => Project.AttributeManager.GetCumulatedAttributes(this);
+
+        public AttributeStyle DefaultAttributeStyleForChildElements
+        {
+            get { return new AttributeStyleDefaultController(Project).GetDefaultAttributeStyleForChildElements(this); }
+            set { new AttributeStyleDefaultController(Project).SetDefaultAttributeStyleForChildElements(this, value); }
+        }
+
+        public AttributeStyle EffectiveDefaulAttributeStyleForThisElement =>
+            new AttributeStyleDefaultController(Project).GetEffectiveDefaultAttributeStyle(this, AttributeStyleFor.User);
+
+        public Attributes.Attribute GetAttribute(AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, field);
+
+        public Attributes.Attribute GetAttribute(string name, AttributeStyleField field) => Project.AttributeManager.GetAttribute(this, name, field);
 
         public bool HasRoleOrGreater(UserRole role)
         {

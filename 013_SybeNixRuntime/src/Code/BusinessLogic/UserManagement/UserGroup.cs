@@ -6,6 +6,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
     using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
+    using SybeNix.Runtime.Code.Sys;
     using SybeNix.Runtime.Properties;
 
     /// <summary>
@@ -26,6 +27,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
         /// </summary>
         public Guid ImportConfigurationID { get; set; }
 
+        /// <summary>
+        /// An inactive group's members get no rights through it.
+        /// </summary>
+        public bool IsActive { get; set; } = true;
+
         public UserCollection Users => Project.UserManager.GetUsersOfUserGroup(this);
 
         public bool HasUsers => Users.Count > 0;
@@ -42,6 +48,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
             Role = (UserRole)DBHelper.ReadField(row["Role"], (int)UserRole.Tester);
             UICategoryName = DBHelper.ReadFieldString(row["UICategoryName"]);
             ImportConfigurationID = DBHelper.ReadField(row["ImportConfigurationID"], Guid.Empty);
+            IsActive = DBHelper.ReadField(row["IsActive"], true);
         }
 
         protected override void Store(DataRow row)
@@ -52,6 +59,28 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
             row["Role"] = (int)Role;
             row["UICategoryName"] = DBHelper.WriteField(UICategoryName);
             row["ImportConfigurationID"] = ImportConfigurationID == Guid.Empty ? (object)DBNull.Value : ImportConfigurationID.ToString();
+            row["IsActive"] = DBHelper.WriteField(IsActive);
+        }
+
+        public void RemoveUser(User user)
+        {
+            UserManager.RemoveUserFromGroup(user, this);
+        }
+
+        /// <summary>
+        /// Throws when the name is empty or another group has it already.
+        /// </summary>
+        public void Validate()
+        {
+            if (string.IsNullOrWhiteSpace(Name))
+            {
+                throw new ValidationException(Resources.UserGroup_Validate_NameEmpty);
+            }
+
+            if (Project.UserManager.GetAllUserGroups().Any(other => other.ID != ID && string.Equals(other.Name, Name, StringComparison.OrdinalIgnoreCase)))
+            {
+                throw new ValidationException(string.Format(Resources.UserGroup_Validate_NameExists, Name));
+            }
         }
 
         /// <summary>
