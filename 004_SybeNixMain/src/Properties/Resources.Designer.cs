@@ -4676,5 +4676,17 @@ namespace SybeNix.Main.Properties {
                 return ResourceManager.GetString("EditBugTrackerItemForm_RequiredFieldsMissing", resourceCulture);
             }
         }
+        
+        internal static string SR_PasswordMinimumLength_DisplayName {
+            get {
+                return ResourceManager.GetString("SR_PasswordMinimumLength_DisplayName", resourceCulture);
+            }
+        }
+
+        internal static string SR_PasswordMinimumLength_Description {
+            get {
+                return ResourceManager.GetString("SR_PasswordMinimumLength_Description", resourceCulture);
+            }
+        }
     }
 }
