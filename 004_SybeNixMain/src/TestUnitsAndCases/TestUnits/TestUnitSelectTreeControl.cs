@@ -16,6 +16,7 @@ using ExtendedControlsLibrary.Skinning.CustomUserControl;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Helper.ExtendedTree;
+using SybeNix.Main.UI.Helper.ExtendedTree;
 using SybeNix.Main.Main.LeftTree;
 using SybeNix.Main.Main.LeftTree.TreeImages;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew;

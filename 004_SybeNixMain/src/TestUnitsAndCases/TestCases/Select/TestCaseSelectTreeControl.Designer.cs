@@ -8,6 +8,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases.Select
 	using DevExpress.XtraTreeList.Columns;
 
 	using SybeNix.Main.Helper.ExtendedTree;
+	using SybeNix.Main.UI.Helper.ExtendedTree;
 
 	partial class TestCaseSelectTreeControl
 	{

@@ -10,6 +10,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases.Select
 	using SybeNix.Main.AppHost;
 	using SybeNix.Main.Helper.Base;
 	using SybeNix.Main.Helper.ExtendedTree;
+	using SybeNix.Main.UI.Helper.ExtendedTree;
 	using SybeNix.Main.Main.LeftTree.TreeImages;
 	using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew;
 	using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestUnitsAndCases;

@@ -30,6 +30,7 @@ using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns;
 using SybeNix.Main.Properties;
 using SybeNix.Main.TestPlansAndRuns.PlannedTestCases;
+using SybeNix.Main.TestPlansAndRuns.PlannedTestCases.Base;
 using SybeNix.Main.TestPlansAndRuns.PlannedTestCasesQuick;
 using SybeNix.Main.TestPlansAndRuns.TestContainers;
 using SybeNix.Main.TestPlansAndRuns.TestPlans;
