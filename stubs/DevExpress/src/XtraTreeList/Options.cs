@@ -7,6 +7,7 @@ namespace DevExpress.XtraTreeList {
     public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
     public enum DragNodesMode { None, Single, Multiple, Standard, Advanced }
+    public enum TreeListEditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused, DoubleClick }
 
     public class TreeListOptionsView {
         bool showRoot = true, showButtons = true, showCheckBoxes;
@@ -35,7 +36,7 @@ namespace DevExpress.XtraTreeList {
         public bool EnableFiltering { get; set; }
         public bool KeepSelectedOnClick { get; set; } = true;
         public bool DragNodes { get; set; }
-        public XtraEditors.Controls.EditorShowMode EditorShowMode { get; set; }
+        public TreeListEditorShowMode EditorShowMode { get; set; }
     }
 
     public class TreeListOptionsSelection {

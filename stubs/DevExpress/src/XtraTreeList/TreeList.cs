@@ -175,6 +175,7 @@ namespace DevExpress.XtraTreeList {
 
         public void LayoutChanged() => RefreshDataSource();
         public void BestFitColumns() { }
+        public void BestFitColumns(bool applyAutoWidth) => BestFitColumns();
 
         public new void EndUpdate() {
             base.EndUpdate();

@@ -13,5 +13,4 @@ namespace DevExpress.XtraEditors.Controls {
 }
 
 namespace DevExpress.XtraEditors.Controls {
-    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused, DoubleClick }
 }
