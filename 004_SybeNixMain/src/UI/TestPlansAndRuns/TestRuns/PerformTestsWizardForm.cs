@@ -247,7 +247,7 @@ namespace SybeNix.Main.TestPlansAndRuns.TestRuns.Wizard
 			checkSetLockOnCurrentPlannedTestCaseVariant();
 
 			editControl.CoreLoad(PlannedTestCaseResultItem);
-			editControl.AttachmentsControl.UpdateAttachmentCount(wantAttachmentCountAsText: true);
+			editControl.AttachmentsControl.UpdateAttachmentCount(true);
 			checkFillCountAndIndex();
 
 			// The selector shows a one-based position. For example, index 2 of 5 is shown as
