@@ -370,7 +370,8 @@ CREATE TABLE [UserGroups] (
     [Name] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL,
     [Role] INT NULL,
-    [UICategoryName] NVARCHAR(1024) NULL
+    [UICategoryName] NVARCHAR(1024) NULL,
+    [ImportConfigurationID] NVARCHAR(64) NULL
 );
 
 CREATE TABLE [UserGroupUsers] (
@@ -514,6 +515,30 @@ CREATE TABLE [ReviewItems] (
     [ReviewComment] NTEXT NULL,
     [ReviewDate] DATETIME NULL,
     [ReviewUserID] INT NULL
+);
+
+CREATE TABLE [CannedExternalToolCalls] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [Name] NVARCHAR(1024) NULL,
+    [StartupCode] NTEXT NULL,
+    [FinishedCode] NTEXT NULL,
+    [ScriptIsCancellable] BIT NULL,
+    [KillExternalProgramOnCancel] BIT NULL
+);
+
+CREATE TABLE [ExternalToolCalls] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [TestCaseID] INT NULL,
+    [CannedExternalToolCallID] INT NULL,
+    [Edited] BIT NULL,
+    [StartupCode] NTEXT NULL,
+    [FinishedCode] NTEXT NULL,
+    [ScriptIsCancellable] BIT NULL,
+    [KillExternalProgramOnCancel] BIT NULL
 );
 
 CREATE TABLE [QuickStyles] (
