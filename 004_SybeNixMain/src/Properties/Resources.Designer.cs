@@ -4668,6 +4668,9 @@ namespace SybeNix.Main.Properties {
         internal static string SynchronizeTestCasesWizardForm_CheckShow_All_planned_test_cases_match_the_library_ {
             get {
                 return ResourceManager.GetString("SynchronizeTestCasesWizardForm_CheckShow_All_planned_test_cases_match_the_library_", resourceCulture);
+            }
+        }
+
         internal static string EditBugTrackerItemForm_RequiredFieldsMissing {
             get {
                 return ResourceManager.GetString("EditBugTrackerItemForm_RequiredFieldsMissing", resourceCulture);
