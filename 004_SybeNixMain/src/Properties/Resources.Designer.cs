@@ -4670,5 +4670,23 @@ namespace SybeNix.Main.Properties {
                 return ResourceManager.GetString("SynchronizeTestCasesWizardForm_CheckShow_All_planned_test_cases_match_the_library_", resourceCulture);
             }
         }
+        
+        internal static string EditBugTrackerItemForm_RequiredFieldsMissing {
+            get {
+                return ResourceManager.GetString("EditBugTrackerItemForm_RequiredFieldsMissing", resourceCulture);
+            }
+        }
+        
+        internal static string SR_PasswordMinimumLength_DisplayName {
+            get {
+                return ResourceManager.GetString("SR_PasswordMinimumLength_DisplayName", resourceCulture);
+            }
+        }
+
+        internal static string SR_PasswordMinimumLength_Description {
+            get {
+                return ResourceManager.GetString("SR_PasswordMinimumLength_Description", resourceCulture);
+            }
+        }
     }
 }
