@@ -112,6 +112,10 @@ namespace SybeNix.Runtime.Properties {
 
         internal static string Attachment_UserReadableObjectType => ResourceManager.GetString("Attachment_UserReadableObjectType", Culture);
 
+        internal static string ExternalToolCall_UserReadableObjectType => ResourceManager.GetString("ExternalToolCall_UserReadableObjectType", Culture);
+
+        internal static string CannedExternalToolCall_UserReadableObjectType => ResourceManager.GetString("CannedExternalToolCall_UserReadableObjectType", Culture);
+
         internal static string Attribute_UserReadableObjectType => ResourceManager.GetString("Attribute_UserReadableObjectType", Culture);
 
         internal static string AttributeStyle_UserReadableObjectType => ResourceManager.GetString("AttributeStyle_UserReadableObjectType", Culture);
@@ -144,5 +148,7 @@ namespace SybeNix.Runtime.Properties {
         internal static string ProjectRestoreBackupController_FolderExists => ResourceManager.GetString("ProjectRestoreBackupController_FolderExists", Culture);
 
         internal static string ObjectPermission_Validate_NoUserGroup => ResourceManager.GetString("ObjectPermission_Validate_NoUserGroup", Culture);
+
+        internal static string ProjectSettings_GetPrimaryTestCaseVariantName => ResourceManager.GetString("ProjectSettings_GetPrimaryTestCaseVariantName", Culture);
     }
 }

@@ -57,6 +57,7 @@ CREATE TABLE [TestCases] (
     [IsQuick] BIT NULL,
     [QuickStyleID] INT NULL,
     [EstimatedDuration] BIGINT NULL,
+    [DependsUponTestCaseIDs] NVARCHAR(1024) NULL,
     [Title] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL,
     [TestStepsDescription] NTEXT NULL,
@@ -296,7 +297,31 @@ CREATE TABLE [RunnableTestCaseResultItemDetails] (
     [OrderPosition] INT NULL,
     [RunnableTestCaseResultItemID] INT NULL,
     [TestResultID] INT NULL,
-    [Description] NTEXT NULL
+    [Description] NTEXT NULL,
+    [RunnableTestCaseQuickRowID] INT NULL,
+    [RunnableTestCaseID] INT NULL,
+    [RunnableTestCaseVariantID] INT NULL
+);
+
+CREATE TABLE [RunnableTestCaseQuickRows] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [OrderPosition] INT NULL,
+    [RunnableTestCaseVariantID] INT NULL,
+    [TestCaseQuickRowID] INT NULL
+);
+
+CREATE TABLE [RunnableTestCaseQuickCells] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [OrderPosition] INT NULL,
+    [RunnableTestCaseQuickRowID] INT NULL,
+    [RunnableTestCaseResultItemDetailID] INT NULL,
+    [QuickStyleFieldID] INT NULL,
+    [Value] NTEXT NULL,
+    [ValueRaw] NTEXT NULL
 );
 
 CREATE TABLE [TestVariants] (
@@ -345,7 +370,8 @@ CREATE TABLE [UserGroups] (
     [Name] NVARCHAR(1024) NULL,
     [Description] NTEXT NULL,
     [Role] INT NULL,
-    [UICategoryName] NVARCHAR(1024) NULL
+    [UICategoryName] NVARCHAR(1024) NULL,
+    [ImportConfigurationID] NVARCHAR(64) NULL
 );
 
 CREATE TABLE [UserGroupUsers] (
@@ -491,11 +517,36 @@ CREATE TABLE [ReviewItems] (
     [ReviewUserID] INT NULL
 );
 
+CREATE TABLE [CannedExternalToolCalls] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [Name] NVARCHAR(1024) NULL,
+    [StartupCode] NTEXT NULL,
+    [FinishedCode] NTEXT NULL,
+    [ScriptIsCancellable] BIT NULL,
+    [KillExternalProgramOnCancel] BIT NULL
+);
+
+CREATE TABLE [ExternalToolCalls] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [TestCaseID] INT NULL,
+    [CannedExternalToolCallID] INT NULL,
+    [Edited] BIT NULL,
+    [StartupCode] NTEXT NULL,
+    [FinishedCode] NTEXT NULL,
+    [ScriptIsCancellable] BIT NULL,
+    [KillExternalProgramOnCancel] BIT NULL
+);
+
 CREATE TABLE [QuickStyles] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
     [DateModified] DATETIME NULL,
-    [Name] NVARCHAR(1024) NULL
+    [Name] NVARCHAR(1024) NULL,
+    [ResultColumnsComeFirst] BIT NULL
 );
 
 CREATE TABLE [QuickStyleFields] (

@@ -33,11 +33,53 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         /// </summary>
         public int TemplatePlannedTestCaseVariantID { get; set; }
 
+        /// <summary>
+        /// The steps of a quick variant: those stored for it, else (not stored yet) those of the
+        /// library variant it was planned from.
+        /// </summary>
+        public PlannedTestCaseQuickRowCollection PlannedQuickRows
+        {
+            get
+            {
+                var stored = IsEmpty ? new PlannedTestCaseQuickRow[0] : Project.TestRunManager.LoadWhere<PlannedTestCaseQuickRow>("RunnableTestCaseVariantID", ID);
+                if (stored.Length > 0 || TestCaseVariantID <= 0)
+                {
+                    return new PlannedTestCaseQuickRowCollection(stored);
+                }
+
+                var libraryVariant = Project.TestCaseManager.GetTestCaseVariantByID(TestCaseVariantID);
+                return new PlannedTestCaseQuickRowCollection(libraryVariant == null
+                    ? Enumerable.Empty<PlannedTestCaseQuickRow>()
+                    : Project.TestCaseManager.GetTestCaseQuickRows(libraryVariant).Select(row => PlannedTestCaseQuickRow.CreateFrom(this, row)));
+            }
+        }
+
         public string TestCaseTestStepsDescription { get; set; }
 
         public string TestCasePrerequisitesDescription { get; set; }
 
         public string TestCaseExpectedResultsDescription { get; set; }
+
+        /// <summary>
+        /// The texts taken over from the library variant, as stored (with their image placeholders).
+        /// </summary>
+        public string TestCaseTestStepsDescriptionRaw
+        {
+            get { return TestCaseTestStepsDescription; }
+            set { TestCaseTestStepsDescription = value; }
+        }
+
+        public string TestCasePrerequisitesDescriptionRaw
+        {
+            get { return TestCasePrerequisitesDescription; }
+            set { TestCasePrerequisitesDescription = value; }
+        }
+
+        public string TestCaseExpectedResultsDescriptionRaw
+        {
+            get { return TestCaseExpectedResultsDescription; }
+            set { TestCaseExpectedResultsDescription = value; }
+        }
 
         public bool IsPrimary { get; set; }
 
