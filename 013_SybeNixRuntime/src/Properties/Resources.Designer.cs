@@ -118,6 +118,8 @@ namespace SybeNix.Runtime.Properties {
 
         internal static string Attachment_UserReadableObjectType => ResourceManager.GetString("Attachment_UserReadableObjectType", Culture);
 
+        internal static string HtmlEditorTextModule_UserReadableObjectType => ResourceManager.GetString("HtmlEditorTextModule_UserReadableObjectType", Culture);
+
         internal static string ExternalToolCall_UserReadableObjectType => ResourceManager.GetString("ExternalToolCall_UserReadableObjectType", Culture);
 
         internal static string CannedExternalToolCall_UserReadableObjectType => ResourceManager.GetString("CannedExternalToolCall_UserReadableObjectType", Culture);

@@ -22,17 +22,17 @@ namespace SybeNix.Main.UI.Attributes
             this.label11 = new ExtendedControlsLibrary.Skinning.CustomLabelEdit.MyLabelControl();
             this.textBoxName = new ExtendedControlsLibrary.Skinning.CustomTextEdit.MyTextEdit();
             this.label2 = new ExtendedControlsLibrary.Skinning.CustomLabelEdit.MyLabelControl();
-            this.descriptionControl = new SybeNix.Main.UI.Helper.ExtendedControl.HtmlEditorControl();
+            this.descriptionControl = new SybeNix.Main.Helper.MultiLineEditors.Html.HtmlEditorControl();
             this.panelControl1 = new ExtendedControlsLibrary.Skinning.CustomPanel.MyPanelControl();
             this.xtraTabControl1 = new ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabControl();
             this.xtraTabPage1 = new ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage();
             this.categoryComboBox = new ExtendedControlsLibrary.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
             this.label3 = new ExtendedControlsLibrary.Skinning.CustomLabelEdit.MyLabelControl();
             this.xtraTabPage2 = new ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage();
-            this.advancedSettingsPropertyGrid = new SybeNix.Main.UI.Helper.ExtendedControl.ExtendedPropertyGridControl();
+            this.advancedSettingsPropertyGrid = new SybeNix.Main.Helper.ExtendedControl.ExtendedPropertyGridControl();
             this.xtraTabPage3 = new ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage();
             this.informationTabPage = new ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage();
-            this.propertyGrid = new SybeNix.Main.UI.Helper.ExtendedControl.ExtendedPropertyGridControl();
+            this.propertyGrid = new SybeNix.Main.Helper.ExtendedControl.ExtendedPropertyGridControl();
             ((System.ComponentModel.ISupportInitialize)(this.textBoxName.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
             this.panelControl1.SuspendLayout();
@@ -281,7 +281,7 @@ namespace SybeNix.Main.UI.Attributes
         private ExtendedControlsLibrary.Skinning.CustomLabelEdit.MyLabelControl label11;
         private ExtendedControlsLibrary.Skinning.CustomTextEdit.MyTextEdit textBoxName;
         private ExtendedControlsLibrary.Skinning.CustomLabelEdit.MyLabelControl label2;
-        private SybeNix.Main.UI.Helper.ExtendedControl.HtmlEditorControl descriptionControl;
+        private SybeNix.Main.Helper.MultiLineEditors.Html.HtmlEditorControl descriptionControl;
         private ExtendedControlsLibrary.Skinning.CustomPanel.MyPanelControl panelControl1;
         private ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabControl xtraTabControl1;
         private ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage xtraTabPage1;
@@ -290,7 +290,7 @@ namespace SybeNix.Main.UI.Attributes
         private ExtendedControlsLibrary.Skinning.CustomLabelEdit.MyLabelControl label3;
         private ExtendedControlsLibrary.Skinning.CustomComboBoxEdit.MyComboBoxEdit categoryComboBox;
         private ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage xtraTabPage3;
-        private SybeNix.Main.UI.Helper.ExtendedControl.ExtendedPropertyGridControl advancedSettingsPropertyGrid;
-        private SybeNix.Main.UI.Helper.ExtendedControl.ExtendedPropertyGridControl propertyGrid;
+        private SybeNix.Main.Helper.ExtendedControl.ExtendedPropertyGridControl advancedSettingsPropertyGrid;
+        private SybeNix.Main.Helper.ExtendedControl.ExtendedPropertyGridControl propertyGrid;
     }
 }

@@ -3,35 +3,16 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
-using SybeNix.Main.UI.Helper.Base;
-using Ralvenor.VoyagerLibrary.WinForms.ExtendedControls;
-using SybeNix.Runtime.Code.BusinessObjects.DocumentManagement;
+using SybeNix.Main.Helper.Base;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
-using SybeNix.Runtime.Code.BusinessObjects.BackgroundImages;
-using SybeNix.Runtime.Code.BusinessObjects.References;
-using SybeNix.Runtime.Code.BusinessObjects.BasicTypes;
-using SybeNix.Runtime.Code.BusinessObjects.Sys.ReportItems;
-using Ralvenor.VoyagerLibrary.WinForms.FormsHelper;
-using SybeNix.Main.Code.FileManagement;
-using SybeNix.Main.Usercontrols.ItemListManagement;
 using Ralvenor.VoyagerLibrary.Common;
-using SybeNix.Main.Code.AppHost;
-using SybeNix.Main.Code.UIStates;
-using SybeNix.Main.Code.Version;
-using SybeNix.Main.UI.Excel;
-using SybeNix.Main.UI.Helper.ExtendedControl;
-using SybeNix.Main.UI.StatisticsManagement;
-using SybeNix.Main.UI.Validation;
+using SybeNix.Main.AppHost;
+using SybeNix.Main.Helper.ExtendedControl;
 using SybeNix.Runtime.Code.BusinessObjects;
 using SybeNix.Runtime.Code.BusinessLogic.Attributes;
-using SybeNix.Runtime.Code.BusinessObjects.Code;
-using SybeNix.Runtime.Code.BusinessObjects.Scripting;
-using SybeNix.Runtime.Code.BusinessObjects.Sys;
-using SybeNix.Runtime.Code.CodeClasses;
-using SybeNix.Runtime.Code.CodeClasses.Logging;
-using Ralvenor.VoyagerLibrary.ZetaHtmlEditControl;
-using SybeNix.Main.Code.ExternService;
 using SybeNix.Main.Properties;
+using SybeNix.Main.Attributes;
+using SybeNix.Runtime.Code.Sys;
 
 namespace SybeNix.Main.UI.Attributes
 {
@@ -64,7 +45,7 @@ namespace SybeNix.Main.UI.Attributes
         /// A name of only whitespace counts as empty. Adding and editing fields follow the OK
         /// state, so no field is created while the style has no name.
         /// </summary>
-        protected override void UpdateUI()
+        public override void UpdateUI()
         {
             base.UpdateUI();
 
@@ -81,7 +62,7 @@ namespace SybeNix.Main.UI.Attributes
 
             // Categories
             categoryComboBox.Properties.Items.AddRange(Array.ConvertAll(
-                Host.Current.CurrentProject.AttributeManager.GetAllDistinctAttributeStyleCategoryNames().ToArray(),
+                MainHost.Current.CurrentProject.AttributeManager.GetAllDistinctAttributeStyleCategoryNames().ToArray(),
                 x => (object)x));
 
             attributeStyleFieldsControl.Initialize(_attributeStyle);

@@ -36,8 +36,8 @@ namespace SybeNix.Main.UI.Project.HtmlEditorTextModules
             this.buttonCancel = new ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton();
             this.OKButton = new ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton();
             this.panelControl1 = new ExtendedControlsLibrary.Skinning.CustomPanel.MyPanelControl();
-            this.CategoryControl = new SybeNix.Main.UI.Helper.ExtendedControl.AlternativeEnumComboBox();
-            this.descriptionControl = new SybeNix.Main.UI.Helper.ExtendedControl.HtmlEditorControl();
+            this.CategoryControl = new SybeNix.Main.Helper.ExtendedControl.AlternativeEnumComboBox();
+            this.descriptionControl = new SybeNix.Main.Helper.MultiLineEditors.Html.HtmlEditorControl();
             ((System.ComponentModel.ISupportInitialize)(this.NameControl.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
             this.panelControl1.SuspendLayout();
@@ -209,7 +209,7 @@ namespace SybeNix.Main.UI.Project.HtmlEditorTextModules
         private ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton buttonCancel;
         private ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton OKButton;
         private ExtendedControlsLibrary.Skinning.CustomPanel.MyPanelControl panelControl1;
-        private SybeNix.Main.UI.Helper.ExtendedControl.HtmlEditorControl descriptionControl;
-        private SybeNix.Main.UI.Helper.ExtendedControl.AlternativeEnumComboBox CategoryControl;
+        private SybeNix.Main.Helper.MultiLineEditors.Html.HtmlEditorControl descriptionControl;
+        private SybeNix.Main.Helper.ExtendedControl.AlternativeEnumComboBox CategoryControl;
     }
 }

@@ -8,13 +8,12 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using SybeNix.Runtime.Code.BusinessLogic.Projects.HtmlEditorTextModules;
-using SybeNix.Main.UI.Helper.Base;
-using SybeNix.Main.Code.AppHost;
-using SybeNix.Runtime.Code.BusinessObjects.Projects.MixedProjectDataObjects;
+using SybeNix.Main.Helper.Base;
+using SybeNix.Main.AppHost;
 
 using ExtendedControlsLibrary.Skinning.CustomLabelEdit;
 using ExtendedControlsLibrary.Skinning.CustomButton;
-using SybeNix.Main.UI.Helper.ExtendedControl;
+using SybeNix.Main.Helper.ExtendedControl;
 
 using SybeNix.Main.Properties;
 using ExtendedControlsLibrary.Specialized.MessageBox;
@@ -90,7 +89,7 @@ namespace SybeNix.Main.UI.Project.HtmlEditorTextModules
                 true);
         }
 
-        protected override void UpdateUI()
+        public override void UpdateUI()
         {
             base.UpdateUI();
 
@@ -149,7 +148,7 @@ namespace SybeNix.Main.UI.Project.HtmlEditorTextModules
 
         private void NameControl_Validating(object sender, CancelEventArgs e)
         {
-            var controller = new HtmlEditorTextModuleController(Host.Current.CurrentProject);
+            var controller = new HtmlEditorTextModuleController(MainHost.Current.CurrentProject);
 
             var htmlEditorTextModule = controller.GetHtmlEditorTextModuleByName(NameControl.Text);
 

@@ -493,6 +493,15 @@ CREATE TABLE [ReviewItems] (
     [ReviewUserID] INT NULL
 );
 
+CREATE TABLE [HtmlEditorTextModules] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [Name] NVARCHAR(1024) NULL,
+    [Category] INT NULL,
+    [Html] NTEXT NULL
+);
+
 CREATE TABLE [CannedExternalToolCalls] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
