@@ -3,6 +3,8 @@ using System.Linq;
 using SybeNix.Runtime.Code.BusinessLogic.InMemoryQueueing;
 using SybeNix.Runtime.Code.BusinessLogic.Permissions;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestContainers;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TreeControllers;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using Xunit;
@@ -49,6 +51,37 @@ namespace SybeNix.Tests.Runtime.Tree
                 permission.Store();
                 Assert.False(testManager.CanEditTestUnit(unit));
                 Assert.True(testManager.CanCopyTestUnit(unit));
+            }
+        }
+
+        [Fact]
+        public void The_tree_leaves_out_a_test_container_whose_permission_does_not_display_it_in_the_tree()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                TestContainer newContainer(string name)
+                {
+                    var container = project.TestContainerManager.CreateNewTestContainer();
+                    container.Name = name;
+                    container.Store();
+                    return container;
+                }
+
+                var hidden = newContainer("Release 1");
+                var shown = newContainer("Release 2");
+                var tester = addUser(project, UserRole.Tester);
+                var permission = project.ObjectPermissionManager.CreateNewObjectPermission();
+                permission.Object = hidden;
+                permission.UserGroup = project.UserManager.GetAllUserGroups().Single();
+                permission.AllowedPermissions = AllowedObjectPermissions.Read;
+                permission.Store();
+
+                var controller = new TestContainerTreeController(project, tester);
+                Assert.True(new RootNodeTreeController(project, tester).CanViewTestPlanRoot());
+                Assert.False(controller.CanViewTestContainer(hidden));
+                Assert.True(controller.CanViewChildren(hidden));
+                Assert.True(controller.CanViewTestContainer(shown));
             }
         }
 
