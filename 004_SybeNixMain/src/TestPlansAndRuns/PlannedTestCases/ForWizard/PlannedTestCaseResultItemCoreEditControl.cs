@@ -21,13 +21,11 @@ namespace SybeNix.Main.TestPlansAndRuns.PlannedTestCases.ForWizard {
     using SybeNix.Runtime.Code.BusinessLogic.ExternalTools;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.Projects.HtmlEditorTextModules;
-    using SybeNix.ReportRuntime.ReportUtils;
     using SybeNix.Main.Attributes;
     using SybeNix.Main.ExternalTools;
     using SybeNix.Main.Helper.Progress;
     using System.Threading;
     using Ralvenor.VoyagerLibrary.Common.IO;
-    using SybeNix.Runtime.Code.BusinessLogic.Base.ReadOnly;
     using ExtendedControlsLibrary;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
