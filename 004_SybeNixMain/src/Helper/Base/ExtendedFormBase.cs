@@ -1,9 +1,13 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
 using ExtendedControlsLibrary.General.Base;
 using ExtendedControlsLibrary.Skinning;
+using ExtendedControlsLibrary.Skinning.CustomDateEdit;
+using Ralvenor.VoyagerLibrary.Common;
+using Ralvenor.VoyagerLibrary.Tools.Storage;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.Helper.ExtendedControl;
@@ -103,6 +107,62 @@ namespace SybeNix.Main.Helper.Base
         /// </summary>
         public static void BindInformationsToPropertyGrid(DBObjectBase obj, ExtendedPropertyGridControl propertyGrid) =>
             propertyGrid.SelectedObject = new ObjectInformations(obj);
+
+        /// <summary>
+        /// An empty date editor gives DateTime.MinValue, the stored "no date".
+        /// </summary>
+        protected static DateTime FillFromDateTimePicker(MyDateEdit dateEdit) =>
+            dateEdit.EditValue is DateTime date ? date : DateTime.MinValue;
+
+        /// <summary>
+        /// DateTime.MinValue, the stored "no date", leaves the date editor empty.
+        /// </summary>
+        protected static void FillToDateTimePicker(MyDateEdit dateEdit, DateTime date) =>
+            dateEdit.EditValue = date <= DateTime.MinValue ? (object)null : date;
+
+        /// <summary>
+        /// Lists the tab pages' texts in the list and hides the tab headers: the list chooses the page,
+        /// and the chosen one is kept for the next time the dialog opens.
+        /// </summary>
+        protected void PutTabNavigationToListView(XtraTabControl tabControl, ListBoxWithoutFocusRectangle list)
+        {
+            _tabPageSelector = list;
+            list.Items.Clear();
+            foreach (TabPage page in tabControl.TabPages)
+            {
+                list.Items.Add(page.Text);
+            }
+            tabControl.Appearance = TabAppearance.FlatButtons;
+            tabControl.SizeMode = TabSizeMode.Fixed;
+            tabControl.ItemSize = new Size(0, 1);
+            list.SelectedIndexChanged += (s, e) =>
+            {
+                RefreshTabNavigationFromSelection(tabControl, list);
+                PersistanceHelper.SaveValue(tabPageSelectorKey, list.SelectedIndex);
+            };
+        }
+
+        /// <summary>
+        /// Selects the list entry kept for this dialog, else the first.
+        /// </summary>
+        protected void RestoreTabPageSelector()
+        {
+            if (_tabPageSelector == null || _tabPageSelector.Items.Count == 0) return;
+            var index = ConvertHelper.ToInt32(PersistanceHelper.RestoreValue(tabPageSelectorKey, 0));
+            _tabPageSelector.SelectedIndex = index >= 0 && index < _tabPageSelector.Items.Count ? index : 0;
+        }
+
+        protected static void RefreshTabNavigationFromSelection(XtraTabControl tabControl, ListBoxWithoutFocusRectangle list)
+        {
+            if (list.SelectedIndex >= 0 && list.SelectedIndex < tabControl.TabPages.Count)
+            {
+                tabControl.SelectedTabPageIndex = list.SelectedIndex;
+            }
+        }
+
+        private ListBoxWithoutFocusRectangle _tabPageSelector;
+
+        private string tabPageSelectorKey => GetType().FullName + ".SelectedTabPage";
 
         private static bool isBugTrackerEnabled =>
             (MainHost.Current.BugTrackerModule as SybeNix.BugTrackerRuntime.Module.BugTrackerModuleBase)?.IsEnabled == true;
