@@ -371,7 +371,8 @@ CREATE TABLE [UserGroups] (
     [Description] NTEXT NULL,
     [Role] INT NULL,
     [UICategoryName] NVARCHAR(1024) NULL,
-    [ImportConfigurationID] NVARCHAR(64) NULL
+    [ImportConfigurationID] NVARCHAR(64) NULL,
+    [IsActive] BIT NULL
 );
 
 CREATE TABLE [UserGroupUsers] (
@@ -515,6 +516,15 @@ CREATE TABLE [ReviewItems] (
     [ReviewComment] NTEXT NULL,
     [ReviewDate] DATETIME NULL,
     [ReviewUserID] INT NULL
+);
+
+CREATE TABLE [HtmlEditorTextModules] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [Name] NVARCHAR(1024) NULL,
+    [Category] INT NULL,
+    [Html] NTEXT NULL
 );
 
 CREATE TABLE [CannedExternalToolCalls] (
