@@ -14,6 +14,7 @@ using SybeNix.Main.BugTracker;
 using SybeNix.Main.ExternalTools;
 using SybeNix.Runtime.Code.BusinessLogic;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.Projects.HtmlEditorTextModules;
 using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
@@ -804,7 +805,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases
 		private ExtendedControlsLibrary.Skinning.CustomPanel.MyPanelControl tasksGroupBox;
 		private ExtendedControlsLibrary.Skinning.CustomPanel.MyPanelControl promotedAttributesGroupBox;
 		private SybeNix.Main.Attributes.PromotedAttributesControl promotedAttributesControl;
-		private SybeNix.Main.TestUnitsAndCases.TestCaseVariants.TestCaseVariantsSelectControl variantsSelectControl;
+		private SybeNix.Main.TestUnitsAndCases.TestCases.TestCaseVariantsSelectControl variantsSelectControl;
 		private System.Windows.Forms.PictureBox variantsInfoPictureBox;
 		private HourMinuteDurationControl estimatedDurationControl;
 		private ExtendedControlsLibrary.Skinning.CustomPanel.MyPanelControl panel4;
@@ -880,7 +881,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases
 			this.promotedVariantAttributesGroupBox = new ExtendedControlsLibrary.Skinning.CustomPanel.MyPanelControl();
 			this.lineUserControl3 = new SybeNix.Main.Helper.ExtendedControl.LineUserControl();
 			this.promotedVariantAttributesControl = new SybeNix.Main.Attributes.PromotedAttributesControl();
-			this.variantsSelectControl = new SybeNix.Main.TestUnitsAndCases.TestCaseVariants.TestCaseVariantsSelectControl();
+			this.variantsSelectControl = new SybeNix.Main.TestUnitsAndCases.TestCases.TestCaseVariantsSelectControl();
 			this.descriptionControl = new SybeNix.Main.Helper.MultiLineEditors.CombinedHtmlOrMarkdownEditorControl();
 			this.attachmentsControl = new SybeNix.Main.Attachments.AttachmentsControl();
 			this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();

@@ -7,6 +7,7 @@ using SybeNix.Main.App;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Tags;
 using SybeNix.Main.Helper;
 using SybeNix.Main.Helper.Base;
@@ -19,7 +20,7 @@ using SybeNix.Runtime.Code.BusinessLogic.Projects;
 namespace SybeNix.Main.TestUnitsAndCases.TestCasesQuick
 {
     public partial class TestCaseQuickEditForm 
-        : Main.TestUnitsAndCases.TestCases.Base.BaseTestCaseEditForm
+        : SybeNix.Main.TestUnitsAndCases.TestCases.Base.BaseTestCaseEditForm
     {
         public TestCaseQuickEditForm()
         {

@@ -10,6 +10,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraWizard;
 using ExtendedControlsLibrary.Specialized.MessageBox;
+using JetBrains.Annotations;
 using SybeNix.AppVersion;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.Helper;

@@ -401,7 +401,7 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Tfs
 		/// expanded to all test cases beneath it that carry a "Tfs.WorkItemID" attribute; a single
 		/// test case is synchronized on its own. Any other element type fails the cast.
 		/// </summary>
-		public int SynchronizeTestCases(Cancelable cancelable,SybeNix.Runtime.Code.BusinessLogic.Base.DBObjectBase parentElement) {
+		public int SynchronizeTestCases(Cancelable cancelable,SybeNix.Runtime.Code.BusinessObjects.Base.DBObjectBase parentElement) {
 			var tfsConnect=SybeNix.Main.AppHost.MainHost.Current.PlugInManager.GetTfsConnect();
 			var project=SybeNix.Main.AppHost.MainHost.Current.CurrentProject;
 			if(tfsConnect==null 

@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Linq;
 using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
 using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles.StyleFieldPropertyGridProviders;
-using SybeNix.Main.UI.Helper.Base;
+using SybeNix.Main.Helper.Base;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 using Ralvenor.VoyagerLibrary.Logging;
 using Ralvenor.VoyagerLibrary.Common;
@@ -31,8 +31,8 @@ namespace SybeNix.Main.UI.TestUnitsAndCases.QuickStyles {
         private ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage informationTabPage;
         private ExtendedControlsLibrary.Skinning.CustomComboBoxEdit.MyComboBoxEdit typeComboBox;
         private ExtendedControlsLibrary.Skinning.CustomLabelEdit.MyLabelControl label3;
-        private SybeNix.Main.UI.Helper.ExtendedControl.ExtendedPropertyGridControl advancedSettingsPropertyGrid;
-        private SybeNix.Main.UI.Helper.ExtendedControl.ExtendedPropertyGridControl propertyGrid;
+        private SybeNix.Main.Helper.ExtendedControl.ExtendedPropertyGridControl advancedSettingsPropertyGrid;
+        private SybeNix.Main.Helper.ExtendedControl.ExtendedPropertyGridControl propertyGrid;
 
         public QuickStyleFieldEditForm()
             : base() {
@@ -188,11 +188,11 @@ namespace SybeNix.Main.UI.TestUnitsAndCases.QuickStyles {
             this.panelControl1 = new ExtendedControlsLibrary.Skinning.CustomPanel.MyPanelControl();
             this.xtraTabControl1 = new ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabControl();
             this.xtraTabPage1 = new ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage();
-            this.advancedSettingsPropertyGrid = new SybeNix.Main.UI.Helper.ExtendedControl.ExtendedPropertyGridControl();
+            this.advancedSettingsPropertyGrid = new SybeNix.Main.Helper.ExtendedControl.ExtendedPropertyGridControl();
             this.typeComboBox = new ExtendedControlsLibrary.Skinning.CustomComboBoxEdit.MyComboBoxEdit();
             this.label3 = new ExtendedControlsLibrary.Skinning.CustomLabelEdit.MyLabelControl();
             this.informationTabPage = new ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage();
-            this.propertyGrid = new SybeNix.Main.UI.Helper.ExtendedControl.ExtendedPropertyGridControl();
+            this.propertyGrid = new SybeNix.Main.Helper.ExtendedControl.ExtendedPropertyGridControl();
             ((System.ComponentModel.ISupportInitialize)(this.textBoxName.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
             this.panelControl1.SuspendLayout();

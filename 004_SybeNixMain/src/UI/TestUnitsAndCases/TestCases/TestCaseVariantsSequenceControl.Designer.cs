@@ -18,7 +18,7 @@ namespace SybeNix.Main.UI.TestUnitsAndCases.TestCases
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TestCaseVariantsSequenceControl));
-            this.variantsListView = new SybeNix.Main.UI.Helper.ExtendedControl.ExtendedListViewControl();
+            this.variantsListView = new SybeNix.Main.Helper.ExtendedControl.ExtendedListViewControl();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.buttonSelectNone = new ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton();
             this.buttonSelectAll = new ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton();
@@ -88,7 +88,7 @@ namespace SybeNix.Main.UI.TestUnitsAndCases.TestCases
 
         #endregion
 
-        private SybeNix.Main.UI.Helper.ExtendedControl.ExtendedListViewControl variantsListView;
+        private SybeNix.Main.Helper.ExtendedControl.ExtendedListViewControl variantsListView;
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton buttonSelectNone;
         private ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton buttonSelectAll;

@@ -7,8 +7,8 @@ using SybeNix.LegacyUi;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.UI.Helper;
-using SybeNix.Main.UI.Helper.Base;
-using SybeNix.Main.UI.TestUnitsAndCases.TestVariants;
+using SybeNix.Main.Helper.Base;
+using SybeNix.Main.TestUnitsAndCases.TestVariants;
 using SybeNix.Main.Properties;
 
 namespace SybeNix.Main.UI.TestUnitsAndCases.TestCases
@@ -142,7 +142,7 @@ namespace SybeNix.Main.UI.TestUnitsAndCases.TestCases
 
 
             List<Type> columnTypes = new List<Type>();
-            var variants = Host.Current.CurrentProject.TestVariantManager.GetAllTestVariants();
+            var variants = MainHost.Current.CurrentProject.TestVariantManager.GetAllTestVariants();
             foreach (var tv in variants)
             {
                 var ch = new ColumnHeader
@@ -153,7 +153,7 @@ namespace SybeNix.Main.UI.TestUnitsAndCases.TestCases
                 columnTypes.Add(typeof(string));
             }
 
-            TestCaseVariantCollection variantCases = Host.Current.CurrentProject.TestCaseManager.GetAllDistinctTestCaseVariants();
+            TestCaseVariantCollection variantCases = MainHost.Current.CurrentProject.TestCaseManager.GetAllDistinctTestCaseVariants();
             foreach (TestCaseVariant tcv in variantCases)
             {
                 ListViewItem lvi = new ListViewItem();
@@ -167,7 +167,7 @@ namespace SybeNix.Main.UI.TestUnitsAndCases.TestCases
                 {
                     lvi.SubItems.Add((values.Count <= 0) ? string.Empty : "-");
                 }
-                lvi.SubItems[0].Text = ((values.Count <= 0) ? Host.Current.CurrentProject.Settings.GetPrimaryTestCaseVariantName() : "-");
+                lvi.SubItems[0].Text = ((values.Count <= 0) ? MainHost.Current.CurrentProject.Settings.GetPrimaryTestCaseVariantName() : "-");
 
                 foreach (TestCaseVariantValue value in values)
                 {
