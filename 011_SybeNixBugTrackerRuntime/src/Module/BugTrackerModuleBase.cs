@@ -359,9 +359,9 @@ namespace SybeNix.BugTrackerRuntime.Module
 		}
 		#endregion
 
-        #region public bool IsEnabled
+        #region public override bool IsEnabled
 
-		public bool IsEnabled
+		public override bool IsEnabled
 		{
 			get
 			{
@@ -538,6 +538,19 @@ namespace SybeNix.BugTrackerRuntime.Module
 				return projProvider.AllowMultipleBugsPerTestCase;
 			}
 		}
+		#endregion
+
+		#region public override bool EnableImportTestRunCommentsFromBugTracker { get; }
+
+		public override bool EnableImportTestRunCommentsFromBugTracker
+		{
+			get
+			{
+				var projProvider = (ProjectPropertyGridProvider)this.GetPropertyGridProvider(Host.Current.CurrentProject);
+				return projProvider.EnableImportTestRunCommentsFromBugTracker;
+			}
+		}
+
 		#endregion
 
 		#region public bool EnableImportFromBugTracker { get; }

@@ -152,6 +152,10 @@ namespace SybeNix.BugTrackerRuntime.Properties {
 
         internal static string ProjectPropertyGridProvider_GetUserFriendlyConfigurationSummary => ResourceManager.GetString("ProjectPropertyGridProvider_GetUserFriendlyConfigurationSummary", Culture);
 
+        internal static string SR_EnableImportTestRunCommentsFromBugTracker_DisplayName => ResourceManager.GetString("SR_EnableImportTestRunCommentsFromBugTracker_DisplayName", Culture);
+
+        internal static string SR_EnableImportTestRunCommentsFromBugTracker_Description => ResourceManager.GetString("SR_EnableImportTestRunCommentsFromBugTracker_Description", Culture);
+
         internal static string BugTrackerModuleBase_MakeNote => ResourceManager.GetString("BugTrackerModuleBase_MakeNote", Culture);
     }
 }

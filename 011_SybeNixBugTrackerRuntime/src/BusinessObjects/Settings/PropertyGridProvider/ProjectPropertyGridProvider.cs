@@ -287,6 +287,31 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings.PropertyGridProvide
         }
 
         /// <summary>
+        /// Whether notes added in the tracker are imported into the planned test cases of the
+        /// test runs.
+        /// </summary>
+        [LocalizableCategory("SR_General_Category",
+            typeof(Properties.Resources))]
+        [LocalizableDisplayName("SR_EnableImportTestRunCommentsFromBugTracker_DisplayName",
+            typeof(Properties.Resources))]
+        [LocalizableDescription("SR_EnableImportTestRunCommentsFromBugTracker_Description",
+            typeof(Properties.Resources))]
+        [TypeConverter(typeof(BooleanLocalizedConverter))]
+        [DefaultValue(false)]
+        public bool EnableImportTestRunCommentsFromBugTracker
+        {
+            get
+            {
+                return ConvertHelper.ToBoolean(
+                    Settings.DynamicSettings["BugTracker-EnableImportTestRunCommentsFromBugTracker"]);
+            }
+            set
+            {
+                Settings.DynamicSettings["BugTracker-EnableImportTestRunCommentsFromBugTracker"] = value;
+            }
+        }
+
+        /// <summary>
         /// Settings for enabling the import of bugs from a bug tracker
         /// </summary>
         [LocalizableCategory("SR_General_Category",

@@ -6,5 +6,15 @@ namespace SybeNix.Runtime.Code.BusinessLogic.BugTracker
     /// </summary>
     public abstract class BugTrackerModuleBase
     {
+        /// <summary>
+        /// Whether the current project has the tracker switched on.
+        /// </summary>
+        public abstract bool IsEnabled { get; }
+
+        /// <summary>
+        /// Whether notes added in the tracker are imported into the planned test cases of the
+        /// test runs.
+        /// </summary>
+        public abstract bool EnableImportTestRunCommentsFromBugTracker { get; }
     }
 }
