@@ -98,6 +98,12 @@ namespace SybeNix.Runtime.Properties {
 
         internal static string User_Validate_SamNameExists => ResourceManager.GetString("User_Validate_SamNameExists", Culture);
 
+        internal static string UserGroup_Validate_NameEmpty => ResourceManager.GetString("UserGroup_Validate_NameEmpty", Culture);
+
+        internal static string UserGroup_Validate_NameExists => ResourceManager.GetString("UserGroup_Validate_NameExists", Culture);
+
+        internal static string UserManagementPasswordComplexityController_TooShort => ResourceManager.GetString("UserManagementPasswordComplexityController_TooShort", Culture);
+
         internal static string UserController_CanUserLogin_UnknownOrInactive => ResourceManager.GetString("UserController_CanUserLogin_UnknownOrInactive", Culture);
 
         internal static string UserController_CanUserLogin_WrongPassword => ResourceManager.GetString("UserController_CanUserLogin_WrongPassword", Culture);
@@ -111,6 +117,12 @@ namespace SybeNix.Runtime.Properties {
         internal static string ReqChapter_UserReadableObjectType => ResourceManager.GetString("ReqChapter_UserReadableObjectType", Culture);
 
         internal static string Attachment_UserReadableObjectType => ResourceManager.GetString("Attachment_UserReadableObjectType", Culture);
+
+        internal static string HtmlEditorTextModule_UserReadableObjectType => ResourceManager.GetString("HtmlEditorTextModule_UserReadableObjectType", Culture);
+
+        internal static string ExternalToolCall_UserReadableObjectType => ResourceManager.GetString("ExternalToolCall_UserReadableObjectType", Culture);
+
+        internal static string CannedExternalToolCall_UserReadableObjectType => ResourceManager.GetString("CannedExternalToolCall_UserReadableObjectType", Culture);
 
         internal static string Attribute_UserReadableObjectType => ResourceManager.GetString("Attribute_UserReadableObjectType", Culture);
 
@@ -144,5 +156,7 @@ namespace SybeNix.Runtime.Properties {
         internal static string ProjectRestoreBackupController_FolderExists => ResourceManager.GetString("ProjectRestoreBackupController_FolderExists", Culture);
 
         internal static string ObjectPermission_Validate_NoUserGroup => ResourceManager.GetString("ObjectPermission_Validate_NoUserGroup", Culture);
+
+        internal static string ProjectSettings_GetPrimaryTestCaseVariantName => ResourceManager.GetString("ProjectSettings_GetPrimaryTestCaseVariantName", Culture);
     }
 }

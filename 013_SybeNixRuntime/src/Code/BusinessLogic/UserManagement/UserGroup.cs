@@ -1,10 +1,12 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
 {
+    using System;
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
     using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
+    using SybeNix.Runtime.Code.Sys;
     using SybeNix.Runtime.Properties;
 
     /// <summary>
@@ -19,6 +21,16 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
         public UserRole Role { get; set; } = UserRole.Tester;
 
         public string UICategoryName { get; set; }
+
+        /// <summary>
+        /// The directory import the group came from; Guid.Empty for a group made by hand.
+        /// </summary>
+        public Guid ImportConfigurationID { get; set; }
+
+        /// <summary>
+        /// An inactive group's members get no rights through it.
+        /// </summary>
+        public bool IsActive { get; set; } = true;
 
         public UserCollection Users => Project.UserManager.GetUsersOfUserGroup(this);
 
@@ -35,6 +47,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
             Description = DBHelper.ReadFieldString(row["Description"]);
             Role = (UserRole)DBHelper.ReadField(row["Role"], (int)UserRole.Tester);
             UICategoryName = DBHelper.ReadFieldString(row["UICategoryName"]);
+            ImportConfigurationID = DBHelper.ReadField(row["ImportConfigurationID"], Guid.Empty);
+            IsActive = DBHelper.ReadField(row["IsActive"], true);
         }
 
         protected override void Store(DataRow row)
@@ -44,6 +58,29 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
             row["Description"] = DBHelper.WriteField(Description);
             row["Role"] = (int)Role;
             row["UICategoryName"] = DBHelper.WriteField(UICategoryName);
+            row["ImportConfigurationID"] = ImportConfigurationID == Guid.Empty ? (object)DBNull.Value : ImportConfigurationID.ToString();
+            row["IsActive"] = DBHelper.WriteField(IsActive);
+        }
+
+        public void RemoveUser(User user)
+        {
+            UserManager.RemoveUserFromGroup(user, this);
+        }
+
+        /// <summary>
+        /// Throws when the name is empty or another group has it already.
+        /// </summary>
+        public void Validate()
+        {
+            if (string.IsNullOrWhiteSpace(Name))
+            {
+                throw new ValidationException(Resources.UserGroup_Validate_NameEmpty);
+            }
+
+            if (Project.UserManager.GetAllUserGroups().Any(other => other.ID != ID && string.Equals(other.Name, Name, StringComparison.OrdinalIgnoreCase)))
+            {
+                throw new ValidationException(string.Format(Resources.UserGroup_Validate_NameExists, Name));
+            }
         }
 
         /// <summary>

@@ -1,5 +1,7 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
 {
+    using System.Collections.Generic;
+    using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
     using Ralvenor.VoyagerLibrary.Data.Caching;
@@ -76,6 +78,28 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             return (text ?? string.Empty).Replace("\\", "\\\\").Replace("%", "\\%").Replace("_", "\\_").Replace("[", "\\[");
         }
 
+        /// <summary>
+        /// The test cases below the unit, all levels down in tree order, that have an own
+        /// attribute of that name (in any case).
+        /// </summary>
+        public TestCaseCollection GetTestCasesDeepFlatWithAttributeName(TestUnit testUnit, string attributeName)
+        {
+            var querier = Project.DataQuerier;
+            var ids = new HashSet<int>(querier.ExecuteTable(
+                    "SELECT [ObjectID] FROM [Attributes] WHERE [ObjectType]=@ObjectType AND LOWER([Name])=LOWER(@Name)",
+                    querier.CreateParameterCollection(
+                        querier.CreateParameter("@ObjectType", "TestCases"),
+                        querier.CreateParameter("@Name", attributeName)),
+                    new DataCacheInformation("Attributes"))
+                .Rows.Cast<DataRow>().Select(row => DBHelper.ReadField(row["ObjectID"], 0)));
+            return new TestCaseCollection(getTestCasesDeepFlat(testUnit).Where(testCase => ids.Contains(testCase.ID)));
+        }
+
+        private IEnumerable<TestCase> getTestCasesDeepFlat(TestUnit testUnit)
+        {
+            return testUnit.ChildTestUnits.SelectMany(getTestCasesDeepFlat).Concat(GetTestCasesByTestUnit(testUnit));
+        }
+
         public TestCaseCollection GetTestCasesByTestUnit(TestUnit testUnit)
         {
             return new TestCaseCollection(loadByParent<TestCase>("TestCases", "TestSuitID", testUnit.ID));
@@ -95,7 +119,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
 
         public TestCaseVariantValueCollection GetTestCaseVariantValues(TestCaseVariant testCaseVariant)
         {
-            return new TestCaseVariantValueCollection(loadByParent<TestCaseVariantValue>("TestCaseVariantValues", "TestCaseVariantID", testCaseVariant.ID, "[ID]"));
+            return new TestCaseVariantValueCollection(loadByParent<TestCaseVariantValue>("TestCaseVariantValues", "TestCaseVariantID", testCaseVariant.ID, "[ID]"))
+            {
+                TestCaseVariant = testCaseVariant
+            };
         }
 
         public TestCaseQuickRowCollection GetTestCaseQuickRows(TestCaseVariant testCaseVariant)
@@ -116,6 +143,17 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             var querier = Project.DataQuerier;
             return DBHelper.ReadField(querier.ExecuteValue("SELECT COUNT(*) FROM [RunnableTestCases] WHERE [TestCaseID]=@ID",
                 querier.CreateParameterCollection(querier.CreateParameter("@ID", testCase.ID))), 0) > 0;
+        }
+
+        /// <summary>
+        /// Whether a test plan or run holds one of the variants.
+        /// </summary>
+        public bool HasElementOrChildrenTestPlanReferences(TestCaseVariantCollection testCaseVariants)
+        {
+            var querier = Project.DataQuerier;
+            return testCaseVariants.Any(variant => DBHelper.ReadField(querier.ExecuteValue(
+                "SELECT COUNT(*) FROM [RunnableTestCaseVariants] WHERE [TestCaseVariantID]=@ID",
+                querier.CreateParameterCollection(querier.CreateParameter("@ID", variant.ID))), 0) > 0);
         }
 
         private T[] loadByParent<T>(string tableName, string parentColumn, int parentID, string orderBy = "[OrderPosition], [ID]")
