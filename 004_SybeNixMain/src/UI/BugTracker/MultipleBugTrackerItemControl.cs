@@ -8,7 +8,6 @@ using System.Globalization;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using ExtendedControlsLibrary.Controls;
 using SybeNix.Main.Code.AppHost;
 using SybeNix.Main.Code.App;
 using SybeNix.Main.UI.BugTracker.Settings.PropertyGridProviderWrapper;

@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ExtendedControlsLibrary.Skinning.Controls;
 using ExtendedControlsLibrary.Specialized.MessageBox;
 using ZetaAsync;
 using SybeNix.LegacyUi;
