@@ -23,7 +23,6 @@ using SybeNix.Main.ExternalTools;
 using SybeNix.Main.Helper;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Helper.ExtendedTree;
-using SybeNix.Main.Helper.ReportTable;
 using SybeNix.Main.Main.LeftTree;
 using SybeNix.Main.Search.ForAll;
 using SybeNix.Main.Search.ForTestCases;
@@ -39,7 +38,6 @@ using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using Ralvenor.VoyagerLibrary.WinForms.Common;
 using ExtendedControlsLibrary.Specialized.MessageBox;
-using SybeNix.Main.Helper.Reports;
 
 namespace SybeNix.Main.Main
 {

@@ -4688,5 +4688,11 @@ namespace SybeNix.Main.Properties {
                 return ResourceManager.GetString("SR_PasswordMinimumLength_Description", resourceCulture);
             }
         }
+
+        internal static string SR_PersonalWorkbookControl_ItemsToReview {
+            get {
+                return ResourceManager.GetString("SR_PersonalWorkbookControl_ItemsToReview", resourceCulture);
+            }
+        }
     }
 }
