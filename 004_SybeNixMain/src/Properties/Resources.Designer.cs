@@ -4688,5 +4688,17 @@ namespace SybeNix.Main.Properties {
                 return ResourceManager.GetString("SR_PasswordMinimumLength_Description", resourceCulture);
             }
         }
+
+        internal static string SR_TestCaseVariantsSequenceControl_TestCaseItselfGroupName_MainTestCase {
+            get {
+                return ResourceManager.GetString("SR_TestCaseVariantsSequenceControl_TestCaseItselfGroupName_MainTestCase", resourceCulture);
+            }
+        }
+
+        internal static string SR_TestCaseVariantsSequenceControl_VariantsGroupName_Variants {
+            get {
+                return ResourceManager.GetString("SR_TestCaseVariantsSequenceControl_VariantsGroupName_Variants", resourceCulture);
+            }
+        }
     }
 }

@@ -80,7 +80,7 @@ namespace SybeNix.Main.UI.TestUnitsAndCases.QuickStyles {
             _styleField.Name = textBoxName.Text;
         }
 
-        protected override void UpdateUI() {
+        public override void UpdateUI() {
             base.UpdateUI();
 
             // A name made only of whitespace counts as empty, so OK stays disabled.

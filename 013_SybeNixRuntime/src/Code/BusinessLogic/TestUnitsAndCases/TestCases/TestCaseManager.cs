@@ -112,6 +112,18 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
                 querier.CreateParameterCollection(querier.CreateParameter("@ParentID", testUnit.ID))), 0);
         }
 
+        /// <summary>
+        /// One test case variant for each distinct set of test variant values that the project's
+        /// variants have (the one without values too), the first stored of each.
+        /// </summary>
+        public TestCaseVariantCollection GetAllDistinctTestCaseVariants()
+        {
+            var keys = new HashSet<string>();
+            return new TestCaseVariantCollection(LoadArrayFromTable<TestCaseVariant>(Project.DataQuerier.ExecuteTable(
+                    "SELECT * FROM [TestCaseVariants] ORDER BY [ID]", new DataCacheInformation("TestCaseVariants")))
+                .Where(variant => keys.Add(string.Join(",", variant.TestCaseVariantValues.Select(value => value.TestVariantValueID).OrderBy(id => id)))));
+        }
+
         public TestCaseVariantCollection GetTestCaseVariantsByTestCase(TestCase testCase)
         {
             return new TestCaseVariantCollection(loadByParent<TestCaseVariant>("TestCaseVariants", "TestCaseID", testCase.ID));
