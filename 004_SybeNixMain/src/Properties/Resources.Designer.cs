@@ -4694,5 +4694,17 @@ namespace SybeNix.Main.Properties {
                 return ResourceManager.GetString("SR_PersonalWorkbookControl_ItemsToReview", resourceCulture);
             }
         }
+        
+        internal static string SR_TestCaseVariantsSequenceControl_TestCaseItselfGroupName_MainTestCase {
+            get {
+                return ResourceManager.GetString("SR_TestCaseVariantsSequenceControl_TestCaseItselfGroupName_MainTestCase", resourceCulture);
+            }
+        }
+
+        internal static string SR_TestCaseVariantsSequenceControl_VariantsGroupName_Variants {
+            get {
+                return ResourceManager.GetString("SR_TestCaseVariantsSequenceControl_VariantsGroupName_Variants", resourceCulture);
+            }
+        }
     }
 }
