@@ -15,6 +15,7 @@ using ExtendedControlsLibrary.Skinning.CustomLabelEdit;
 using ExtendedControlsLibrary.Skinning.CustomTextEdit;
 using MoreLinq;
 using SybeNix.Main.Helper.Base;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Main.Helper.ExtendedControl;
 using Ralvenor.VoyagerLibrary.Common;
 using Ralvenor.VoyagerLibrary.Logging;
@@ -233,11 +234,17 @@ namespace SybeNix.Main.Project.Moving {
             }
         }
 
+        /// <summary>
+        /// Raised after each UpdateUI, so the dialog holding the control follows its input.
+        /// </summary>
+        public ProjectEventHandlers<EventArgs> NeedUpdateUI { get; } = new ProjectEventHandlers<EventArgs>();
+
         public override void UpdateUI() {
             base.UpdateUI();
             userNameTextBox.Enabled = passwordTextBox.Enabled = authenticationComboBox.SelectedIndex == 1;
             // Listing or creating databases needs a server and, for SQL sign-in, a user name.
             databaseComboBox.Enabled = buttonNewDB.Enabled = serverNameComboBox.Text.Trim().Length > 0 && (authenticationComboBox.SelectedIndex == 0 || userNameTextBox.Text.Trim().Length > 0);
+            NeedUpdateUI.Raise(this, EventArgs.Empty);
         }
 
         private void serverNameTextBox_TextChanged(object sender, EventArgs e) {

@@ -32,6 +32,17 @@ namespace SybeNix.Main.Project.Moving
 			InitializeComponent();
 		}
 
+		/// <summary>
+		/// Raised after each UpdateUI, so the dialog holding the control follows its input.
+		/// </summary>
+		public ProjectEventHandlers<EventArgs> NeedUpdateUI { get; } = new ProjectEventHandlers<EventArgs>();
+
+		public override void UpdateUI()
+		{
+			base.UpdateUI();
+			NeedUpdateUI.Raise(this, EventArgs.Empty);
+		}
+
 		#region IMoveConfigurationControl Members
 
 		/// <summary>

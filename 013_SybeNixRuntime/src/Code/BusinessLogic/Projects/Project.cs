@@ -180,9 +180,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
 
         public static bool IsValidFileOrFolderPath(string path)
         {
-            return IsValidFolderPath(path) ||
-                   File.Exists(path) && path.EndsWith(FixConfigFileExtension, StringComparison.OrdinalIgnoreCase) &&
-                   IsValidFolderPath(Path.GetDirectoryName(path));
+            return IsValidFolderPath(path) || ProjectHelper.IsValidFilePath(path);
         }
 
         /// <summary>

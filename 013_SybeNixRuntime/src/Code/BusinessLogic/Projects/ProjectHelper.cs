@@ -36,6 +36,15 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             return path != null && Project.IsValidFileOrFolderPath(path.FullName);
         }
 
+        /// <summary>
+        /// Whether the file is the *.ztproj file of a project folder.
+        /// </summary>
+        public static bool IsValidFilePath(string filePath)
+        {
+            return File.Exists(filePath) && filePath.EndsWith(Project.FixConfigFileExtension, StringComparison.OrdinalIgnoreCase) &&
+                   Project.IsValidFolderPath(Path.GetDirectoryName(filePath));
+        }
+
         public static ZlpDirectoryInfo MakeLoadableFolderPath(ZlpFileOrDirectoryInfo path)
         {
             return new ZlpDirectoryInfo(path.IsDirectory ? path.FullName : Path.GetDirectoryName(path.FullName));
