@@ -28,7 +28,6 @@ using SybeNix.Main.TestUnitsAndCases.TestVariantPresets;
 using SybeNix.Main.TestUnitsAndCases.TestVariants;
 using Ralvenor.VoyagerLibrary.Common;
 using Ralvenor.VoyagerLibrary.WinForms.Persistance;
-using global::SybeNix.Runtime.Code.BusinessLogic.Creator;
 #endregion
 
 namespace SybeNix.Main.TestUnitsAndCases.TestUnits

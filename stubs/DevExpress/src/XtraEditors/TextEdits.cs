@@ -29,6 +29,7 @@ namespace DevExpress.XtraEditors {
         }
 
         public void ScrollToCaret() => Box?.ScrollToCaret();
+        public void Select(int start, int length) { SelectionStart = start; SelectionLength = length; }
 
         protected override void OnMouseUp(MouseEventArgs e) {
             base.OnMouseUp(e);
