@@ -8,6 +8,7 @@ using ExtendedControlsLibrary.Specialized.MessageBox;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Helper.ExtendedTree;
+using SybeNix.Main.UI.TestUnitsAndCases.QuickStyles;
 using SybeNix.Runtime.Code.BusinessLogic.Attributes;
 using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
 

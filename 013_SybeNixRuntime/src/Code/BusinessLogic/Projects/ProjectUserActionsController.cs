@@ -51,6 +51,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
 
         public bool CanConfigureBackup() => mayMaintain;
 
+        public bool CanConfigureBugTracker() => mayMaintain;
+
+        public bool CanConfigureTfs() => mayMaintain;
+
         public bool CanRestoreBackup() => true;
     }
 }
