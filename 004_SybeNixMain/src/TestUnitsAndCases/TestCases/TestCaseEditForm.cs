@@ -26,6 +26,8 @@ using SybeNix.Main.Reviews;
 
 namespace SybeNix.Main.TestUnitsAndCases.TestCases
 {
+	using Project = SybeNix.Runtime.Code.BusinessLogic.Projects.Project;
+
 	/// <summary>
 	/// Form für das Bearbeiten eines Testfalles
 	/// </summary>

@@ -21,6 +21,7 @@ using SybeNix.Main.Main.LeftTree;
 using SybeNix.Main.Main.LeftTree.TreeImages;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestUnitsAndCases;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
 using SybeNix.Runtime.Code.BusinessLogic.InMemoryQueueing;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;

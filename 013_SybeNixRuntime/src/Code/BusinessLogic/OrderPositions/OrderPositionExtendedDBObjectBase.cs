@@ -5,6 +5,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.OrderPositions
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
     using ZetaAsync;
+    using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
 
@@ -127,6 +128,25 @@ namespace SybeNix.Runtime.Code.BusinessLogic.OrderPositions
             base.Store();
         }
 
+        private bool _keepDateModified;
+
+        /// <summary>
+        /// Writes the object as Store() does; the modification date is stamped unless the options
+        /// say otherwise (then the object's own is written).
+        /// </summary>
+        public void Store(DBObjectStoreOptions options)
+        {
+            _keepDateModified = !(options?.SetModifyUserAndDate ?? true);
+            try
+            {
+                Store();
+            }
+            finally
+            {
+                _keepDateModified = false;
+            }
+        }
+
         protected override void Store(DataRow row)
         {
             base.Store(row);
@@ -136,7 +156,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.OrderPositions
             row["ParentHierarchyIDs"] = DBHelper.WriteField(ParentHierarchyIDs);
             row["ParentHierarchyOrderPositions"] = DBHelper.WriteField(ParentHierarchyOrderPositions);
             row["HeadingNumber"] = DBHelper.WriteField(HeadingNumber);
-            DateModified = DateTime.Now;
+            if (!_keepDateModified)
+            {
+                DateModified = DateTime.Now;
+            }
+
             row["DateModified"] = DBHelper.WriteField(DateModified);
         }
     }
