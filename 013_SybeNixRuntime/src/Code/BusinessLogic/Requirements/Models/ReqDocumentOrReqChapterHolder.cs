@@ -7,15 +7,15 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Requirements.Models
     /// </summary>
     public class ReqDocumentOrReqChapterHolder
     {
-        public ReqDocumentOrReqChapterHolder(DBObjectBase item)
+        public ReqDocumentOrReqChapterHolder(DBObjectBase value)
         {
-            Item = item;
+            Value = value;
         }
 
-        public DBObjectBase Item { get; }
+        public DBObjectBase Value { get; }
 
-        public ReqDocument ReqDocument => Item as ReqDocument;
+        public ReqDocument ReqDocument => Value as ReqDocument;
 
-        public ReqChapter ReqChapter => Item as ReqChapter;
+        public ReqChapter ReqChapter => Value as ReqChapter;
     }
 }
