@@ -143,6 +143,14 @@ namespace SybeNix.Runtime.Properties {
 
         internal static string QuickStyleField_UserReadableObjectType => ResourceManager.GetString("QuickStyleField_UserReadableObjectType", Culture);
 
+        internal static string PropertyInformation_Type => ResourceManager.GetString("PropertyInformation_Type", Culture);
+
+        internal static string PropertyInformation_ID => ResourceManager.GetString("PropertyInformation_ID", Culture);
+
+        internal static string PropertyInformation_Created => ResourceManager.GetString("PropertyInformation_Created", Culture);
+
+        internal static string PropertyInformation_Modified => ResourceManager.GetString("PropertyInformation_Modified", Culture);
+
         internal static string AttachmentLimitController_FileTypeNotAllowed => ResourceManager.GetString("AttachmentLimitController_FileTypeNotAllowed", Culture);
 
         internal static string AttachmentLimitController_FileTooLarge => ResourceManager.GetString("AttachmentLimitController_FileTooLarge", Culture);

@@ -5,7 +5,9 @@ namespace SybeNix.Main.Helper.Progress
         Cancelable = 0,
         NotCancelable = 1,
         FullyAllowed = Cancelable,
-        NotAllowed = NotCancelable
+        NotAllowed = NotCancelable,
+        CancellableApplication = Cancelable,
+        NotCancellable = NotCancelable
     }
     ;
 }

@@ -10,6 +10,7 @@ using Ralvenor.VoyagerLibrary.WinForms.Persistance;
 using SybeNix.DynamicScripting.Code.TemplateScripting;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.Helper.Base;
+using SybeNix.Main.Helper.ExtendedTree;
 using SybeNix.Main.Main.LeftTree;
 using SybeNix.Main.Main.LeftTree.TreeImages;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns;
@@ -416,7 +417,7 @@ namespace SybeNix.Main.TestPlansAndRuns.TestRuns.Wizard
 
 				// The main tree is updated to select the last tested case under this run's node,
 				// so it reflects the results just recorded.
-				tv.SelectOneObjectIntelligent(PlannedTestCaseResultItem.PlannedTestCase, new TreeListNodes(tv) { _tih.ConnectedNode });
+				tv.SelectOneObjectIntelligent(PlannedTestCaseResultItem.PlannedTestCase, new MyTreeListNodeList(tv) { _tih.ConnectedNode });
 				_tih.TestRunHolder.UpdateToNode();
 			}
 		}

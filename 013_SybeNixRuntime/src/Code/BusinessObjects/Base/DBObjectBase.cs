@@ -1,6 +1,7 @@
 namespace SybeNix.Runtime.Code.BusinessObjects.Base
 {
     using System;
+    using System.Collections.Generic;
     using System.Data;
     using System.Globalization;
     using Ralvenor.VoyagerLibrary.Data;
@@ -18,7 +19,7 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
     /// names its table, reads its fields in Load(DataRow), writes them in Store(DataRow) and, in
     /// Store(), writes its row through an updater and then calls base.Store().
     /// </summary>
-    public abstract class DBObjectBase : ILockable
+    public abstract class DBObjectBase : ILockable, IPropertyGridInformationProvider
     {
         protected int _id;
 
@@ -275,6 +276,20 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
                 Project.ApplicationCacheManager.Invalidate(TableName);
                 _id = 0;
             }
+        }
+
+        /// <summary>
+        /// The object's type, ID, and who created and last modified it when.
+        /// </summary>
+        public virtual List<KeyValuePair<string, string>> GetPropertyGridInformation()
+        {
+            return new List<KeyValuePair<string, string>>
+            {
+                new KeyValuePair<string, string>(Resources.PropertyInformation_Type, UserReadableObjectType),
+                new KeyValuePair<string, string>(Resources.PropertyInformation_ID, ID.ToString(CultureInfo.CurrentCulture)),
+                new KeyValuePair<string, string>(Resources.PropertyInformation_Created, DateCreated.ToString("g") + " " + UserCreated.NameIntelli),
+                new KeyValuePair<string, string>(Resources.PropertyInformation_Modified, DateModified.ToString("g") + " " + UserModified.NameIntelli)
+            };
         }
     }
 }

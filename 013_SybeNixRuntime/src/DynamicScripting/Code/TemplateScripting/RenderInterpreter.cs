@@ -1,13 +1,11 @@
 namespace SybeNix.DynamicScripting.Code.TemplateScripting
 {
     using System;
-    using System.CodeDom.Compiler;
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
     using System.Text;
     using System.Text.RegularExpressions;
-    using Microsoft.CSharp;
     using SybeNix.DynamicScripting.Code.Core;
     using SybeNix.Runtime.Code.AppHost;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
@@ -81,28 +79,8 @@ namespace SybeNix.DynamicScripting.Code.TemplateScripting
         private static Type compile(string template, string templateFilePath)
         {
             var className = "Template" + Guid.NewGuid().ToString("N");
-            Directory.CreateDirectory(TemporaryAssembliesFolderPath);
-            var parameters = new CompilerParameters
-            {
-                OutputAssembly = Path.Combine(TemporaryAssembliesFolderPath, className + ".dll"),
-                GenerateInMemory = false
-            };
-            parameters.ReferencedAssemblies.AddRange(AppDomain.CurrentDomain.GetAssemblies()
-                .Where(a => !a.IsDynamic && !string.IsNullOrEmpty(a.Location))
-                .GroupBy(a => a.GetName().Name).Select(g => g.First().Location).ToArray());
-
-            using (var provider = new CSharpCodeProvider())
-            {
-                var result = provider.CompileAssemblyFromSource(parameters, GenerateCode(template, className));
-                var errors = result.Errors.Cast<CompilerError>().Where(e => !e.IsWarning).ToArray();
-                if (errors.Length > 0)
-                {
-                    throw new InvalidOperationException(string.Format("The template '{0}' does not compile: {1}",
-                        templateFilePath, string.Join(Environment.NewLine, errors.Select(e => string.Format("line {0}: {1}", e.Line, e.ErrorText)))));
-                }
-
-                return result.CompiledAssembly.GetType("SybeNix.DynamicScripting.Templates." + className);
-            }
+            return CompileType(GenerateCode(template, className), "SybeNix.DynamicScripting.Templates." + className,
+                string.Format("The template '{0}'", templateFilePath));
         }
     }
 }

@@ -8,6 +8,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
     using SybeNix.Runtime.Properties;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
 
     /// <summary>
     /// One variant of a planned test case, the thing a tester gives a result: in a test run it
@@ -242,6 +243,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         public override string ToString()
         {
             return TitleIntelligent;
+        }
+
+        public override List<KeyValuePair<string, string>> GetPropertyGridInformation()
+        {
+            return TestVariantValue.AddPropertyGridInformation(base.GetPropertyGridInformation(),
+                PlannedTestCaseVariantValues.Select(value => value.TestVariantValue).Where(value => value != null));
         }
     }
 }

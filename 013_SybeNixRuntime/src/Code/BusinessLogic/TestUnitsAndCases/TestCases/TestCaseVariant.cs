@@ -1,5 +1,6 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
 {
+    using System.Collections.Generic;
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
@@ -154,6 +155,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
         public override string ToString()
         {
             return UserReadableObjectType;
+        }
+
+        public override List<KeyValuePair<string, string>> GetPropertyGridInformation()
+        {
+            return TestVariantValue.AddPropertyGridInformation(base.GetPropertyGridInformation(), TestVariantValues);
         }
     }
 }

@@ -1,5 +1,7 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants
 {
+    using System.Linq;
+    using System.Collections.Generic;
     using System.Data;
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Properties;
@@ -60,6 +62,15 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants
         public override string ToString()
         {
             return Title;
+        }
+
+        /// <summary>
+        /// Adds each value under the name of its test variant.
+        /// </summary>
+        internal static List<KeyValuePair<string, string>> AddPropertyGridInformation(List<KeyValuePair<string, string>> information, IEnumerable<TestVariantValue> values)
+        {
+            information.AddRange(values.Select(value => new KeyValuePair<string, string>(value.TestVariant?.Name ?? string.Empty, value.Title)));
+            return information;
         }
     }
 }
