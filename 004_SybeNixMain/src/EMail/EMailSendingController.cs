@@ -17,7 +17,7 @@ namespace SybeNix.Main.EMail
                     frm.SetAttachment(attachment);
                     // With no element given, the whole current project is used as the item the
                     // mail refers to.
-                    frm.SetElement(obj??AppHost.MainHost.Current.CurrentProject);
+                    frm.SetElement(obj);
                     frm.ShowDialog(owner);
                 }
             }

@@ -284,7 +284,7 @@ namespace SybeNix.Main.EMail
                                  try
                                  {
                                    // send email
-                                   var sendingController = new EMailSendingController(
+                                   var sendingController = new Runtime.Code.BusinessLogic.EMails.EMailSendingController(
                                      MainHost.Current.CurrentProject,
                                      MainHost.Current.CurrentProject.Settings.CurrentUser,
                                      MainHost.Current);

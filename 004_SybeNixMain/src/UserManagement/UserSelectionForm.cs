@@ -20,6 +20,7 @@ namespace SybeNix.Main.UserManagement
         private readonly MyListBoxControl _usersListBox = new MyListBoxControl { Dock = DockStyle.Fill, SelectionMode = SelectionMode.MultiExtended };
         private readonly MySimpleButton _buttonOK = new MySimpleButton { Text = Resources.SR_OK, DialogResult = DialogResult.OK };
         private UserGroup[] _groups = new UserGroup[0];
+        private bool _onlyUsersWithEMail;
 
         public UserSelectionForm()
         {
@@ -61,6 +62,15 @@ namespace SybeNix.Main.UserManagement
             Text = string.Join(", ", _groups.Select(group => group.Name));
         }
 
+        /// <summary>
+        /// Offers all users, one or several to pick, only those with an e-mail address if asked.
+        /// </summary>
+        public void Initialize(bool multiSelect, bool onlyUsersWithEMail)
+        {
+            _usersListBox.SelectionMode = multiSelect ? SelectionMode.MultiExtended : SelectionMode.One;
+            _onlyUsersWithEMail = onlyUsersWithEMail;
+        }
+
         protected override void InitiallyFillLists()
         {
             base.InitiallyFillLists();
@@ -68,6 +78,7 @@ namespace SybeNix.Main.UserManagement
             _usersListBox.Items.Clear();
             _usersListBox.Items.AddRange(MainHost.Current.CurrentProject.UserManager.GetAllUsers()
                 .Where(user => members.Length == 0 || members.Any(ids => !ids.Contains(user.ID)))
+                .Where(user => !_onlyUsersWithEMail || !string.IsNullOrWhiteSpace(user.EMail))
                 .OrderBy(user => user.ToString(), StringComparer.OrdinalIgnoreCase)
                 .Cast<object>().ToArray());
         }

@@ -83,7 +83,7 @@ namespace Ralvenor.VoyagerLibrary.Tools
         /// <summary>
         /// Splits a list of addresses at ',' and ';': "a@x.de; b@y.de" gives the two addresses.
         /// </summary>
-        public static string[] SplitEMailAddresses(string text, bool removeEmptyEntries) =>
+        public static string[] SplitEMailAddresses(this string text, bool removeEmptyEntries) =>
             (text ?? string.Empty).Split(',', ';').Select(a => a.Trim())
                 .Where(a => !removeEmptyEntries || a.Length > 0).ToArray();
 

@@ -118,6 +118,8 @@ namespace SybeNix.Runtime.Properties {
 
         internal static string Attachment_UserReadableObjectType => ResourceManager.GetString("Attachment_UserReadableObjectType", Culture);
 
+        internal static string EMailText_UserReadableObjectType => ResourceManager.GetString("EMailText_UserReadableObjectType", Culture);
+
         internal static string HtmlEditorTextModule_UserReadableObjectType => ResourceManager.GetString("HtmlEditorTextModule_UserReadableObjectType", Culture);
 
         internal static string ExternalToolCall_UserReadableObjectType => ResourceManager.GetString("ExternalToolCall_UserReadableObjectType", Culture);

@@ -180,14 +180,15 @@ namespace SybeNix.Main.Helper.ExtendedControl
         }
 
         /// <summary>
-        /// Appends without the duplicate check or the MaxHistoryItems cap. A null or empty array is
+        /// Appends without the duplicate check or the MaxHistoryItems cap. A null or empty list is
         /// ignored.
         /// </summary>
-        public void AddRange(string[] collection)
+        public void AddRange(IEnumerable<string> collection)
         {
-            if (collection != null && collection.Length > 0)
+            var items = collection?.Cast<object>().ToArray();
+            if (items != null && items.Length > 0)
             {
-                Properties.Items.AddRange(collection.Cast<object>().ToArray());
+                Properties.Items.AddRange(items);
                 checkShowHideDropDownButton();
             }
         }

@@ -8,6 +8,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
     using SybeNix.Runtime.Code.BusinessLogic.Attachments;
     using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Code.BusinessLogic.Base;
+    using SybeNix.Runtime.Code.BusinessLogic.EMails;
     using SybeNix.Runtime.Code.BusinessLogic.Filtering;
     using SybeNix.Runtime.Code.BusinessLogic.InMemoryQueueing;
     using SybeNix.Runtime.Code.BusinessLogic.Locking;
@@ -70,6 +71,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             AttributeManager = new AttributeManager(this);
             AttachmentManager = new AttachmentManager(this);
             QuickManager = new QuickManager(this);
+            EMailTextManager = new EMailTextManager(this);
         }
 
         public ProjectContext Context { get; }
@@ -89,6 +91,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public TestCaseManager TestCaseManager { get; }
 
         public TestVariantManager TestVariantManager { get; }
+
+        public EMailTextManager EMailTextManager { get; }
 
         public UserManager UserManager { get; }
 

@@ -527,6 +527,15 @@ CREATE TABLE [HtmlEditorTextModules] (
     [Html] NTEXT NULL
 );
 
+CREATE TABLE [EMailTexts] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DateCreated] DATETIME NULL,
+    [DateModified] DATETIME NULL,
+    [Name] NVARCHAR(1024) NULL,
+    [Subject] NVARCHAR(1024) NULL,
+    [Content] NTEXT NULL
+);
+
 CREATE TABLE [CannedExternalToolCalls] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
