@@ -18,6 +18,7 @@ using SybeNix.Main.Helper.Base;
 using SybeNix.Main.Project;
 using SybeNix.Main.TestUnitsAndCases.TestUnits;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;

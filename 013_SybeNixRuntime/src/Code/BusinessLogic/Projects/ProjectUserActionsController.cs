@@ -53,6 +53,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
 
         public bool CanConfigureBugTracker() => mayMaintain;
 
+        public bool CanConfigureTfs() => mayMaintain;
+
         public bool CanRestoreBackup() => true;
     }
 }
