@@ -46,7 +46,7 @@ namespace SybeNix.Main.Attributes
                     return wrapper.Tag;
                 return null;
             }
-            private set
+            set
             {
                 if (DesignMode)
                     return;

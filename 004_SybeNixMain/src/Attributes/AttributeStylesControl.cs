@@ -10,6 +10,7 @@ using SybeNix.RuntimeWindowsMain.Code.UI;
 using SybeNix.Main.Properties;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.UI.Attributes;
+using SybeNix.Main.UI.TestUnitsAndCases.QuickStyles;
 
 namespace SybeNix.Main.Attributes
 {

@@ -4706,5 +4706,23 @@ namespace SybeNix.Main.Properties {
                 return ResourceManager.GetString("SR_TestCaseVariantsSequenceControl_VariantsGroupName_Variants", resourceCulture);
             }
         }
+
+        internal static string BackupNowMessageBoxForm_ShowAsMessageBox_BackupDue {
+            get {
+                return ResourceManager.GetString("BackupNowMessageBoxForm_ShowAsMessageBox_BackupDue", resourceCulture);
+            }
+        }
+
+        internal static string AttributeStyleFieldEditForm_IsPromoted {
+            get {
+                return ResourceManager.GetString("AttributeStyleFieldEditForm_IsPromoted", resourceCulture);
+            }
+        }
+
+        internal static string AttributeStyleFieldEditForm_AllowMultipleInstances {
+            get {
+                return ResourceManager.GetString("AttributeStyleFieldEditForm_AllowMultipleInstances", resourceCulture);
+            }
+        }
     }
 }

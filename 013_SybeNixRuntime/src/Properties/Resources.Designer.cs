@@ -158,5 +158,7 @@ namespace SybeNix.Runtime.Properties {
         internal static string ObjectPermission_Validate_NoUserGroup => ResourceManager.GetString("ObjectPermission_Validate_NoUserGroup", Culture);
 
         internal static string ProjectSettings_GetPrimaryTestCaseVariantName => ResourceManager.GetString("ProjectSettings_GetPrimaryTestCaseVariantName", Culture);
+
+        internal static string AttributeStyle_Validate_NoName => ResourceManager.GetString("AttributeStyle_Validate_NoName", Culture);
     }
 }

@@ -1,5 +1,7 @@
 namespace SybeNix.Main.UI.Attributes
 {
+    using SybeNix.Main.Attributes;
+
     partial class AttributeStyleEditForm
     {
         private System.ComponentModel.IContainer components = null;

@@ -7,7 +7,8 @@ using SybeNix.LegacyUi;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.Properties;
 using SybeNix.Main.Helper.Progress;
-using SybeNix.Main.UI.Print;
+using SybeNix.Main.Print;
+using SybeNix.Runtime.Code.AppHost;
 using Ralvenor.VoyagerLibrary.WinForms;
 using Ralvenor.VoyagerLibrary.WinForms.Common;
 using SybeNix.Runtime.Code.BusinessLogic.Reporting;
@@ -42,7 +43,7 @@ namespace SybeNix.Main.UI.UserManagement
 			})
 			{
 
-				string previousSaveFolder = PrintButton.InitialStoreFolderPath;
+				string previousSaveFolder = PrintWithInternetExplorerForm.InitialStoreFolderPath;
 				// A remembered folder that no longer exists is ignored, so the dialog falls back
 				// to its own default.
 				if (!String.IsNullOrEmpty(previousSaveFolder) && Directory.Exists(previousSaveFolder))
@@ -60,17 +61,21 @@ namespace SybeNix.Main.UI.UserManagement
 					var templateExcelFilePath = CheckFindExcelTemplateFilePath("TemplateExcelUserPermissionsReport.xls");
 
 					FileInfo xlsFilePath = new FileInfo(dlg.FileName);
-					var host = Host.Current;
 					// The using block disposes the progress display only after the work ends; the
 					// folder is stored afterwards, so a failed export leaves the old one.
-					using (new BackgroundWorkerLongProgressGui(host, (s, a) =>
+					using (new BackgroundWorkerLongProgressGui(new BackgroundWorkerLongProgressGuiParameters
 					{
-						var rptPath = new UserManagementController(Project).GenerateDataForUserPermissionsReport();
-						Export(rptPath, templateExcelFilePath, xlsFilePath, false, null);
-					}, ProgressCancellationMode.NotCancelable))
+						OwnerForm = owner,
+						Worker = (s, a) =>
+						{
+							var rptPath = new UserManagementController(Project).GenerateDataForUserPermissionsReport();
+							Export(rptPath, templateExcelFilePath, xlsFilePath, false, null);
+						},
+						CancellationMode = ProgressCancellationMode.NotCancelable
+					}))
 					{
 					}
-					PrintButton.InitialStoreFolderPath = Path.GetDirectoryName(dlg.FileName);
+					PrintWithInternetExplorerForm.InitialStoreFolderPath = Path.GetDirectoryName(dlg.FileName);
 					if (MainHost.Current.Options.OpenExportDocumentsAfterExporting)
 					{
 						((SybeNix.Runtime.Code.AppHost.Host)Host.Current).ShellExecute(xlsFilePath.FullName);

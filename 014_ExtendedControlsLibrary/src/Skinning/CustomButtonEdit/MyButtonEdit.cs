@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Windows.Forms;
 
 namespace ExtendedControlsLibrary.Skinning.CustomButtonEdit
 {
@@ -21,6 +22,15 @@ namespace ExtendedControlsLibrary.Skinning.CustomButtonEdit
                 _bold = value;
                 Font = value ? SkinHelper.StandardFontBold : SkinHelper.StandardFont;
             }
+        }
+
+        /// <summary>
+        /// Suggests or completes the typed text from the given source in the inner text box.
+        /// </summary>
+        public void MakeAutoComplete(AutoCompleteMode autoCompleteMode, AutoCompleteSource autoCompleteSource)
+        {
+            MaskBox.AutoCompleteSource = autoCompleteSource;
+            MaskBox.AutoCompleteMode = autoCompleteMode;
         }
     }
 }

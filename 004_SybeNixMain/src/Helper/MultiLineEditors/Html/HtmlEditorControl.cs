@@ -43,6 +43,22 @@ namespace SybeNix.Main.Helper.MultiLineEditors.Html
             }
          }
       /// <summary>
+      /// The caller's wish; the toolbar shows only if this and the project setting both allow it.
+      /// </summary>
+      public bool ReallyIsToolbarVisible { get; set; } = true;
+      public void SetDocumentText(string text, string externalImagesFolderPath, bool useImagesFolderPathPlaceHolder)
+         {
+         ((IHtmlOrMarkdownEditor)this).SetRawText(text, externalImagesFolderPath, null, useImagesFolderPathPlaceHolder, false);
+         }
+      public string GetDocumentText(string externalImagesFolderPath, bool useImagesFolderPathPlaceHolder)
+         {
+         return this.GetRawText(externalImagesFolderPath, useImagesFolderPathPlaceHolder, false);
+         }
+      public void SetTextModuleCategory(TextModuleCategory? category)
+         {
+         ((IHtmlOrMarkdownEditor)this).Initialize(category);
+         }
+      /// <summary>
       /// Read on every Configure call. If the app setting is absent, the value falls back to true.
       /// </summary>
       static bool wantReplaceNbsps()
@@ -93,7 +109,8 @@ namespace SybeNix.Main.Helper.MultiLineEditors.Html
          if (!MainHost.IsDesignMode)
             {
             // With no current project the toolbar is hidden.
-            this.IsToolbarVisible = MainHost.Current.CurrentProject != null
+            this.IsToolbarVisible = this.ReallyIsToolbarVisible
+                                    && MainHost.Current.CurrentProject != null
                                     && MainHost.Current.CurrentProject.Settings.IsHtmlEditorToolbarVisible;
             }
          }

@@ -1,8 +1,10 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
 {
+    using System;
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.Sys;
     using SybeNix.Runtime.Properties;
 
     /// <summary>
@@ -30,6 +32,25 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
         /// </summary>
         public AttributeStyleField[] ListDisplayableFields =>
             Fields.Where(field => field.FieldInfo.IsListDisplayable).ToArray();
+
+        /// <summary>
+        /// What the style editor shows besides name, category and description.
+        /// </summary>
+        public AttributeStyleAdvancedSettings AdvancedSettings => new AttributeStyleAdvancedSettings(this);
+
+        /// <summary>
+        /// Throws a <see cref="ValidationException"/> when the style has no name, then runs the
+        /// caller's further check.
+        /// </summary>
+        public void Validate(Action<AttributeStyle> furtherCheck)
+        {
+            if (string.IsNullOrWhiteSpace(Name))
+            {
+                throw new ValidationException(Resources.AttributeStyle_Validate_NoName);
+            }
+
+            furtherCheck?.Invoke(this);
+        }
 
         public override void Load(DataRow row)
         {

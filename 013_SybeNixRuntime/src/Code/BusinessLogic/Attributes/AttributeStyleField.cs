@@ -28,6 +28,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
 
         public AttributeStyleFieldInfo FieldInfo => new AttributeStyleFieldInfo(this);
 
+        public string UserReadableFieldType => FieldType.ToString();
+
         public override string TableName => "AttributeStyleFields";
 
         public override string ShortTableName => "ASF";
@@ -46,6 +48,25 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
                 _attributeStyle = value;
                 AttributeStyleID = value?.ID ?? 0;
             }
+        }
+
+        public AttributeStyleField Clone()
+        {
+            return (AttributeStyleField)MemberwiseClone();
+        }
+
+        /// <summary>
+        /// Takes over the values of an edited clone; the field keeps its own ID.
+        /// </summary>
+        public void CopyFrom(AttributeStyleField source)
+        {
+            _attributeStyle = source._attributeStyle;
+            AttributeStyleID = source.AttributeStyleID;
+            Name = source.Name;
+            FieldType = source.FieldType;
+            OrderPosition = source.OrderPosition;
+            IsPromoted = source.IsPromoted;
+            AllowMultipleInstances = source.AllowMultipleInstances;
         }
 
         public override void Load(DataRow row)

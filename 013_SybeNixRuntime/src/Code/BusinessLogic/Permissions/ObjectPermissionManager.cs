@@ -81,6 +81,14 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Permissions
                                                (permission.AllowedPermissions & permissions) == permissions);
         }
 
+        public ObjectPermissionCollection GetPermissionsOfUserGroup(UserGroup group)
+        {
+            var querier = Project.DataQuerier;
+            return new ObjectPermissionCollection(LoadArrayFromTable<ObjectPermission>(querier.ExecuteTable(
+                "SELECT * FROM [ObjectPermissions] WHERE [UserGroupID]=@ID ORDER BY [ID]",
+                querier.CreateParameterCollection(querier.CreateParameter("@ID", group.ID)))));
+        }
+
         public void DeletePermissionsOfUserGroup(UserGroup group)
         {
             var querier = Project.DataQuerier;

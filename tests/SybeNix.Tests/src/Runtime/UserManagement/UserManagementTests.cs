@@ -177,5 +177,31 @@ namespace SybeNix.Tests.Runtime.UserManagement
                 Assert.Null(unit.UserCreated.NameIntelli);
             }
         }
+
+        [Fact]
+        public void The_permissions_report_lists_each_permission_of_each_group_of_a_user_and_users_without_groups_once()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var readers = addGroup(project, "Readers", UserRole.Tester);
+                addUser(project, "reader", readers);
+                addUser(project, "loner", null);
+                foreach (var title in new[] { "First", "Second" })
+                {
+                    var permission = project.ObjectPermissionManager.CreateNewObjectPermission();
+                    permission.Object = addUnit(project, null, title);
+                    permission.UserGroup = readers;
+                    permission.AllowedPermissions = AllowedObjectPermissions.Read;
+                    permission.Store();
+                }
+
+                var rows = new UserManagementController(project).GenerateDataForUserPermissionsReport().ToTable().Rows.Cast<System.Data.DataRow>().ToArray();
+
+                Assert.Equal(2, rows.Count(row => Equals(row["SamName"], "reader") && Equals(row["UserGroup"], "Readers") &&
+                                                  Equals(row["Permissions"], AllowedObjectPermissions.Read.ToString())));
+                Assert.Single(rows, row => Equals(row["SamName"], "loner") && row.IsNull("UserGroup"));
+            }
+        }
     }
 }

@@ -49,6 +49,60 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects.Settings
             }
         }
 
+        public AttributeStyle DefaultAttributeStyleForProjects
+        {
+            get { return GetDefaultAttributeStyleFor(AttributeStyleFor.Project); }
+            set { SetDefaultAttributeStyleFor(AttributeStyleFor.Project, value); }
+        }
+
+        public AttributeStyle DefaultAttributeStyleForTestUnits
+        {
+            get { return GetDefaultAttributeStyleFor(AttributeStyleFor.TestUnit); }
+            set { SetDefaultAttributeStyleFor(AttributeStyleFor.TestUnit, value); }
+        }
+
+        public AttributeStyle DefaultAttributeStyleForTestCases
+        {
+            get { return GetDefaultAttributeStyleFor(AttributeStyleFor.TestCase); }
+            set { SetDefaultAttributeStyleFor(AttributeStyleFor.TestCase, value); }
+        }
+
+        public AttributeStyle DefaultAttributeStyleForTestContainers
+        {
+            get { return GetDefaultAttributeStyleFor(AttributeStyleFor.TestContainer); }
+            set { SetDefaultAttributeStyleFor(AttributeStyleFor.TestContainer, value); }
+        }
+
+        public AttributeStyle DefaultAttributeStyleForTestPlans
+        {
+            get { return GetDefaultAttributeStyleFor(AttributeStyleFor.TestPlan); }
+            set { SetDefaultAttributeStyleFor(AttributeStyleFor.TestPlan, value); }
+        }
+
+        public AttributeStyle DefaultAttributeStyleForPlannedTestUnits
+        {
+            get { return GetDefaultAttributeStyleFor(AttributeStyleFor.PlannedTestUnit); }
+            set { SetDefaultAttributeStyleFor(AttributeStyleFor.PlannedTestUnit, value); }
+        }
+
+        public AttributeStyle DefaultAttributeStyleForPlannedTestCases
+        {
+            get { return GetDefaultAttributeStyleFor(AttributeStyleFor.PlannedTestCase); }
+            set { SetDefaultAttributeStyleFor(AttributeStyleFor.PlannedTestCase, value); }
+        }
+
+        public AttributeStyle DefaultAttributeStyleForPlannedTestCaseResultItems
+        {
+            get { return GetDefaultAttributeStyleFor(AttributeStyleFor.TestRunResultItem); }
+            set { SetDefaultAttributeStyleFor(AttributeStyleFor.TestRunResultItem, value); }
+        }
+
+        public AttributeStyle DefaultAttributeStyleForUsers
+        {
+            get { return GetDefaultAttributeStyleFor(AttributeStyleFor.User); }
+            set { SetDefaultAttributeStyleFor(AttributeStyleFor.User, value); }
+        }
+
         public AttributeStyle GetDefaultAttributeStyleFor(AttributeStyleFor styleFor)
         {
             var id = _settings.GetValue(key(styleFor), 0);
