@@ -7,6 +7,7 @@ using DevExpress.XtraTreeList.Nodes;
 using ZetaLongPaths;
 using SybeNix.Main.Helper.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using Ralvenor.VoyagerLibrary.Common;
 using Ralvenor.VoyagerLibrary.Common.IO;
 using Ralvenor.VoyagerLibrary.Tools.Storage;

@@ -20,6 +20,7 @@ using SybeNix.Main.Properties;
 using SybeNix.PlugInConnector.Specific.Tfs;
 using SybeNix.Runtime.Code.BusinessLogic.Attributes;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
 using Ralvenor.VoyagerLibrary.Common;
