@@ -4724,5 +4724,17 @@ namespace SybeNix.Main.Properties {
                 return ResourceManager.GetString("AttributeStyleFieldEditForm_AllowMultipleInstances", resourceCulture);
             }
         }
+
+        internal static string PredefinedEnvironmentEditForm_Text {
+            get {
+                return ResourceManager.GetString("PredefinedEnvironmentEditForm_Text", resourceCulture);
+            }
+        }
+
+        internal static string PredefinedEnvironmentEditForm_Description {
+            get {
+                return ResourceManager.GetString("PredefinedEnvironmentEditForm_Description", resourceCulture);
+            }
+        }
     }
 }
