@@ -118,6 +118,8 @@ namespace SybeNix.Runtime.Properties {
 
         internal static string Attachment_UserReadableObjectType => ResourceManager.GetString("Attachment_UserReadableObjectType", Culture);
 
+        internal static string EMailText_UserReadableObjectType => ResourceManager.GetString("EMailText_UserReadableObjectType", Culture);
+
         internal static string HtmlEditorTextModule_UserReadableObjectType => ResourceManager.GetString("HtmlEditorTextModule_UserReadableObjectType", Culture);
 
         internal static string ExternalToolCall_UserReadableObjectType => ResourceManager.GetString("ExternalToolCall_UserReadableObjectType", Culture);
@@ -142,6 +144,14 @@ namespace SybeNix.Runtime.Properties {
         internal static string QuickStyle_UserReadableObjectType => ResourceManager.GetString("QuickStyle_UserReadableObjectType", Culture);
 
         internal static string QuickStyleField_UserReadableObjectType => ResourceManager.GetString("QuickStyleField_UserReadableObjectType", Culture);
+
+        internal static string PropertyInformation_Type => ResourceManager.GetString("PropertyInformation_Type", Culture);
+
+        internal static string PropertyInformation_ID => ResourceManager.GetString("PropertyInformation_ID", Culture);
+
+        internal static string PropertyInformation_Created => ResourceManager.GetString("PropertyInformation_Created", Culture);
+
+        internal static string PropertyInformation_Modified => ResourceManager.GetString("PropertyInformation_Modified", Culture);
 
         internal static string AttachmentLimitController_FileTypeNotAllowed => ResourceManager.GetString("AttachmentLimitController_FileTypeNotAllowed", Culture);
 
