@@ -1,4 +1,6 @@
+using System;
 using ExtendedControlsLibrary.General.Base;
+using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.Permissions.ActionControllers;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 
@@ -9,8 +11,14 @@ namespace SybeNix.Main.Helper.Base
     /// </summary>
     public class ExtendedUserControlBase : DevExpressXtraUserControlBase
     {
+        /// <summary>
+        /// Called after each UpdateUI, so the dialog holding the control follows its state.
+        /// </summary>
+        public ProjectEventHandlers<EventArgs> NeedUpdateUI { get; } = new ProjectEventHandlers<EventArgs>();
+
         public virtual void UpdateUI()
         {
+            NeedUpdateUI.Raise(this, EventArgs.Empty);
         }
 
         /// <summary>

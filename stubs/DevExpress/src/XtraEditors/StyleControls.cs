@@ -230,6 +230,29 @@ namespace DevExpress.XtraEditors {
         }
 
         public bool ShowCaption { get; set; }
+
+        public new SplitGroupPanel Panel1 => panel1 ?? (panel1 = new SplitGroupPanel(this, true));
+        public new SplitGroupPanel Panel2 => panel2 ?? (panel2 = new SplitGroupPanel(this, false));
+        SplitGroupPanel panel1, panel2;
+    }
+
+    /// <summary>One panel of a SplitContainerControl: its controls and layout are the SplitterPanel's; MinSize is the container's Panel1MinSize / Panel2MinSize.</summary>
+    public class SplitGroupPanel {
+        readonly SplitContainer owner;
+        readonly bool first;
+
+        internal SplitGroupPanel(SplitContainer owner, bool first) { this.owner = owner; this.first = first; }
+
+        SplitterPanel Panel => first ? owner.Panel1 : owner.Panel2;
+        public Control.ControlCollection Controls => Panel.Controls;
+        public void SuspendLayout() => Panel.SuspendLayout();
+        public void ResumeLayout(bool performLayout) => Panel.ResumeLayout(performLayout);
+        public void PerformLayout() => Panel.PerformLayout();
+
+        public int MinSize {
+            get => first ? owner.Panel1MinSize : owner.Panel2MinSize;
+            set { if (first) owner.Panel1MinSize = value; else owner.Panel2MinSize = value; }
+        }
     }
 
     public class XtraForm : Form {
