@@ -4706,5 +4706,35 @@ namespace SybeNix.Main.Properties {
                 return ResourceManager.GetString("SR_TestCaseVariantsSequenceControl_VariantsGroupName_Variants", resourceCulture);
             }
         }
+
+        internal static string BackupNowMessageBoxForm_ShowAsMessageBox_BackupDue {
+            get {
+                return ResourceManager.GetString("BackupNowMessageBoxForm_ShowAsMessageBox_BackupDue", resourceCulture);
+            }
+        }
+
+        internal static string AttributeStyleFieldEditForm_IsPromoted {
+            get {
+                return ResourceManager.GetString("AttributeStyleFieldEditForm_IsPromoted", resourceCulture);
+            }
+        }
+
+        internal static string AttributeStyleFieldEditForm_AllowMultipleInstances {
+            get {
+                return ResourceManager.GetString("AttributeStyleFieldEditForm_AllowMultipleInstances", resourceCulture);
+            }
+        }
+
+        internal static string PredefinedEnvironmentEditForm_Text {
+            get {
+                return ResourceManager.GetString("PredefinedEnvironmentEditForm_Text", resourceCulture);
+            }
+        }
+
+        internal static string PredefinedEnvironmentEditForm_Description {
+            get {
+                return ResourceManager.GetString("PredefinedEnvironmentEditForm_Description", resourceCulture);
+            }
+        }
     }
 }
