@@ -55,6 +55,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         public Project(ProjectContext context)
         {
             Context = context;
+            Settings = new ProjectSettings(this);
             TestContainerManager = new TestContainerManager(this);
             TestPlanManager = new TestPlanManager(this);
             TestRunManager = new TestRunManager(this);
@@ -309,7 +310,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             PersistentCacheManager.ClearAll();
             DataQuerier.CacheManager.InvalidateData();
             DataQuerier = null;
-            Settings = null;
+            Settings = new ProjectSettings(this);
             Closed.Raise(this, EventArgs.Empty);
         }
     }
