@@ -6,12 +6,14 @@ using System.Windows.Forms;
 
 using ExtendedControlsLibrary.Skinning.CustomButton;
 using ExtendedControlsLibrary.Specialized.MessageBox;
+using Ralvenor.VoyagerLibrary.WinForms.Common;
 
 using DevExpress.XtraGrid.Views.Grid;
 
 using SybeNix.LegacyUi;
 using SybeNix.Runtime.Code.AppHost;
 using SybeNix.Main.Helper.Base;
+using SybeNix.Runtime.Code.BusinessLogic.Attributes;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
 
 using SybeNix.Main.Properties;

@@ -1,4 +1,5 @@
 using System;
+using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings.Review;
 using SybeNix.Runtime.Code.BusinessLogic.Reviews;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using Xunit;
@@ -40,6 +41,35 @@ namespace SybeNix.Tests.Runtime.Reviews
                 Assert.True(project.Settings.ReviewSettings.EnableReview);
                 Assert.False(project.Settings.ReviewSettings.AllowUsageOfUnreviewedItems);
                 Assert.Equal("Reviewers (ID=3)", project.Settings.ReviewSettings.DefaultReviewUserGroup);
+            }
+        }
+
+        [Fact]
+        public void The_review_trigger_e_mails_are_stored_in_the_project_and_read_back()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                Assert.Empty(project.Settings.ReviewSettings.TriggerEMailInfos);
+
+                project.Settings.ReviewSettings.TriggerEMailInfos = new[]
+                {
+                    new ReviewTriggerEMailInfo { Subject = "Please review", Body = "A test case waits.", FromState = ReviewItemState.Unreviewed, ToState = ReviewItemState.InReview },
+                    new ReviewTriggerEMailInfo { Subject = "Approved", FromState = ReviewItemState.Reviewed, ToState = ReviewItemState.Approved }
+                };
+                project.Settings.Store();
+                project.Close(null, false);
+                project.Load(folder.Folder);
+
+                var infos = project.Settings.ReviewSettings.TriggerEMailInfos;
+                Assert.Equal(2, infos.Length);
+                Assert.Equal("Please review", infos[0].Subject);
+                Assert.Equal("A test case waits.", infos[0].Body);
+                Assert.Equal(ReviewItemState.Unreviewed, infos[0].FromState);
+                Assert.Equal(ReviewItemState.InReview, infos[0].ToState);
+                Assert.Equal("Approved", infos[1].Subject);
+                Assert.Equal(ReviewItemState.Reviewed, infos[1].FromState);
+                Assert.Equal(ReviewItemState.Approved, infos[1].ToState);
             }
         }
 

@@ -1,8 +1,10 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults
 {
+    using System;
     using System.Drawing;
     using System.Data;
     using Ralvenor.VoyagerLibrary.Data;
+    using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Properties;
@@ -11,7 +13,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults
     /// One of the results a tester may give a test case (passed, failed, ...), defined per
     /// project, with its colours, image and the mode that cumulation weighs.
     /// </summary>
-    public class TestResult : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, ITitle
+    public class TestResult : TestPlansAndRunsObjectBase, IDynamicSettingsProvider, ITitle, ICloneable
     {
         public IDynamicSettingsProvider ParentDynamicSettingsProvider => Project;
 
@@ -38,9 +40,9 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults
 
         public bool IsSelectableByEndUser { get; set; } = true;
 
-        public TestResultColorInfo TextColorInfo { get; } = new TestResultColorInfo(Color.Black);
+        public TestResultColorInfo TextColorInfo { get; private set; } = new TestResultColorInfo(Color.Black);
 
-        public TestResultColorInfo ChartColorInfo { get; } = new TestResultColorInfo(Color.Gray);
+        public TestResultColorInfo ChartColorInfo { get; private set; } = new TestResultColorInfo(Color.Gray);
 
         /// <summary>
         /// The tree image key: the one set, else the one of the mode.
@@ -72,6 +74,34 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults
         {
             return project.ApplicationCacheManager.GetOrAdd("TestResults#Sentinel", NullKey,
                 () => new TestResult { Name = string.Empty, ShortName = string.Empty, Mode = TestResultMode.Empty });
+        }
+
+        /// <summary>
+        /// A copy to edit, with colours of its own, so that editing it leaves this result as it is.
+        /// </summary>
+        public object Clone()
+        {
+            var clone = (TestResult)MemberwiseClone();
+            clone.TextColorInfo = new TestResultColorInfo(TextColorInfo.Color);
+            clone.ChartColorInfo = new TestResultColorInfo(ChartColorInfo.Color);
+            return clone;
+        }
+
+        /// <summary>
+        /// Takes over the values of an edited clone; the result keeps its own ID. A test result has
+        /// no attributes, so the materialization changes nothing here.
+        /// </summary>
+        public void CopyFrom(TestResult source, AttributeMaterialization materialization)
+        {
+            Name = source.Name;
+            ShortName = source.ShortName;
+            Mode = source.Mode;
+            ImageKey = source.ImageKey;
+            Image = source.Image;
+            IsSelectableByEndUser = source.IsSelectableByEndUser;
+            OrderPosition = source.OrderPosition;
+            TextColorInfo.Color = source.TextColorInfo.Color;
+            ChartColorInfo.Color = source.ChartColorInfo.Color;
         }
 
         public override void Load(DataRow row)

@@ -14,6 +14,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults
 
         public Color Color { get; set; }
 
+        /// <summary>
+        /// Whether a colour is set, neither none nor transparent.
+        /// </summary>
+        public bool IsColorDefined => !Color.IsEmpty && Color.A > 0;
+
         public string ColorHtml
         {
             get { return ColorTranslator.ToHtml(NormalizedColor); }

@@ -1,5 +1,7 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.Projects.Settings.Review
 {
+    using Newtonsoft.Json;
+
     /// <summary>
     /// The project's review settings, kept among its project settings.
     /// </summary>
@@ -41,6 +43,19 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects.Settings.Review
         {
             get { return _settings.GetValue<string>("Review." + nameof(DefaultReviewUserGroup), null); }
             set { _settings.SetValue("Review." + nameof(DefaultReviewUserGroup), value); }
+        }
+
+        /// <summary>
+        /// The e-mails named for the changes of an item's review state, kept as one JSON value.
+        /// </summary>
+        public ReviewTriggerEMailInfo[] TriggerEMailInfos
+        {
+            get
+            {
+                var json = _settings.GetValue<string>("Review." + nameof(TriggerEMailInfos), null);
+                return string.IsNullOrEmpty(json) ? new ReviewTriggerEMailInfo[0] : JsonConvert.DeserializeObject<ReviewTriggerEMailInfo[]>(json);
+            }
+            set { _settings.SetValue("Review." + nameof(TriggerEMailInfos), JsonConvert.SerializeObject(value ?? new ReviewTriggerEMailInfo[0])); }
         }
     }
 }
