@@ -1,17 +1,21 @@
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace ExtendedControlsLibrary.Skinning.CustomPanel
 {
     /// <summary>
     /// A plain panel whose frame is its back colour showing through its padding; it draws no
-    /// border of its own.
+    /// border of its own. Designers bracket it with BeginInit/EndInit like the skinned panels.
     /// </summary>
-    public class MyThinBorderPanel : Panel
+    public class MyThinBorderPanel : Panel, ISupportInitialize
     {
         public MyThinBorderPanel()
         {
             DoubleBuffered = true;
             BorderStyle = BorderStyle.None;
         }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
     }
 }
