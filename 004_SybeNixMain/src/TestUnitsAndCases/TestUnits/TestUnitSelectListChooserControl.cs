@@ -90,7 +90,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits {
 		/// <summary>
 		/// Drives UpdateUI and decides whether the form may close or a new filter may start.
 		/// </summary>
-		private SearchForAllStateMachineState _state;
+		private SearchForAllStateMachineState _state = SearchForAllStateMachineState.Idle;
 		private bool _attributeWorkerShouldRun;
 
 		private IContainer components;

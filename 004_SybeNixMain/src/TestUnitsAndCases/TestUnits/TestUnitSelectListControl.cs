@@ -73,7 +73,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits
     private bool _listFilled;
 
     // the state of the machine that is uses to search for all items
-    private SearchForAllStateMachineState _state;
+    private SearchForAllStateMachineState _state = SearchForAllStateMachineState.NotStarted;
 
     /// <summary>
     /// Initializes a new instance of the <see cref="TestUnitSelectListControl"/> class.
