@@ -54,9 +54,11 @@ namespace DevExpress.XtraEditors.Controls {
         void OnChanged() { if (updating == 0) Changed?.Invoke(this, EventArgs.Empty); }
     }
 
+    /// <summary>A ComboBoxItem stands in the list as its Value: the list, SelectedItem and the edit value hold the value.</summary>
     public class ComboBoxItemCollection : ItemCollectionBase<object> {
         public object GetItem(int index) => this[index];
         public new int Add(object item) { base.Add(item); return Count - 1; }
+        protected override void InsertItem(int index, object item) => base.InsertItem(index, item is ComboBoxItem c ? c.Value : item);
     }
 
     public class ImageComboBoxItemCollection : ItemCollectionBase<ImageComboBoxItem> {
