@@ -121,7 +121,7 @@ namespace DevExpress.XtraEditors {
             foreach (var b in Properties.Buttons.Where(x => x.Visible && !ShowsOwnButton(x))) {
                 var eb = b;
                 var button = new Button {
-                    Text = b.DisplayText, Image = b.Image, Enabled = b.Enabled && !Properties.ReadOnly, Tag = b,
+                    Text = b.DisplayText, Image = b.Image, Enabled = b.Enabled, Tag = b,
                     Width = b.Width > 0 ? b.Width : 22, Height = Height, Margin = Padding.Empty, FlatStyle = FlatStyle.Flat, TabStop = false
                 };
                 button.Click += (s, e) => PerformClick(eb);
