@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
+using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using Xunit;
 
 namespace SybeNix.Tests.Runtime
@@ -39,6 +40,28 @@ namespace SybeNix.Tests.Runtime
                 var querier = folder.Project.DataQuerier;
                 Assert.Equal(4L, querier.ExecuteValue("SELECT COUNT(*) FROM [TestResults]", null));
                 Assert.Contains("OwningType", querier.ExecuteTable("SELECT * FROM [TAGS]").Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            }
+        }
+
+        [Fact]
+        public void A_new_project_opens_with_its_administrator_signed_in_by_auto_login()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                project.Close(null, false);
+                project.CheckOpen.Add((sender, e) =>
+                {
+                    var user = project.UserManager.GetUserBySamName(project.Settings.AutoLoginUserName);
+                    if (project.Settings.IsUserManagementDisabled && user != null && user.IsActive)
+                    {
+                        project.Settings.CurrentUserSamName = user.SamName;
+                    }
+                });
+
+                project.Load(folder.Folder);
+
+                Assert.True(project.Settings.CurrentUser.HasRoleOrGreater(UserRole.Administrator));
             }
         }
 

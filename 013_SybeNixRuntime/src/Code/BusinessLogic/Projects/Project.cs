@@ -242,8 +242,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         }
 
         /// <summary>
-        /// Opens the project in the folder. The CheckOpen handlers, if any, must allow it, else the
-        /// project is closed again and OperationCanceledException thrown.
+        /// Opens the project in the folder. The CheckOpen handlers, if any, must allow it or sign a
+        /// user in, else the project is closed again and OperationCanceledException thrown.
         /// </summary>
         public void Load(ZlpDirectoryInfo folder)
         {
@@ -274,7 +274,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             {
                 var args = new ProjectCheckOpenEventArgs();
                 CheckOpen.Raise(this, args);
-                if (!args.Success)
+                if (!args.Success && string.IsNullOrEmpty(Settings.CurrentUserSamName))
                 {
                     Close(null, false);
                     throw new OperationCanceledException();

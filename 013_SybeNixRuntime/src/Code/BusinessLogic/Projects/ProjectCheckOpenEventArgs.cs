@@ -4,7 +4,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
 
     /// <summary>
     /// Asks the handlers of Project.CheckOpen whether the project may open; it opens only when a
-    /// handler sets Success.
+    /// handler sets Success or signs a user in.
     /// </summary>
     public class ProjectCheckOpenEventArgs : EventArgs
     {

@@ -1,6 +1,7 @@
 -- The schema of a new project's database: every table keyed by an integer [ID], with the columns
 -- that DBObjectBase reads and writes ([DateCreated], [DateModified]); tables whose rows stand in a
--- tree also keep [OrderPosition] and [ParentHierarchyIDs].
+-- tree also keep [OrderPosition] and [ParentHierarchyIDs]. A new project starts with the default
+-- test results and one administrator, signed in on open while user management is off.
 
 CREATE TABLE [ProjectSettings] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -9,6 +10,9 @@ CREATE TABLE [ProjectSettings] (
     [Name] NVARCHAR(255) NOT NULL UNIQUE,
     [Value] NTEXT NULL
 );
+
+INSERT INTO [ProjectSettings] ([Name], [Value]) VALUES ('IsUserManagementDisabled', 'True');
+INSERT INTO [ProjectSettings] ([Name], [Value]) VALUES ('AutoLoginUserName', 'Admin');
 
 CREATE TABLE [BugTrackerItems] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -363,6 +367,8 @@ CREATE TABLE [Users] (
     [ImportConfigurationID] NVARCHAR(64) NULL
 );
 
+INSERT INTO [Users] ([SamName], [Name], [IsActive], [IsLdapUser], [AllowImplicitWindowsUserLogin]) VALUES ('Admin', 'Administrator', 1, 0, 0);
+
 CREATE TABLE [UserGroups] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
@@ -375,6 +381,8 @@ CREATE TABLE [UserGroups] (
     [IsActive] BIT NULL
 );
 
+INSERT INTO [UserGroups] ([Name], [Role], [IsActive]) VALUES ('Administrators', 50, 1);
+
 CREATE TABLE [UserGroupUsers] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
@@ -382,6 +390,8 @@ CREATE TABLE [UserGroupUsers] (
     [UserGroupID] INT NULL,
     [UserID] INT NULL
 );
+
+INSERT INTO [UserGroupUsers] ([UserGroupID], [UserID]) SELECT g.[ID], u.[ID] FROM [UserGroups] g, [Users] u WHERE g.[Name]='Administrators' AND u.[SamName]='Admin';
 
 CREATE TABLE [ObjectPermissions] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -113,6 +113,7 @@ namespace SybeNix.Tests.Runtime.Requirements
             using (var folder = new ProjectFolder())
             {
                 var project = folder.Project;
+                project.Settings.IsUserManagementDisabled = false;
                 var document = project.RequirementsManager.CreateNewReqDocument();
                 document.Store();
                 var chapter = addChapter(project, document, null, "Passwords", 0);

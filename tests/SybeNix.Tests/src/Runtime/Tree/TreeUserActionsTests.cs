@@ -32,6 +32,7 @@ namespace SybeNix.Tests.Runtime.Tree
             using (var folder = new ProjectFolder())
             {
                 var project = folder.Project;
+                project.Settings.IsUserManagementDisabled = false;
                 var unit = project.TestUnitManager.CreateNewTestUnit();
                 unit.Title = "Login";
                 unit.Store();
@@ -60,6 +61,7 @@ namespace SybeNix.Tests.Runtime.Tree
             using (var folder = new ProjectFolder())
             {
                 var project = folder.Project;
+                project.Settings.IsUserManagementDisabled = false;
                 TestContainer newContainer(string name)
                 {
                     var container = project.TestContainerManager.CreateNewTestContainer();
@@ -73,7 +75,7 @@ namespace SybeNix.Tests.Runtime.Tree
                 var tester = addUser(project, UserRole.Tester);
                 var permission = project.ObjectPermissionManager.CreateNewObjectPermission();
                 permission.Object = hidden;
-                permission.UserGroup = project.UserManager.GetAllUserGroups().Single();
+                permission.UserGroup = project.UserManager.GetAllUserGroups().Single(g => g.Role == UserRole.Tester);
                 permission.AllowedPermissions = AllowedObjectPermissions.Read;
                 permission.Store();
 
