@@ -187,6 +187,9 @@ namespace DevExpress.XtraWizard {
 
         public void BeginInit() { }
         public void EndInit() => UpdateButtons();
+
+        /// <summary>Lays out the header, pages and buttons once shown, in case the size came while layout was suspended.</summary>
+        protected override void OnCreateControl() { base.OnCreateControl(); PerformLayout(); }
     }
 
     public class WizardCommandButtonClickEventArgs : EventArgs {
