@@ -32,6 +32,12 @@ namespace DevExpress.XtraEditors {
 
         public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
 
+        /// <summary>An auto-sized check edit is as wide as its box and caption.</summary>
+        public override Size GetPreferredSize(Size proposedSize) {
+            var text = TextRenderer.MeasureText(Properties.Caption ?? string.Empty, Font);
+            return new Size(text.Width + 24, Math.Max(text.Height + 4, 20));
+        }
+
         protected override void ShowValueCore(object value) => Box.CheckState = CheckState;
 
         protected override void OnInnerChanged() => CheckState = Box.CheckState;
