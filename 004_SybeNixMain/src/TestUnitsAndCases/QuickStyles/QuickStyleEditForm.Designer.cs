@@ -34,6 +34,7 @@ namespace SybeNix.Main.TestUnitsAndCases.QuickStyles
             // panel1
             // 
             this.panel1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.panel1.Size = new System.Drawing.Size(584, 417);
             this.panel1.Controls.Add(this.nameLabel);
             this.panel1.Controls.Add(this.nameTextBox);
             this.panel1.Controls.Add(this.inputFieldsLabel);
