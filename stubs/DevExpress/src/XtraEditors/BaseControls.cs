@@ -83,9 +83,12 @@ namespace DevExpress.XtraEditors {
         }
 
         /// <summary>Puts EditValue into the hosted control without feeding back.</summary>
-        protected void ShowValue() {
+        protected void ShowValue() => Quietly(() => ShowValueCore(editValue));
+
+        /// <summary>Changes the hosted control without its change coming back as an edit.</summary>
+        protected void Quietly(Action change) {
             updating++;
-            try { ShowValueCore(editValue); } finally { updating--; }
+            try { change(); } finally { updating--; }
         }
 
         protected virtual void ShowValueCore(object value) => Inner.Text = value == null || value is DBNull ? string.Empty : Convert.ToString(value);

@@ -30,7 +30,7 @@ namespace DevExpress.XtraEditors {
             set => EditValue = value == CheckState.Checked ? Properties.ValueChecked : value == CheckState.Unchecked ? Properties.ValueUnchecked : Properties.ValueGrayed;
         }
 
-        public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
+        public override string Text { get => Properties.Caption ?? string.Empty; set => Properties.Caption = value; }
 
         protected override void ShowValueCore(object value) => Box.CheckState = CheckState;
 
@@ -83,8 +83,10 @@ namespace DevExpress.XtraEditors {
         protected internal override void ApplyProperties() {
             base.ApplyProperties();
             bool limited = Properties.MinValue != 0 || Properties.MaxValue != 0;
-            Spin.Minimum = limited ? Properties.MinValue : decimal.MinValue;
-            Spin.Maximum = limited ? Properties.MaxValue : decimal.MaxValue;
+            Quietly(() => {
+                Spin.Minimum = limited ? Properties.MinValue : decimal.MinValue;
+                Spin.Maximum = limited ? Properties.MaxValue : decimal.MaxValue;
+            });
             Spin.DecimalPlaces = Properties.IsFloatValue ? 2 : 0;
             Spin.Increment = Properties.Increment;
             Spin.ReadOnly = Properties.ReadOnly;
