@@ -27,6 +27,7 @@ namespace SybeNix.Main.TestUnitsAndCases.QuickStyles
             // panel1
             // 
             this.panel1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.panel1.Size = new System.Drawing.Size(504, 359);
             this.panel1.Controls.Add(this.quickStylesControl);
             this.panel1.Controls.Add(this.buttonClose);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;

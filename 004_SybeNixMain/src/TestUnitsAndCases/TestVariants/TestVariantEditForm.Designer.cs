@@ -33,6 +33,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestVariants
             // panel1
             // 
             this.panel1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.panel1.Size = new System.Drawing.Size(384, 255);
             this.panel1.Controls.Add(this.titleLabel);
             this.panel1.Controls.Add(this.titleTextBox);
             this.panel1.Controls.Add(this.valuesLabel);
