@@ -286,6 +286,7 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Excel
             this.wizardControl.Pages.AddRange(new DevExpress.XtraWizard.BaseWizardPage[] { this.sourceSelectWizardPage, this.tableSelectionWizardPage, this.fieldAssociationsWizardPage, this.destinationWizardPage, this.processingWizardPage, this.successWizardPage, this.errorOccurredWizardPage });
             this.wizardControl.Controls.AddRange(new System.Windows.Forms.Control[] { this.sourceSelectWizardPage, this.tableSelectionWizardPage, this.fieldAssociationsWizardPage, this.destinationWizardPage, this.processingWizardPage, this.successWizardPage, this.errorOccurredWizardPage });
             this.wizardControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelControl1.Controls.Add(this.wizardControl);
             this.importBackgroundWorker.WorkerReportsProgress = true;
             this.importBackgroundWorker.WorkerSupportsCancellation = true;
