@@ -48,6 +48,7 @@ namespace SybeNix.Main.Requirements.WordImporting
 			this.targetWizardPage.Controls.Add(this.targetFilePathTextBox);
 			this.targetWizardPage.Controls.Add(this.buttonBrowseForFile);
 			this.targetWizardPage.Name = "targetWizardPage";
+			this.targetWizardPage.Size = new System.Drawing.Size(600, 164);
 			this.targetWizardPage.Text = "Export requirements to a Word document";
 			// 
 			// targetFileLabel

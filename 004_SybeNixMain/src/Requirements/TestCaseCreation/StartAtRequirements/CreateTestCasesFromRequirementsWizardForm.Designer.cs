@@ -54,6 +54,7 @@ namespace SybeNix.Main.Requirements.TestCaseCreation.StartAtRequirements
 			this.settingsWizardPage.Controls.Add(this.buttonBrowseDestination);
 			this.settingsWizardPage.Controls.Add(this.keepTreeStructureCheckEdit);
 			this.settingsWizardPage.Name = "settingsWizardPage";
+			this.settingsWizardPage.Size = new System.Drawing.Size(600, 224);
 			this.settingsWizardPage.Text = "Create test cases from requirements";
 			// 
 			// sourceLabel
@@ -96,9 +97,9 @@ namespace SybeNix.Main.Requirements.TestCaseCreation.StartAtRequirements
 			// 
 			// keepTreeStructureCheckEdit
 			// 
-			this.keepTreeStructureCheckEdit.Location = new System.Drawing.Point(160, 80);
+			this.keepTreeStructureCheckEdit.Location = new System.Drawing.Point(8, 80);
 			this.keepTreeStructureCheckEdit.Name = "keepTreeStructureCheckEdit";
-			this.keepTreeStructureCheckEdit.Size = new System.Drawing.Size(408, 20);
+			this.keepTreeStructureCheckEdit.Size = new System.Drawing.Size(560, 20);
 			this.keepTreeStructureCheckEdit.Text = "Keep the chapter structure (a test unit for each chapter with sub chapters)";
 			// 
 			// completionWizardPage

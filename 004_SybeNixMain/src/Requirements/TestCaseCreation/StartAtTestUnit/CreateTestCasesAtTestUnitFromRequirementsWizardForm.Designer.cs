@@ -50,6 +50,7 @@ namespace SybeNix.Main.Requirements.TestCaseCreation.StartAtTestUnit
 			this.settingsWizardPage.Controls.Add(this.reqChapterSelectControl);
 			this.settingsWizardPage.Controls.Add(this.keepTreeStructureCheckEdit);
 			this.settingsWizardPage.Name = "settingsWizardPage";
+			this.settingsWizardPage.Size = new System.Drawing.Size(600, 384);
 			this.settingsWizardPage.Text = "Create test cases from requirement chapters";
 			// 
 			// destinationLabel
