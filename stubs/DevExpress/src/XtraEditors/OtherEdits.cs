@@ -30,7 +30,13 @@ namespace DevExpress.XtraEditors {
             set => EditValue = value == CheckState.Checked ? Properties.ValueChecked : value == CheckState.Unchecked ? Properties.ValueUnchecked : Properties.ValueGrayed;
         }
 
-        public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
+        public override string Text { get => Properties.Caption ?? string.Empty; set => Properties.Caption = value; }
+
+        /// <summary>An auto-sized check edit is as wide as its box and caption.</summary>
+        public override Size GetPreferredSize(Size proposedSize) {
+            var text = TextRenderer.MeasureText(Properties.Caption ?? string.Empty, Font);
+            return new Size(text.Width + 24, Math.Max(text.Height + 4, 20));
+        }
 
         protected override void ShowValueCore(object value) => Box.CheckState = CheckState;
 
@@ -83,8 +89,10 @@ namespace DevExpress.XtraEditors {
         protected internal override void ApplyProperties() {
             base.ApplyProperties();
             bool limited = Properties.MinValue != 0 || Properties.MaxValue != 0;
-            Spin.Minimum = limited ? Properties.MinValue : decimal.MinValue;
-            Spin.Maximum = limited ? Properties.MaxValue : decimal.MaxValue;
+            Quietly(() => {
+                Spin.Minimum = limited ? Properties.MinValue : decimal.MinValue;
+                Spin.Maximum = limited ? Properties.MaxValue : decimal.MaxValue;
+            });
             Spin.DecimalPlaces = Properties.IsFloatValue ? 2 : 0;
             Spin.Increment = Properties.Increment;
             Spin.ReadOnly = Properties.ReadOnly;
