@@ -18,7 +18,9 @@ namespace SybeNix.Main.Backup
             var folder = project.BaseFolderPath;
             using (var form = new CreateBackupSkinnedWizardForm())
             {
-                form.Initialize(() => project.Close(null, true), () => project.Load(folder));
+                // The backup worker asks for both on its own thread; they run on the window's thread,
+                // which owns the project that the main window reads.
+                form.Initialize(() => form.Invoke(new System.Action(() => project.Close(null, true))), () => form.Invoke(new System.Action(() => project.Load(folder))));
                 form.ShowDialog(owner);
             }
         }

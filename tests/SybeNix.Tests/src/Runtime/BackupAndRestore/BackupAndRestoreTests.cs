@@ -59,6 +59,26 @@ namespace SybeNix.Tests.Runtime.BackupAndRestore
         }
 
         [Fact]
+        public void Backup_settings_stored_by_the_configuration_are_read_after_reopening()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var settings = new ProjectBackupSettings(project, null) { WantScheduledBackup = true, ScheduledBackupFrequencyDays = 3 };
+                settings.SetDestinationFolderPath(folder.Folder.CombineDirectory("Backups"));
+                project.Settings.Store();
+                project.Close(null, false);
+                project.Load(folder.Folder);
+
+                var reread = new ProjectBackupSettings(project, null);
+                Assert.True(reread.WantScheduledBackup);
+                Assert.Equal(3, reread.ScheduledBackupFrequencyDays);
+                Assert.Equal(folder.Folder.CombineDirectory("Backups").FullName, reread.GetDestinationFolderPath(false).FullName);
+                Assert.True(reread.ShouldCreateScheduledBackupNow);
+            }
+        }
+
+        [Fact]
         public void A_cancelled_backup_stops_before_its_first_file()
         {
             using (var folder = new ProjectFolder())
