@@ -564,6 +564,7 @@ namespace SybeNix.Main.Main
                                         }
                                     }
                                 });
+            e.Success = true;
         }
         /// <summary>
         /// Asks before upgrading an outdated project database and runs the upgrade behind a

@@ -5,6 +5,7 @@ using ExtendedControlsLibrary.Skinning.CustomTextEdit;
 using ZetaLongPaths;
 using SybeNix.Main.AppHost;
 using SybeNix.Main.Helper.Base;
+using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using SybeNix.Runtime.Code.Helper;
 
 namespace SybeNix.Main.Project
@@ -53,8 +54,35 @@ namespace SybeNix.Main.Project
             var folder = new ZlpDirectoryInfo(SybeNixFileHelper.GetUniqueFolderNameInFolder(projectsFolder.FullName,
                 ZlpPathHelper.GetFileNameFromFilePath(_nameTextEdit.Text.Trim())));
             Project.CreateNew(folder);
+            AddCreatorAsAdministrator(folder);
             MainHost.Current.MainForm.LoadProject(new ZlpFileOrDirectoryInfo(folder.FullName));
             DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>
+        /// The project's first user is the one who creates it: an administrator whom the project
+        /// signs in by his Windows login when it opens.
+        /// </summary>
+        internal static void AddCreatorAsAdministrator(ZlpDirectoryInfo folder)
+        {
+            var project = new Project();
+            project.Load(folder);
+            try
+            {
+                var group = project.UserManager.CreateNewUserGroup();
+                group.Name = UserRole.Administrator.ToString();
+                group.Role = UserRole.Administrator;
+                group.Store();
+                var user = project.UserManager.CreateNewUser();
+                user.SamName = System.Environment.UserName;
+                user.AllowImplicitWindowsUserLogin = true;
+                user.Store();
+                UserManager.AddUserToGroup(user, group);
+            }
+            finally
+            {
+                project.Close(null, false);
+            }
         }
     }
 }

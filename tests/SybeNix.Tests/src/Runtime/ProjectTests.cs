@@ -54,5 +54,18 @@ namespace SybeNix.Tests.Runtime
                 Assert.False(folder.Project.IsLoaded);
             }
         }
+
+        [Fact]
+        public void A_project_whose_check_throws_is_closed_again()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                folder.Project.Close(null, false);
+                folder.Project.CheckOpen.Add((sender, e) => throw new ApplicationException("Login cancelled"));
+
+                Assert.Throws<ApplicationException>(() => folder.Project.Load(folder.Folder));
+                Assert.False(folder.Project.IsLoaded);
+            }
+        }
     }
 }

@@ -243,7 +243,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
 
         /// <summary>
         /// Opens the project in the folder. The CheckOpen handlers, if any, must allow it, else the
-        /// project is closed again and OperationCanceledException thrown.
+        /// project is closed again and OperationCanceledException (or what a handler threw) thrown.
         /// </summary>
         public void Load(ZlpDirectoryInfo folder)
         {
@@ -273,7 +273,16 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             if (CheckOpen.HasHandlers)
             {
                 var args = new ProjectCheckOpenEventArgs();
-                CheckOpen.Raise(this, args);
+                try
+                {
+                    CheckOpen.Raise(this, args);
+                }
+                catch
+                {
+                    Close(null, false);
+                    throw;
+                }
+
                 if (!args.Success)
                 {
                     Close(null, false);
