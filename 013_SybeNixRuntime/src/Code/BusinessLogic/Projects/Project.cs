@@ -243,7 +243,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
 
         /// <summary>
         /// Opens the project in the folder. The CheckOpen handlers, if any, must allow it or sign a
-        /// user in, else the project is closed again and OperationCanceledException thrown.
+        /// user in, else the project is closed again and OperationCanceledException (or what a handler
+        /// threw) thrown.
         /// </summary>
         public void Load(ZlpDirectoryInfo folder)
         {
@@ -273,7 +274,16 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
             if (CheckOpen.HasHandlers)
             {
                 var args = new ProjectCheckOpenEventArgs();
-                CheckOpen.Raise(this, args);
+                try
+                {
+                    CheckOpen.Raise(this, args);
+                }
+                catch
+                {
+                    Close(null, false);
+                    throw;
+                }
+
                 if (!args.Success && string.IsNullOrEmpty(Settings.CurrentUserSamName))
                 {
                     Close(null, false);
