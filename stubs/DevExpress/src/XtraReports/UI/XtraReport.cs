@@ -101,7 +101,39 @@ namespace DevExpress.XtraReports.UI {
             }
         }
 
-        public void ShowPreview() => Preview().Show();
+        public void ShowPreview() {
+            if (RequestParameters()) Preview().Show();
+        }
+
+        /// <summary>Asks for the visible parameters that have no value yet, each from its list of values; false when cancelled.</summary>
+        bool RequestParameters() {
+            var open = Parameters.Where(p => p.Visible && p.Value == null).ToList();
+            if (open.Count == 0) return true;
+            using (var form = new Form { Text = DisplayName ?? Name, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen, MinimizeBox = false, MaximizeBox = false }) {
+                var boxes = open.Select((p, i) => {
+                    form.Controls.Add(new Label { Text = p.Description ?? p.Name, Left = 12, Top = 15 + i * 30, Width = 140 });
+                    var box = new ComboBox { Left = 160, Top = 12 + i * 30, Width = 200, DisplayMember = nameof(LookUpValue.Description) };
+                    if (p.LookUpSettings is StaticListLookUpSettings list) {
+                        box.DropDownStyle = ComboBoxStyle.DropDownList;
+                        box.Items.AddRange(list.LookUpValues.ToArray());
+                    }
+                    form.Controls.Add(box);
+                    return box;
+                }).ToList();
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Left = 204, Top = 20 + open.Count * 30, Width = 75 };
+                var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Left = 285, Top = ok.Top, Width = 75 };
+                form.Controls.AddRange(new Control[] { ok, cancel });
+                form.AcceptButton = ok;
+                form.CancelButton = cancel;
+                form.ClientSize = new System.Drawing.Size(372, ok.Bottom + 12);
+                if (form.ShowDialog() != DialogResult.OK) return false;
+                for (var i = 0; i < open.Count; i++) {
+                    open[i].Value = boxes[i].SelectedItem is LookUpValue value ? value.Value
+                        : string.IsNullOrEmpty(boxes[i].Text) ? null : Convert.ChangeType(boxes[i].Text, open[i].Type);
+                }
+                return true;
+            }
+        }
 
         Form Preview() {
             var form = new Form { Text = DisplayName ?? Name ?? GetType().Name, Width = 800, Height = 600 };
