@@ -1,7 +1,9 @@
 -- The schema of a new project's database: every table keyed by an integer [ID], with the columns
 -- that DBObjectBase reads and writes ([DateCreated], [DateModified]); tables whose rows stand in a
 -- tree also keep [OrderPosition] and [ParentHierarchyIDs]. A new project starts with the default
--- test results and one administrator, signed in on open while user management is off.
+-- test results, one administrator, signed in on open while user management is off, and the quick
+-- style its new quick test cases get: a step entered with the test case and an expected result
+-- checked while testing.
 
 CREATE TABLE [ProjectSettings] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -578,6 +580,8 @@ CREATE TABLE [QuickStyles] (
     [ResultColumnsComeFirst] BIT NULL
 );
 
+INSERT INTO [QuickStyles] ([Name], [ResultColumnsComeFirst]) VALUES ('Default', 0);
+
 CREATE TABLE [QuickStyleFields] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DateCreated] DATETIME NULL,
@@ -590,6 +594,9 @@ CREATE TABLE [QuickStyleFields] (
     [OrderPosition] INT NULL,
     [FieldInfo] NTEXT NULL
 );
+
+INSERT INTO [QuickStyleFields] ([QuickStyleID], [Name], [FieldType], [FieldMainType], [IsForInput], [OrderPosition]) SELECT [ID], 'Step', 1, 0, 1, 1 FROM [QuickStyles] WHERE [Name]='Default';
+INSERT INTO [QuickStyleFields] ([QuickStyleID], [Name], [FieldType], [FieldMainType], [IsForInput], [OrderPosition]) SELECT [ID], 'Expected result', 4, 1, 1, 2 FROM [QuickStyles] WHERE [Name]='Default';
 
 CREATE TABLE [TestCaseQuickRows] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -2,6 +2,7 @@ using System.Data;
 using System.Linq;
 using SybeNix.Main.TestUnitsAndCases.TestCasesQuick;
 using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
 using SybeNix.Tests.Runtime;
 using Xunit;
 
@@ -65,6 +66,36 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
 
                 testCase.Delete();
                 Assert.Empty(project.DataQuerier.ExecuteTable("SELECT * FROM [TestCaseQuickCells]").Rows);
+            }
+        }
+
+        [Fact]
+        public void A_new_project_makes_quick_test_cases_with_its_default_quick_style()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var unit = project.TestUnitManager.CreateNewTestUnit();
+                unit.Title = "Login";
+                unit.Store();
+                var testCase = project.TestCaseManager.CreateNewTestCase();
+                testCase.TestUnit = unit;
+                testCase.Title = "Sign in";
+                testCase.IsQuick = true;
+                testCase.QuickStyle = ((IQuickStyleDefaultAware)unit).EffectiveDefaultQuickStyleForNewTestCases;
+                TestCaseController.CreateDefaultVariants(testCase, unit.EffectiveDefaultTestVariantPreset);
+                testCase.Store();
+
+                Assert.Equal("Default", testCase.QuickStyle.Name);
+                var table = new TestCasesQuickDataSourceGenerator(testCase.QuickStyle, testCase.PrimaryVariant.QuickRows).Generate();
+                var row = table.NewRow();
+                row["Step"] = "Type name and password";
+                table.Rows.Add(row);
+                new TestCaseQuickRowStorer(testCase.PrimaryVariant).StoreRowToObject(null, row, 0);
+
+                var stored = project.TestCaseManager.GetTestCaseByID(testCase.ID);
+                Assert.Equal("Default", stored.QuickStyle.Name);
+                Assert.Equal("Type name and password", stored.PrimaryVariant.QuickRows.Single().Cells.Single().ValueRaw);
             }
         }
     }

@@ -66,6 +66,7 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
 
                 var target = project.TestUnitManager.CreateNewTestUnit();
                 target.Title = "Imported";
+                target.DefaultQuickStyleForNewTestCases = style;
                 target.Store();
                 var imported = new TestCaseNativeXmlImporter(project).Import(target, new FileInfo(file), "[", "]");
                 Assert.Equal(2, imported.ImportedRowCount);

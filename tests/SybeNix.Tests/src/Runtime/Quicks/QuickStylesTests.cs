@@ -33,8 +33,7 @@ namespace SybeNix.Tests.Runtime.Quicks
                     field.Store();
                 }
 
-                var stored = manager.GetAllQuickStyles().Single();
-                Assert.Equal(stored.ID, ((IQuickStyleDefaultAware)folder.Project).EffectiveDefaultQuickStyleForNewTestCases.ID);
+                var stored = manager.GetAllQuickStyles().Single(s => s.Name == "Manual test");
                 Assert.Equal(new[] { "Expected result", "Step" }, stored.Fields.Select(f => f.Name));
                 var expected = (QuickStyleFieldPropertyGridProviderResultAsCheckBox)stored.Fields.First().FieldInfo;
                 Assert.Equal("Not applicable", expected.UncheckedTestResult);
@@ -49,7 +48,7 @@ namespace SybeNix.Tests.Runtime.Quicks
                 Assert.Equal(QuickStyleFieldMainType.Step_Input, manager.GetQuickStyleFieldByID(step.ID).FieldMainType);
 
                 stored.Delete();
-                Assert.Empty(manager.GetAllQuickStyles());
+                Assert.DoesNotContain(manager.GetAllQuickStyles(), s => s.ID == stored.ID);
                 Assert.Null(manager.GetQuickStyleFieldByID(step.ID));
             }
         }
