@@ -11,9 +11,14 @@ namespace DevExpress.XtraTab {
         public AppearanceObject Header { get; } = new AppearanceObject();
     }
 
+    /// <summary>Adding, inserting or removing a page keeps the selected page shown.</summary>
     public class XtraTabPageCollection : TabControl.TabPageCollection {
-        public XtraTabPageCollection(TabControl owner) : base(owner) { }
+        readonly XtraTabControl owner;
+        public XtraTabPageCollection(XtraTabControl owner) : base(owner) { this.owner = owner; }
         public new XtraTabPage this[int index] => (XtraTabPage)base[index];
+        public new void Add(TabPage page) { base.Add(page); owner.ShowSelectedPage(); }
+        public new void Insert(int index, TabPage page) { base.Insert(index, page); owner.ShowSelectedPage(); }
+        public new void Remove(TabPage page) { base.Remove(page); owner.ShowSelectedPage(); }
     }
 
     public class XtraTabControl : TabControl, ISupportInitialize {
@@ -37,6 +42,11 @@ namespace DevExpress.XtraTab {
         public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
         public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
 
+        internal void ShowSelectedPage() {
+            foreach (Control page in TabPages) page.Visible = page == SelectedTab;
+            if (SelectedTab != lastPage) OnSelectedIndexChanged(EventArgs.Empty);
+        }
+
         protected override void OnSelecting(TabControlCancelEventArgs e) {
             base.OnSelecting(e);
             var args = new TabPageChangingEventArgs(lastPage as XtraTabPage, e.TabPage as XtraTabPage);
@@ -46,6 +56,7 @@ namespace DevExpress.XtraTab {
 
         protected override void OnSelectedIndexChanged(EventArgs e) {
             base.OnSelectedIndexChanged(e);
+            if (SelectedTab == lastPage) return;
             var prev = lastPage;
             lastPage = SelectedTab;
             SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev as XtraTabPage, SelectedTab as XtraTabPage));
