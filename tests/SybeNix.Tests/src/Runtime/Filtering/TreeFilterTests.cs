@@ -7,13 +7,31 @@ namespace SybeNix.Tests.Runtime.Filtering
 {
     public class TreeFilterTests
     {
-        private static void addRun(TestPlan plan, string name, TestRunState state)
+        private static TestRun addRun(TestPlan plan, string name, TestRunState state)
         {
             var run = plan.Project.TestRunManager.CreateNewTestRun();
             run.Name = name;
             run.TestPlan = plan;
             run.State = state;
             run.Store();
+            return run;
+        }
+
+        [Fact]
+        public void TheTreeShowsTheRunsOfATestEnvironment()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var plan = folder.Project.TestPlanManager.CreateNewTestPlan();
+                plan.Name = "Smoke test";
+                plan.Store();
+                var run = addRun(plan, "Monday", TestRunState.Running);
+                run.CheckSetEnvironment("Windows");
+                run.Store();
+
+                var environment = plan.TestEnvironments.Single();
+                Assert.Equal(new[] { "Monday" }, folder.Project.FilterManager.NoFilter.GetFilteredTestRuns(environment).Select(r => r.Name));
+            }
         }
 
         [Fact]

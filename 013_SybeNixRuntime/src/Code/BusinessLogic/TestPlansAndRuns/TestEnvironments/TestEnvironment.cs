@@ -15,9 +15,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments
     /// <summary>
     /// An environment of one test plan that its test runs are performed in.
     /// </summary>
-    public class TestEnvironment : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
+    public class TestEnvironment : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider, ITitle
     {
         public string Name { get; set; }
+
+        public string Title => Name;
 
         public string TitleIntelligent => string.IsNullOrEmpty(Name) ? UserReadableObjectType : Name;
 

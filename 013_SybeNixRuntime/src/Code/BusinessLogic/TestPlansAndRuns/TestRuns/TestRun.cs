@@ -20,7 +20,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns
     /// One performing of a test plan in one test environment: a copy of the plan's template whose
     /// variants each get a result item.
     /// </summary>
-    public class TestRun : TestPlansAndRunsHierarchyObjectBase, IDynamicSettingsProvider, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
+    public class TestRun : TestPlansAndRunsHierarchyObjectBase, IDynamicSettingsProvider, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider, ITitle
     {
         public IDynamicSettingsProvider ParentDynamicSettingsProvider => TestPlan;
 
