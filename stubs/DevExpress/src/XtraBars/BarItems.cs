@@ -47,11 +47,11 @@ namespace DevExpress.XtraBars {
         public BarManager Manager { get; set; }
         public string Name { get; set; }
         public int Id { get; set; } = -1;
-        public string Caption { get => caption; set { caption = value; OnChanged(); } }
-        public bool Enabled { get => enabled; set { enabled = value; OnChanged(); } }
-        public BarItemVisibility Visibility { get => visibility; set { visibility = value; OnChanged(); } }
+        public string Caption { get => caption; set { if (caption == value) return; caption = value; OnChanged(); } }
+        public bool Enabled { get => enabled; set { if (enabled == value) return; enabled = value; OnChanged(); } }
+        public BarItemVisibility Visibility { get => visibility; set { if (visibility == value) return; visibility = value; OnChanged(); } }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
-        public Image Glyph { get => ImageOptions.Image; set { ImageOptions.Image = value; OnChanged(); } }
+        public Image Glyph { get => ImageOptions.Image; set { if (ImageOptions.Image == value) return; ImageOptions.Image = value; OnChanged(); } }
         public Image LargeGlyph { get => ImageOptions.LargeImage; set => ImageOptions.LargeImage = value; }
         public int ImageIndex { get => ImageOptions.ImageIndex; set => ImageOptions.ImageIndex = value; }
         public object Tag { get; set; }
