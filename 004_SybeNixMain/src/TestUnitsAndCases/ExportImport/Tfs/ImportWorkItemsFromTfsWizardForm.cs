@@ -1209,12 +1209,12 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Tfs {
                 case TfsImportDestinationFieldType.Attribute:
                     // Destination Attribute is allowed many times
                     return true;
-                case TfsImportDestinationFieldType.Behavior:
-                case TfsImportDestinationFieldType.SubBehavior:
-                case TfsImportDestinationFieldType.Expected:
-                case TfsImportDestinationFieldType.Interim:
-                case TfsImportDestinationFieldType.ExecutionTime:
-                case TfsImportDestinationFieldType.Comments:
+                case TfsImportDestinationFieldType.TestCaseName:
+                case TfsImportDestinationFieldType.TestCaseEstimatedDuration:
+                case TfsImportDestinationFieldType.TestCasePrerequisites:
+                case TfsImportDestinationFieldType.TestCaseTestSteps:
+                case TfsImportDestinationFieldType.TestCaseExpectedResults:
+                case TfsImportDestinationFieldType.TestCaseDescription:
                     return true;
                 default:
                     throw new ArgumentOutOfRangeException();

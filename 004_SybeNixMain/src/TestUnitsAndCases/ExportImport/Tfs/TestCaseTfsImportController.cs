@@ -389,7 +389,7 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Tfs
 			});
 			result.Add(new TfsImportAssociationInformation() {
 				SourceFieldName="Assigned To",
-				SourceFieldType=TfsImportSourceFieldType.Macro,
+				SourceFieldType=TfsImportSourceFieldType.Field,
 				DestinationFieldType=TfsImportDestinationFieldType.Attribute,
 				DestinationAttributeStyleFieldType=AttributeStyleFieldType.Hidden,
 				DestinationAttributeName="Tfs.AssignedTo",

@@ -27,12 +27,5 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Tfs
 
         [LocalizableDescription("SR_ImportDestinationFieldType_TestCaseDescription", typeof(Properties.Resources))]
         TestCaseDescription,
-
-        Behavior,
-        SubBehavior,
-        Expected,
-        Interim,
-        ExecutionTime,
-        Comments,
     }
 }
