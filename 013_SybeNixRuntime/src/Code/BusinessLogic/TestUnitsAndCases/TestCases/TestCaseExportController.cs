@@ -4,7 +4,9 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     using System.Collections.Generic;
     using System.Data;
     using System.Linq;
+    using SybeNix.Runtime.Code.BusinessLogic.Chaining;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
+    using SybeNix.Runtime.Code.BusinessLogic.Requirements.Models;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
     using SybeNix.Runtime.Code.Helper;
 
@@ -30,12 +32,13 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
         }
 
         /// <summary>
-        /// The given case, or else all cases of the unit and of the units below it, in tree order.
+        /// The given case, or else all cases of the unit and of the units below it (of the whole
+        /// tree when the unit is null), in tree order.
         /// </summary>
         public DataTable GenerateExportDataTable(TestUnit parentTestUnit, TestCase testCase)
         {
             var table = new DataTable("TestCases");
-            foreach (var name in new[] { "TestUnit_Title", "TestCase_Path", "TestCase_Title", "TestCase_ID", "TestVariant_Title" })
+            foreach (var name in new[] { "TestUnit_Title", "TestCase_Path", "TestCase_Title", "TestCase_ID", "TestVariant_Title", "TestVariant_UserCreated", "TestVariant_UserModified", "ReqChapter_ID" })
             {
                 table.Columns.Add(name, typeof(string));
             }
@@ -47,7 +50,9 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
                 table.Columns.Add(name + "FullHtml", typeof(string));
             }
 
-            var testCases = testCase != null ? new[] { testCase } : deepTestCases(parentTestUnit).ToArray();
+            var testCases = testCase != null ? new[] { testCase } : (parentTestUnit == null
+                ? _project.TestUnitManager.GetRootTestUnits().SelectMany(deepTestCases)
+                : deepTestCases(parentTestUnit)).ToArray();
             foreach (var exported in testCases)
             {
                 addRows(table, exported);
@@ -74,6 +79,9 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
                 row["TestCase_ID"] = testCase.ID.ToString();
                 row["TestVariant_Title"] = variant == null ? null : string.Join(", ", variant.TestVariantValues.Select(value => value.Title));
                 row["TestVariant_DateModified"] = (object)variant?.DateModified ?? DBNull.Value;
+                row["TestVariant_UserCreated"] = testCase.UserCreated.NameIntelli;
+                row["TestVariant_UserModified"] = testCase.UserModified.NameIntelli;
+                row["ReqChapter_ID"] = ChainingManager.GetChainedItems(testCase, false, false).OfType<ReqChapter>().FirstOrDefault()?.ID.ToString();
                 setRichText(row, "TestUnit_Description", testCase.TestUnit?.Description);
                 setRichText(row, "TestCase_Description", testCase.Description);
                 setRichText(row, "TestVariant_Prerequisites", variant?.PrerequisitesDescription);
