@@ -31,10 +31,12 @@ namespace SybeNix.Runtime.Code.BackupAndRestore.Backup
             {
                 var files = folder.GetFiles("*", SearchOption.AllDirectories);
                 var destination = information.BackupDestinationFolderPath.FullName.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                var projectFolder = folder.FullName.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                var isDestinationInProject = destination.Length > projectFolder.Length && destination.StartsWith(projectFolder, StringComparison.Ordinal);
                 using (_target)
                 {
                     var result = _target.Open(information.BackupDestinationFolderPath);
-                    foreach (var file in files.Where(file => !file.FullName.StartsWith(destination, StringComparison.Ordinal)))
+                    foreach (var file in files.Where(file => !isDestinationInProject || !file.FullName.StartsWith(destination, StringComparison.Ordinal)))
                     {
                         var relativePath = file.FullName.Substring(folder.FullName.Length).TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
                         if (isWanted(relativePath, information))
