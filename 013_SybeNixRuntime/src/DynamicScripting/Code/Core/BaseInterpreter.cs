@@ -2,6 +2,7 @@ namespace SybeNix.DynamicScripting.Code.Core
 {
     using System;
     using System.CodeDom.Compiler;
+    using System.Diagnostics;
     using System.IO;
     using System.Linq;
     using Microsoft.CSharp;
@@ -9,15 +10,16 @@ namespace SybeNix.DynamicScripting.Code.Core
 
     /// <summary>
     /// The base of the script interpreters: scripts are compiled into assemblies in a temporary
-    /// folder of their own, which the program empties at its next start.
+    /// folder of their own, one subfolder per running instance of the program, which a later
+    /// start empties once that instance has ended.
     /// </summary>
     public abstract class BaseInterpreter
     {
         public static string TemporaryAssembliesFolderPath => Path.Combine(Path.GetTempPath(), "SybeNix", "ScriptAssemblies");
 
         /// <summary>
-        /// Deletes the assemblies earlier runs left behind; files still in use (by another running
-        /// instance of the program) stay.
+        /// Deletes the assemblies earlier runs left behind; those of another running instance of
+        /// the program, or still in use, stay.
         /// </summary>
         public static void CleanupPreviousTemporaryAssemblies()
         {
@@ -26,7 +28,9 @@ namespace SybeNix.DynamicScripting.Code.Core
                 return;
             }
 
-            foreach (var file in Directory.GetFiles(TemporaryAssembliesFolderPath, "*", SearchOption.AllDirectories))
+            var runningIDs = Process.GetProcesses().Select(process => process.Id.ToString()).ToArray();
+            foreach (var file in Directory.GetFiles(TemporaryAssembliesFolderPath, "*", SearchOption.AllDirectories)
+                .Where(file => !runningIDs.Contains(Path.GetFileName(Path.GetDirectoryName(file)))))
             {
                 try
                 {
@@ -46,14 +50,14 @@ namespace SybeNix.DynamicScripting.Code.Core
         /// </summary>
         protected static Type CompileType(string source, string typeName, string compiledName)
         {
-            Directory.CreateDirectory(TemporaryAssembliesFolderPath);
+            var folder = Directory.CreateDirectory(Path.Combine(TemporaryAssembliesFolderPath, Process.GetCurrentProcess().Id.ToString()));
             var parameters = new CompilerParameters
             {
-                OutputAssembly = Path.Combine(TemporaryAssembliesFolderPath, Guid.NewGuid().ToString("N") + ".dll"),
+                OutputAssembly = Path.Combine(folder.FullName, Guid.NewGuid().ToString("N") + ".dll"),
                 GenerateInMemory = false
             };
             parameters.ReferencedAssemblies.AddRange(AppDomain.CurrentDomain.GetAssemblies()
-                .Where(a => !a.IsDynamic && !string.IsNullOrEmpty(a.Location))
+                .Where(a => !a.IsDynamic && !string.IsNullOrEmpty(a.Location) && File.Exists(a.Location))
                 .GroupBy(a => a.GetName().Name).Select(g => g.First().Location).ToArray());
 
             using (var provider = new CSharpCodeProvider())
