@@ -74,13 +74,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.OrderPositions
         }
 
         /// <summary>
-        /// Stores the new parent, then the new paths of everything below.
+        /// Stores the new parent, and so the new paths of everything below.
         /// </summary>
         public void SetAndStoreNewParent(IHierarchy parent, AsynchronousMode asynchronousMode)
         {
             SetParent(parent);
             Store();
-            HierarchyHelper.StoreChildHierarchyItems(this);
         }
 
         public void StoreOrderPosition(OrderPositionStoreInformation storeInformation)
@@ -119,13 +118,22 @@ namespace SybeNix.Runtime.Code.BusinessLogic.OrderPositions
         }
 
         /// <summary>
-        /// Writes the object's row, adding it when the object is new.
+        /// Writes the object's row, adding it when the object is new; when its path changed (it
+        /// was moved), the items below are stored again with their new paths.
         /// </summary>
         public override void Store()
         {
+            var parentHierarchyIDs = ParentHierarchyIDs;
             StoreRow();
 
             base.Store();
+            if (parentHierarchyIDs != null && parentHierarchyIDs != ParentHierarchyIDs)
+            {
+                foreach (var child in ChildHierarchyItems)
+                {
+                    ((DBObjectBase)child).Store();
+                }
+            }
         }
 
         private bool _keepDateModified;

@@ -3,6 +3,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Tags
     using System;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data.Caching;
+    using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
 
     public static class TagHelper
@@ -22,11 +23,18 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Tags
 
         /// <summary>
         /// Gives the stored object the tags of the text (separated by commas or semicolons, each
-        /// once, case ignored) in place of those it had.
+        /// once, case ignored) in place of those it had; a test case not stored yet gets them when
+        /// it is stored.
         /// </summary>
         public static void SetTags(string text, ITaggable owner)
         {
             var dbOwner = (DBObjectBase)owner;
+            if (DBObjectBase.IsNullOrEmpty(dbOwner) && owner is TestCase testCase)
+            {
+                testCase.NewTagsText = text;
+                return;
+            }
+
             foreach (var tag in owner.Tags)
             {
                 tag.Delete();

@@ -108,7 +108,8 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
         }
 
         /// <summary>
-        /// Prefixes the object's Title, or else its Name, with "Copy of".
+        /// Prefixes the object's Title, or else its Name, with "Copy of"; an object already stored
+        /// is stored with it.
         /// </summary>
         public static void MakeCopyOfTitle(DBObjectBase obj)
         {
@@ -116,6 +117,10 @@ namespace SybeNix.Runtime.Code.BusinessObjects.Base
             if (property != null && property.CanWrite && property.PropertyType == typeof(string))
             {
                 property.SetValue(obj, string.Format(Resources.DBObjectBase_MakeCopyOfTitle, property.GetValue(obj)));
+                if (!IsNullOrEmpty(obj))
+                {
+                    obj.Store();
+                }
             }
         }
 

@@ -43,6 +43,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
 
         private TestCaseVariantCollection _newVariants;
 
+        /// <summary>
+        /// The tags given to the case before it was stored, kept until it is stored.
+        /// </summary>
+        internal string NewTagsText { get; set; }
+
         public string Title { get; set; }
 
         public string Description { get; set; }
@@ -181,6 +186,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             {
                 variant.TestCase = this;
                 variant.Store();
+            }
+
+            if (NewTagsText != null)
+            {
+                TagHelper.SetTags(NewTagsText, this);
+                NewTagsText = null;
             }
         }
 
