@@ -53,6 +53,8 @@ namespace SybeNix.Main.AppHost
 
         public override bool IsLoggingActivated => true;
 
+        public override bool WantParseCommandLine => true;
+
         public override IntPtr MainFormHandle => _mainForm != null && _mainForm.IsHandleCreated ? _mainForm.Handle : IntPtr.Zero;
 
         public override IPlugInHost PlugInHost { get; set; }
@@ -151,6 +153,7 @@ namespace SybeNix.Main.AppHost
 
         public override object ExecuteMethod(string methodName, params object[] arguments)
         {
+            if (methodName == "ExpandCommonBugTrackerPlaceHolders") return ExpandPlaceHolders((string)arguments[0]);
             throw new ArgumentException(methodName, nameof(methodName));
         }
 
