@@ -88,7 +88,7 @@ namespace DevExpress.XtraVerticalGrid {
         void ShowRows() {
             var hidden = Rows.Where(r => !r.Visible).SelectMany(r => r.ChildRows).Concat(Rows.SelectMany(r => r.ChildRows).Where(r => !r.Visible))
                 .Select(r => r.Properties.FieldName).ToList();
-            base.SelectedObject = selectedObject == null ? null : hidden.Count == 0 ? selectedObject : new FilteredObject(selectedObject, hidden);
+            base.SelectedObject = selectedObject == null ? null : new FilteredObject(this, selectedObject, hidden);
         }
 
         protected override void OnPropertyValueChanged(PropertyValueChangedEventArgs e) {
@@ -104,19 +104,56 @@ namespace DevExpress.XtraVerticalGrid {
 
         /// <summary>The selected object less the properties of hidden rows.</summary>
         sealed class FilteredObject : CustomTypeDescriptor {
+            readonly PropertyGridControl grid;
             readonly object target;
             readonly List<string> hidden;
 
-            public FilteredObject(object target, List<string> hidden) : base(TypeDescriptor.GetProvider(target).GetTypeDescriptor(target)) {
+            public FilteredObject(PropertyGridControl grid, object target, List<string> hidden) : base(TypeDescriptor.GetProvider(target).GetTypeDescriptor(target)) {
+                this.grid = grid;
                 this.target = target;
                 this.hidden = hidden;
             }
 
             public override PropertyDescriptorCollection GetProperties(Attribute[] attributes) =>
-                new PropertyDescriptorCollection(base.GetProperties(attributes).Cast<PropertyDescriptor>().Where(p => !hidden.Contains(p.Name)).ToArray());
+                new PropertyDescriptorCollection(base.GetProperties(attributes).Cast<PropertyDescriptor>().Where(p => !hidden.Contains(p.Name))
+                    .Select(p => (PropertyDescriptor)new RowDescriptor(grid, p)).ToArray());
 
             public override PropertyDescriptorCollection GetProperties() => GetProperties(null);
             public override object GetPropertyOwner(PropertyDescriptor pd) => target;
+        }
+
+        /// <summary>
+        /// A row's property. A value that reads back as a new object (not equal to the one set) is
+        /// one the underlying grid neither shows nor reports, so the grid is refreshed and the
+        /// change reported here.
+        /// </summary>
+        sealed class RowDescriptor : PropertyDescriptor {
+            readonly PropertyGridControl grid;
+            readonly PropertyDescriptor inner;
+
+            public RowDescriptor(PropertyGridControl grid, PropertyDescriptor inner) : base(inner) {
+                this.grid = grid;
+                this.inner = inner;
+            }
+
+            public override Type ComponentType => inner.ComponentType;
+            public override bool IsReadOnly => inner.IsReadOnly;
+            public override Type PropertyType => inner.PropertyType;
+            public override TypeConverter Converter => inner.Converter;
+            public override object GetEditor(Type editorBaseType) => inner.GetEditor(editorBaseType);
+            public override bool CanResetValue(object component) => inner.CanResetValue(component);
+            public override object GetValue(object component) => inner.GetValue(component);
+            public override void ResetValue(object component) => inner.ResetValue(component);
+            public override bool ShouldSerializeValue(object component) => inner.ShouldSerializeValue(component);
+
+            public override void SetValue(object component, object value) {
+                var old = inner.GetValue(component);
+                inner.SetValue(component, value);
+                if (!Equals(inner.GetValue(component), value)) {
+                    var item = grid.SelectedGridItem;
+                    grid.BeginInvoke((Action)(() => { grid.OnPropertyValueChanged(new PropertyValueChangedEventArgs(item, old)); grid.Refresh(); }));
+                }
+            }
         }
     }
 
