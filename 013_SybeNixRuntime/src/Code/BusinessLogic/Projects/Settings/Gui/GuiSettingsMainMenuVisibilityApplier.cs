@@ -8,7 +8,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects.Settings.Gui
 {
     /// <summary>
     /// Hides the elements that the "hiddenGuiElements" setting names (comma-separated GuiElement
-    /// names); the others keep their visibility.
+    /// names) and shows the others.
     /// </summary>
     public static class GuiSettingsMainMenuVisibilityApplier
     {
@@ -21,12 +21,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects.Settings.Gui
 
         public static void ApplyGuiVisiblity(BarItem item, GuiElement element)
         {
-            if (IsHidden(element)) item.Visibility = BarItemVisibility.Never;
+            item.Visibility = IsHidden(element) ? BarItemVisibility.Never : BarItemVisibility.Always;
         }
 
         public static void ApplyGuiVisiblity(RibbonPage page, GuiElement element)
         {
-            if (IsHidden(element)) page.Visible = false;
+            page.Visible = !IsHidden(element);
         }
     }
 }
