@@ -17,8 +17,8 @@ using SybeNix.Runtime.Code.BusinessLogic.Projects.Settings;
 namespace SybeNix.Main.Project.Settings
 {
     /// <summary>
-    /// The settings of the open project: which parts it uses, the limits of attachments and the
-    /// default attribute styles; OK stores them.
+    /// The settings of the open project: which parts it uses, the limits of attachments, the
+    /// default attribute styles and the review; OK stores them.
     /// </summary>
     public class GlobalProjectSettingsForm : ExtendedFormBase
     {
@@ -27,7 +27,8 @@ namespace SybeNix.Main.Project.Settings
             nameof(ProjectSettings.RawUseTestVariants), nameof(ProjectSettings.TestContainersEnabled),
             nameof(ProjectSettings.RequirementsEnabled), nameof(ProjectSettings.ReqFoldersEnabled),
             nameof(ProjectSettings.AllowAttachmentLinking), nameof(ProjectSettings.UseTestingTimer),
-            nameof(ProjectSettings.ShowDashboard), nameof(ProjectSettings.IsUserManagementDisabled)
+            nameof(ProjectSettings.ShowDashboard), nameof(ProjectSettings.IsUserManagementDisabled),
+            nameof(ProjectSettings.EnableExternalToolCallingDuringTestRuns)
         };
 
         private readonly FlowLayoutPanel _generalPanel = new FlowLayoutPanel
@@ -38,6 +39,7 @@ namespace SybeNix.Main.Project.Settings
         private readonly MyTextEdit _allowedExtensionsTextEdit = new MyTextEdit { Width = 400 };
         private readonly MySpinEdit _maxFileSizeSpinEdit = new MySpinEdit { Width = 100 };
         private readonly AttributeDefaultStylesEditUserControl _attributeStylesControl = new AttributeDefaultStylesEditUserControl { Dock = DockStyle.Fill };
+        private readonly ProjectReviewSettingsEditUserControl _reviewSettingsControl = new ProjectReviewSettingsEditUserControl { Dock = DockStyle.Fill };
 
         public GlobalProjectSettingsForm()
         {
@@ -50,8 +52,11 @@ namespace SybeNix.Main.Project.Settings
             generalPage.Controls.Add(_generalPanel);
             var attributeStylesPage = new MyXtraTabPage { Text = text("AttributeStyles") };
             attributeStylesPage.Controls.Add(_attributeStylesControl);
+            var reviewPage = new MyXtraTabPage { Text = text("Review") };
+            reviewPage.Controls.Add(_reviewSettingsControl);
             tabControl.TabPages.Add(generalPage);
             tabControl.TabPages.Add(attributeStylesPage);
+            tabControl.TabPages.Add(reviewPage);
 
             var buttonOK = new MySimpleButton { Text = Resources.SR_OK, DialogResult = DialogResult.OK };
             var buttonCancel = new MySimpleButton { Text = Resources.SR_Cancel, DialogResult = DialogResult.Cancel };
@@ -86,6 +91,7 @@ namespace SybeNix.Main.Project.Settings
                 new MyLabelControl { Text = text(nameof(ProjectSettings.AttachmentAllowedExtensions)), AutoSize = true }, _allowedExtensionsTextEdit,
                 new MyLabelControl { Text = text(nameof(ProjectSettings.AttachmentMaxFileSizeMB)), AutoSize = true }, _maxFileSizeSpinEdit
             });
+            _reviewSettingsControl.Settings = settings.ReviewSettings;
         }
 
         protected override void FillControlsToItem()
@@ -99,6 +105,7 @@ namespace SybeNix.Main.Project.Settings
             settings.AttachmentAllowedExtensions = _allowedExtensionsTextEdit.Text.Trim();
             settings.AttachmentMaxFileSizeMB = Math.Max(0, (int)_maxFileSizeSpinEdit.Value);
             _attributeStylesControl.FillControlsToItem();
+            _reviewSettingsControl.FillControlsToItem();
             settings.Store();
         }
     }
