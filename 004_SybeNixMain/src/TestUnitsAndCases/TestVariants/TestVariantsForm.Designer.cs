@@ -18,7 +18,11 @@ namespace SybeNix.Main.TestUnitsAndCases.TestVariants
         private void InitializeComponent()
         {
             this.panel1 = new ExtendedControlsLibrary.Skinning.CustomPanel.MyPanelControl();
+            this.tabControl = new ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabControl();
+            this.variantsTabPage = new ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage();
+            this.presetsTabPage = new ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage();
             this.testVariantsControl = new SybeNix.Main.TestUnitsAndCases.TestVariants.TestVariantsControl();
+            this.testVariantPresetsControl = new SybeNix.Main.TestUnitsAndCases.TestVariantPresets.TestVariantPresetsControl();
             this.buttonClose = new ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.panel1)).BeginInit();
             this.panel1.SuspendLayout();
@@ -28,18 +32,42 @@ namespace SybeNix.Main.TestUnitsAndCases.TestVariants
             // 
             this.panel1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.panel1.Size = new System.Drawing.Size(504, 359);
-            this.panel1.Controls.Add(this.testVariantsControl);
+            this.panel1.Controls.Add(this.tabControl);
             this.panel1.Controls.Add(this.buttonClose);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Name = "panel1";
             // 
+            // tabControl
+            // 
+            this.tabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.tabControl.Location = new System.Drawing.Point(12, 12);
+            this.tabControl.Name = "tabControl";
+            this.tabControl.Size = new System.Drawing.Size(480, 300);
+            this.tabControl.TabIndex = 0;
+            this.tabControl.TabPages.Add(this.variantsTabPage);
+            this.tabControl.TabPages.Add(this.presetsTabPage);
+            // 
+            // variantsTabPage
+            // 
+            this.variantsTabPage.Controls.Add(this.testVariantsControl);
+            this.variantsTabPage.Name = "variantsTabPage";
+            this.variantsTabPage.Text = "Test variants";
+            // 
+            // presetsTabPage
+            // 
+            this.presetsTabPage.Controls.Add(this.testVariantPresetsControl);
+            this.presetsTabPage.Name = "presetsTabPage";
+            this.presetsTabPage.Text = "Presets";
+            // 
             // testVariantsControl
             // 
-            this.testVariantsControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.testVariantsControl.Location = new System.Drawing.Point(12, 12);
+            this.testVariantsControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.testVariantsControl.Name = "testVariantsControl";
-            this.testVariantsControl.Size = new System.Drawing.Size(480, 300);
-            this.testVariantsControl.TabIndex = 0;
+            // 
+            // testVariantPresetsControl
+            // 
+            this.testVariantPresetsControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.testVariantPresetsControl.Name = "testVariantPresetsControl";
             // 
             // buttonClose
             // 
@@ -71,7 +99,11 @@ namespace SybeNix.Main.TestUnitsAndCases.TestVariants
         #endregion
 
         private ExtendedControlsLibrary.Skinning.CustomPanel.MyPanelControl panel1;
+        private ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabControl tabControl;
+        private ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage variantsTabPage;
+        private ExtendedControlsLibrary.Skinning.CustomTabControl.MyXtraTabPage presetsTabPage;
         private SybeNix.Main.TestUnitsAndCases.TestVariants.TestVariantsControl testVariantsControl;
+        private SybeNix.Main.TestUnitsAndCases.TestVariantPresets.TestVariantPresetsControl testVariantPresetsControl;
         private ExtendedControlsLibrary.Skinning.CustomButton.MySimpleButton buttonClose;
     }
 }

@@ -4,7 +4,7 @@ using SybeNix.Main.Helper.Base;
 namespace SybeNix.Main.TestUnitsAndCases.TestVariants
 {
     /// <summary>
-    /// The project's test variants, each stored as soon as it is edited in the list.
+    /// The project's test variants and their presets, each stored as soon as it is edited in its list.
     /// </summary>
     public partial class TestVariantsForm : ExtendedFormBase
     {
