@@ -15,7 +15,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.OrderPositions
     /// ([ParentHierarchyOrderPositions]) and its [HeadingNumber]. A derived class names its
     /// parent, children and root siblings, and reads and writes its own fields.
     /// </summary>
-    public abstract class OrderPositionExtendedDBObjectBase : DBObjectBase, IOrderPositionExtended, IAutoNumbering
+    public abstract class OrderPositionExtendedDBObjectBase : DBObjectBase, IOrderPositionExtended, IAutoNumbering, IComparable
     {
         public int OrderPosition { get; set; }
 
@@ -29,6 +29,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.OrderPositions
             ParentHierarchyOrderPositions + OrderPositionHelper.FormatOrderPosition(OrderPosition);
 
         public int SiblingIndex => OrderPositionHelper.GetSiblingIndex(this);
+
+        /// <summary>
+        /// Siblings sort by their order positions, as moving them up or down sets these.
+        /// </summary>
+        public int CompareTo(object obj) => OrderPosition.CompareTo(((IOrderPosition)obj).OrderPosition);
 
         public abstract IOrderPositionExtended ParentOrderPositionItem { get; }
 

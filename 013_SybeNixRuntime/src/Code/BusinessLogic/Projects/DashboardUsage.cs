@@ -2,7 +2,9 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
 {
     /// <summary>
     /// How the right area shows a tree item: with which dashboard, or without one. The project
-    /// settings hold one default per kind of item; the names are those each kind's holder uses.
+    /// settings hold one default per kind of item (Undefined, Default and NoDefault stand for
+    /// none chosen); the other names each kind's holder uses stand for the dashboard shown:
+    /// the results of the item's test runs in full, or none.
     /// </summary>
     public enum DashboardUsage
     {
@@ -11,16 +13,16 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
         NoDefault,
         Common,
         None,
-        Global,
-        Dashboard,
         FullTestRun,
         SimpleTestRun,
-        Grid,
-        CumulativeResults,
-        ShowDashboardAndData,
-        No,
-        NoUsage,
-        DontShowDashboard,
-        DisableDashboard
+        Dashboard = Common,
+        Global = FullTestRun,
+        Grid = FullTestRun,
+        CumulativeResults = FullTestRun,
+        ShowDashboardAndData = FullTestRun,
+        No = None,
+        NoUsage = None,
+        DontShowDashboard = None,
+        DisableDashboard = None
     }
 }

@@ -14,7 +14,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Requirements.Models
     /// What folders, documents and chapters of the requirements tree share: a title, a
     /// description and their place in the tree.
     /// </summary>
-    public abstract class ReqObjectBase : OrderPositionExtendedDBObjectBase, IPermittableObject, IAttributeAware, IAttachmentAware
+    public abstract class ReqObjectBase : OrderPositionExtendedDBObjectBase, IPermittableObject, IAttributeAware, IAttachmentAware, ITitle
     {
         public string Title { get; set; }
 

@@ -23,7 +23,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     /// A test case as planned in a planned test unit: the test case's texts as they were when it
     /// was planned, the tester's remarks for all its variants, and its planned variants.
     /// </summary>
-    public class PlannedTestCase : TestPlansAndRunsHierarchyObjectBase, ITestResultAware, IVisualPathProvider, IChainElement, IBugTrackerAware
+    public class PlannedTestCase : TestPlansAndRunsHierarchyObjectBase, ITestResultAware, IVisualPathProvider, IChainElement, IBugTrackerAware, ITitle
     {
         public IDynamicSettingsProvider ParentDynamicSettingsProvider => (IDynamicSettingsProvider)TestRun ?? Project;
 

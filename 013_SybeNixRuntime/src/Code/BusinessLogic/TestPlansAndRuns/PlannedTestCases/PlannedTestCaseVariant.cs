@@ -15,7 +15,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     /// holds its own result item; in a plan's template it shows the result that wins over the
     /// plan's counted runs.
     /// </summary>
-    public class PlannedTestCaseVariant : TestPlansAndRunsObjectBase, ITestResultAware
+    public class PlannedTestCaseVariant : TestPlansAndRunsObjectBase, ITestResultAware, ITitle
     {
         private PlannedTestCaseResultItem _resultItem;
 
@@ -85,6 +85,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         public bool IsPrimary { get; set; }
 
         public string ElementName { get; set; }
+
+        public string Title => ElementName;
 
         public bool IsTemplateContext => PlannedTestCase?.IsTemplateContext ?? true;
 

@@ -18,7 +18,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
     /// A test unit as planned in a plan's template or copied into a test run, holding planned
     /// test cases and further planned test units.
     /// </summary>
-    public class PlannedTestUnit : TestPlansAndRunsHierarchyObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider
+    public class PlannedTestUnit : TestPlansAndRunsHierarchyObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider, ITitle
     {
         public string Title { get; set; }
 
