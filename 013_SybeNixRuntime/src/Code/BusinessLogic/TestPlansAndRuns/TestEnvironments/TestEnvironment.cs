@@ -1,5 +1,6 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments
 {
+    using System;
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
@@ -15,7 +16,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments
     /// <summary>
     /// An environment of one test plan that its test runs are performed in.
     /// </summary>
-    public class TestEnvironment : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider, ITitle
+    public class TestEnvironment : TestPlansAndRunsObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider, ITitle, IComparable
     {
         public string Name { get; set; }
 
@@ -24,6 +25,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments
         public string TitleIntelligent => string.IsNullOrEmpty(Name) ? UserReadableObjectType : Name;
 
         public string DescriptionRaw { get; set; }
+
+        /// <summary>
+        /// Environments sort by their names, as the tree shows them.
+        /// </summary>
+        public int CompareTo(object obj) => string.Compare(TitleIntelligent, (obj as TestEnvironment)?.TitleIntelligent, StringComparison.OrdinalIgnoreCase);
 
         public int TestPlanID { get; set; }
 
