@@ -3,11 +3,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
     using System.Data;
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Properties;
+    using ZetaAsync;
 
     /// <summary>
     /// One field of an attribute style, e.g. "Priority" as a select field.
     /// </summary>
-    public class AttributeStyleField : AttributesObjectBase
+    public class AttributeStyleField : AttributesObjectBase, IOrderPosition
     {
         private AttributeStyle _attributeStyle;
 
@@ -94,6 +95,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Attributes
             row["OrderPosition"] = DBHelper.WriteField(OrderPosition);
             row["IsPromoted"] = DBHelper.WriteField(IsPromoted);
             row["AllowMultipleInstances"] = DBHelper.WriteField(AllowMultipleInstances);
+        }
+
+        void IOrderPosition.StoreOrderPosition(OrderPositionStoreInformation storeInformation)
+        {
+            Store();
         }
     }
 }

@@ -9,11 +9,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
     using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles.StyleFieldPropertyGridProviders;
     using SybeNix.Runtime.Properties;
+    using ZetaAsync;
 
     /// <summary>
     /// One field (column) of a quick style, either for input (test case) or for output (result).
     /// </summary>
-    public class QuickStyleField : AttributesObjectBase
+    public class QuickStyleField : AttributesObjectBase, IOrderPosition
     {
         private QuickStyle _quickStyle;
         private string _fieldInfoRaw;
@@ -162,6 +163,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
             row["OrderPosition"] = DBHelper.WriteField(OrderPosition);
             _fieldInfoRaw = fieldInfoRawNow;
             row["FieldInfo"] = DBHelper.WriteField(_fieldInfoRaw);
+        }
+
+        void IOrderPosition.StoreOrderPosition(OrderPositionStoreInformation storeInformation)
+        {
+            Store();
         }
 
         public override string ToString() => Name;
