@@ -4,6 +4,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
+    using Ralvenor.VoyagerLibrary.Tools;
     using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
     using SybeNix.Runtime.Code.BusinessObjects.UserManagement;
     using SybeNix.Runtime.Code.Sys;
@@ -19,6 +20,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.UserManagement
         public string Description { get; set; }
 
         public UserRole Role { get; set; } = UserRole.Tester;
+
+        public string RoleName => Role.GetEnumDescription();
 
         public string UICategoryName { get; set; }
 
