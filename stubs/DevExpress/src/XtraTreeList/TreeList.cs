@@ -237,7 +237,7 @@ namespace DevExpress.XtraTreeList {
             foreach (var n in NodesIterator.All()) {
                 var sel = Selection.Contains(n) && n != focusedNode;
                 n.ViewNode.BackColor = sel ? SystemColors.Highlight : Color.Empty;
-                if (!n.ViewNode.ForeColor.IsEmpty && n.ViewNode.ForeColor != SystemColors.HighlightText || sel) n.ViewNode.ForeColor = sel ? SystemColors.HighlightText : Color.Empty;
+                if (n.ViewNode.ForeColor == SystemColors.HighlightText || sel) n.ViewNode.ForeColor = sel ? SystemColors.HighlightText : Color.Empty;
             }
             SelectionChanged?.Invoke(this, EventArgs.Empty);
         }
