@@ -19,6 +19,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
         private QuickStyle _quickStyle;
         private string _fieldInfoRaw;
         private QuickStyleFieldPropertyGridProviderBase _fieldInfo;
+        private QuickStyleFieldMainType _fieldMainType;
 
         public int QuickStyleID { get; set; }
 
@@ -26,7 +27,19 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
 
         public QuickStyleFieldType FieldType { get; set; }
 
-        public QuickStyleFieldMainType FieldMainType { get; set; }
+        /// <summary>
+        /// A step or an expected result is entered with the test case (a field for input); the
+        /// other kinds are entered while testing.
+        /// </summary>
+        public QuickStyleFieldMainType FieldMainType
+        {
+            get { return _fieldMainType; }
+            set
+            {
+                _fieldMainType = value;
+                IsForInput = value == QuickStyleFieldMainType.Step_Input || value == QuickStyleFieldMainType.ExpectedResult;
+            }
+        }
 
         public bool IsForInput { get; set; }
 
