@@ -9,15 +9,17 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
     using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles.StyleFieldPropertyGridProviders;
     using SybeNix.Runtime.Properties;
+    using ZetaAsync;
 
     /// <summary>
     /// One field (column) of a quick style, either for input (test case) or for output (result).
     /// </summary>
-    public class QuickStyleField : AttributesObjectBase
+    public class QuickStyleField : AttributesObjectBase, IOrderPosition
     {
         private QuickStyle _quickStyle;
         private string _fieldInfoRaw;
         private QuickStyleFieldPropertyGridProviderBase _fieldInfo;
+        private QuickStyleFieldMainType _fieldMainType;
 
         public int QuickStyleID { get; set; }
 
@@ -25,7 +27,19 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
 
         public QuickStyleFieldType FieldType { get; set; }
 
-        public QuickStyleFieldMainType FieldMainType { get; set; }
+        /// <summary>
+        /// A step or an expected result is entered with the test case (a field for input); the
+        /// other kinds are entered while testing.
+        /// </summary>
+        public QuickStyleFieldMainType FieldMainType
+        {
+            get { return _fieldMainType; }
+            set
+            {
+                _fieldMainType = value;
+                IsForInput = value == QuickStyleFieldMainType.Step_Input || value == QuickStyleFieldMainType.ExpectedResult;
+            }
+        }
 
         public bool IsForInput { get; set; }
 
@@ -162,6 +176,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
             row["OrderPosition"] = DBHelper.WriteField(OrderPosition);
             _fieldInfoRaw = fieldInfoRawNow;
             row["FieldInfo"] = DBHelper.WriteField(_fieldInfoRaw);
+        }
+
+        void IOrderPosition.StoreOrderPosition(OrderPositionStoreInformation storeInformation)
+        {
+            Store();
         }
 
         public override string ToString() => Name;
