@@ -95,7 +95,10 @@ namespace VistaDB.Provider
 
         public override object ExecuteScalar()
         {
-            return _inner.ExecuteScalar();
+            using (var reader = ExecuteDbDataReader(CommandBehavior.Default))
+            {
+                return reader.Read() ? reader.GetValue(0) : null;
+            }
         }
 
         public override void Prepare()
@@ -110,7 +113,7 @@ namespace VistaDB.Provider
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
-            return _inner.ExecuteReader(behavior);
+            return new VistaDBDataReader(_inner.ExecuteReader(behavior));
         }
 
         protected override void Dispose(bool disposing)

@@ -29,7 +29,7 @@ namespace SybeNix.Tests.Runtime
 
                 var copied = destination.DataQuerier.ExecuteTable("SELECT [ID], [Title] FROM [TestSuits]");
                 Assert.Single(copied.Rows);
-                Assert.Equal(2L, copied.Rows[0]["ID"]);
+                Assert.Equal(2, copied.Rows[0]["ID"]);
                 Assert.Equal("second", copied.Rows[0]["Title"]);
             }
         }
