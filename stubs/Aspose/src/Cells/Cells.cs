@@ -50,10 +50,11 @@ namespace Aspose.Cells
 
         /// <summary>
         /// Every value as its displayed text; with exportColumnName the first row gives the column names (a blank or repeated one gets a made-up name).
+        /// No row past the last row that holds data (MaxDataRow) is exported.
         /// </summary>
         public DataTable ExportDataTableAsString(int firstRow, int firstColumn, int totalRows, int totalColumns, bool exportColumnName)
         {
-            return Export(_sheet, firstRow + 1, firstColumn + 1, totalRows, totalColumns, exportColumnName);
+            return Export(_sheet, firstRow + 1, firstColumn + 1, Math.Min(totalRows, MaxDataRow + 1 - firstRow), totalColumns, exportColumnName);
         }
 
         internal static DataTable Export(IXLWorksheet sheet, int firstRow, int firstColumn, int totalRows, int totalColumns, bool exportColumnName)
