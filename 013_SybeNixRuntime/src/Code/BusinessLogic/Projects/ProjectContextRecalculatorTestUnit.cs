@@ -1,9 +1,9 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.Projects
 {
-    using System;
     using Ralvenor.VoyagerLibrary.Common.IO;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
+    using SybeNix.Runtime.Code.ThreadPooling;
     using ZetaAsync;
 
     /// <summary>
@@ -35,10 +35,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Projects
 
         private void checkCancel(object item)
         {
-            if (_cancelable != null && _cancelable(item) != CancelMode.Nothing)
-            {
-                throw new OperationCanceledException();
-            }
+            CancelHelper.CheckThrowCancel(_cancelable, item);
         }
     }
 }

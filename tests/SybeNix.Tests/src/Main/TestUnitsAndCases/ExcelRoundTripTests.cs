@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using Ralvenor.VoyagerLibrary.Common.IO;
 using SybeNix.Main.TestUnitsAndCases.ExportImport.Excel;
 using SybeNix.Main.TestUnitsAndCases.ExportImport.Universal;
 using SybeNix.Runtime.Code.AppHost;
@@ -30,7 +31,7 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
                 }
 
                 var file = Path.Combine(folder.Folder.FullName, "export.xlsx");
-                new TestCaseUniversalExporter().Export(null, new TestCaseUniversalExportInformation
+                new TestCaseUniversalExporter().Export(_ => CancelMode.Continue, new TestCaseUniversalExportInformation
                 {
                     SybeNixProject = project, ParentTestUnit = unit, ExportMode = TestCaseUniversalExportMode.Xlsx, ExportFilePath = file,
                     Columns = new[] { TestCaseUniversalExportColumn.TestCaseTitle }
