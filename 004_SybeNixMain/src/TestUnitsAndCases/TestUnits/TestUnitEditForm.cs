@@ -181,8 +181,8 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits
       // The unit keeps its own default preset only when it differs from the effective one or was
       // already set. Example: the effective preset has ID 7 and the own default is null. Keeping 7
       // leaves it null, so the unit goes on using the effective value. Picking ID 9 stores 9. A
-      // null selection or a null effective preset always clears it.
-      if ((selectedPreset == null) || (effectPreset == null) || ((selectedPreset.ID == effectPreset.ID) && ((defaultPreset == null) || (defaultPreset.ID <= 0))))
+      // null selection always clears it; with no effective preset, the picked one is stored.
+      if ((selectedPreset == null) || ((effectPreset != null) && (selectedPreset.ID == effectPreset.ID) && ((defaultPreset == null) || (defaultPreset.ID <= 0))))
       {
         TestUnit.DefaultTestVariantPreset = null;
       }
