@@ -134,7 +134,7 @@ namespace DevExpress.XtraGrid {
             if (mainView is ColumnView view) {
                 syncing = true;
                 if (View != null) ApplyViewOptions();
-                RowCount = view.RowCount;
+                RowCount = Columns.Count > 0 ? view.RowCount : 0;
                 syncing = false;
                 ShowFocusedRow();
                 Invalidate();
