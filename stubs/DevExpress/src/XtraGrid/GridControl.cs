@@ -200,7 +200,8 @@ namespace DevExpress.XtraGrid {
                 if (value != null && type != typeof(object) && !type.IsInstanceOfType(value)) {
                     try { value = Convert.ChangeType(value, Nullable.GetUnderlyingType(type) ?? type); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException) { }
                 }
-                view.SetRowCellValue(e.RowIndex, c, value);
+                if (e.RowIndex == view.DataRowCount) view.AddNewRow(c, value);
+                else view.SetRowCellValue(e.RowIndex, c, value);
             }
         }
 

@@ -91,7 +91,9 @@ namespace DevExpress.XtraGrid.Views.Base {
         public event EventHandler ColumnChanged;
         public event EventHandler Layout;
 
-        public int RowCount => rows.Count;
+        public int RowCount => rows.Count + (ShowsNewItemRow ? 1 : 0);
+        internal virtual bool ShowsNewItemRow => false;
+        internal virtual void RaiseInitNewRow(int rowHandle) { }
         public override int DataRowCount => rows.Count;
 
         internal PropertyDescriptor GetFieldProperty(string fieldName) => string.IsNullOrEmpty(fieldName) ? null : fields.Find(fieldName, true);
@@ -165,8 +167,11 @@ namespace DevExpress.XtraGrid.Views.Base {
         public override object GetRow(int rowHandle) => IsDataRow(rowHandle) ? list[rows[rowHandle]] : null;
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
 
+        /// <summary>An unbound column takes the data source's field of its name where there is one.</summary>
+        bool IsUnbound(GridColumn column) => column.UnboundType != UnboundColumnType.Bound && GetFieldProperty(column.FieldName) == null;
+
         object GetListSourceRowCellValue(int listIndex, GridColumn column) {
-            if (column.UnboundType != UnboundColumnType.Bound) {
+            if (IsUnbound(column)) {
                 var e = new CustomColumnDataEventArgs(column, listIndex, list[listIndex], null, true);
                 CustomUnboundColumnData?.Invoke(this, e);
                 return e.Value;
@@ -182,12 +187,21 @@ namespace DevExpress.XtraGrid.Views.Base {
         public void SetRowCellValue(int rowHandle, GridColumn column, object value) {
             if (!IsDataRow(rowHandle) || column == null) return;
             var row = list[rows[rowHandle]];
-            if (column.UnboundType != UnboundColumnType.Bound)
+            if (IsUnbound(column))
                 CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, rows[rowHandle], row, value, false));
             else GetFieldProperty(column.FieldName)?.SetValue(row, value);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
             RowUpdated?.Invoke(this, new RowObjectEventArgs(rowHandle, row));
             GridControl?.Invalidate();
+        }
+
+        /// <summary>A value entered in the new-item row: adds a row to the data source that takes it.</summary>
+        internal void AddNewRow(GridColumn column, object value) {
+            if (!(list is IBindingList bl) || !bl.AllowNew) return;
+            var row = bl.AddNew();
+            RaiseInitNewRow(GridControl.NewItemRowHandle);
+            SetRowCellValue(GetRowHandle(list.IndexOf(row)), column, value);
+            (row as IEditableObject)?.EndEdit();
         }
 
         public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName), value);

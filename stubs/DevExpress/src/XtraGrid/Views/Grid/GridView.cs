@@ -113,6 +113,9 @@ namespace DevExpress.XtraGrid.Views.Grid {
             return appearance;
         }
 
+        internal override bool ShowsNewItemRow => OptionsView.NewItemRowPosition != NewItemRowPosition.None && OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
+        internal override void RaiseInitNewRow(int rowHandle) => InitNewRow?.Invoke(this, new InitNewRowEventArgs(rowHandle));
+
         internal void RaisePopupMenuShowing(PopupMenuShowingEventArgs e) => PopupMenuShowing?.Invoke(this, e);
 
         public bool IsCellSelect => OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect;
@@ -141,7 +144,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
             var cols = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
             using (var w = new StreamWriter(filePath)) {
                 w.WriteLine(string.Join("\t", cols.Select(c => c.Caption)));
-                for (int h = 0; h < RowCount; h++) w.WriteLine(string.Join("\t", cols.Select(c => GetRowCellDisplayText(h, c))));
+                for (int h = 0; h < DataRowCount; h++) w.WriteLine(string.Join("\t", cols.Select(c => GetRowCellDisplayText(h, c))));
             }
         }
 
