@@ -16,6 +16,18 @@ namespace DevExpress.XtraEditors {
             };
             Combo.DropDown += (s, e) => { if (!IsPopupOpen) ShowPopup(); };
             Combo.DropDownClosed += (s, e) => OnPopupClosed();
+            Combo.DrawItem += (s, e) => {
+                e.DrawBackground();
+                TextRenderer.DrawText(e.Graphics, e.Index >= 0 ? Combo.GetItemText(Combo.Items[e.Index]) : Text, e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            };
+        }
+
+        bool ListOnly => Combo.DropDownStyle == ComboBoxStyle.DropDownList;
+
+        /// <summary>The text of the edit value, also of one that is not in the list.</summary>
+        public override string Text {
+            get => ListOnly && Combo.SelectedIndex < 0 ? Convert.ToString(EditValue) : base.Text;
+            set { base.Text = value; if (ListOnly && Combo.SelectedIndex < 0) EditValue = value; }
         }
 
         protected ComboBox Combo => (ComboBox)Inner;
@@ -48,7 +60,8 @@ namespace DevExpress.XtraEditors {
             if (i >= 0) Combo.SelectedIndex = i;
             else {
                 Combo.SelectedIndex = -1;
-                if (Combo.DropDownStyle != ComboBoxStyle.DropDownList) base.ShowValueCore(value);
+                if (!ListOnly) base.ShowValueCore(value);
+                else Combo.Invalidate();
             }
         }
 
@@ -63,6 +76,7 @@ namespace DevExpress.XtraEditors {
             base.ApplyProperties();
             Inner.Visible = true;
             Combo.DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            Combo.DrawMode = ListOnly ? DrawMode.OwnerDrawFixed : DrawMode.Normal;
             Combo.Enabled = !Properties.ReadOnly;
             Combo.MaxDropDownItems = Math.Max(1, Properties.DropDownRows);
             Combo.Sorted = Properties.Sorted;
