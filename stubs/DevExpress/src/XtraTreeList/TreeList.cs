@@ -228,18 +228,24 @@ namespace DevExpress.XtraTreeList {
                 SelectedNode = value?.ViewNode;
                 syncing = false;
                 if (!Selection.Contains(value) || Selection.Count > 1) Selection.Set(value);
+                else ShowSelection();
                 FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value));
             }
         }
 
 
         internal void OnSelectionChanged() {
+            ShowSelection();
+            SelectionChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Colours the selected nodes other than the focused one, which the tree view shows itself.</summary>
+        void ShowSelection() {
             foreach (var n in NodesIterator.All()) {
                 var sel = Selection.Contains(n) && n != focusedNode;
                 n.ViewNode.BackColor = sel ? SystemColors.Highlight : Color.Empty;
-                if (!n.ViewNode.ForeColor.IsEmpty && n.ViewNode.ForeColor != SystemColors.HighlightText || sel) n.ViewNode.ForeColor = sel ? SystemColors.HighlightText : Color.Empty;
+                if (sel || n.ViewNode.ForeColor == SystemColors.HighlightText) n.ViewNode.ForeColor = sel ? SystemColors.HighlightText : Color.Empty;
             }
-            SelectionChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public TreeListHitInfo CalcHitInfo(Point point) {
@@ -299,8 +305,9 @@ namespace DevExpress.XtraTreeList {
 
         void SortIfNeeded() {
             if (!Columns.Any(c => c.SortOrder != SortOrder.None)) return;
-            if (TreeViewNodeSorter == null) TreeViewNodeSorter = new NodeComparer(this);
-            Sort();
+            TreeViewNodeSorter = new NodeComparer(this);
+            TreeViewNodeSorter = null;
+            Sorted = false;
         }
 
         internal int CompareNodes(TreeListNode a, TreeListNode b) {
