@@ -12,7 +12,7 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
     public class QuickGridNewRowTests
     {
         [Fact]
-        public void Steps_typed_into_the_new_item_row_of_the_quick_grid_are_stored_as_the_steps_of_the_test_case()
+        public void Steps_typed_into_the_new_item_row_of_the_quick_grid_are_stored_as_the_steps_of_a_new_test_case()
         {
             using (var folder = new ProjectFolder())
             using (var form = new Form())
@@ -27,8 +27,7 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
                 testCase.Title = "Locked account";
                 testCase.IsQuick = true;
                 testCase.QuickStyle = ((IQuickStyleDefaultAware)unit).EffectiveDefaultQuickStyleForNewTestCases;
-                TestCaseController.CreateDefaultVariants(testCase, unit.EffectiveDefaultTestVariantPreset);
-                testCase.Store();
+                TestCaseController.EnsurePrimaryVariant(testCase, unit.EffectiveDefaultTestVariantPreset);
 
                 control.Initialize(testCase, testCase.PrimaryVariant);
                 control.FillItemToControls();
@@ -43,6 +42,7 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
                     grid.EndEdit();
                 }
                 control.FillControlsToItem();
+                testCase.Store();
 
                 Assert.Equal(3, grid.RowCount);
                 Assert.Equal("Type a wrong password three times", grid.Rows[0].Cells[0].Value);

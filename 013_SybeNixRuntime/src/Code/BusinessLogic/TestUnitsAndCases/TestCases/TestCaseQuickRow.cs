@@ -86,6 +86,19 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             OrderPosition = DBHelper.ReadField(row["OrderPosition"], 0);
         }
 
+        /// <summary>
+        /// A row of a new test case's variant first stores the case, which stores its variants.
+        /// </summary>
+        public override void Store()
+        {
+            if (_variant != null && IsNullOrEmpty(_variant))
+            {
+                _variant.TestCase?.StoreIfEmpty();
+            }
+
+            base.Store();
+        }
+
         protected override void Store(DataRow row)
         {
             base.Store(row);
