@@ -116,8 +116,10 @@ namespace SybeNix.Main.TestPlansAndRuns.TestEnvironments
 
         private void testEnvironmentEditForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Runs on every close, whether OK or Cancel.
+            // Runs on every close, whether OK or Cancel; OK takes the edits into the environment,
+            // which the caller then stores.
             WinFormsPersistanceHelper.SaveState(this);
+            if (DialogResult == DialogResult.OK) FillControlsToItem();
         }
 
         private void TestEnvironmentEditForm_Shown(object sender, EventArgs e)
