@@ -25,7 +25,6 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
                     field.QuickStyle = style;
                     field.Name = name;
                     field.FieldMainType = name == "Action" ? QuickStyleFieldMainType.Step_Input : QuickStyleFieldMainType.ExpectedResult;
-                    field.IsForInput = true;
                     field.Store();
                 }
 

@@ -23,7 +23,6 @@ namespace SybeNix.Tests.Runtime.Quicks
                     field.QuickStyle = style;
                     field.Name = name;
                     field.FieldMainType = name == "Step" ? QuickStyleFieldMainType.Step_Input : QuickStyleFieldMainType.ExpectedResult;
-                    field.IsForInput = true;
                     field.OrderPosition = name == "Step" ? 2 : 1;
                     if (name != "Step")
                     {

@@ -9,11 +9,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
     using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles.StyleFieldPropertyGridProviders;
     using SybeNix.Runtime.Properties;
+    using ZetaAsync;
 
     /// <summary>
     /// One field (column) of a quick style, either for input (test case) or for output (result).
     /// </summary>
-    public class QuickStyleField : AttributesObjectBase
+    public class QuickStyleField : AttributesObjectBase, IOrderPosition
     {
         private QuickStyle _quickStyle;
         private string _fieldInfoRaw;
@@ -27,7 +28,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
 
         public QuickStyleFieldMainType FieldMainType { get; set; }
 
-        public bool IsForInput { get; set; }
+        /// <summary>
+        /// Whether the field is entered with the test case (a step input or the expected result)
+        /// rather than while testing; it follows the main type the field edit form sets.
+        /// </summary>
+        public bool IsForInput => FieldMainType == QuickStyleFieldMainType.Step_Input || FieldMainType == QuickStyleFieldMainType.ExpectedResult;
 
         public int OrderPosition { get; set; }
 
@@ -94,7 +99,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
             Name = source.Name;
             FieldType = source.FieldType;
             FieldMainType = source.FieldMainType;
-            IsForInput = source.IsForInput;
             OrderPosition = source.OrderPosition;
             _fieldInfoRaw = source.fieldInfoRawNow;
             _fieldInfo = null;
@@ -140,7 +144,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
             Name = DBHelper.ReadFieldString(row["Name"]);
             FieldType = (QuickStyleFieldType)DBHelper.ReadField(row["FieldType"], 0);
             FieldMainType = (QuickStyleFieldMainType)DBHelper.ReadField(row["FieldMainType"], 0);
-            IsForInput = DBHelper.ReadField(row["IsForInput"], false);
             OrderPosition = DBHelper.ReadField(row["OrderPosition"], 0);
             _fieldInfoRaw = DBHelper.ReadFieldString(row["FieldInfo"]);
             _fieldInfo = null;
@@ -163,6 +166,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
             _fieldInfoRaw = fieldInfoRawNow;
             row["FieldInfo"] = DBHelper.WriteField(_fieldInfoRaw);
         }
+
+        /// <summary>
+        /// The fields list of the quick style edit form renumbers its rows through this.
+        /// </summary>
+        void IOrderPosition.StoreOrderPosition(OrderPositionStoreInformation storeInformation) => Store();
 
         public override string ToString() => Name;
     }
