@@ -20,7 +20,12 @@ namespace SybeNix.Main.Backup
             {
                 // The backup worker asks for both on its own thread; they run on the window's thread,
                 // which owns the project that the main window reads.
-                form.Initialize(() => form.Invoke(new System.Action(() => project.Close(null, true))), () => form.Invoke(new System.Action(() => project.Load(folder))));
+                form.Initialize(() => form.Invoke(new System.Action(() => project.Close(null, true))), () => form.Invoke(new System.Action(() =>
+                {
+                    // The project was just backed up: its reload asks for no backup.
+                    MainHost.Current.MainForm.OneIgnoreBackup = true;
+                    project.Load(folder);
+                })));
                 form.ShowDialog(owner);
             }
         }
@@ -34,6 +39,8 @@ namespace SybeNix.Main.Backup
             {
                 if (form.ShowDialog(owner) == DialogResult.OK && form.ProjectPathToLoad != null)
                 {
+                    // A project restored from a backup asks for no backup when it opens.
+                    MainHost.Current.MainForm.OneIgnoreBackup = true;
                     loadProject(form.ProjectPathToLoad);
                 }
             }

@@ -583,9 +583,12 @@ namespace SybeNix.Main.Backup
             {
                 _backupArchiveFiles.Clear();
             }
-            // Only files matching "Backup - *.zip", in any subfolder, are listed. Other archives
-            // can be added only through the Open button.
-            ZlpFileInfo[] zlpFilesForProject = MainHost.Current.FolderStorageManager.BackupFolder.GetFiles("Backup - *.zip", SearchOption.AllDirectories);
+            // Only files matching "Backup - *.zip", in any subfolder of the destination that the
+            // loaded project's backup settings name (else the default folder), are listed. Other
+            // archives can be added only through the Open button.
+            var project = MainHost.Current.CurrentProject;
+            var backupFolder = project.IsLoaded ? new ProjectBackupSettings(project, MainHost.Current).GetDestinationFolderPath(true) : MainHost.Current.FolderStorageManager.BackupFolder;
+            ZlpFileInfo[] zlpFilesForProject = backupFolder.GetFiles("Backup - *.zip", SearchOption.AllDirectories);
             // CheckThrowCancel throws when cancellation is pending. The completion handler treats
             // that exception as cancellation.
             checkThrowWantCancelFillBackgroundWorker();
