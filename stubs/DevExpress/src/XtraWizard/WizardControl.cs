@@ -151,10 +151,11 @@ namespace DevExpress.XtraWizard {
             if (!e.Cancel) CloseForm(DialogResult.Cancel);
         }
 
+        /// <summary>Closes the form; a result that the click handler already set holds, as with the form's own accept and cancel buttons.</summary>
         void CloseForm(DialogResult result) {
             var form = FindForm();
             if (form == null) return;
-            form.DialogResult = result;
+            if (form.DialogResult == DialogResult.None) form.DialogResult = result;
             if (!form.Modal) form.Close();
         }
 
