@@ -439,6 +439,13 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew
 
         public TreeListNode AddToParentNode(TreeListNode parentNode)
         {
+            // Only a child that is not loaded yet is added: one that the parent's expand has just
+            // loaded from the store keeps its node.
+            foreach (TreeListNode loaded in parentNode.Nodes)
+            {
+                if (Item != null && Item.ID > 0 && (loaded.Tag as TreeItemHolderBase)?.Item?.UniqueID == Item.UniqueID) return loaded;
+            }
+
             // Parent handlers are copied before the node is appended, so the NotifyAdded call
             // inside UpdateToNode already raises AfterUpdateToNode for them. The parent must be a
             // holder, because this cast throws on any other Tag.
