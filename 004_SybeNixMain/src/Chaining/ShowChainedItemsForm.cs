@@ -207,11 +207,12 @@ namespace SybeNix.Main.Chaining
                 {
                 if (sender is GridView view)
                     {
-                    // Bolds any row whose displayed ID equals the current element's ID.
+                    // Bolds the current element's row: the same ID in the same table.
                     long currentItemId = ConvertHelper.ToInt32(view.GetRowCellDisplayText(e.RowHandle,
                                                                                           view.Columns[
                                                                                               "ChainItemID"]));
-                    if (currentItemId == _chainElement.ChainItemID)
+                    if (currentItemId == _chainElement.ChainItemID
+                        && ((Wrapper)view.GetRow(e.RowHandle)).ChainElement.ChainItemTableName == _chainElement.ChainItemTableName)
                         e.Appearance.Font = SkinHelper.StandardFontBold;
                     }
                 }
