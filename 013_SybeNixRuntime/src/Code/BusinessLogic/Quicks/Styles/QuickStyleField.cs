@@ -19,7 +19,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
         private QuickStyle _quickStyle;
         private string _fieldInfoRaw;
         private QuickStyleFieldPropertyGridProviderBase _fieldInfo;
-        private QuickStyleFieldMainType _fieldMainType;
 
         public int QuickStyleID { get; set; }
 
@@ -27,21 +26,13 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
 
         public QuickStyleFieldType FieldType { get; set; }
 
-        /// <summary>
-        /// A step or an expected result is entered with the test case (a field for input); the
-        /// other kinds are entered while testing.
-        /// </summary>
-        public QuickStyleFieldMainType FieldMainType
-        {
-            get { return _fieldMainType; }
-            set
-            {
-                _fieldMainType = value;
-                IsForInput = value == QuickStyleFieldMainType.Step_Input || value == QuickStyleFieldMainType.ExpectedResult;
-            }
-        }
+        public QuickStyleFieldMainType FieldMainType { get; set; }
 
-        public bool IsForInput { get; set; }
+        /// <summary>
+        /// Whether the field is entered with the test case (a step input or the expected result)
+        /// rather than while testing; it follows the main type the field edit form sets.
+        /// </summary>
+        public bool IsForInput => FieldMainType == QuickStyleFieldMainType.Step_Input || FieldMainType == QuickStyleFieldMainType.ExpectedResult;
 
         public int OrderPosition { get; set; }
 
@@ -108,7 +99,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
             Name = source.Name;
             FieldType = source.FieldType;
             FieldMainType = source.FieldMainType;
-            IsForInput = source.IsForInput;
             OrderPosition = source.OrderPosition;
             _fieldInfoRaw = source.fieldInfoRawNow;
             _fieldInfo = null;
@@ -154,7 +144,6 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
             Name = DBHelper.ReadFieldString(row["Name"]);
             FieldType = (QuickStyleFieldType)DBHelper.ReadField(row["FieldType"], 0);
             FieldMainType = (QuickStyleFieldMainType)DBHelper.ReadField(row["FieldMainType"], 0);
-            IsForInput = DBHelper.ReadField(row["IsForInput"], false);
             OrderPosition = DBHelper.ReadField(row["OrderPosition"], 0);
             _fieldInfoRaw = DBHelper.ReadFieldString(row["FieldInfo"]);
             _fieldInfo = null;
@@ -178,10 +167,10 @@ namespace SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles
             row["FieldInfo"] = DBHelper.WriteField(_fieldInfoRaw);
         }
 
-        void IOrderPosition.StoreOrderPosition(OrderPositionStoreInformation storeInformation)
-        {
-            Store();
-        }
+        /// <summary>
+        /// The fields list of the quick style edit form renumbers its rows through this.
+        /// </summary>
+        void IOrderPosition.StoreOrderPosition(OrderPositionStoreInformation storeInformation) => Store();
 
         public override string ToString() => Name;
     }
