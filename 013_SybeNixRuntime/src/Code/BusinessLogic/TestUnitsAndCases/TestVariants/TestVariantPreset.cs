@@ -29,6 +29,11 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants
         public TestVariantPresetValueGroupCollection PresetValueGroups =>
             IsEmpty ? new TestVariantPresetValueGroupCollection() : Project.TestVariantManager.GetTestVariantPresetValueGroups(this);
 
+        /// <summary>
+        /// How many value groups it has, as the presets list shows.
+        /// </summary>
+        public int PresetValueGroupsCount => PresetValueGroups.Count;
+
         public void RemoveAllValueGroups()
         {
             foreach (var group in PresetValueGroups)

@@ -105,6 +105,9 @@ namespace DevExpress.XtraGrid.Views.Base {
                 : list != null && list.Count > 0 ? TypeDescriptor.GetProperties(list[0])
                 : list != null ? TypeDescriptor.GetProperties(ListBindingHelper.GetListItemType(list))
                 : new PropertyDescriptorCollection(null);
+            // As the grid's AutoPopulateColumns (on by default) does: a view without columns gets
+            // one for each field of the data source bound to it.
+            if (Columns.Count == 0) PopulateColumns();
             RefreshData();
         }
 
