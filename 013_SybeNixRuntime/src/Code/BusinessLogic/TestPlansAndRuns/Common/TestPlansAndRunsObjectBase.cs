@@ -10,14 +10,25 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common
     using SybeNix.Runtime.Code.BusinessLogic.Base;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
     using SybeNix.Runtime.Code.BusinessObjects.Base;
+    using ZetaAsync;
 
     /// <summary>
     /// Base of the objects of test plans and runs: one row each, written and read again by ID,
     /// with its order position. Not stored yet while its ID is 0 (IsEmpty).
     /// </summary>
-    public abstract class TestPlansAndRunsObjectBase : DBObjectBase
+    public abstract class TestPlansAndRunsObjectBase : DBObjectBase, IOrderPosition, IComparable
     {
         public int OrderPosition { get; set; }
+
+        /// <summary>
+        /// Siblings sort by their order positions, as moving them up or down sets these.
+        /// </summary>
+        public int CompareTo(object obj) => OrderPosition.CompareTo(((IOrderPosition)obj).OrderPosition);
+
+        public void StoreOrderPosition(OrderPositionStoreInformation storeInformation)
+        {
+            Store();
+        }
 
         public bool IsEmpty => ID <= 0;
 

@@ -11,6 +11,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     using SybeNix.Runtime.Code.BusinessLogic.Path;
     using SybeNix.Runtime.Code.BusinessLogic.Quicks.Styles;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
+    using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
@@ -23,7 +24,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     /// A test case as planned in a planned test unit: the test case's texts as they were when it
     /// was planned, the tester's remarks for all its variants, and its planned variants.
     /// </summary>
-    public class PlannedTestCase : TestPlansAndRunsHierarchyObjectBase, ITestResultAware, IVisualPathProvider, IChainElement, IBugTrackerAware, ITitle
+    public class PlannedTestCase : PlannedOrderPositionObjectBase, ITestResultAware, IVisualPathProvider, IChainElement, IBugTrackerAware, ITitle
     {
         public IDynamicSettingsProvider ParentDynamicSettingsProvider => (IDynamicSettingsProvider)TestRun ?? Project;
 
@@ -287,6 +288,13 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         public override IHierarchy ParentHierarchyItem => PlannedTestUnit;
 
         public override IHierarchy[] ChildHierarchyItems => new IHierarchy[0];
+
+        public override IOrderPositionExtended ParentOrderPositionItem => PlannedTestUnit;
+
+        public override IOrderPositionExtended[] ChildOrderPositionItems => PlannedTestCaseVariants.ToArray<IOrderPositionExtended>();
+
+        public override IOrderPositionExtended[] SiblingOrderPositionItems =>
+            PlannedTestUnit?.ChildOrderPositionItems ?? new IOrderPositionExtended[] { this };
 
         protected override void SetParent(IHierarchy parent)
         {

@@ -1,9 +1,13 @@
 namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
 {
+    using System;
     using System.Collections.Generic;
     using System.Data;
     using System.Linq;
     using Ralvenor.VoyagerLibrary.Data;
+    using ZetaAsync;
+    using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
+    using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
@@ -13,11 +17,13 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     /// <summary>
     /// One variant of a planned test case, the thing a tester gives a result: in a test run it
     /// holds its own result item; in a plan's template it shows the result that wins over the
-    /// plan's counted runs.
+    /// plan's counted runs. It stands below its planned test case, ordered among its siblings.
     /// </summary>
-    public class PlannedTestCaseVariant : TestPlansAndRunsObjectBase, ITestResultAware, ITitle
+    public class PlannedTestCaseVariant : TestPlansAndRunsObjectBase, ITestResultAware, ITitle, IOrderPositionExtended
     {
         private PlannedTestCaseResultItem _resultItem;
+
+        private string _parentHierarchyIDs;
 
         public int PlannedTestCaseID { get; set; }
 
@@ -208,6 +214,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
             TestCaseExpectedResultsDescription = DBHelper.ReadFieldString(row["TestCaseExpectedResultsDescription"]);
             IsPrimary = DBHelper.ReadField(row["IsPrimary"], false);
             ElementName = DBHelper.ReadFieldString(row["ElementName"]);
+            ParentHierarchyOrderPositions = DBHelper.ReadFieldString(row["ParentHierarchyOrderPositions"]);
+            HeadingNumber = DBHelper.ReadFieldString(row["HeadingNumber"]);
         }
 
         protected override void Store(DataRow row)
@@ -221,6 +229,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
             row["TestCaseExpectedResultsDescription"] = DBHelper.WriteField(TestCaseExpectedResultsDescription);
             row["IsPrimary"] = IsPrimary;
             row["ElementName"] = DBHelper.WriteField(ElementName);
+            row["ParentHierarchyOrderPositions"] = DBHelper.WriteField(ParentHierarchyOrderPositions);
+            row["HeadingNumber"] = DBHelper.WriteField(HeadingNumber);
         }
 
         /// <summary>
@@ -245,6 +255,76 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         public override string ToString()
         {
             return TitleIntelligent;
+        }
+
+        public int HierarchyItemID => ID;
+
+        public string HierarchyItemTypeName => GetType().Name;
+
+        public IHierarchy ParentHierarchyItem => PlannedTestCase;
+
+        public IHierarchy[] ChildHierarchyItems => new IHierarchy[0];
+
+        public string ParentHierarchyIDs =>
+            _parentHierarchyIDs ?? (_parentHierarchyIDs = HierarchyHelper.RecalculateParentHierarchyIDs(this));
+
+        public int ParentHierarchyItemID => PlannedTestCaseID;
+
+        public bool DoParticipateInResultCumulation => true;
+
+        public HierarchyRootType RootType => HierarchyRootType.TestPlan;
+
+        public void RecalculateParentHierarchyIDs()
+        {
+            _parentHierarchyIDs = HierarchyHelper.RecalculateParentHierarchyIDs(this);
+        }
+
+        public void SetAndStoreNewParent(IHierarchy parent, AsynchronousMode asynchronousMode)
+        {
+            PlannedTestCase = (PlannedTestCase)parent;
+            Store();
+        }
+
+        public string ParentHierarchyOrderPositions { get; set; }
+
+        public string HeadingNumber { get; set; }
+
+        public string FullOwnHierarchyOrderPositions =>
+            ParentHierarchyOrderPositions + OrderPositionHelper.FormatOrderPosition(OrderPosition);
+
+        public int SiblingIndex => OrderPositionHelper.GetSiblingIndex(this);
+
+        public int OrderPositionExtendedItemID => ID;
+
+        public string OrderPositionExtendedItemTypeName => GetType().Name;
+
+        string IOrderPositionExtended.OrderPositionExtendedItemTableName => TableName;
+
+        public IOrderPositionExtended ParentOrderPositionItem => PlannedTestCase;
+
+        public IOrderPositionExtended[] ChildOrderPositionItems => new IOrderPositionExtended[0];
+
+        public IOrderPositionExtended[] SiblingOrderPositionItems => PlannedTestCase?.ChildOrderPositionItems ?? new IOrderPositionExtended[] { this };
+
+        public void RecalculateParentHierarchyOrderPositions(AsynchronousMode asynchronousMode)
+        {
+            OrderPositionHelper.RecalculateParentHierarchyOrderPositions(this);
+        }
+
+        public void RecalculateChildHierarchyOrderPositions(AsynchronousMode asynchronousMode)
+        {
+            OrderPositionHelper.RecalculateAndStoreChildHierarchyOrderPositions(this);
+        }
+
+        public void RecalculateHeadingNumbers(AsynchronousMode asynchronousMode, Action successfullyFinished)
+        {
+            OrderPositionHelper.RecalculateAndStoreHeadingNumbers(this);
+            successfullyFinished?.Invoke();
+        }
+
+        public void StoreParentHierarchyOrderPositionsAndHeadingNumbers(AsynchronousMode asynchronousMode)
+        {
+            OrderPositionHelper.StoreParentHierarchyOrderPositionsAndHeadingNumber(this);
         }
 
         public override List<KeyValuePair<string, string>> GetPropertyGridInformation()

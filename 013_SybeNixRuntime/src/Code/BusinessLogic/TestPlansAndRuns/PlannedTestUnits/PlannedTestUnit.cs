@@ -7,6 +7,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
     using Ralvenor.VoyagerLibrary.Data;
     using SybeNix.Runtime.Code.BusinessLogic.Path;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
+    using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestPlans;
@@ -18,7 +19,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
     /// A test unit as planned in a plan's template or copied into a test run, holding planned
     /// test cases and further planned test units.
     /// </summary>
-    public class PlannedTestUnit : TestPlansAndRunsHierarchyObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider, ITitle
+    public class PlannedTestUnit : PlannedOrderPositionObjectBase, IPlannedTestCaseVariantsDeepProvider, ITestResultAware, IVisualPathProvider, ITitle
     {
         public string Title { get; set; }
 
@@ -202,6 +203,13 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestUnits
             (IHierarchy)Parent ?? (IsTemplateContext ? (IHierarchy)TestPlan : TestRun);
 
         public override IHierarchy[] ChildHierarchyItems => Concat(ChildPlannedTestUnits, PlannedTestCases);
+
+        public override IOrderPositionExtended ParentOrderPositionItem => Parent;
+
+        public override IOrderPositionExtended[] ChildOrderPositionItems => ChildHierarchyItems.Cast<IOrderPositionExtended>().ToArray();
+
+        public override IOrderPositionExtended[] SiblingOrderPositionItems => Parent?.ChildOrderPositionItems ??
+            Project.TestRunManager.GetRootPlannedTestUnits(TestPlan, TestRun).ToArray<IOrderPositionExtended>();
 
         /// <summary>
         /// Below another planned test unit it takes that one's plan and run; directly below a run

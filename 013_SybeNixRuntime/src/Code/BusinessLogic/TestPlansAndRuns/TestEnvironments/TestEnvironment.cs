@@ -29,7 +29,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestEnvironments
         /// <summary>
         /// Environments sort by their names, as the tree shows them.
         /// </summary>
-        public int CompareTo(object obj) => string.Compare(TitleIntelligent, (obj as TestEnvironment)?.TitleIntelligent, StringComparison.OrdinalIgnoreCase);
+        public new int CompareTo(object obj) => string.Compare(TitleIntelligent, (obj as TestEnvironment)?.TitleIntelligent, StringComparison.OrdinalIgnoreCase);
 
         public int TestPlanID { get; set; }
 
