@@ -1,0 +1,46 @@
+using System.Linq;
+using SybeNix.Main.Helper.ExtendedControl;
+using SybeNix.Main.Helper.ExtendedTree;
+using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew;
+using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestPlansAndRuns;
+using SybeNix.Tests.Main.AppHost;
+using Xunit;
+
+namespace SybeNix.Tests.Main.TestPlansAndRuns
+{
+    public class PlannedTestCaseMoveTests
+    {
+        [Fact]
+        public void A_planned_test_case_moved_up_in_the_tree_is_stored_before_its_sibling()
+        {
+            using (var hostProject = new MainHostProject())
+            using (var tree = new ExtendedTreeListControl())
+            {
+                var project = hostProject.MainHost.CurrentProject;
+                var plan = project.TestPlanManager.CreateNewTestPlan();
+                plan.Name = "Smoke test";
+                plan.Store();
+                var unit = project.TestRunManager.CreateNewPlannedTestUnit();
+                unit.Title = "Accounts";
+                unit.TestPlan = plan;
+                unit.Store();
+                var context = new TreeItemHolderContext(null);
+                var unitNode = tree.AppendNode(new object[] { unit.Title }, null, new PlannedTestUnitTreeItemHolder(context) { Item = unit });
+                foreach (var title in new[] { "Log in", "Log out" })
+                {
+                    var testCase = project.TestRunManager.CreateNewPlannedTestCase();
+                    testCase.TestCaseTitle = title;
+                    testCase.PlannedTestUnit = unit;
+                    testCase.Store();
+                    tree.AppendNode(new object[] { title }, unitNode, new PlannedTestCaseTreeItemHolder(context) { Item = testCase });
+                }
+
+                tree.DoMoveElement(unitNode.Nodes[1], MoveDirection.Up);
+
+                var stored = project.TestRunManager.GetPlannedTestUnitByID(unit.ID).PlannedTestCases;
+                Assert.Equal(new[] { "Log out", "Log in" }, stored.Select(c => c.TestCaseTitle));
+                Assert.Equal(new[] { "1.1", "1.2" }, stored.Select(c => c.HeadingNumber));
+            }
+        }
+    }
+}
