@@ -1,0 +1,76 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
+using SybeNix.Main.TestUnitsAndCases.TestVariantPresets;
+using SybeNix.Main.TestUnitsAndCases.TestVariants;
+using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
+using SybeNix.Tests.Main.AppHost;
+using Xunit;
+
+namespace SybeNix.Tests.Main.TestUnitsAndCases
+{
+    public class TestVariantPresetEditFormTests
+    {
+        [Fact]
+        public void The_preset_edit_form_shows_the_value_of_each_assigned_combination()
+        {
+            using (var hostProject = new MainHostProject())
+            using (var form = new TestVariantPresetEditFormNew())
+            {
+                form.Initialize(presetWithChrome(hostProject.MainHost.CurrentProject));
+                form.Show();
+
+                var view = (GridView)all(form).OfType<GridControl>().Single(g => g.Name == "assignedVariantsGridControl").MainView;
+                Assert.Equal(new[] { "Chrome" }, Enumerable.Range(0, view.DataRowCount).Select(row => view.GetRowCellDisplayText(row, "Browser")));
+            }
+        }
+
+        [Fact]
+        public void The_presets_page_shows_how_many_value_groups_each_preset_has()
+        {
+            using (var hostProject = new MainHostProject())
+            using (var form = new TestVariantsForm())
+            {
+                presetWithChrome(hostProject.MainHost.CurrentProject);
+                form.Show();
+                var presetsControl = all(form).OfType<TestVariantPresetsControl>().Single();
+                all(form).OfType<XtraTabControl>().Single().SelectedTabPage = (XtraTabPage)presetsControl.Parent;
+                Application.DoEvents();
+
+                var view = (GridView)all(presetsControl).OfType<GridControl>().Single().MainView;
+                Assert.Equal("1", view.GetRowCellDisplayText(0, "PresetValueGroupsCount"));
+            }
+        }
+
+        private static TestVariantPreset presetWithChrome(SybeNix.Runtime.Code.BusinessLogic.Projects.Project project)
+        {
+            var manager = project.TestVariantManager;
+            var variant = manager.CreateNewTestVariant();
+            variant.Title = "Browser";
+            variant.Store();
+            var value = manager.CreateNewTestVariantValue();
+            value.Title = "Chrome";
+            value.TestVariant = variant;
+            value.Store();
+            var preset = manager.CreateNewTestVariantPreset();
+            preset.Name = "Browsers";
+            preset.UICategoryName = "Web";
+            preset.Store();
+            var group = manager.CreateNewTestVariantPresetValueGroup();
+            group.Preset = preset;
+            group.IsPrimary = true;
+            group.Store();
+            var presetValue = manager.CreateNewTestVariantPresetValue();
+            presetValue.TestVariantPresetValueGroup = group;
+            presetValue.TestVariantValue = value;
+            presetValue.Store();
+            return preset;
+        }
+
+        private static IEnumerable<Control> all(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(all(c)));
+    }
+}
