@@ -276,14 +276,15 @@ namespace SybeNix.Main.TestUnitsAndCases.TestVariantPresets
                     }
                 }
             }
-            // Only rows not marked Delete count here. If none is primary and the table has rows,
-            // the group of the table's first row is made primary and stored.
+            // Only rows not marked Delete count here. If none is primary, the group of the first
+            // row not marked Delete is made primary and stored.
             if (!anyIsPrimary)
             {
                 table = (DataTable)assignedVariantsGridControl.DataSource;
-                if (table.Rows.Count > 0)
+                var firstKeptRow = table.Rows.Cast<DataRow>().FirstOrDefault(r => AssignedTestVariantPresetCombinationHelper.GetAction(r) != ActionToDo.Delete);
+                if (firstKeptRow != null)
                 {
-                    var firstRow = AssignedTestVariantPresetCombinationHelper.GetModel(table.Rows[0]);
+                    var firstRow = AssignedTestVariantPresetCombinationHelper.GetModel(firstKeptRow);
                     firstRow.PresetValueGroup.IsPrimary = true;
                     firstRow.PresetValueGroup.Store(null);
                 }

@@ -29,6 +29,44 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
         }
 
         [Fact]
+        public void A_combination_removed_in_the_preset_edit_form_leaves_the_grid_and_is_not_stored_again()
+        {
+            using (var hostProject = new MainHostProject())
+            using (var form = new TestVariantPresetEditFormNew())
+            {
+                var manager = hostProject.MainHost.CurrentProject.TestVariantManager;
+                var preset = presetWithChrome(hostProject.MainHost.CurrentProject);
+                var firefox = manager.CreateNewTestVariantValue();
+                firefox.Title = "Firefox";
+                firefox.TestVariant = manager.GetAllTestVariants().Single();
+                firefox.Store();
+                var group = manager.CreateNewTestVariantPresetValueGroup();
+                group.Preset = preset;
+                group.OrderPosition = 1;
+                group.Store();
+                var presetValue = manager.CreateNewTestVariantPresetValue();
+                presetValue.TestVariantPresetValueGroup = group;
+                presetValue.TestVariantValue = firefox;
+                presetValue.Store();
+                form.Initialize(preset);
+                form.Show();
+                var grid = all(form).OfType<GridControl>().Single(g => g.Name == "assignedVariantsGridControl");
+                all(form).OfType<XtraTabControl>().Single().SelectedTabPage = all(form).OfType<XtraTabPage>().Single(p => all(p).Contains(grid));
+                var view = (GridView)grid.MainView;
+                view.ClearSelection();
+                view.SelectRow(0);
+
+                all(form).OfType<Button>().Single(b => b.Name == "buttonRemove").PerformClick();
+                Assert.Equal(new[] { "Firefox" }, Enumerable.Range(0, view.DataRowCount).Select(row => view.GetRowCellDisplayText(row, "Browser")));
+                all(form).OfType<Button>().Single(b => b.Name == "buttonOK").PerformClick();
+
+                var stored = manager.GetTestVariantPresetByID(preset.ID).PresetValueGroups;
+                Assert.Equal(new[] { firefox.ID }, stored.Select(g => g.PresetValues.Single().TestVariantValueID));
+                Assert.True(stored.Single().IsPrimary);
+            }
+        }
+
+        [Fact]
         public void The_presets_page_shows_how_many_value_groups_each_preset_has()
         {
             using (var hostProject = new MainHostProject())

@@ -120,8 +120,9 @@ namespace DevExpress.XtraGrid.Views.Base {
         public override void RefreshData() {
             if (IsUpdating) return;
             var focused = focusedRowHandle >= 0 && focusedRowHandle < rows.Count ? rows[focusedRowHandle] : -1;
-            var all = Enumerable.Range(0, list?.Count ?? 0);
-            rows = all.Where(RowVisible).ToList();
+            // While the rows are filtered, a row handle is the row's index in the data source.
+            rows = Enumerable.Range(0, list?.Count ?? 0).ToList();
+            rows = rows.Where(RowVisible).ToList();
             var sorts = Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex)
                 .Concat(Columns.Where(c => c.GroupIndex < 0 && c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.SortIndex)).ToList();
             if (sorts.Count > 0) rows.Sort((a, b) => CompareRows(a, b, sorts));
