@@ -9,7 +9,7 @@ namespace SybeNix.Tests.Main.TestPlansAndRuns
     public class PlannedVariantSearchTests
     {
         [Fact]
-        public void Find_in_all_names_a_planned_variant_found_by_its_steps_after_its_test_case_while_variants_are_off()
+        public void Find_in_all_names_and_places_a_planned_variant_found_by_its_steps_as_its_test_case_while_variants_are_off()
         {
             using (var hostProject = new MainHostProject())
             {
@@ -33,10 +33,10 @@ namespace SybeNix.Tests.Main.TestPlansAndRuns
 
                 var found = new List<string>();
                 var worker = new BackgroundWorker { WorkerReportsProgress = true };
-                worker.ProgressChanged += (sender, e) => found.Add(((SearchForAllResultItem)e.UserState).Name);
+                worker.ProgressChanged += (sender, e) => found.Add(((SearchForAllResultItem)e.UserState).Name + " in " + ((SearchForAllResultItem)e.UserState).Path);
                 SearchForAllController.PerformSearch(worker, new SearchForAllInfo { SearchFor = "reset", SearchIn = SearchForAllInWhat.EntireTree }, project);
 
-                Assert.Equal(new[] { "Log in" }, found);
+                Assert.Equal(new[] { "Log in in Smoke test / Accounts" }, found);
             }
         }
     }

@@ -8,6 +8,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     using ZetaAsync;
     using SybeNix.Runtime.Code.BusinessLogic.Hierarchy;
     using SybeNix.Runtime.Code.BusinessLogic.OrderPositions;
+    using SybeNix.Runtime.Code.BusinessLogic.Path;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.Common;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults;
     using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestResults.Cumulation;
@@ -19,7 +20,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
     /// holds its own result item; in a plan's template it shows the result that wins over the
     /// plan's counted runs. It stands below its planned test case, ordered among its siblings.
     /// </summary>
-    public class PlannedTestCaseVariant : TestPlansAndRunsObjectBase, ITestResultAware, ITitle, IOrderPositionExtended
+    public class PlannedTestCaseVariant : TestPlansAndRunsObjectBase, ITestResultAware, ITitle, IOrderPositionExtended, IVisualPathProvider
     {
         private PlannedTestCaseResultItem _resultItem;
 
@@ -93,6 +94,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.PlannedTestCases
         public string ElementName { get; set; }
 
         public string Title => ElementName;
+
+        public string FullVisualParentPath => PlannedTestCase?.FullVisualPath ?? string.Empty;
 
         public bool IsTemplateContext => PlannedTestCase?.IsTemplateContext ?? true;
 
