@@ -1,0 +1,34 @@
+using SybeNix.Main.Helper.MultiLineEditors;
+using SybeNix.Main.TestPlansAndRuns.TestEnvironments;
+using SybeNix.Tests.Main.AppHost;
+using Xunit;
+
+namespace SybeNix.Tests.Main.TestPlansAndRuns
+{
+    public class TestEnvironmentEditFormTests
+    {
+        [Fact]
+        public void OK_takes_the_edited_description_into_the_environment()
+        {
+            using (var hostProject = new MainHostProject())
+            {
+                var environment = hostProject.MainHost.CurrentProject.TestEnvironmentManager.CreateNewTestEnvironment();
+                environment.Name = "Windows 11";
+                environment.Store();
+
+                using (var form = new TestEnvironmentEditForm { TestEnvironment = environment })
+                {
+                    form.Shown += (s, e) =>
+                    {
+                        var description = (CombinedHtmlOrMarkdownEditorControl)form.Controls.Find("descriptionControl", true)[0];
+                        description.SetRawText("German locale", environment.HtmlEditorInlineImagesFolderPath.FullName, null, true, true);
+                        form.AcceptButton.PerformClick();
+                    };
+                    form.ShowDialog();
+                }
+
+                Assert.Contains("German locale", environment.DescriptionRaw);
+            }
+        }
+    }
+}
