@@ -57,6 +57,29 @@ namespace SybeNix.Tests.Runtime.TestUnitsAndCases
         }
 
         [Fact]
+        public void A_pasted_copy_of_a_test_case_has_its_attribute_values_and_tags()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                var unit = addUnit(project, null, "Login");
+                var testCase = project.TestCaseManager.CreateNewTestCase();
+                testCase.TestUnit = unit;
+                testCase.Title = "TC Attr";
+                testCase.Store();
+                var attribute = testCase.GetAttribute("Priority", null);
+                attribute.Value = "High";
+                attribute.Store();
+                TagHelper.SetTags("smoke, login", testCase);
+
+                var copy = TestCaseCloneController.DeepClone(testCase, project, unit, AttributeMaterialization.Reluctant);
+
+                Assert.Equal("High", project.AttributeManager.GetCumulatedAttributeValue(copy, "Priority"));
+                Assert.Equal("smoke, login", project.TestCaseManager.GetTestCaseByID(copy.ID).Tags.GetUserReadable());
+            }
+        }
+
+        [Fact]
         public void A_test_unit_moved_under_another_takes_its_descendants_to_the_new_path()
         {
             using (var folder = new ProjectFolder())

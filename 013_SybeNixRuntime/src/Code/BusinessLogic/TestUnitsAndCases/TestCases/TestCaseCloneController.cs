@@ -3,11 +3,12 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
     using System.Linq;
     using SybeNix.Runtime.Code.BusinessLogic.Attributes;
     using SybeNix.Runtime.Code.BusinessLogic.Projects;
+    using SybeNix.Runtime.Code.BusinessLogic.Tags;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits;
     using SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestVariants;
 
     /// <summary>
-    /// Copies test cases with their variants, into the same or another project.
+    /// Copies test cases with their variants, attribute values and tags, into the same or another project.
     /// </summary>
     public static class TestCaseCloneController
     {
@@ -29,6 +30,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestCases
             clone.TestUnit = parent;
             clone.OrderPosition = parent.ChildTestCases.Select(testCase => testCase.OrderPosition).DefaultIfEmpty(-1).Max() + 1;
             clone.Store();
+            AttributeCloneController.CopyAttributesFrom(clone, project, source);
+            TagCloneController.CopyTagsFrom(clone, source);
 
             foreach (var sourceVariant in source.Variants)
             {

@@ -13,8 +13,8 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
     public static class TestUnitCloneController
     {
         /// <summary>
-        /// A stored copy of the unit alone (no children), last under the given parent (null: at
-        /// the root).
+        /// A stored copy of the unit alone (no children) with its attribute values, last under the
+        /// given parent (null: at the root).
         /// </summary>
         public static TestUnit ShallowClone(TestUnit source, Project project, TestUnit parent)
         {
@@ -32,6 +32,7 @@ namespace SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits
             var siblings = parent == null ? project.TestUnitManager.GetRootTestUnits() : parent.ChildTestUnits;
             clone.OrderPosition = siblings.Select(unit => unit.OrderPosition).DefaultIfEmpty(-1).Max() + 1;
             clone.Store();
+            AttributeCloneController.CopyAttributesFrom(clone, project, source);
             return clone;
         }
 
