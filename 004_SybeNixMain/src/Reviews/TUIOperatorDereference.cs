@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text.RegularExpressions;
 using DevExpress.XtraEditors.Controls;
 using ExtendedControlsLibrary.Skinning.CustomButton;
@@ -14,6 +15,7 @@ using SybeNix.Main.Helper.ExtendedControl;
 using SybeNix.Main.Properties;
 using SybeNix.Main.UserManagement;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
+using SybeNix.Runtime.Code.BusinessLogic.EMails;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.ActionControllers;
 using SybeNix.Runtime.Code.BusinessLogic.Requirements.Models;
@@ -421,6 +423,19 @@ namespace SybeNix.Main.Reviews {
             reviewItem.ReviewUserID = currentUser.ID;
             reviewItem.OwningManager = ((DBObjectBase)reviewable).OwningManager;
             reviewItem.Store(null);
+
+            // The e-mails listed for this move go to the members of the item's review group.
+            var receivers = project.UserManager.GetUsersOfUserGroup(project.UserManager.GetUserGroupByID(reviewable.ReviewUserGroupID))
+                .Where(user => !string.IsNullOrWhiteSpace(user.EMail)).Select(user => user.EMail.Trim()).ToArray();
+            foreach (var info in project.Settings.ReviewSettings.TriggerEMailInfos.Where(info =>
+                         info.FromState == reviewItem.PreviousReviewState && info.ToState == reviewItem.ReviewState)) {
+                new EMailSendingController(project, currentUser, MainHost.Current).SendEMailMessages(new EMailInformation {
+                    MessageSubject = info.Subject,
+                    MessageBody = info.Body,
+                    ReceiverEMailAddresses = receivers,
+                    EMailPlaceholderReplacer = new DefaultEMailPlaceholderReplacer((DBObjectBase)reviewable)
+                });
+            }
 
             // Review displays are refreshed after the new entry is stored.
             UICommandRoutingEngine.Current.ExecuteCommand(AppCommandTypes.RefreshReviewDisplay, IterateKind.Linear);
