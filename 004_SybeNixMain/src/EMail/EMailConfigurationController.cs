@@ -28,7 +28,7 @@ namespace SybeNix.Main.EMail
                 // Requires a loaded project and a set current user before asking for the role;
                 // otherwise the user is treated as a non-administrator.
                 if (project.IsLoaded && !DBObjectBase.IsNullOrEmpty(project.Settings.CurrentUser) &&
-                    UserManager.UserHasRole(project.Settings.CurrentUser, UserRole.Administrators))
+                    UserManager.UserHasRole(project.Settings.CurrentUser, UserRole.Administrator))
                 {
                     return true;
                 }

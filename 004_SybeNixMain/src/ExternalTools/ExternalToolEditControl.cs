@@ -79,7 +79,7 @@ namespace SybeNix.Main.ExternalTools {
                 startCodeControl.Initialize(true, "cpp");
 
                 // Wenn der Anwender keine Operator/Admin-Rechte hat, entferne den Button zum Löschen.
-                if(!MainHost.Current.CurrentProject.Settings.CurrentUser.HasRoleOrGreater(UserRole.Operator))
+                if(!MainHost.Current.CurrentProject.Settings.CurrentUser.HasRoleOrGreater(UserRole.TestManager))
                     cannedControl.Properties.Buttons.RemoveAt(1);
             }
         }

@@ -261,7 +261,7 @@ namespace SybeNix.Main.UI.Main
             buttonQuickStyles.SetVisible(hasProjectLoad_WithAttributeStyles);
             // Copying a project requires a loaded project, a non-empty current user, and the Admin
             // role.
-            buttonCopyProject.Enabled = p.IsLoaded && !DBObjectBase.IsNullOrEmpty(p.Settings.CurrentUser) && UserManager.UserHasRole(p.Settings.CurrentUser, UserRole.Admin);
+            buttonCopyProject.Enabled = p.IsLoaded && !DBObjectBase.IsNullOrEmpty(p.Settings.CurrentUser) && UserManager.UserHasRole(p.Settings.CurrentUser, UserRole.Administrator);
 
             closeCurrentProjectToolStripMenuItem.Enabled =
                 refreshAllToolStripMenuItem.Enabled =
@@ -277,11 +277,11 @@ namespace SybeNix.Main.UI.Main
             projectSettingsToolStripMenuItem.Enabled = userManagementToolStripMenuItem.Enabled =
                     attributeStylesToolStripMenuItem.Enabled = testvariantsToolStripMenuItem.Enabled =
                         buttonQuickStyles.Enabled =
-                            p.IsLoaded && !DBObjectBase.IsNullOrEmpty(p.Settings.CurrentUser) && UserManager.UserHasRole(p.Settings.CurrentUser, UserRole.Admin);
+                            p.IsLoaded && !DBObjectBase.IsNullOrEmpty(p.Settings.CurrentUser) && UserManager.UserHasRole(p.Settings.CurrentUser, UserRole.Administrator);
 
             // Shown to users with the Admin or ReadUsers role, and only when e-mail is enabled in
             // the project settings.
-            inviteWebAccessUsersButton.Visibility = p.IsLoaded && p.Settings.EnableEMailOption && p.Settings.CurrentUser != null && UserManager.UserHasRole(p.Settings.CurrentUser, UserRole.Admin, UserRole.ReadUsers) ? BarItemVisibility.Always : BarItemVisibility.Never;
+            inviteWebAccessUsersButton.Visibility = p.IsLoaded && p.Settings.EnableEMailOption && p.Settings.CurrentUser != null && UserManager.UserHasRole(p.Settings.CurrentUser, UserRole.Administrator, UserRole.ReadUsers) ? BarItemVisibility.Always : BarItemVisibility.Never;
             SendEMailButton.Visibility = p.IsLoaded && p.Settings.EnableEMailOption ? BarItemVisibility.Always : BarItemVisibility.Never;
             SendEMailButton.Enabled = p.IsLoaded;
 
@@ -295,7 +295,7 @@ namespace SybeNix.Main.UI.Main
 
             // make the user able to synchronize the bug tracker content into the project content only,
             // if a project is loaded and the user has testers-rights
-            syncFromBugTracker.Enabled = p.IsLoaded && AppHost.Host.Current.BugTrackerModule.IsEnabled && UserManager.UserHasRole(p.Settings.CurrentUser, UserRole.Admin, UserRole.ReadUsers);
+            syncFromBugTracker.Enabled = p.IsLoaded && AppHost.Host.Current.BugTrackerModule.IsEnabled && UserManager.UserHasRole(p.Settings.CurrentUser, UserRole.Administrator, UserRole.ReadUsers);
             // The state of these edit and test-run buttons comes from the command routing engine,
             // so whichever routing target currently handles each command decides it.
             startTestToolStripMenuItem.Enabled = UICommandRoutingEngine.Current.IsCommandEnabled(AppCommandTypes.StartTestRun);

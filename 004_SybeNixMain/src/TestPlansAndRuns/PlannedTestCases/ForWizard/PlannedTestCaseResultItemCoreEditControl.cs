@@ -269,7 +269,7 @@ namespace SybeNix.Main.TestPlansAndRuns.PlannedTestCases.ForWizard {
             if(isExternalToolScriptExecutionEnabled) {
                 this.buttonExternalTool.Visible = true;
                 // Editing the script is offered only to project maintainers or higher roles.
-                this.buttonEditExternalCode.Visible = AppHost.MainHost.Current.CurrentProject.Settings.CurrentUser.HasRoleOrGreater(UserRole.ProjectMaintainer);
+                this.buttonEditExternalCode.Visible = AppHost.MainHost.Current.CurrentProject.Settings.CurrentUser.HasRoleOrGreater(UserRole.ProjectManager);
                 // The bottom comparison makes this step idempotent: the description shrinks only
                 // while it still reaches the button's bottom, and grows back only while it is
                 // short of it.

@@ -305,7 +305,7 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Project
 
                 // This requires the source project to have at least one admin user. The first one
                 // becomes the acting user for reading.
-                _sourceProject.Settings.CurrentUser = _sourceProject.UserManager.GetUsersByRole(UserRole.Admin)[0];
+                _sourceProject.Settings.CurrentUser = _sourceProject.UserManager.GetUsersByRole(UserRole.Administrator)[0];
 
                 // This is recorded only after every check has passed, so a folder that failed to
                 // load is tried again on the next Next.

@@ -193,7 +193,7 @@ namespace SybeNix.Main.UI.Main.LeftTree
 			tplanRootHolder.AddToTreeView(this);
 			// The test unit root is added only for users holding the Admin, Executor or Designer
 			// role; other users see only test plans.
-			if (UserManager.UserHasRole(AppHost.Host.Current.CurrentProject.Settings.CurrentUser, UserRole.Admin, UserRole.Executor, UserRole.Designer))
+			if (UserManager.UserHasRole(AppHost.Host.Current.CurrentProject.Settings.CurrentUser, UserRole.Administrator, UserRole.Executor, UserRole.Designer))
 			{
 				TestUnitRootTreeItemHolder testUnitRootHolder = new TestUnitRootTreeItemHolder(itemHolderContext);
 				testUnitRootHolder.AddToTreeView(this);
