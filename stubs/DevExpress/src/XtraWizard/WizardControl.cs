@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -139,24 +140,30 @@ namespace DevExpress.XtraWizard {
             if (!e.Handled) { var i = SelectedPageIndex - 1; if (i >= 0) ChangePage(Pages[i], Direction.Backward); }
         }
 
-        void Finish() {
-            var e = new CancelEventArgs();
-            FinishClick?.Invoke(this, e);
-            if (!e.Cancel) CloseForm(DialogResult.OK);
-        }
+        void Finish() => CloseForm(FinishClick, DialogResult.OK);
 
-        void Cancel() {
-            var e = new CancelEventArgs();
-            CancelClick?.Invoke(this, e);
-            if (!e.Cancel) CloseForm(DialogResult.Cancel);
-        }
+        void Cancel() => CloseForm(CancelClick, DialogResult.Cancel);
 
-        /// <summary>Closes the form; a result that the click handler already set holds, as with the form's own accept and cancel buttons.</summary>
-        void CloseForm(DialogResult result) {
+        /// <summary>
+        /// Sets the result on the form before the click handler runs, as a button with a dialog result does: what the
+        /// handler leaves holds, None too, and a click whose event the handler cancels keeps the form open.
+        /// </summary>
+        void CloseForm(CancelEventHandler handler, DialogResult result) {
             var form = FindForm();
+            if (form != null) SetResult(form, result);
+            var e = new CancelEventArgs();
+            handler?.Invoke(this, e);
             if (form == null) return;
-            if (form.DialogResult == DialogResult.None) form.DialogResult = result;
-            if (!form.Modal) form.Close();
+            if (e.Cancel) { if (form.DialogResult == result) SetResult(form, DialogResult.None); }
+            else if (form.DialogResult != DialogResult.None) form.Close();
+        }
+
+        /// <summary>Mono's Form raises the closing events of a modal form as soon as its DialogResult is set, before the click
+        /// handler had its say; there the result goes into Mono's field, and CloseForm closes the form after the handler.</summary>
+        static readonly FieldInfo monoDialogResult = typeof(Form).GetField("dialog_result", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        static void SetResult(Form form, DialogResult result) {
+            if (monoDialogResult != null) monoDialogResult.SetValue(form, result); else form.DialogResult = result;
         }
 
         /// <summary>Shows the buttons the page allows, after the handlers of CustomizeCommandButtons had their say.</summary>
