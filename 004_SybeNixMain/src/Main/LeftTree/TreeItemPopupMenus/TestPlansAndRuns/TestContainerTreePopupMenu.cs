@@ -563,7 +563,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestPlansAndRuns
         // Walks up the holder chain to the nearest test plan root. It serves as a fallback target
         // when the wizard's chosen parent cannot be found in the tree; it stays null if there is
         // no such ancestor.
-        TreeItemHolderBase testPlanRootTreeItemHolder = Owner.PlannedTestCaseHolder;
+        TreeItemHolderBase testPlanRootTreeItemHolder = Owner;
         while (testPlanRootTreeItemHolder != null && ! (testPlanRootTreeItemHolder is TestPlanRootTreeItemHolder))
           testPlanRootTreeItemHolder = testPlanRootTreeItemHolder.Parent;
 

@@ -311,9 +311,9 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestPlansAndRuns
 				using (new WaitCursor(GetSomeControl()))
 				{
 					var nodes = ((CoreMainTreeControlNew)(object)Owner.TreeView).SelectOneObjectIntelligent(wizardForm.ParentItem);
-					// If the wizard's parent item has no node in the tree, the first root node is
-					// used as the parent.
-					TreeItemHolderBase parentTreeItemHolder = (TreeItemHolderBase)((nodes != null && nodes.Count > 0) ? nodes[0] : Owner.TreeView.Nodes[0]).Tag;
+					// If the wizard's parent item has no node in the tree (a copy to the top level),
+					// the test plans root node is used as the parent.
+					TreeItemHolderBase parentTreeItemHolder = (TreeItemHolderBase)((nodes != null && nodes.Count > 0) ? nodes[0] : Owner.TreeView.GetTestPlansRootNode()).Tag;
 					parentTreeItemHolder.PopulateChildNodesWithDynamicPlaceholder();
 					// Collapsing and then expanding again makes the parent load the new children
 					// it was just given, so the copy shows up.
