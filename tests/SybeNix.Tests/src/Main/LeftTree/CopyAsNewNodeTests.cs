@@ -54,5 +54,43 @@ namespace SybeNix.Tests.Main.LeftTree
                 Assert.Contains(root.Nodes.Cast<TreeListNode>(), n => ((TreeItemHolderBase)n.Tag).Item?.GetType() == item.GetType() && ((TreeItemHolderBase)n.Tag).Item.ID != item.ID);
             }
         }
+
+        [Fact]
+        public void A_copy_package_to_the_top_level_shows_under_the_test_plans_root()
+        {
+            using (var hostProject = new MainHostProject())
+            using (var form = new Form())
+            using (var timer = new Timer { Interval = 50 })
+            {
+                var project = hostProject.MainHost.CurrentProject;
+                project.Settings.CurrentUserSamName = project.Settings.AutoLoginUserName;
+                var container = project.TestContainerManager.CreateNewTestContainer();
+                container.Name = "Release 1";
+                container.Store();
+                var control = new MainTreeControlNew { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                var tree = control.TreeView;
+                tree.Fill();
+                var root = tree.GetTestPlansRootNode();
+                root.Expanded = true;
+                var holder = (TreeItemHolderBase)tree.LocateNodeIntelligent(container, root).Tag;
+
+                // The wizard's destination stays at the project root: OK once it is enabled.
+                timer.Tick += (s, e) =>
+                {
+                    var wizard = Application.OpenForms.OfType<CopyPackageWizardForm>().SingleOrDefault();
+                    var ok = (Button)wizard?.Controls.Find("buttonOK", true)[0];
+                    if (ok == null || !ok.Enabled) return;
+                    timer.Stop();
+                    ok.PerformClick();
+                };
+                timer.Start();
+                var more = (BarSubItem)holder.PopupMenu.ItemLinks.Single(l => l.Caption == "More").Item;
+                more.ItemLinks.Single(l => l.Caption == "Copy package").Item.PerformClick();
+
+                Assert.Contains(root.Nodes.Cast<TreeListNode>(), n => ((TreeItemHolderBase)n.Tag).Item?.GetType() == container.GetType() && ((TreeItemHolderBase)n.Tag).Item.ID != container.ID);
+            }
+        }
     }
 }

@@ -653,7 +653,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestPlansAndRuns
         // The dialog result is stored before the root lookup. The lookup runs even when the user
         // cancels, but it is only used on OK.
         DialogResult result = form.ShowDialog(MainHost.Current.MainForm);
-        TreeItemHolderBase testPlanRootTreeItemHolder = Owner.PlannedTestCaseHolder;
+        TreeItemHolderBase testPlanRootTreeItemHolder = Owner;
         while (testPlanRootTreeItemHolder != null && !(testPlanRootTreeItemHolder is TestPlanRootTreeItemHolder))
           testPlanRootTreeItemHolder = testPlanRootTreeItemHolder.Parent;
 
