@@ -277,7 +277,8 @@ namespace DevExpress.XtraTreeList {
 
         protected override void OnAfterExpand(TreeViewEventArgs e) { base.OnAfterExpand(e); if (e.Node.Tag is TreeListNode n) AfterExpand?.Invoke(this, new NodeEventArgs(n)); }
         protected override void OnAfterCollapse(TreeViewEventArgs e) { base.OnAfterCollapse(e); if (e.Node.Tag is TreeListNode n) AfterCollapse?.Invoke(this, new NodeEventArgs(n)); }
-        protected override void OnAfterCheck(TreeViewEventArgs e) { base.OnAfterCheck(e); if (e.Node.Tag is TreeListNode n) AfterCheckNode?.Invoke(this, new NodeEventArgs(n)); }
+        /// <summary>AfterCheckNode is raised, as in DevExpress, only for a check changed by the user (mouse or keyboard), not for Checked set in code.</summary>
+        protected override void OnAfterCheck(TreeViewEventArgs e) { base.OnAfterCheck(e); if (e.Action != TreeViewAction.Unknown && e.Node.Tag is TreeListNode n) AfterCheckNode?.Invoke(this, new NodeEventArgs(n)); }
 
         protected override void OnAfterSelect(TreeViewEventArgs e) {
             base.OnAfterSelect(e);
