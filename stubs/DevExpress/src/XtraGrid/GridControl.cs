@@ -265,8 +265,9 @@ namespace DevExpress.XtraGrid {
                     CurrentCell = Rows[hit.RowIndex].Cells[Math.Max(0, hit.ColumnIndex)];
                 }
             }
-            base.OnMouseDown(e);
+            // The view hears the press before the grid moves the focus or edits a cell.
             mainView?.RaiseMouseDown(e);
+            base.OnMouseDown(e);
         }
 
         protected override void OnMouseUp(MouseEventArgs e) {
