@@ -188,14 +188,14 @@ namespace SybeNix.Main.UserManagement
 
             //fill groups
             var userGroups = _user.Groups;
-            // With no groups, no check mark is set here. Groups are matched by Contains against
-            // each data row.
+            // With no groups, no check mark is set here. A data row is ticked when the user has a
+            // group with its ID, since both lists load their own group objects.
             if (userGroups != null && userGroups.Count > 0)
             {
                 for (int i = 0; i < userGroupsListView.DataRowCount; i++)
                 {
                     var userGroup = (UserGroup)userGroupsListView.GetRow(i);
-                    _selection.SelectRow(i, userGroups.Contains(userGroup), userGroupsListView);
+                    _selection.SelectRow(i, userGroups.Any(g => g.ID == userGroup.ID), userGroupsListView);
                 }
             }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -51,6 +52,7 @@ namespace SybeNix.Main.Helper.Grid
             view.Columns.Add(CheckMarkColumn);
             CheckMarkColumn.Visible = true;
             view.CustomUnboundColumnData += view_CustomUnboundColumnData;
+            view.MouseDown += view_MouseDown;
         }
 
         /// <summary>
@@ -64,6 +66,7 @@ namespace SybeNix.Main.Helper.Grid
             }
 
             View.CustomUnboundColumnData -= view_CustomUnboundColumnData;
+            View.MouseDown -= view_MouseDown;
             View.Columns.Remove(CheckMarkColumn);
             View = null;
             CheckMarkColumn = null;
@@ -133,6 +136,20 @@ namespace SybeNix.Main.Helper.Grid
             else
             {
                 SelectRow(View.GetRowHandle(e.ListSourceRowIndex), e.Value is bool b && b, View);
+            }
+        }
+
+        /// <summary>
+        /// A click on a row's box ticks or unticks the row where the view's cell editor does not,
+        /// as in a view that is not editable or is read-only.
+        /// </summary>
+        private void view_MouseDown(object sender, MouseEventArgs e)
+        {
+            var hit = View.CalcHitInfo(e.Location);
+            if (e.Button == MouseButtons.Left && e.Clicks == 1 && hit.InRowCell && hit.Column == CheckMarkColumn
+                && (!View.OptionsBehavior.Editable || View.OptionsBehavior.ReadOnly))
+            {
+                SelectRow(hit.RowHandle, !IsRowSelected(hit.RowHandle, View), View);
             }
         }
     }
