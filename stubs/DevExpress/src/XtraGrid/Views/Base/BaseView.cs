@@ -96,7 +96,19 @@ namespace DevExpress.XtraGrid.Views.Base {
         internal virtual void RaiseInitNewRow(int rowHandle) { }
         public override int DataRowCount => rows.Count;
 
-        internal PropertyDescriptor GetFieldProperty(string fieldName) => string.IsNullOrEmpty(fieldName) ? null : fields.Find(fieldName, true);
+        internal PropertyDescriptor GetFieldProperty(string fieldName) {
+            if (string.IsNullOrEmpty(fieldName)) return null;
+            var p = fields.Find(fieldName, true);
+            if (p != null || fieldName.IndexOf('.') < 0) return p;
+            // A field name that is a path ("TestCase.Title") reads the property of the property, as the grid's binding does.
+            var path = new List<PropertyDescriptor>();
+            foreach (var part in fieldName.Split('.')) {
+                p = (path.Count == 0 ? fields : TypeDescriptor.GetProperties(p.PropertyType)).Find(part, true);
+                if (p == null) return null;
+                path.Add(p);
+            }
+            return new PathPropertyDescriptor(fieldName, path);
+        }
 
         internal override void OnDataSourceChanged() {
             if (list is IBindingList old) old.ListChanged -= OnListChanged;
@@ -266,6 +278,25 @@ namespace DevExpress.XtraGrid.Views.Base {
             GridControl?.OnViewColumnsChanged();
             ColumnChanged?.Invoke(this, EventArgs.Empty);
             Layout?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>A field that is a path of properties: the last one, read and written through the ones before it.</summary>
+        sealed class PathPropertyDescriptor : PropertyDescriptor {
+            readonly List<PropertyDescriptor> path;
+            public PathPropertyDescriptor(string name, List<PropertyDescriptor> path) : base(name, null) { this.path = path; }
+            PropertyDescriptor Last => path[path.Count - 1];
+            object Owner(object row) {
+                for (var i = 0; i < path.Count - 1 && row != null; i++) row = path[i].GetValue(row);
+                return row;
+            }
+            public override object GetValue(object component) { var o = Owner(component); return o == null ? null : Last.GetValue(o); }
+            public override void SetValue(object component, object value) { var o = Owner(component); if (o != null) Last.SetValue(o, value); }
+            public override Type ComponentType => path[0].ComponentType;
+            public override Type PropertyType => Last.PropertyType;
+            public override bool IsReadOnly => Last.IsReadOnly;
+            public override bool CanResetValue(object component) => false;
+            public override void ResetValue(object component) { }
+            public override bool ShouldSerializeValue(object component) => false;
         }
     }
 }
