@@ -1691,7 +1691,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits {
 			// gridColumn9
 			// 
 			resources.ApplyResources(gridColumn9, "gridColumn9");
-			gridColumn9.FieldName = "Durschn. Duration";
+			gridColumn9.FieldName = "AvgDuration";
 			gridColumn9.MinWidth = 100;
 			gridColumn9.Name = "gridColumn9";
 			gridColumn9.OptionsColumn.AllowEdit = false;
