@@ -195,7 +195,7 @@ namespace SybeNix.Main.UserManagement
                 for (int i = 0; i < userGroupsListView.DataRowCount; i++)
                 {
                     var userGroup = (UserGroup)userGroupsListView.GetRow(i);
-                    _selection.SelectRow(i, userGroups.Any(g => g.ID == userGroup.ID), userGroupsListView);
+                    _selection.SelectRow(i, userGroups.GetByID(userGroup.ID) != null, userGroupsListView);
                 }
             }
 
