@@ -424,11 +424,13 @@ namespace SybeNix.Main.Reviews {
             reviewItem.OwningManager = ((DBObjectBase)reviewable).OwningManager;
             reviewItem.Store(null);
 
-            // The e-mails listed for this move go to the members of the item's review group.
-            var receivers = project.UserManager.GetUsersOfUserGroup(project.UserManager.GetUserGroupByID(reviewable.ReviewUserGroupID))
+            // The e-mails listed for this move go to the members of the item's review group, read
+            // only when an e-mail is listed.
+            var infos = project.Settings.ReviewSettings.TriggerEMailInfos.Where(info =>
+                info.FromState == reviewItem.PreviousReviewState && info.ToState == reviewItem.ReviewState).ToArray();
+            var receivers = infos.Length == 0 ? null : project.UserManager.GetUsersOfUserGroup(project.UserManager.GetUserGroupByID(reviewable.ReviewUserGroupID))
                 .Where(user => !string.IsNullOrWhiteSpace(user.EMail)).Select(user => user.EMail.Trim()).ToArray();
-            foreach (var info in project.Settings.ReviewSettings.TriggerEMailInfos.Where(info =>
-                         info.FromState == reviewItem.PreviousReviewState && info.ToState == reviewItem.ReviewState)) {
+            foreach (var info in infos) {
                 new EMailSendingController(project, currentUser, MainHost.Current).SendEMailMessages(new EMailInformation {
                     MessageSubject = info.Subject,
                     MessageBody = info.Body,
