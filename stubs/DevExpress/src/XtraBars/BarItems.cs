@@ -76,7 +76,7 @@ namespace DevExpress.XtraBars {
 
         /// <summary>The menu entry that shows this item in a drop-down menu.</summary>
         internal virtual ToolStripItem CreateMenuItem(BarItemLink link) {
-            var mi = new ToolStripMenuItem(caption, Glyph) { Enabled = enabled, ToolTipText = Hint };
+            var mi = new ToolStripMenuItem(caption, Glyph) { Enabled = enabled, ToolTipText = Hint, Tag = link };
             if (ItemShortcut != null && ItemShortcut.Key != Keys.None) mi.ShortcutKeyDisplayString = ItemShortcut.ToString();
             if (!string.IsNullOrEmpty(ShortcutKeyDisplayString)) mi.ShortcutKeyDisplayString = ShortcutKeyDisplayString;
             mi.Click += (s, e) => PerformClick(link);

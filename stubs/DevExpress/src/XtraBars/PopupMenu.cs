@@ -57,7 +57,11 @@ namespace DevExpress.XtraBars {
                 strip.Items.Add(new ToolStripSeparator());
             }
             ItemLinks.AddMenuItemsTo(strip.Items);
-            strip.Closed += (s, a) => CloseUp?.Invoke(this, EventArgs.Empty);
+            // While the menu is open its entries follow their items' Enabled.
+            var menu = strip;
+            EventHandler follow = (s, a) => { foreach (ToolStripItem i in menu.Items) if (i.Tag is BarItemLink l) i.Enabled = l.Item.Enabled; };
+            ItemLinks.Changed += follow;
+            strip.Closed += (s, a) => { ItemLinks.Changed -= follow; CloseUp?.Invoke(this, EventArgs.Empty); };
             Popup?.Invoke(this, EventArgs.Empty);
             strip.Show(screenPoint);
         }

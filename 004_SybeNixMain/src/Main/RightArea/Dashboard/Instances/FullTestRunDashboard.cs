@@ -422,9 +422,15 @@ namespace SybeNix.Main.Main.RightArea.Dashboard.Instances
 		#region private void buttonOpen_ItemClick(object sender, ItemClickEventArgs e)
 		private void buttonOpen_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			// Passing nulls is fine because the handler reads the current mouse position, not its
-			// arguments.
-			cumulatedTestResultsGridView_DoubleClick(null, null);
+			// Open acts on the row the menu was opened over, focused before it showed; the mouse
+			// is over the menu now.
+			int idx = cumulatedTestResultsGridView.GetSelectedRows()[0];
+			var dr = (DataRowView) cumulatedTestResultsGridView.GetRow(idx);
+			RowInformation ri = FillInformation.Grid.CumulatedRowInfo[dr.Row];
+			if (ri.ResultItem != null)
+			{
+				ri.RaiseDoubleClickEvent();
+			}
 		}
 		#endregion
 
