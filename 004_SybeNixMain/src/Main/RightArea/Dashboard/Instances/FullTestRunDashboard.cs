@@ -397,21 +397,29 @@ namespace SybeNix.Main.Main.RightArea.Dashboard.Instances
 
 				buttonLocateInTree.Enabled = MainHost.Current.CurrentProject.Settings.CurrentUser.ProjectSettings.TreeShowTestRunChildren;
 
-				int idx = cumulatedTestResultsGridView.GetSelectedRows()[0];
-				var dr = (DataRowView) cumulatedTestResultsGridView.GetRow(idx);
-				if (FillInformation.Grid.CumulatedRowInfo[dr.Row].HasDoubleClickHandler)
+				if (getSelectedRowInformation().HasDoubleClickHandler)
 				{
 					buttonOpen.Enabled = true;
 				}
 			}
 		}
 
+		#region private RowInformation getSelectedRowInformation()
+		/// <summary>
+		/// The information of the row the menu was opened over, which is focused before the menu
+		/// shows; the mouse may be over the menu by the time an entry is clicked.
+		/// </summary>
+		private RowInformation getSelectedRowInformation()
+		{
+			var dr = (DataRowView) cumulatedTestResultsGridView.GetRow(cumulatedTestResultsGridView.GetSelectedRows()[0]);
+			return FillInformation.Grid.CumulatedRowInfo[dr.Row];
+		}
+		#endregion
+
 		#region private void buttonLocateInTree_ItemClick(object sender, ItemClickEventArgs e)
 		private void buttonLocateInTree_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			int idx = cumulatedTestResultsGridView.GetSelectedRows()[0];
-			var dr = (DataRowView) cumulatedTestResultsGridView.GetRow(idx);
-			RowInformation ri = FillInformation.Grid.CumulatedRowInfo[dr.Row];
+			RowInformation ri = getSelectedRowInformation();
 			if (ri.ResultItem != null)
 			{
 				MainHost.Current.MainForm.MainTree.TreeView.SelectOneObjectIntelligent(ri.ResultItem.RealResultItem.PlannedTestCase, MainHost.Current.MainForm.MainTree.TreeView.SelectedNodes);
@@ -422,11 +430,7 @@ namespace SybeNix.Main.Main.RightArea.Dashboard.Instances
 		#region private void buttonOpen_ItemClick(object sender, ItemClickEventArgs e)
 		private void buttonOpen_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			// Open acts on the row the menu was opened over, focused before it showed; the mouse
-			// is over the menu now.
-			int idx = cumulatedTestResultsGridView.GetSelectedRows()[0];
-			var dr = (DataRowView) cumulatedTestResultsGridView.GetRow(idx);
-			RowInformation ri = FillInformation.Grid.CumulatedRowInfo[dr.Row];
+			RowInformation ri = getSelectedRowInformation();
 			if (ri.ResultItem != null)
 			{
 				ri.RaiseDoubleClickEvent();
