@@ -19,7 +19,7 @@ namespace SybeNix.Tests.Reports
         /// <summary>
         /// A plan with two test cases and a run of it in which the second one failed.
         /// </summary>
-        private static TestRun makeRun(Project project)
+        internal static TestRun makeRun(Project project)
         {
             var plan = project.TestPlanManager.CreateNewTestPlan();
             plan.Name = "Smoke test";

@@ -13,6 +13,7 @@ using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.CumulatedGrids.Filler;
 using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
 using SybeNix.Tests.Main.AppHost;
+using SybeNix.Tests.Reports;
 using Xunit;
 
 namespace SybeNix.Tests.Main.Dashboard
@@ -26,36 +27,13 @@ namespace SybeNix.Tests.Main.Dashboard
             {
                 var project = hostProject.MainHost.CurrentProject;
                 project.Settings.CurrentUserSamName = project.Settings.AutoLoginUserName;
-                var plan = project.TestPlanManager.CreateNewTestPlan();
-                plan.Name = "Smoke test";
-                plan.Store();
-                var unit = project.TestRunManager.CreateNewPlannedTestUnit();
-                unit.Title = "Login";
-                unit.TestPlan = plan;
-                unit.Store();
-                foreach (var title in new[] { "Valid password", "Wrong password" })
-                {
-                    var testCase = project.TestRunManager.CreateNewPlannedTestCase();
-                    testCase.TestCaseTitle = title;
-                    testCase.TestPlan = plan;
-                    testCase.PlannedTestUnit = unit;
-                    testCase.Store();
-                    var variant = project.TestRunManager.CreateNewPlannedTestCaseVariant();
-                    variant.PlannedTestCase = testCase;
-                    variant.IsPrimary = true;
-                    variant.Store();
-                }
-                var run = project.TestRunManager.CreateNewTestRun();
-                run.Name = "Run 1";
-                run.TestPlan = plan;
-                run.CheckSetEnvironment("Windows");
-                run.State = TestRunState.Running;
-                run.FillFromTemplate();
-                var items = run.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation()).Select(v => v.ResultItem).ToList();
-                items[0].TestResult = project.TestResultManager.GetTestResultByName("Failed");
-                items[0].Store();
-                items[1].TestResult = project.TestResultManager.GetTestResultByName("Passed");
-                items[1].Store();
+                // The run's second test case failed; its first one passes.
+                var run = BuiltInReportsTests.makeRun(project);
+                var plan = run.TestPlan;
+                var passed = run.GetAllPlannedTestCaseVariantsDeepFlat(new ItemGetInformation())
+                    .Single(v => v.PlannedTestCase.TestCaseTitle == "Log in with a valid password").ResultItem;
+                passed.TestResult = project.TestResultManager.GetTestResultByName("Passed");
+                passed.Store();
                 run.State = TestRunState.Finished;
                 run.Store();
 
