@@ -265,11 +265,10 @@ namespace SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Compare
           ThreadPoolManager.Instance.CheckWantCancel();
         }
 
-        // Rows are matched by the raw "Result" string, so a row whose result is null never matches
-        // a name. Such a row only counts when the loop further down falls back to the empty
-        // result's name.
+        // Rows are matched by result name, and a row whose result is null is read as the empty
+        // result's name, as in the detail chart.
         DataRow? row1 = info1?.Grid.DistinctTestResultsTable.AsEnumerable()
-          .FirstOrDefault(x => (x["Result"] as string) == reihenfolge);
+          .FirstOrDefault(x => (x["Result"] as string ?? TestResult.GetEmpty(project).Name) == reihenfolge);
 
         if (row1 != null)
         {
@@ -304,7 +303,7 @@ namespace SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Compare
         else if (info2 != null)
         {
           DataRow? row2 = info2.Grid.DistinctTestResultsTable.AsEnumerable()
-            .FirstOrDefault(x => (x["Result"] as string) == reihenfolge);
+            .FirstOrDefault(x => (x["Result"] as string ?? TestResult.GetEmpty(project).Name) == reihenfolge);
 
           if (row2 != null)
           {
