@@ -334,6 +334,7 @@ namespace SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Standard
                 currentCell.BeforePrint += (sender, _) =>
                 {
                     string text = ((XRTableCell)sender).Text;
+                    ((XRTableCell)sender).Controls.Clear();
                     if (SybeNixHtmlHelper.DoesContainHtml(text))
                     {
                         var control = ((XRTableCell)sender);
@@ -423,6 +424,7 @@ namespace SybeNix.BuiltInReportsLibrary.Reports.TestPlan.Standard
                     {
                         XRTableRow currentRow = (XRTableRow)sender;
                         string html = currentRow.Cells[1].Text;
+                        currentRow.Visible = true;
                         if (string.IsNullOrWhiteSpace(html) || (SybeNixHtmlHelper.DoesContainHtml(html) && SybeNixHtmlHelper.IsHtmlEmpty(html)))
                         {
                             currentRow.Visible = false;
