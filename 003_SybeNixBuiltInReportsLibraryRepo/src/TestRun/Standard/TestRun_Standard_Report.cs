@@ -590,6 +590,7 @@ namespace SybeNix.BuiltInReportsLibrary.Reports.TestRun.Standard
 				{
 					var tableCell = (XRTableCell) sender;
 					var value = tableCell.Text;
+					tableCell.Controls.Clear();
 					if (SybeNixHtmlHelper.DoesContainHtml(value))
 					{
 						if (value.Contains("<img src=\""))
@@ -683,6 +684,7 @@ namespace SybeNix.BuiltInReportsLibrary.Reports.TestRun.Standard
 					{
                         var tableRowPar = (XRTableRow) sender;
 						var tableRowVal = tableRowPar.Cells[1].Text;
+						tableRowPar.Visible = true;
                         if (string.IsNullOrWhiteSpace(tableRowVal)
                             || (tableRowVal.DoesContainHtml() && tableRowVal.IsHtmlEmpty()))
                         {
