@@ -98,6 +98,7 @@ namespace SybeNix.Main.App
                 {
                     LogCentral.Current.Info("[FirstStartPerformer.Perform()] Copying, because either standard project or packaging is indicated to be copied.");
                     var progressParams = new BackgroundWorkerLongProgressGuiParameters();
+                    _host = host;
                     progressParams.Worker = delegate (object sender, DoWorkEventArgs e)
                     {
                         try
