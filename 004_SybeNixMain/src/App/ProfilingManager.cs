@@ -69,11 +69,11 @@ namespace SybeNix.Main.App
                                 }
                                 catch (Exception ex)
                                 {
-                                    LogCentral.Current.Error(ex, string.Format("Error on checking whether API service is ready. IsApiAvailable: '{0}'. IsApiReady: '{1}'. Try count: '{2}'.", PerformanceProfiler.IsApiAvailable(), IsApiReady, tryCount));
+                                    LogCentral.Current.Error(ex, string.Format("Error on checking whether API service is ready. IsApiReady: '{0}'. Try count: '{1}'.", IsApiReady, tryCount));
                                 }
                                 tryCount++;
                             }
-                            LogCentral.Current.Info(string.Format("Finished checking whether API service is ready. IsApiAvailable: '{0}'. IsApiReady: '{1}'. Try count: '{2}'.", PerformanceProfiler.IsApiAvailable(), IsApiReady, tryCount));
+                            LogCentral.Current.Info(string.Format("Finished checking whether API service is ready. IsApiReady: '{0}'. Try count: '{1}'.", IsApiReady, tryCount));
                             if (IsApiReady)
                             {
                                 // Now try to attach
