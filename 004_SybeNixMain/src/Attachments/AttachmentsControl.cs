@@ -108,6 +108,7 @@ namespace SybeNix.Main.Attachments {
 			_elementToEdit = (DBObjectBase)attachmentParent;
 			_attachmentParent = attachmentParent;
 			attachmentsGridControl.DataSource = null;
+			_initialized = false;
 			checkAndInitialize();
 
 			// When linking is disabled, only plain copy-import stays reachable, because the link
@@ -367,18 +368,18 @@ namespace SybeNix.Main.Attachments {
 
 		private void attributesGridView_CustomColumnSort(object sender, CustomColumnSortEventArgs e) {
 			if (e.Column == sizeGridColumn) {
-				DataRowView row1 = ((DataView)attachmentsGridView.DataSource)[e.ListSourceRowIndex1];
-				DataRowView row2 = ((DataView)attachmentsGridView.DataSource)[e.ListSourceRowIndex2];
+				object value1 = attachmentsGridView.GetListSourceRowCellValue(e.ListSourceRowIndex1, "FileSize");
+				object value2 = attachmentsGridView.GetListSourceRowCellValue(e.ListSourceRowIndex2, "FileSize");
 				e.Handled = true;
 
-				e.Result = Comparer.Default.Compare(row1["FileSize"], row2["FileSize"]);
+				e.Result = Comparer.Default.Compare(value1, value2);
 			}
-			else if (e.Column == modifiedAtGridColumn) {
-				DataRowView row1 = ((DataView)attachmentsGridView.DataSource)[e.ListSourceRowIndex1];
-				DataRowView row2 = ((DataView)attachmentsGridView.DataSource)[e.ListSourceRowIndex2];
+			else if (e.Column == fileChangeDateGridColumn) {
+				object value1 = attachmentsGridView.GetListSourceRowCellValue(e.ListSourceRowIndex1, "FileChangeDate");
+				object value2 = attachmentsGridView.GetListSourceRowCellValue(e.ListSourceRowIndex2, "FileChangeDate");
 				e.Handled = true;
 
-				e.Result = Comparer.Default.Compare(row1["FileChangeDate"], row2["FileChangeDate"]);
+				e.Result = Comparer.Default.Compare(value1, value2);
 			}
 		}
 
