@@ -87,8 +87,9 @@ namespace SybeNix.Main.Attachments
 			_elementToEdit = (DBObjectBase) attachmentParent;
 			_attachmentParent = attachmentParent;
 		    _wantReflectCountToTab = wantReflectCountToTab;
-            // The grid is refilled below only on the first fill or when forceFill is true.
+            // The grid is cleared and refilled below for the new parent.
             attachmentsGridControl.DataSource = null;
+            _initialized = false;
 		    checkAndInitialize(forceFill);			
 			UpdateUI();
 		}
