@@ -147,8 +147,8 @@ namespace SybeNix.Main.Attributes
                 var count = this.attributeStyleFieldsTreeList.TotalNodeCount;
                 this.buttonEdit.Enabled = this.AllowEdit && this.attributeStyleFieldsTreeList.Selection.Count == 1;
                 this.buttonNew.Enabled = this.AllowNew;
-                // Delete depends only on there being a selection, not on AllowEdit or AllowNew.
-                this.buttonDelete.Enabled = this.attributeStyleFieldsTreeList.Selection.Count > 0;
+                // Delete needs AllowEdit and a selection; it does not depend on AllowNew.
+                this.buttonDelete.Enabled = this.AllowEdit && this.attributeStyleFieldsTreeList.Selection.Count > 0;
                 // Move up needs exactly one selected node that is not first. Move down needs one
                 // that is not last: with 3 nodes, index 2 is not below 2, so moving down is
                 // disabled.
