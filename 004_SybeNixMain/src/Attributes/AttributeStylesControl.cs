@@ -145,6 +145,7 @@ namespace SybeNix.Main.Attributes
         {
             // Use only the selected attribute
             var attributeStyle = (AttributeStyle)stylesGridView.GetRow(stylesGridView.GetSelectedRows()[0]);
+            if (attributeStyle == null) return;
 
             using (var dlg = new AttributeStyleEditForm())
             {
@@ -191,7 +192,7 @@ namespace SybeNix.Main.Attributes
                     // Row handles refer to the grid's current data, so the grid is refilled only
                     // after every selected style has been deleted.
                     var attributeStyle = (AttributeStyle)stylesGridView.GetRow(id);
-                    attributeStyle.Delete();
+                    attributeStyle?.Delete();
                 }
 
                 fillGrid();
