@@ -197,9 +197,14 @@ namespace SybeNix.Main.Attributes
 			_attributeParent = attributeParent;
 			_formSupportsPromotedAttributes = formSupportsPromotedAttributes;
 
-			// The grid is filled later, by checkAndInitialize when the control becomes visible or
-			// a count update is requested.
+			// The grid is filled now if the control is visible, else later, by checkAndInitialize
+			// when the control becomes visible or a count update is requested.
 			attributesGridControl.DataSource = null;
+			_initialized = false;
+			if (!DesignMode && Visible)
+			{
+				checkAndInitialize();
+			}
 
 			_isInitializedFromExternal = true;
 			UpdateUI();
