@@ -98,7 +98,10 @@ namespace SybeNix.Main.Backup
 				ScheduledBackupIncludeProjectResources = BackupIncludeRessourcesControl.Checked,
 			};
 			backupSettings.SetDestinationFolderPath(new ZlpDirectoryInfo(BackupDestinationFolderPathControl.Text));
-			backupSettings.ScheduledBackupFrequencyDays = Convert.ToInt32(BackupFrequencyDaysControl.Text);
+			if (ConvertHelper.IsInteger(BackupFrequencyDaysControl.Text))
+			{
+				backupSettings.ScheduledBackupFrequencyDays = Convert.ToInt32(BackupFrequencyDaysControl.Text);
+			}
 			backupSettings.ScheduledBackupDeleteOldBackups = BackupDeleteOldBackupsControl.Checked;
 			project.Settings.Store();
 		}
