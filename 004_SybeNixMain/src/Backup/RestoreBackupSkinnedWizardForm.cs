@@ -315,7 +315,7 @@ namespace SybeNix.Main.Backup
             // Null or empty warning strings are dropped. A null Warnings list leaves _warnings
             // null.
             _warnings = restoreBackupResult.Warnings?.Where(w => !string.IsNullOrEmpty(w)).ToList();
-            checkShowWarnings();
+            Invoke((MethodInvoker)checkShowWarnings);
         }
 
         /// <summary>
