@@ -248,9 +248,9 @@ namespace SybeNix.Main.BugTracker
             switch (info.FieldType)
             {
                 case FieldType.Integer:
-                    // NumericUpDown keeps its default 0 to 100 range, and assigning a Value
-                    // outside its range throws.
-                    control = new NumericUpDown { Enabled = !info.IsReadOnly };
+                    // The range covers every int value, and assigning a Value outside its
+                    // range throws.
+                    control = new NumericUpDown { Enabled = !info.IsReadOnly, Minimum = int.MinValue, Maximum = int.MaxValue };
                     ((NumericUpDown)control).ValueChanged += (a, b) =>
                     {
                         markAsModified();
