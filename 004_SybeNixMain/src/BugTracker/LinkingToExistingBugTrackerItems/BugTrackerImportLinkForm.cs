@@ -106,7 +106,15 @@ namespace SybeNix.Main.BugTracker.LinkingToExistingBugTrackerItems {
 
             Exception error = null;
 
-            int zbtProjectID = this.getProjectID();
+            int zbtProjectID;
+            try {
+                zbtProjectID = this.getProjectID();
+            }
+            catch( Exception ex ) {
+                AppHost.MainHost.Current.NotifyAboutException(ex);
+
+                return;
+            }
             // Capabilities are cached per bug tracker project ID. Opening the dialog again for the
             // same project skips the network call.
             string capaKey = MemCacheHelper.MakeKey(zbtProjectID);
@@ -392,7 +400,12 @@ namespace SybeNix.Main.BugTracker.LinkingToExistingBugTrackerItems {
                     buttonNext.Enabled = string.IsNullOrWhiteSpace(filterKindManualQueryComboBox.Text) == false;
                 }
                 else if( filterKindIDsCheckEdit.Checked ) {
-                    buttonNext.Enabled = TestUnitsAndCases.ExportImport.Tfs.ImportWorkItemsFromTfsWizardForm.GetNumbers(filterKindIDsTextEdit.Text).Length > 0;
+                    try {
+                        buttonNext.Enabled = TestUnitsAndCases.ExportImport.Tfs.ImportWorkItemsFromTfsWizardForm.GetNumbers(filterKindIDsTextEdit.Text).Length > 0;
+                    }
+                    catch( Exception ) {
+                        buttonNext.Enabled = false;
+                    }
                 }
                 else if( filterKindTitleCheckEdit.Checked ) {
                     buttonNext.Enabled = true;
