@@ -259,11 +259,11 @@ namespace SybeNix.Main.BugTracker
                 }
                 if (newBugAdded)
                 {
-                    // Attachments are sent only when
+                    // Attachments are sent when the entry form was used or when
                     // BugTrackerUploadAttachmentsWithoutBugEnterForm is set. Otherwise an empty
-                    // collection goes out, even if the form returned attachments.
+                    // collection goes out.
                     var attachmentsToUpload = new AttachmentCollection();
-                    if (proj.BugTrackerUploadAttachmentsWithoutBugEnterForm)
+                    if (proj.BugTrackerUseFormToEnterBug || proj.BugTrackerUploadAttachmentsWithoutBugEnterForm)
                     {
                         attachmentsToUpload = atts;
                     }
@@ -332,7 +332,7 @@ namespace SybeNix.Main.BugTracker
             if (newBugAdded)
             {
                 var attachmentsToUpload = new AttachmentCollection();
-                if (proj.BugTrackerUploadAttachmentsWithoutBugEnterForm)
+                if (proj.BugTrackerUseFormToEnterBug || proj.BugTrackerUploadAttachmentsWithoutBugEnterForm)
                 {
                     attachmentsToUpload = atts;
                 }
