@@ -221,6 +221,8 @@ namespace SybeNix.Main.BugTracker.Settings
     {
       _isInsideDetailsSetToControls = true;
       itemsListBox.Items.RemoveAt(itemsListBox.SelectedIndex);
+      _previousIndex = itemsListBox.SelectedIndex;
+      updateListToDetails(_previousIndex, true);
       updateUI();
 
       _isInsideDetailsSetToControls = false;
