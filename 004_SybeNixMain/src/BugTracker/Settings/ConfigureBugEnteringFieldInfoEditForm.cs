@@ -144,6 +144,12 @@ namespace SybeNix.Main.BugTracker.Settings
                 lineHeightControl.Enabled = !_fieldInfos.IsChildMode && (FieldTypeWrapper) typeComboBox.SelectedItem != null &&
                                             t.CanMultiLine;
 
+                if (t == null)
+                {
+                    buttonOK.Enabled = false;
+                    return;
+                }
+
                 listValuesTextBox.Enabled = t.FieldType == FieldType.DropDownList ||
                                             t.FieldType == FieldType.ChecklistBox;
 
