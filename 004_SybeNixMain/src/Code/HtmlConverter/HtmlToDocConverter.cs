@@ -56,13 +56,12 @@ namespace SybeNix.Main.Code.HTMLConverter
                 }
                 else
                 {
-                    // The text is turned into bytes with the system ANSI code page
-                    // (Encoding.Default).
-                    byte[] buffer = Encoding.Default.GetBytes(this._htmlText);
+                    // The text is turned into bytes with UTF-8, and the loader is told so.
+                    byte[] buffer = Encoding.UTF8.GetBytes(this._htmlText);
 
                     using (MemoryStream ms = new MemoryStream(buffer))
                     {
-                        doc = new Document(ms);
+                        doc = new Document(ms, new LoadOptions { Encoding = Encoding.UTF8 });
                     }
                 }
             }
