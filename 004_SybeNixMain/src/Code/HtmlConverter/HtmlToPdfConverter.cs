@@ -55,11 +55,14 @@ namespace SybeNix.Main.Code.HTMLConverter
                 }
                 else
                 {
-                    byte[] buffer = Encoding.Default.GetBytes(this._htmlText);
+                    byte[] buffer = Encoding.UTF8.GetBytes(this._htmlText);
+
+                    LoadOptions loadOptions = new LoadOptions();
+                    loadOptions.Encoding = Encoding.UTF8;
 
                     using (MemoryStream ms = new MemoryStream(buffer))
                     {
-                        doc = new Document(ms);
+                        doc = new Document(ms, loadOptions);
                     }
                 }
             }
