@@ -287,8 +287,9 @@ namespace SybeNix.Main.CommandRouting
             {
                 // Siblings are asked in the order the tree holds them, which follows registration
                 // order in _targetsList. The first one that answers Return ends the whole routing.
-                if (!ReferenceEquals (nodeSibling, focusedNode))
+                if (!ReferenceEquals (nodeSibling, focusedNode) && !context.HasVisitedTarget (nodeSibling.Data.Target))
                 {
+                    context.AddVisitedTarget (nodeSibling.Data.Target);
                     performCoreRoutingActionResult = action (nodeSibling.Data, args);
                     if (performCoreRoutingActionResult.CommandResult == UICommandResult.WasProcessed)
                     {
@@ -390,7 +391,11 @@ namespace SybeNix.Main.CommandRouting
 
         private void uICommandRoutingEngine_HandleDestroyed(object sender, EventArgs e)
         {
-            this.RemoveTarget (sender as IUICommandRoutingTarget);
+            UICommandRoutingTargetHolder holder = lookupTarget (sender as Control);
+            if (holder != null)
+            {
+                this.RemoveTarget (holder.Target);
+            }
         }
 
         public void RemoveTarget (IUICommandRoutingTarget target)
