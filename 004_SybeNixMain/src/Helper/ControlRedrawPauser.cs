@@ -27,7 +27,15 @@ namespace SybeNix.Main.Helper
         /// </summary>
         ~ControlRedrawPauser()
         {
-            release();
+            // The control belongs to its UI thread, so the release is posted there.
+            try
+            {
+                if (!_released && _parent.IsHandleCreated && !_parent.IsDisposed)
+                    _parent.BeginInvoke(new Action(release));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         void IDisposable.Dispose()
