@@ -65,7 +65,7 @@ namespace SybeNix.Main.Helper.ExtendedControl
                {
                   // The value must be of the initialized enum type, since Enum.CompareTo throws
                   // for a different type.
-                  if (value != null && item.Item2.CompareTo(value) == 0)
+                  if (value != null && item.Item2 != null && item.Item2.CompareTo(value) == 0)
                   {
                      SelectedItem = item;
                      return;
