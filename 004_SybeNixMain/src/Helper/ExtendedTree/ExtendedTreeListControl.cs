@@ -619,8 +619,13 @@ namespace SybeNix.Main.Helper.ExtendedTree
                 MoveNode(sourceTreeNode, newParent);
               } // if
 
-              // Before and after use the same index, the destination's own index.
+              // After uses the index following the destination's own index; a node that stands
+              // above the destination leaves a gap when it is taken out, so it keeps that index.
               var nodeIndex2 = GetNodeIndex(destinationTreeNode);
+              if(GetNodeIndex(sourceTreeNode) > nodeIndex2)
+              {
+                nodeIndex2++;
+              } // if
               SetNodeIndex(sourceTreeNode, nodeIndex2);
             break;
             default:
@@ -978,7 +983,7 @@ namespace SybeNix.Main.Helper.ExtendedTree
             item.StoreOrderPosition(new OrderPositionStoreInformation {
                                               ThreadPoolManager = threadPoolManager,
                                               AsynchronousMode = asynchronousMode,
-                                              PostExecuteCallback = null,
+                                              PostExecuteCallback = postExecuteCallback,
                                               UserValue = null
                                             }); // item.StoreOrderPosition
           } // if
