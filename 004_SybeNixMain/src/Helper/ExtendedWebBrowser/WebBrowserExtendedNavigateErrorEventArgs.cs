@@ -16,7 +16,7 @@ namespace SybeNix.Main.Helper.ExtendedWebBrowser
 				{
 					if (item.Contains("="))
 					{
-						var tmp = item.Split(new[] { '=' }, StringSplitOptions.RemoveEmptyEntries);
+						var tmp = item.Split(new[] { '=' }, StringSplitOptions.None);
 						if (tmp.Length == 2)
 						{
 							CommandParameters[tmp[0]] = System.Web.HttpUtility.UrlDecode(tmp[1]);
