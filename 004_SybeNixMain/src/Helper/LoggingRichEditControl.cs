@@ -207,7 +207,7 @@ namespace SybeNix.Main.Helper
                 // Link text has the form "display#marker", where the marker is a key into _urlMap.
                 // If '#' is missing, first or last, the whole text serves as both text and URL. An
                 // unknown marker throws KeyNotFoundException.
-                var markerStart = e.LinkText.IndexOf('#');
+                var markerStart = e.LinkText.LastIndexOf('#');
                 if (markerStart > 0 && markerStart < (e.LinkText.Length - 1))
                 {
                     // Really new format with location! This must be!
