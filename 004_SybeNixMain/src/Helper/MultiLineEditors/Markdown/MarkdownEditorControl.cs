@@ -265,7 +265,7 @@ namespace SybeNix.Main.Helper.MultiLineEditors.Markdown
             {
             txt = Resources.MarkdownLinkText;
             }
-         this.SelectedText = "[http://example.org](" + txt + ")";
+         this.SelectedText = "[" + txt + "](http://example.org)";
          }
       void ExecuteBold()
          {
