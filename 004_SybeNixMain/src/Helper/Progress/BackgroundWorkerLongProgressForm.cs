@@ -182,7 +182,7 @@ namespace SybeNix.Main.Helper.Progress
             // button's right edge.
             if (this.BackgroundWorker.WorkerSupportsCancellation)
             {
-                this.ControlBox = this._information.WindowHasCloseButton;
+                this.ControlBox = this._information?.WindowHasCloseButton ?? true;
                 this.CmdCancel.Visible = true;
                 this.CmdCancel.DialogResult = DialogResult.Cancel;
                 this.ProgressBarControl.Width = this._initialProgressBarRight - this.ProgressBarControl.Left;
@@ -202,7 +202,7 @@ namespace SybeNix.Main.Helper.Progress
         /// </summary>
         protected override void WndProc(ref Message message)
         {
-            if (!this._information.WindowIsMovable)
+            if (this._information != null && !this._information.WindowIsMovable)
             {
                 switch (message.Msg)
                 {
@@ -210,7 +210,7 @@ namespace SybeNix.Main.Helper.Progress
                         {
                             // The low four bits of WParam are masked off before the command value
                             // is compared.
-                            if ((message.WParam.ToInt32() & 0xfff0) == 0xf012)
+                            if ((message.WParam.ToInt32() & 0xfff0) == 0xf010)
                             {
                                 return;
                             }
@@ -364,7 +364,7 @@ namespace SybeNix.Main.Helper.Progress
             {
                 if (!this.DesignMode)
                 {
-                    if (!this._information.WindowHasCloseButton)
+                    if (this._information != null && !this._information.WindowHasCloseButton)
                     {
                         this.ControlBox = false;
                     }
