@@ -165,6 +165,12 @@ namespace SybeNix.Main.Helper.Progress
                         // dialog is ever created.
                         if (this._finished || !this._centralBackgroundWorker.IsBusy || this._centralBackgroundWorker.CancellationPending)
                         {
+                            while (!this._finished)
+                            {
+                                Thread.Sleep(100);
+                                Application.DoEvents();
+                            }
+
                             this.handlePostCompleted(information);
                         }
                         else
@@ -230,6 +236,12 @@ namespace SybeNix.Main.Helper.Progress
         private void doShowForm(BackgroundWorkerLongProgressGuiParameters information)
         {
             Control dialogOwner = (information.OwnerForm as Form) ?? Form.ActiveForm;
+            if (dialogOwner == null)
+            {
+                // Without an owner window, the dialog is shown on the current thread.
+                this.coreDoShowForm(information);
+                return;
+            }
             // Shows the dialog on the owner's UI thread and waits until it closes.
             dialogOwner.SyncInvoke(() => this.coreDoShowForm(information));
         }
