@@ -69,9 +69,13 @@ namespace SybeNix.Main.Helper
         {
             get { return progressBar.Value; }
             // The value wraps into the range. With Minimum 0 and Maximum 100, 250 becomes 50 and
-            // 100 becomes 0. Equal bounds divide by zero, and a negative value stays below
+            // 100 stays 100 (full). Equal bounds show that single value, and a negative value stays below
             // Minimum, which ProgressBar rejects.
-            set { progressBar.Value = (value % (MaximumProgressValue-MinimumProgressValue))+ MinimumProgressValue; }
+            set
+            {
+                int range = MaximumProgressValue - MinimumProgressValue;
+                progressBar.Value = (range == 0 || value == MaximumProgressValue) ? MaximumProgressValue : (value % range) + MinimumProgressValue;
+            }
         }
 
         public bool UseProgressBarMarquee
