@@ -178,16 +178,15 @@ namespace SybeNix.Main.HttpWebServer
 
 		internal static void CheckSendFilePath(IHttpRequest request, IHttpResponse response, string filePath, Dictionary<string, string> additionalHeaders = null)
 		{
-			if (!string.IsNullOrEmpty(filePath))
+			if (!string.IsNullOrEmpty(filePath) && ZlpIOHelper.FileExists(filePath))
 			{
 				response.ContentType = MimeHelper.MapFileExtensionToMimeType(ZlpPathHelper.GetExtension(filePath));
 
-				// OpenAlways creates an empty file when the path does not exist, so a missing file
-				// is served as an empty 200 response, not a 404.
+				// OpenExisting never creates a file; a missing file is answered with a 404 below.
 				using (FileStream stream = new FileStream(
 					ZlpIOHelper.CreateFileHandle(
 						filePath,
-						ZetaLongPaths.Native.CreationDisposition.OpenAlways,
+						ZetaLongPaths.Native.CreationDisposition.OpenExisting,
 						ZetaLongPaths.Native.FileAccess.GenericRead,
 						ZetaLongPaths.Native.FileShare.Read,
 						false),
@@ -224,7 +223,7 @@ namespace SybeNix.Main.HttpWebServer
 			}
 			else
 			{
-				// Only a null or empty path reaches the 404 branch.
+				// A null or empty path, or a file that does not exist, reaches the 404 branch.
 				Send404(response, filePath);
 			}
 		}
