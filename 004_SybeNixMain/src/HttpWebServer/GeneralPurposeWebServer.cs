@@ -278,6 +278,7 @@ namespace SybeNix.Main.HttpWebServer
 				if (info == null)
 				{
 					long ticks = DateTime.Now.Ticks;
+					while (_folders.Any(f => f.BaseUrl == string.Format("/_folder/{0}/", ticks))) { ticks++; }
 					info = new FolderInfo
 										{
 											BaseUrl = string.Format("/_folder/{0}/", ticks),
