@@ -397,7 +397,7 @@ namespace SybeNix.Main.Main.LeftTree
          {
             var holder = (TreeItemHolderBase) node.Tag;
             // Matches on exact runtime type and on HierarchyItemID, not on the object's ID.
-            if (holder != null &&
+            if (holder != null && holder.Item != null &&
                 holder.Item.GetType() == objectToLocate.GetType() &&
                 holder.Item.ID == objectToLocate.HierarchyItemID)
             {
