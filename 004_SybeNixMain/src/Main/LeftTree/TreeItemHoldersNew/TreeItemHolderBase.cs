@@ -938,6 +938,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew
                     // Navigation history entries are matched by item ID, so every entry pointing
                     // at the deleted object is dropped, not just this node.
                     TreeView.ClearNavigationList(arg => arg?.Tag is TreeItemHolderBase a && (a.Item != null) && (a.Item.ID == Item.ID));
+                    NotifyRemoved(item);
                     item.RemoveNode(TreeView);
                 });
 
@@ -945,9 +946,8 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew
                     string.Format("Removing and deleting node for '{0}', ID '{1}'.", Item.GetType().Name, Item.ID),
                     a =>
                     {
-                        // Tree map removal and renumbering are queued to the thread pool.
+                        // Renumbering is queued to the thread pool.
                         // Renumbering is marshalled back to the parent's tree thread.
-                        NotifyRemoved(ConnectedNode);
                         parent?.ConnectedNode.TreeList.SyncInvoke(() => parent.IntelligentUpdateChildNodeNumbering(AsynchronousMode.Default));
                     });
             }
