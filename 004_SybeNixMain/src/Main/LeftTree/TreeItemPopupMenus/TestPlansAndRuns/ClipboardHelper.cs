@@ -186,9 +186,9 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestPlansAndRuns
 					PlannedTestCase clone = tc.Project.TestRunManager.CreateNewPlannedTestCase();
 					PlannedTestCaseFromLibraryCloneController.CopyFromTestCaseToPlannedTestCase(tc, clone, null);
 
-					// The plan must be read before PlannedTestUnit is reassigned. After that line
-					// clone.PlannedTestUnit refers to the target, and this value would be lost.
-					TestPlan backUpTestPlan = clone.PlannedTestUnit.TestPlan;
+					// The plan is read from the target unit, because the new clone has no owning
+					// unit yet.
+					TestPlan backUpTestPlan = ((PlannedTestUnit) cms.Owner.Item).TestPlan;
 
 					// Cast without a check: this method requires the menu owner to be a
 					// PlannedTestUnit. The test run is then taken from that target unit.
