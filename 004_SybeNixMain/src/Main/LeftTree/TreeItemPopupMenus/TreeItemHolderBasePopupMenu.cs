@@ -276,7 +276,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus
                 _insideUpdateUI = true;
                 try
                 {
-                    Owner.UpdateUI();
+                    Owner?.UpdateUI();
                 }
                 finally
                 {
