@@ -232,6 +232,10 @@ namespace SybeNix.Main.Main
             {
                 components.Dispose();
             }
+            if (disposing && cachingStatusQueryTimer != null)
+            {
+                cachingStatusQueryTimer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
