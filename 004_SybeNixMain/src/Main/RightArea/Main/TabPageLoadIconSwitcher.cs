@@ -28,9 +28,9 @@ namespace SybeNix.Main.Main.RightArea.Main
             _onSwitchOnDelegate = onSwitchOnDelegate;
 
             // A non-null Tag means another switcher already moved the real icon there and the tab
-            // may be showing the loader, so its current Image is not captured.
+            // may be showing the loader, so the icon is taken from Tag instead of the current Image.
             bool isAjaxLoaderImage = _tabPage.Tag != null;
-            _image = isAjaxLoaderImage ? null : tabPage.Image;
+            _image = isAjaxLoaderImage ? _tabPage.Tag as Image : tabPage.Image;
 
             LogCentral.Current.LogInfo(
                 $"[TPLIS] Constructing for tab '{_tabPageName}'. " +
@@ -74,9 +74,9 @@ namespace SybeNix.Main.Main.RightArea.Main
                 // Tag is preferred over _image, since it holds the icon saved by the first
                 // switcher when several overlap; falling back to _image keeps restoring even if
                 // Tag was cleared.
-                Image restoreImage = _tabPage.Tag as Image;
+                Image restoreImage = _tabPage.Tag as Image ?? _image;
                 _tabPage.Tag = null;
-                _tabPage.Image = restoreImage ?? _image;
+                _tabPage.Image = restoreImage;
             }));
         }
 
