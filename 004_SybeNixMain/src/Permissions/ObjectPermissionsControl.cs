@@ -427,7 +427,7 @@ namespace SybeNix.Main.Permissions
 
 			// Delete stays enabled only if at least one selected row belongs directly to this
 			// item. Inherited rows are never deleted here, and the delete loop skips them too.
-			if (buttonDelete.Enabled && !permissionGroupsGridView.GetSelectedRows().Select(item => (ObjectPermissionWrapper)permissionGroupsGridView.GetRow(item)).Any(op => op.Permission.ObjectID == _elementToEdit.ID))
+			if (buttonDelete.Enabled && !permissionGroupsGridView.GetSelectedRows().Select(item => permissionGroupsGridView.GetRow(item) as ObjectPermissionWrapper).Any(op => op != null && op.Permission.ObjectID == _elementToEdit.ID))
 			{
 				buttonDelete.Enabled = false;
 			}
@@ -519,9 +519,9 @@ namespace SybeNix.Main.Permissions
 
 		private bool canAddPermission(ObjectPermission permission)
 		{
-			// True when no selected row has the same user group. With nothing selected, All over
+			// True when no data row in the grid has the same user group. With no rows, All over
 			// the empty sequence returns true.
-			return permissionGroupsGridView.GetSelectedRows().Select(item => (ObjectPermissionWrapper)permissionGroupsGridView.GetRow(item)).All(op => op.Permission.UserGroupID != permission.UserGroupID);
+			return Enumerable.Range(0, permissionGroupsGridView.DataRowCount).Select(item => (ObjectPermissionWrapper)permissionGroupsGridView.GetRow(item)).All(op => op.Permission.UserGroupID != permission.UserGroupID);
 		}
 
 		private void permissionGroupsListView_RowCellStyle(object sender, RowCellStyleEventArgs e)
@@ -631,10 +631,10 @@ namespace SybeNix.Main.Permissions
 			{
 				foreach (int selectedRow in permissionGroupsGridView.GetSelectedRows())
 				{
-					var selectedPermission = ((ObjectPermissionWrapper)permissionGroupsGridView.GetRow(selectedRow)).Permission;
+					var selectedPermission = (permissionGroupsGridView.GetRow(selectedRow) as ObjectPermissionWrapper)?.Permission;
 					// Inherited permissions are left alone, as the confirmation text tells the
-					// user.
-					if (selectedPermission.ObjectID == _elementToEdit.ID)
+					// user. Selected category group rows have no permission.
+					if (selectedPermission != null && selectedPermission.ObjectID == _elementToEdit.ID)
 					{
 						selectedPermission.Delete();
 					}
@@ -652,7 +652,7 @@ namespace SybeNix.Main.Permissions
 				var objPermList = new ObjectPermissionCollection();
 				// The clipboard gets the permission objects themselves, not the wrappers, and
 				// inherited ones are included.
-				objPermList.AddRange(permissionGroupsGridView.GetSelectedRows().Select(item => (ObjectPermissionWrapper)permissionGroupsGridView.GetRow(item)).Select(op => op.Permission));
+				objPermList.AddRange(permissionGroupsGridView.GetSelectedRows().Select(item => permissionGroupsGridView.GetRow(item) as ObjectPermissionWrapper).Where(op => op != null).Select(op => op.Permission));
 
 				using (new WaitCursor(this, WaitCursorOption.AnimateSilencing))
 				{
