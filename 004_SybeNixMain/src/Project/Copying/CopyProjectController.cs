@@ -65,8 +65,8 @@ namespace SybeNix.Main.Project.Copying
 					destinationFolderPath = combinedPath;
 			}
 
-			// Any failure, including cancellation, removes the partly copied folder and is not
-			// rethrown, so the caller still gets a result.
+			// Any failure, including cancellation, removes the partly copied folder and is then
+			// rethrown to the caller.
 			try
 			{
 				doCopy(information, destinationFolderPath);
@@ -74,6 +74,7 @@ namespace SybeNix.Main.Project.Copying
 			catch
 			{
 				ZlpSafeFileOperations.SafeDeleteDirectory(destinationFolderPath);
+				throw;
 			}
 
 			result.DestinationFolderPath = destinationFolderPath;
