@@ -750,13 +750,20 @@ namespace SybeNix.Main.Project.Moving
                                                                                                               }
                 }))
                 {
-                    // The project folder is corrected before the move. AdjustProjectConfiguration
-                    // runs only if Move returns without throwing, while the mover is still alive.
-                    ProjectMover.CorrectPossibleErrors(MainHost.Current, _project.BaseFolderPath);
+                    // When a project is open, its folder is corrected before the move.
+                    // AdjustProjectConfiguration runs only if Move returns without throwing, while
+                    // the mover is still alive.
+                    if (_project != null)
+                    {
+                        ProjectMover.CorrectPossibleErrors(MainHost.Current, _project.BaseFolderPath);
+                    }
 
                     mover.Move();
 
-                    mover.AdjustProjectConfiguration(_project);
+                    if (_project != null)
+                    {
+                        mover.AdjustProjectConfiguration(_project);
+                    }
                 }
             }
             catch (OperationCanceledException)
