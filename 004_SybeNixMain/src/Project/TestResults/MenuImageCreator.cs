@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
@@ -57,9 +58,10 @@ namespace SybeNix.Main.Project.TestResults {
             if (html == null  || string.IsNullOrWhiteSpace(html as string))
                 return null;
 
-            // Strips any leading '#' and adds exactly one, so "ff0000" and "#ff0000" resolve to
-            // the same colour.
-            return ColorTranslator.FromHtml("#" + ((string)html).TrimStart('#'));
+            // Strips any leading '#' and adds exactly one to hex values, so "ff0000" and "#ff0000" resolve to
+            // the same colour; named colours are passed through without a '#'.
+            var value = ((string)html).TrimStart('#');
+            return ColorTranslator.FromHtml(value.All(Uri.IsHexDigit) ? "#" + value : value);
         }
     }
 }
