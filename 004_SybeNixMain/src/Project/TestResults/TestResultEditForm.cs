@@ -195,7 +195,7 @@ namespace SybeNix.Main.Project.TestResults
             _testResult.ShortName = shortNameTextBox.Text.Trim();
             _testResult.Image = imageControl.Image;
             _testResult.OrderPosition = (int)textBoxOrderPosition.Value;
-            _testResult.ImageKey = treeImageKeyComboBoxEdit.Text;
+            _testResult.ImageKey = TestResultController.GetBrowsableTestResultModeImageKeys().Find(k => TestResultController.GetTestResultModeByImageKey(k) == (TestResultMode)((ImageComboBoxItem)treeImageKeyComboBoxEdit.SelectedItem).Value);
             _testResult.IsSelectableByEndUser = checkEditIsSelectable.Checked;
             _testResult.Mode = (TestResultMode)((ImageComboBoxItem)treeImageKeyComboBoxEdit.SelectedItem).Value;
         }
