@@ -99,7 +99,7 @@ namespace SybeNix.Main.Requirements.Chapter.Select
                         ensureTreeFilled();
                         testSuitsTreeView.Traverse(traverseInfo =>
                         {
-                            traverseInfo.Node.Checked = traverseInfo.Node.Tag.GetType() == value.ReqChapter.GetType();
+                            traverseInfo.Node.Checked = Equals(((TreeItemHolderBase)traverseInfo.Node.Tag).Item, value.ReqChapter);
                             traverseInfo.TreeTraversalContinueType = ExtendedTreeTraversalContinueType.Continue;
                         });
                         }
