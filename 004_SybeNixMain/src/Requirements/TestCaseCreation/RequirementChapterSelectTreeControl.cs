@@ -113,7 +113,7 @@ namespace SybeNix.Main.Requirements.TestCaseCreation
 						traverseInfo.Node.Checked = false;
 						foreach (var item in value.All.Nodes)
 						{
-							if (traverseInfo.Node.Tag.GetType() == item.Data.Value.GetType())
+							if (traverseInfo.Node.Tag is TreeItemHolderBase && Equals(((TreeItemHolderBase)traverseInfo.Node.Tag).Item, item.Data.Value))
 							{
 								traverseInfo.Node.Checked = true;
 							}
@@ -264,11 +264,11 @@ namespace SybeNix.Main.Requirements.TestCaseCreation
 				if (traverseInfo.Node.Checked != check)
 				{
 					traverseInfo.Node.Checked = check;
-					if (traverseInfo.Node.Checked)
+					if (traverseInfo.Node.Tag is ReqChapterTreeItemHolder && traverseInfo.Node.Checked)
 					{
 						_checkCount++;
 					}
-					else
+					else if (traverseInfo.Node.Tag is ReqChapterTreeItemHolder)
 					{
 						_checkCount--;
 						_checkCount = Math.Max(0, _checkCount);
@@ -435,8 +435,11 @@ namespace SybeNix.Main.Requirements.TestCaseCreation
 			if (SingleSelect)
 			{
 				setAllCheckState(CheckState.Unchecked);
-				e.Node.Checked = true;
-				_checkCount++;
+				if (e.Node != null)
+				{
+					e.Node.Checked = true;
+					_checkCount++;
+				}
 				UpdateUI();
 				notifySelectionChanged();
 			}
