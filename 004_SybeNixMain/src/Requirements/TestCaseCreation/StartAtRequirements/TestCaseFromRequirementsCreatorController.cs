@@ -122,8 +122,8 @@ namespace SybeNix.Main.Requirements.TestCaseCreation.StartAtRequirements
             cm.LinkChainElementToOtherChainElement(tc, reqChapter);
 
             // Copying images may rewrite the raw description, so the result is assigned back to
-            // the chapter.
-            reqChapter.DescriptionRaw = InlineImageCopyController.CopyInlineImages(reqChapter, tc, reqChapter.DescriptionRaw, InlineImageCopyController.RenameKind.SameName);
+            // the test case.
+            tc.DescriptionRaw = InlineImageCopyController.CopyInlineImages(reqChapter, tc, reqChapter.DescriptionRaw, InlineImageCopyController.RenameKind.SameName);
             AttachmentCloneController.CopyAttachmentsFrom(tc, project, reqChapter);
             AttributeCloneController.CopyAttributesFrom(tc, project, reqChapter);
             ChainingManager.CopyChainElementsFrom(tc, reqChapter);
