@@ -234,6 +234,7 @@ namespace SybeNix.Main.Requirements.WordImporting
 			}
 
 			checkStopProcessingBackgroundWorker();
+			checkStopStructureBackgroundWorker();
 
 			WinFormsPersistanceHelper.SaveState(this);
 
@@ -324,6 +325,7 @@ namespace SybeNix.Main.Requirements.WordImporting
 
 		private void sourceFilePathTextBox_EditValueChanged(object sender, EventArgs e)
 		{
+			_mustRefillChapterTree = true;
 			UpdateUI();
 		}
 
