@@ -20,6 +20,7 @@ namespace SybeNix.Main.Requirements.WordImporting
 		public void Fill(IEnumerable<WordStructureItem> rootItems)
 		{
 			treeView.Nodes.Clear();
+			_checkCount = 0;
 
 			foreach (var wordStructureItem in rootItems)
 			{
