@@ -166,10 +166,10 @@ namespace SybeNix.Main.Reviews {
                         : reviewable.ReviewMostRecentComment;
 
                 // Assigned after the selection above, so any change flag set while filling is
-                // overwritten. It is true only when filling altered the shown group name, so a
+                // overwritten. It is true only when filling replaced the item's group ID, so a
                 // group filled in here (such as the default one) is stored even if the user edits
                 // nothing.
-                _anythingChanged = userGroupChanged;
+                _anythingChanged = userGroupChanged && _userGroupID != reviewable.ReviewUserGroupID;
             }
         }
 
@@ -233,6 +233,8 @@ namespace SybeNix.Main.Reviews {
                 _userGroupID = 0;
                 fillUserGroup();
                 UpdateUI();
+
+                _anythingChanged = true;
             } else {
                 throw new Exception();
             }
