@@ -423,7 +423,7 @@ namespace SybeNix.Main.Search.ForAll
                                 '{(useTestVariants ? new TestCaseVariant() : (DBObjectBase)new TestCase()).UserReadableObjectType}' AS F_UserReadableType, 
                                 '{(useTestVariants ? "variant" : "testcase")}' AS F_ImageKey, 
                                 [{(useTestVariants ? "ID" : "TestCaseID")}] AS F_ID, 
-                                'TestCaseVariants' AS F_TableName,
+                                '{(useTestVariants ? "TestCaseVariants" : "TestCases")}' AS F_TableName,
 
                                 [TestStepsDescription] AS SearchIn01_, 
                                 [PrerequisitesDescription] AS SearchIn02_, 
