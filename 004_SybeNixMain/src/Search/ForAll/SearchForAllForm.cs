@@ -705,6 +705,7 @@ namespace SybeNix.Main.Search.ForAll
             resultGridView.OptionsView.ShowGroupPanel = false;
             resultGridView.OptionsView.ShowIndicator = false;
             resultGridView.DoubleClick += resultGridView_DoubleClick;
+            resultGridView.SelectionChanged += (s, args) => UpdateUI();
             // 
             // gridColumn7
             // 
