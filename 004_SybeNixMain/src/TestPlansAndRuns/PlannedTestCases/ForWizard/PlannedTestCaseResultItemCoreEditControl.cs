@@ -290,7 +290,7 @@ namespace SybeNix.Main.TestPlansAndRuns.PlannedTestCases.ForWizard {
             durationControl.ValueTimeSpan = _owner.PlannedTestCaseResultItem.Duration;
             descriptionControl.SetRawText(_owner.PlannedTestCaseResultItem.DescriptionRaw, _owner.PlannedTestCaseResultItem.HtmlEditorInlineImagesFolderPath.FullName, _owner.PlannedTestCaseResultItem.GetHtmlEditorInlineImagesFolderUrl(AppHost.MainHost.Current.WebServer.GetFolderGetBaseUrl()), true, true);
 
-            if(AppHost.MainHost.Current.BugTrackerModule.IsEnabled && !AppHost.MainHost.Current.BugTrackerModule.AllowMultipleBugsPerTestCase) {
+            if(AppHost.MainHost.Current.BugTrackerModule != null && AppHost.MainHost.Current.BugTrackerModule.IsEnabled && !AppHost.MainHost.Current.BugTrackerModule.AllowMultipleBugsPerTestCase) {
                 bugTrackerPlannedTestCaseResultItemControl.NotifyLoaded(_owner.PlannedTestCaseResultItem);
             }
             if(LegacyTfsSettingsHelper.IsEnabled) {
@@ -305,7 +305,7 @@ namespace SybeNix.Main.TestPlansAndRuns.PlannedTestCases.ForWizard {
         }
 
         void IPlannedTestCaseResultItemEditControl.NotifyStore() {
-            if(AppHost.MainHost.Current.BugTrackerModule.IsEnabled && !AppHost.MainHost.Current.BugTrackerModule.AllowMultipleBugsPerTestCase) {
+            if(AppHost.MainHost.Current.BugTrackerModule != null && AppHost.MainHost.Current.BugTrackerModule.IsEnabled && !AppHost.MainHost.Current.BugTrackerModule.AllowMultipleBugsPerTestCase) {
                 bugTrackerPlannedTestCaseResultItemControl.NotifyStored(_owner.PlannedTestCaseResultItem);
             }
             if(LegacyTfsSettingsHelper.IsEnabled) {
