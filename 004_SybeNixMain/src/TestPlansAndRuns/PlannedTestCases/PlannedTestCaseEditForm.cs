@@ -412,8 +412,9 @@ namespace SybeNix.Main.TestPlansAndRuns.PlannedTestCases
                 promotedVariantAttributesControl.Fill();
             }
 
-            // The split container is shown whenever variant data has been filled in.
-            rtcSplitContainer1.Visible = true;
+            // The split container is shown only when a variant is selected to fill it from.
+            rtcSplitContainer1.Visible = current != null;
+            if (current == null) return;
 
             const bool forbidResourceProtocol = true;
             const bool forbidFileProtocol = true;
