@@ -112,7 +112,7 @@ namespace SybeNix.Main.TestPlansAndRuns.PlannedTestUnits
 								n.Checked = false;
 								foreach (INode<PlannedTestUnitOrCaseOrVariantHolder> inode in value.All.Nodes)
 								{
-									if (n.Tag.GetType() == inode.Data.Value.GetType())
+									if (n.Tag is TreeItemHolderBase holder && Equals(holder.Item, inode.Data.Value))
 									{
 										n.Checked = true;
 									}
