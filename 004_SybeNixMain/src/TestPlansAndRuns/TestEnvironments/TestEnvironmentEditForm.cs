@@ -86,9 +86,9 @@ namespace SybeNix.Main.TestPlansAndRuns.TestEnvironments
             var usr = AppHost.MainHost.Current.CurrentProject.Settings.CurrentUser;
 
             var uac = new TestEnvironmentUserActionsController(prj, usr);
-            // Either condition grants editing, so the fields unlock when the base class reports
-            // the item writable even if the user lacks the edit-environment permission.
-            var allowWrite = ControlsAreWritable(TestEnvironment) || uac.CanEditTestEnvironment(TestEnvironment);
+            // Both conditions are required, so the fields unlock only when the base class reports
+            // the item writable and the user has the edit-environment permission.
+            var allowWrite = ControlsAreWritable(TestEnvironment) && uac.CanEditTestEnvironment(TestEnvironment);
 
             titleTextBox.Enabled = allowWrite;
             descriptionControl.Enabled = allowWrite;
