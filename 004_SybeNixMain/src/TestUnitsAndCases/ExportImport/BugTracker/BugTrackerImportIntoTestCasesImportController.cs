@@ -146,12 +146,12 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.BugTracker
 				cell.Store();
 			}
 
-			// Attribute associations are evaluated against the test case's issue rather than
-			// groupRow, and written onto the quick row.
+			// Attribute associations are evaluated against groupRow, and written onto the quick
+			// row.
 			foreach (var asso in importInformation.Associations)
 			{
 				CancelHelper.CheckThrowCancel(cancelable);
-				string raw = getRawValue(_project, asso, issue, rowIndex, columnIndex, importInformation);
+				string raw = getRawValue(_project, asso, groupRow, rowIndex, columnIndex, importInformation);
 				if (asso.DestinationFieldType == BugTrackerImportIntoTestCasesDestinationFieldType.Attribute)
 				{
 					// Attributes need a persisted owner, so the test case is stored first if it
@@ -212,9 +212,11 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.BugTracker
 						case BugTrackerImportIntoTestCasesDestinationFieldType.TestCaseDescription:
 							testCase.Description = raw;
 							break;
+						case BugTrackerImportIntoTestCasesDestinationFieldType.Hierarchy:
+							// Hierarchy associations are applied when the parent test unit is
+							// resolved, so nothing is set here.
+							break;
 						default:
-							// Hierarchy associations also reach this switch and throw here, so
-							// they cannot be mixed into this loop without adding a case for them.
 							throw new ArgumentOutOfRangeException();
 					}
 				}
@@ -500,7 +502,7 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.BugTracker
 				new BugTrackerImportIntoTestCasesAssociationInformation
 				{
 					SourceFieldName = "Assigned To",
-					SourceFieldType = BugTrackerImportIntoTestCasesSourceFieldType.Macro,
+					SourceFieldType = BugTrackerImportIntoTestCasesSourceFieldType.Field,
 
 					DestinationFieldType = BugTrackerImportIntoTestCasesDestinationFieldType.Attribute,
 					DestinationAttributeStyleFieldType = AttributeStyleFieldType.Text,
