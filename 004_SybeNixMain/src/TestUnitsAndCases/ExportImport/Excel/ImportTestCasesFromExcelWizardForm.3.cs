@@ -255,9 +255,9 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Excel
 					}
 				}
 
-				// Macros can be mapped repeatedly, so only non-macro sources leave the column
+				// Macros and text can be mapped repeatedly, so only field sources leave the column
 				// list. The name match ignores case, as in checkAssociationValid.
-				if (information.SourceFieldType != ExcelImportSourceFieldType.Macro)
+				if (information.SourceFieldType == ExcelImportSourceFieldType.Field)
 				{
 					foreach (TreeListNode lvi in sourceFieldsTreeView.Nodes)
 					{
@@ -297,7 +297,7 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Excel
 					quickStyleFieldTreeListControl.AppendNode(new object[] { quickStyleField.Name }, null, quickStyleField);
 				}
 
-				if(information.SourceFieldType != ExcelImportSourceFieldType.Macro)
+				if(information.SourceFieldType == ExcelImportSourceFieldType.Field)
 				{
 					var table = (DataTable) previewGrid.DataSource;
 					// The restored node's Tag is looked up by name in the current preview table;
