@@ -424,9 +424,15 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Excel
 
             var result = this._project.AttributeManager.CreateNewAttributeStyleField();
             result.AttributeStyle = parentStyle;
-            // The new field's name comes from its field type's description, not from the attribute
-            // name.
-            result.Name = string.Format(Resources.SR_TestCaseExcelImporter_checkCreateAttribute_ExcelImported2, StringHelper.GetEnumDescription(result.FieldType, true));
+            if (attributeStyleFieldType != null)
+            {
+                result.FieldType = attributeStyleFieldType.Value;
+            }
+            // The new field takes the requested field type. It is named as the search above finds
+            // it again: after its type when a type is given, else after the attribute.
+            result.Name = attributeStyleFieldType != null
+                ? string.Format(Resources.SR_TestCaseExcelImporter_checkCreateAttribute_ExcelImported2, StringHelper.GetEnumDescription(result.FieldType, true))
+                : attributeName;
             result.Store();
             return result;
         }
