@@ -425,8 +425,10 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Project
             // Only top-level nodes are walked here; the recursion handles the descendants.
             foreach (INode<TestUnitOrCaseOrVariantHolder> node in infos.Items.DirectChildren.Nodes)
             {
+                if (((BackgroundWorker) sender).CancellationPending) { e.Cancel = true; return; }
                 doFillWithTestSuitsAndTestCases(infos, (BackgroundWorker) sender, _parentTestUnit, node);
             }
+            e.Cancel = ((BackgroundWorker) sender).CancellationPending;
         }
 
         private static void doFillWithTestSuitsAndTestCases(AsyncInformation infos, BackgroundWorker bw, TestUnit parent, INode<TestUnitOrCaseOrVariantHolder> node)
@@ -452,6 +454,7 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Project
 
                 foreach (INode<TestUnitOrCaseOrVariantHolder> child in node.DirectChildren.Nodes)
                 {
+                    if (bw.CancellationPending) { return; }
                     doFillWithTestSuitsAndTestCases(infos, bw, newTestUnit1, child);
                 }
             }
