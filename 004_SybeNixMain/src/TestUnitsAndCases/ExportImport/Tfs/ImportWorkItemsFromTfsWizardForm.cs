@@ -256,7 +256,11 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Tfs {
                 if ( filterKindSavedQueryCheckEdit.Checked ) {
                     allowNext = filterKindSavedQueryComboBox.SelectedIndex >= 0;
                 } else if ( filterKindIDsCheckEdit.Checked ) {
-                    allowNext = GetNumbers( filterKindIDsTextEdit.Text ).Length > 0;
+                    try {
+                        allowNext = GetNumbers( filterKindIDsTextEdit.Text ).Length > 0;
+                    } catch ( Exception ) {
+                        allowNext = false;
+                    }
                 } else if ( filterKindTitleCheckEdit.Checked ) {
                     // Type index 0 is the "all work items" entry, so any selection from 0 upward
                     // is valid.
@@ -326,7 +330,7 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Tfs {
                                                                   "-"
                                                               }, StringSplitOptions.RemoveEmptyEntries );
                     // Three or more dash parts, as in "1-2-3", throw. UpdateUI calls this on each
-                    // edit of the ID box, so the exception comes out of UpdateUI too.
+                    // edit of the ID box and treats the exception as invalid input.
                     if ( rangeParts.Length > 2 ) {
                         throw new Exception( Resources.NumberRanges );
                     }
