@@ -171,7 +171,8 @@ namespace SybeNix.Main.TestUnitsAndCases.QuickStyles
 
                 buttonNew.Enabled = AllowNew;
 
-                buttonDelete.Enabled = quickStyleFieldsTreeList.Selection.Count > 0;
+                buttonDelete.Enabled = AllowEdit
+                                       && quickStyleFieldsTreeList.Selection.Count > 0;
 
                 // Moving needs exactly one selected node that is not already at the end it would
                 // move towards. With 3 nodes, index 0 disables Up, and index 2 disables Down
