@@ -150,7 +150,7 @@ namespace SybeNix.Main.TestUnitsAndCases.QuickStyles {
         // the current binding.
         foreach (int rowNo in stylesGridView.GetSelectedRows()) {
           QuickStyle quickStyle = (QuickStyle)stylesGridView.GetRow(rowNo);
-          quickStyle.Delete();
+          quickStyle?.Delete();
         }
         fillGrid();
         UpdateUI();
