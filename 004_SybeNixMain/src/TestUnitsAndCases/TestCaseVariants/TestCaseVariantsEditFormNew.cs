@@ -349,7 +349,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCaseVariants
                // {0,1,2,3}. A sequence starting (2,0) takes the second value of the first group
                // and nothing from the second, and ID 3 in the second group is out of range, so
                // that group is skipped.
-               IEnumerable<IEnumerable<int>> groupItemIndices = TestVariants.Chooser.Choose(zeroBasedIDs.ToArray(), itemCountPerGroup + 1);
+               IEnumerable<IEnumerable<int>> groupItemIndices = TestVariants.Chooser.Choose(zeroBasedIDs.ToArray(), availables.Select(a => a.Variant).Distinct().Count());
 
 
                // The combination with no values is tried first, subject to the same duplicate
@@ -703,7 +703,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCaseVariants
          if (AssignedTestCaseVariantCombinationHelper.ShowInternalGridItems)
             return;
 
-         DataRowView drv = (DataRowView)assignedVariantsGridView.GetRow(e.ListSourceRow);
+         DataRowView drv = (DataRowView)assignedVariantsGridView.DataController.GetListSourceRow(e.ListSourceRow);
          if (drv == null)
             return;
          ActionToDo action = AssignedTestCaseVariantCombinationHelper.GetAction(drv.Row);

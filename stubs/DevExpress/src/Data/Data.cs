@@ -27,4 +27,11 @@ namespace DevExpress.Data {
     }
 
     public delegate void CustomSummaryEventHandler(object sender, CustomSummaryEventArgs e);
+
+    /// <summary>A view's rows as its data source holds them, by their index there.</summary>
+    public class DataController {
+        readonly Func<int, object> getListSourceRow;
+        internal DataController(Func<int, object> getListSourceRow) { this.getListSourceRow = getListSourceRow; }
+        public object GetListSourceRow(int listSourceRow) => getListSourceRow(listSourceRow);
+    }
 }

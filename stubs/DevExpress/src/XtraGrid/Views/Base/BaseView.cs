@@ -186,6 +186,8 @@ namespace DevExpress.XtraGrid.Views.Base {
         /// <summary>An unbound column takes the data source's field of its name where there is one.</summary>
         bool IsUnbound(GridColumn column) => column.UnboundType != UnboundColumnType.Bound && GetFieldProperty(column.FieldName) == null;
 
+        public DataController DataController => new DataController(i => i >= 0 && i < (list?.Count ?? 0) ? list[i] : null);
+
         public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName) => listSourceRowIndex >= 0 && listSourceRowIndex < (list?.Count ?? 0) ? GetListSourceRowCellValue(listSourceRowIndex, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }) : null;
 
         object GetListSourceRowCellValue(int listIndex, GridColumn column) {
