@@ -83,7 +83,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases.Select
 					this.testSuitsTreeView.Traverse(
 						traverseInfo =>
 						{
-							traverseInfo.Node.Checked = traverseInfo.Node.Tag.GetType() == value.TestCase.GetType();
+							traverseInfo.Node.Checked = Equals(((TreeItemHolderBase)traverseInfo.Node.Tag).Item, value.TestCase);
 							traverseInfo.TreeTraversalContinueType = ExtendedTreeTraversalContinueType.Continue;
 						});
 				}
