@@ -535,7 +535,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases
                         columns.Add(i);
                     }
 
-                    IEnumerable<IEnumerable<int>> combinationsList = Chooser.Choose(columns.ToArray(), maxColumns + 1);
+                    IEnumerable<IEnumerable<int>> combinationsList = Chooser.Choose(columns.ToArray(), this.availableVariantsListView.Groups.Count);
 
                     // The empty combination is offered first, so it is the first row added to an
                     // empty list. If it is already assigned, addOneItemCombination returns false
@@ -850,6 +850,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases
             // then reused position by position.
             while (testCaseVariantValues.Count > checkedItems.Count)
             {
+                testCaseVariantValues[0].Delete();
                 testCaseVariantValues.RemoveAt(0);
             }
 
