@@ -96,9 +96,9 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCasesQuick
             col.Caption = field.Name;
             // Narrow fields may go down to 28 pixels here, enough for the spin buttons.
             col.Width = Math.Max(field.FieldInfo.DefaultWidthInGrids, 28);
-            // The spin editor's column is typed Boolean here, not Int32; the editor's MinValue and
+            // The spin editor's column is typed Integer here; the editor's MinValue and
             // MaxValue bound the input, not the column type.
-            col.UnboundType = DevExpress.Data.UnboundColumnType.Boolean;
+            col.UnboundType = DevExpress.Data.UnboundColumnType.Integer;
             col.Visible = true;
             // This FixedWidth value is replaced a few lines below by the field's own setting.
             col.OptionsColumn.FixedWidth = true;
