@@ -53,6 +53,8 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCasesQuick
         {
             base.FillItemToControls();
 
+            _quickRowsToDelete.Clear();
+
             // The generator and the column creator get the same style, so the data columns and the
             // grid columns come from the same Step_Input fields.
             TestCasesQuickDataSourceGenerator dataSourceGenerator = new TestCasesQuickDataSourceGenerator(_testCase.QuickStyle, _variantToSelect.QuickRows);
@@ -108,6 +110,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCasesQuick
             // Deletions run after all stores.
             foreach (TestCaseQuickRow quickRow in _quickRowsToDelete)
                 quickRow.Delete();
+            _quickRowsToDelete.Clear();
         }
         
         #endregion
