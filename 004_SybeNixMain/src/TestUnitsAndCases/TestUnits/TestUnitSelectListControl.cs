@@ -277,12 +277,6 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits
 
     private void selection_SelectionChanged(object sender, CheckMarkSelectionChangedEventArgs e)
     {
-      updateCountLabel();
-      // Handlers are notified before the bag below is updated, so a SelectionChanged subscriber
-      // that reads CheckCount or SelectedItems still sees the previous selection. The count label
-      // set above is stale for the same reason and is corrected by UpdateUI at the end.
-      notifySelectionChanged();
-
       // memorize selected test cases in selection bag
       _selection.GetSelectedRows().Cast<DataRowView>().ForEach(row =>
       {
@@ -299,6 +293,9 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits
         // earlier filter and absent from the current result stay selected.
         _selectedItemBag.Remove(testCase);
       });
+      // Handlers are notified after the bag is updated, so subscribers see the current selection.
+      updateCountLabel();
+      notifySelectionChanged();
       UpdateUI(); // buttons might change
     }
 
@@ -755,7 +752,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits
       column.FieldName = field.Name;
       column.Caption = field.Name;
       column.Width = Math.Max(field.FieldInfo.DefaultWidthInGrids, 28);
-      column.UnboundType = DevExpress.Data.UnboundColumnType.Boolean;
+      column.UnboundType = DevExpress.Data.UnboundColumnType.Integer;
       column.Visible = true;
       column.OptionsColumn.AllowEdit = false;
       column.ColumnEdit = edit;
