@@ -215,7 +215,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits
 
 					foreach (var node in value.All.Nodes)
 					{
-						if (traverseInfo.Node.Tag.GetType() == node.Data.Value.GetType())
+						if (Equals((traverseInfo.Node.Tag as TreeItemHolderBase)?.Item, node.Data.Value))
 						{
 	
 								traverseInfo.Node.Checked = true;
@@ -353,7 +353,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits
 		void setAllCheckState(CheckState checkState)
 		{
 			// Only nodes whose state actually changes touch the counter, so it moves once per
-			// changed test case. It is floored at zero.
+			// changed test case, or unit when cases are hidden. It is floored at zero.
 			var check = checkState == CheckState.Checked;
 
 			testSuitsTreeView.Traverse(delegate(ExtendedTreeTraverseInfo traverseInfo)
@@ -361,9 +361,11 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits
 				if (traverseInfo.Node.Checked != check)
 				{
 					traverseInfo.Node.Checked = check;
-					if (traverseInfo.Node.Checked && traverseInfo.Node.Tag is TestCaseTreeItemHolder)
+					var counted = traverseInfo.Node.Tag is TestCaseTreeItemHolder ||
+					              (traverseInfo.Node.Tag is TestUnitTreeItemHolder && !DisplayTestCases);
+					if (traverseInfo.Node.Checked && counted)
 						_checkCount++;
-					else if (traverseInfo.Node.Tag is TestCaseTreeItemHolder)
+					else if (counted)
 					{
 						_checkCount--;
 						_checkCount = Math.Max(0, _checkCount);
