@@ -571,7 +571,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestVariants
                     }
                     // Each combination gives one index for each position; the position counts as
                     // the group index below.
-                    var choose = Chooser.Choose(arr.ToArray(), max+1);
+                    var choose = Chooser.Choose(arr.ToArray(), availableVariantsListView.Groups.Count);
                     // The empty combination is added first, so it is present even when the limit
                     // stops the loop early.
                     addOneItemCombination(new List<ListViewItem>());
