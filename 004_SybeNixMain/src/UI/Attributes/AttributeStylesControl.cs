@@ -144,6 +144,7 @@ namespace SybeNix.Main.UI.Attributes
             // being edited. Double-clicking with several rows selected leaves the button disabled,
             // and PerformClick then does nothing.
             AttributeStyle item = (AttributeStyle)stylesGridView.GetRow(stylesGridView.GetSelectedRows()[0]);
+            if (item == null) return;
 			using (var frm = new AttributeStyleEditForm())
 			{
 				frm.Initialize(item);
@@ -184,7 +185,7 @@ namespace SybeNix.Main.UI.Attributes
                 foreach (int selectedRowHandle in stylesGridView.GetSelectedRows())
 				{
                     AttributeStyle item = (AttributeStyle)stylesGridView.GetRow(selectedRowHandle);
-					item.Delete();
+					if (item != null) item.Delete();
 				}
 
 				fillGrid();
