@@ -306,6 +306,8 @@ namespace SybeNix.Main.UI.BugTracker
 				{
 					NumericUpDown upDown = new NumericUpDown();
 					upDown.Enabled = !info.IsReadOnly;
+					upDown.Minimum = int.MinValue;
+					upDown.Maximum = int.MaxValue;
 					upDown.ValueChanged += delegate { markAsModified(); };
 					control = upDown;
 					break;
@@ -864,7 +866,8 @@ namespace SybeNix.Main.UI.BugTracker
 
 		/// <summary>
 		/// First the values of the visible editors are stored, then every field without an editor
-		/// gets its effective default. The second loop uses the same condition as
+		/// gets its effective default, except an attachment field whose default is empty, which
+		/// keeps all attachments. The second loop uses the same condition as
 		/// createAllControls, so the two must stay in step.
 		/// </summary>
 		public void StoreToItem()
@@ -890,7 +893,11 @@ namespace SybeNix.Main.UI.BugTracker
 				{
 					// Speichere entweder Default oder Nullwert, falls nicht gefüllt
 					string effectiveDefaultValue = getEffectiveDefaultValue(info);
-					setFieldValue(info, effectiveDefaultValue);
+
+					if ((info.FieldType != FieldType.Attachment) || !string.IsNullOrEmpty(effectiveDefaultValue))
+					{
+						setFieldValue(info, effectiveDefaultValue);
+					}
 				}
 			}
 		}
