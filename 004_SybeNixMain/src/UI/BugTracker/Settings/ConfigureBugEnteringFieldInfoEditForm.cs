@@ -151,6 +151,12 @@ namespace SybeNix.Main.UI.BugTracker.Settings
                                     typeComboBox.SelectedItem != null &&
                                     ft.CanMultiLine;
 
+        if (ft == null)
+        {
+          buttonOK.Enabled = false;
+          return;
+        }
+
         listValuesTextBox.Enabled = ft.FieldType == FieldType.FixedSelectionDropDownField ||
                                     ft.FieldType == FieldType.EditableSelectionDropDownField;
 
