@@ -69,12 +69,13 @@ namespace SybeNix.Main.UI.EMail
         protected override void UpdateUI()
         {
             base.UpdateUI();
-            // Send needs a recipient and at least a subject or a body. The whole trimmed recipient
-            // text must also pass the address check.
+            // Send needs a recipient and at least a subject or a body. Each address split from the
+            // trimmed recipient text must also pass the address check.
             SendButton.Enabled =
                 ReceiverControl.Text.Trim().Length > 0
                 && (SubjectControl.Text.Trim().Length > 0 || ContentControl.Text.Trim().Length > 0)
-                && StringHelper.IsValidEMailAddress(ReceiverControl.Text.Trim());
+                && StringHelper.SplitEMailAddresses(ReceiverControl.Text.Trim(), true).Any()
+                && StringHelper.SplitEMailAddresses(ReceiverControl.Text.Trim(), true).All(address => StringHelper.IsValidEMailAddress(address.Trim()));
         }
 
         protected override void InitiallyFillLists()
