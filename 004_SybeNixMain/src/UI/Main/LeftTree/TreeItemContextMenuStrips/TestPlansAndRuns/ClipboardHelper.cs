@@ -141,10 +141,8 @@ namespace SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips.TestPlansAndRu
 
                     PlannedTestCaseCloneController.CopyFromTestCaseToPlannedTestCase(testCase,
                                                                 plannedTestCase, null);
-                    // The plan is read from the unit the copy step attached, before that unit is
-                    // replaced by the paste target. The test run, by contrast, comes from the
-                    // target unit.
-                    testPlan = plannedTestCase.PlannedTestUnit.TestPlan;
+                    // The plan and the test run both come from the target unit.
+                    testPlan = ((PlannedTestUnit)cms.Owner.Item).TestPlan;
 
                     plannedTestCase.PlannedTestUnit = (PlannedTestUnit)cms.Owner.Item;
                     plannedTestCase.TestPlan = testPlan;
@@ -420,9 +418,11 @@ namespace SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips.TestPlansAndRu
                         parentNode = cms.Owner.ConnectedNode;
 
                         nodeToMove.MoveNodeToNewParent(parentNode, tree);
-                        // Only the owning planned unit changes. The case's test run and plan
-                        // fields are not touched by a move.
+                        // The owning planned unit changes, and the case takes its test run and
+                        // plan from that unit.
                         plannedTestCaseToMove.PlannedTestUnit = (PlannedTestUnit)cms.Owner.Item;
+                        plannedTestCaseToMove.TestRun = plannedTestCaseToMove.PlannedTestUnit.TestRun;
+                        plannedTestCaseToMove.TestPlan = plannedTestCaseToMove.PlannedTestUnit.TestPlan;
                         plannedTestCaseToMove.Store();
                         newNode = nodeToMove;
                     }
