@@ -241,10 +241,9 @@ namespace SybeNix.Main.UI.Main.LeftTree.TreeItemHolders.TestPlansAndRuns
             {
               if (showInactive || testContainer.IsActive)
               {
-                // Limited users see every child folder, including archived ones, with no
-                // permission check; other roles see only non-archived folders that they administer
+                // Every role sees only non-archived folders that the user administers
                 // or may read.
-                if (UserManager.UserHasRole(user, UserRole.LimitedUser) || (!testContainer.IsArchive && (UserManager.UserHasRole(user, UserRole.Administrator) || project.ObjectPermissionManager.HasUserPermissionOnObject(user, testContainer, AllowedObjectPermissions.Read, ChildCheckMode.Unspecified))))
+                if (!testContainer.IsArchive && (UserManager.UserHasRole(user, UserRole.Administrator) || project.ObjectPermissionManager.HasUserPermissionOnObject(user, testContainer, AllowedObjectPermissions.Read, ChildCheckMode.Unspecified)))
                 {
                   if (this.CheckWantAddTih(testContainer, null))
                   {
