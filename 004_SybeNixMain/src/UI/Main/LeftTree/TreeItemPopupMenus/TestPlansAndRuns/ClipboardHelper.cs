@@ -150,9 +150,8 @@ namespace SybeNix.Main.UI.Main.LeftTree.TreeItemPopupMenus.TestPlansAndRuns
           {
             PlannedTestCase ptc = tc.Project.TestRunManager.CreateNewPlannedTestCase();
             PlannedTestCaseFromLibraryCloneController.CopyFromTestCaseToPlannedTestCase(tc, ptc, (TestCaseVariantValueCollectionCollection)null);
-            // The plan is read before PlannedTestUnit is replaced, because after that assignment
-            // this path reads through the new unit. It is then written back explicitly.
-            TestPlan tp = ptc.PlannedTestUnit.TestPlan;
+            // The plan is read from the target planned unit. It is then written back explicitly.
+            TestPlan tp = ((PlannedTestUnit)cms.Owner.Item).TestPlan;
             ptc.PlannedTestUnit = (PlannedTestUnit)cms.Owner.Item;
             ptc.TestPlan = tp;
             // The run always comes from the target planned unit, so the case follows the run of
@@ -380,7 +379,7 @@ namespace SybeNix.Main.UI.Main.LeftTree.TreeItemPopupMenus.TestPlansAndRuns
           PermissionCloneController.CopyPermissionsFrom((DBObjectBase)plannedTestCase, currentProject, (IPermittableObject)ptc);
           AttributeCloneController.CopyAttributesFrom((DBObjectBase)plannedTestCase, currentProject, (IAttributeAware)ptc);
           TagCloneController.CopyTagsFrom((DBObjectBase)plannedTestCase, (ITaggable)ptc);
-          DBObjectBase.MakeCopyOfTitle((DBObjectBase)ptc);
+          DBObjectBase.MakeCopyOfTitle((DBObjectBase)plannedTestCase);
           PlannedTestCaseTreeItemHolder testCaseTreeItemHolder = new PlannedTestCaseTreeItemHolder(cms.Owner.Context);
           testCaseTreeItemHolder.Item = plannedTestCase;
           nodeToSelect = testCaseTreeItemHolder.AddToParentNode(cms.Owner.ConnectedNode);
@@ -403,9 +402,10 @@ namespace SybeNix.Main.UI.Main.LeftTree.TreeItemPopupMenus.TestPlansAndRuns
           PlannedTestCase plannedTestCase = ((PlannedTestCaseTreeItemHolder)nodeToMove.Tag).Item;
           TreeListNode newParent = cms.Owner.ConnectedNode;
           nodeToMove.MoveNodeToNewParent(newParent, treeView);
-          // A moved planned case changes only its planned unit. Its plan and run references are
-          // not set here.
+          // A moved planned case takes its new planned unit, and the plan and run of that unit.
           plannedTestCase.PlannedTestUnit = (PlannedTestUnit)cms.Owner.Item;
+          plannedTestCase.TestRun = plannedTestCase.PlannedTestUnit.TestRun;
+          plannedTestCase.TestPlan = plannedTestCase.PlannedTestUnit.TestPlan;
           plannedTestCase.Store();
           nodeToSelect = nodeToMove;
         }
