@@ -109,9 +109,12 @@ namespace SybeNix.Main.UI.Main
                                 if (frm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                                 {
                                     // The item is stored only when the user presses OK. On cancel,
-                                    // changes the form may have made to the in-memory item are not
-                                    // stored here.
+                                    // the item is reloaded to discard the form's in-memory changes.
                                     item.Store();
+                                }
+                                else
+                                {
+                                    item.Reload();
                                 }
                             }
                         }
