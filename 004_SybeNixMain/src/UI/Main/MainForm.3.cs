@@ -576,7 +576,7 @@ namespace SybeNix.Main.UI.Main
          {
          }
 
-         if (!cancelled)
+         if (!cancelled && result != null)
          {
             // With no new items a message shows the count; otherwise the last sync result dialog
             // opens through its button handler.
