@@ -29,9 +29,9 @@ namespace SybeNix.Main.UI.Main.RightArea.Main
             _tabPageName = tabPage.Name;
             _onSwitchOnDelegate = onSwitchOnDelegate;
             // A non-null Tag means an earlier switcher already stored the original icon there, so
-            // the current Image may be the loader icon and must not be captured.
+            // the current Image may be the loader icon; the stored original is taken from Tag instead.
             bool isAlreadyLoaderIcon = tabPage.Tag != null;
-            this._image = isAlreadyLoaderIcon ? null : tabPage.Image;
+            this._image = isAlreadyLoaderIcon ? tabPage.Tag as Image : tabPage.Image;
             LogCentral.Current.LogInfo(
                 string.Format("[TPLIS] Constructing for tab '{0}'. Is already AJAX loader image? '{1}'.",
                               _tabPageName, isAlreadyLoaderIcon));
