@@ -119,7 +119,7 @@ namespace SybeNix.Main.UI.Permissions {
                 bool hasPermission = false;
                 foreach (int selectedRow in permissionGroupsGridView.GetSelectedRows()) {
                     var wrapper = permissionGroupsGridView.GetRow(selectedRow) as ObjectPermissionWrapper;
-                    if (wrapper.Permission.ObjectID == _elementToEdit.ID) {
+                    if ((wrapper != null) && (wrapper.Permission.ObjectID == _elementToEdit.ID)) {
                         hasPermission = true;
                         break;
                     }
@@ -152,7 +152,7 @@ namespace SybeNix.Main.UI.Permissions {
                 // because of the "!= 0" test. A combined member is listed when any one of its bits
                 // is set.
                 foreach (AllowedObjectPermissions allowedObjectPermission in Enum.GetValues(typeof(AllowedObjectPermissions))) {
-                    if (ObjectPermissionEditForm.IsBrowsable(allowedObjectPermission) && ((permissionWrapper.Permission.AllowedPermissions & allowedObjectPermission) != 0)) {
+                    if ((permissionWrapper != null) && ObjectPermissionEditForm.IsBrowsable(allowedObjectPermission) && ((permissionWrapper.Permission.AllowedPermissions & allowedObjectPermission) != 0)) {
                         grantedPermissionsListView.Items.Add(new AllowedObjectPermissionWrapper(allowedObjectPermission));
                     }
                 }
@@ -339,6 +339,9 @@ namespace SybeNix.Main.UI.Permissions {
                 var selected = new ObjectPermissionCollection();
                 foreach (var selectedRow in permissionGroupsGridView.GetSelectedRows()) {
                     var wrapper = permissionGroupsGridView.GetRow(selectedRow) as ObjectPermissionWrapper;
+                    if (wrapper == null) {
+                        continue;
+                    }
                     var permission = wrapper.Permission;
                     selected.Add(permission);
                 }
@@ -357,7 +360,7 @@ namespace SybeNix.Main.UI.Permissions {
             ObjectPermissionCollection permissions;
             bool isCut;
             if (SybeNixClipboard.GetFromClipboard(out permissions, out isCut)) {
-                if ((permissions == null) || (permissions.Count <= 0) || (permissions.ContainsNonNullElements)) {
+                if ((permissions == null) || (permissions.Count <= 0) || (!permissions.ContainsNonNullElements)) {
                     MyMessageBox.Show(
                             new MyMessageBoxInformation {
                                                             Owner = this,
@@ -418,14 +421,14 @@ namespace SybeNix.Main.UI.Permissions {
         }
 
         /// <summary>
-        /// Returns false when a selected row already belongs to the same user group as the given
-        /// permission.
+        /// Returns false when a data row in the grid already belongs to the same user group as the
+        /// given permission.
         /// </summary>
         private bool canAddPermission(ObjectPermission permission)
         {
-            foreach (int selectedRow in permissionGroupsGridView.GetSelectedRows())
+            for (int row = 0; row < permissionGroupsGridView.DataRowCount; row++)
             {
-                var wrapper = permissionGroupsGridView.GetRow(selectedRow) as ObjectPermissionWrapper;
+                var wrapper = permissionGroupsGridView.GetRow(row) as ObjectPermissionWrapper;
 
                 if (wrapper.Permission.UserGroupID == permission.UserGroupID)
                     return false;
