@@ -191,7 +191,7 @@ namespace SybeNix.Main.UI.Project.Moving
 			// The user name and password can be edited only for a login that is not integrated,
 			// index 1.
 			userNameTextBox.Enabled = passwordTextBox.Enabled = authenticationComboBox.SelectedIndex == 1;
-			databaseComboBox.Enabled = buttonNewDB.Enabled = (serverNameComboBox.Text.Trim().Length >= 0) && ((authenticationComboBox.SelectedIndex == 0) || (userNameTextBox.Text.Trim().Length > 0));
+			databaseComboBox.Enabled = buttonNewDB.Enabled = (serverNameComboBox.Text.Trim().Length > 0) && ((authenticationComboBox.SelectedIndex == 0) || (userNameTextBox.Text.Trim().Length > 0));
 		}
 
 		#endregion
@@ -327,6 +327,7 @@ namespace SybeNix.Main.UI.Project.Moving
 		private void serverNameComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			UpdateUI();
+			databaseComboBox.Items.Clear();
 		}
 
 		private void serverNameComboBox_DropDown(object sender, EventArgs e)
