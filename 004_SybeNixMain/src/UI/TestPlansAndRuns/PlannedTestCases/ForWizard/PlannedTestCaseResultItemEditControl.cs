@@ -257,7 +257,8 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.PlannedTestCases.ForWizard {
             Ralvenor.VoyagerLibrary.Logging.LogCentral.Current.LogInfo(string.Format("[WIZSTORE] Stored test result item with ID '{0}' and NEW description '{1}' for user '{2}'.", this.PlannedTestCaseResultItem.ID, this.PlannedTestCaseResultItem.Description, Host.Current.CurrentProject.Settings.CurrentUser.SamName));
             // Linked issues are stored only when multiple bugs per test case are allowed, matching
             // the condition under which NotifyLoaded fills the list.
-            if (Host.Current.BugTrackerModule.IsEnabled
+            if (Host.Current.BugTrackerModule != null
+                && Host.Current.BugTrackerModule.IsEnabled
                 && Host.Current.BugTrackerModule.AllowMultipleBugsPerTestCase) {
                 this.bugTrackerItemsControl.NotifyStored(this.PlannedTestCaseResultItem);
             }
@@ -269,8 +270,9 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.PlannedTestCases.ForWizard {
             _editControl.NotifyFillItemToControls();
             attachmentsControl.Initialize(PlannedTestCaseResultItem);
 
-            // Unlike InitiallyFillLists, this check has no null guard on BugTrackerModule.
-            if (Host.Current.BugTrackerModule.IsEnabled
+            // Like InitiallyFillLists, this check has a null guard on BugTrackerModule.
+            if (Host.Current.BugTrackerModule != null
+                && Host.Current.BugTrackerModule.IsEnabled
                 && Host.Current.BugTrackerModule.AllowMultipleBugsPerTestCase) {
                 this.bugTrackerItemsControl.NotifyLoaded(this.PlannedTestCaseResultItem);
             }
@@ -294,7 +296,7 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.PlannedTestCases.ForWizard {
                 && Host.Current.BugTrackerModule.IsEnabled) {
                 if (Host.Current.BugTrackerModule.AllowMultipleBugsPerTestCase) {
                     bugTrackerItemsControl.Initialize(PlannedTestCaseResultItem);
-                    bugTrackerItemsControl.AllowEdit = true;
+                    bugTrackerItemsControl.AllowEdit = (_isReadOnly == false);
                 } else {
                     // With the module enabled but only one bug allowed per test case, the
                     // multi-item tab has no use and is removed on every load.
