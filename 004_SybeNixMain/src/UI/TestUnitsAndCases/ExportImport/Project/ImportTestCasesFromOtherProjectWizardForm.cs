@@ -790,6 +790,7 @@ namespace SybeNix.Main.UI.TestUnitsAndCases.ExportImport.Project
             // means the project root.
             doFillWithTestSuitsAndTestCases(txInfo, (BackgroundWorker)sender, _parentTestUnit, txNode);
          }
+         e.Cancel = ((BackgroundWorker)sender).CancellationPending;
       }
       /// <summary>
       /// Runs on the worker thread, so it touches no controls and reports each item through
@@ -797,6 +798,10 @@ namespace SybeNix.Main.UI.TestUnitsAndCases.ExportImport.Project
       /// </summary>
       private static void doFillWithTestSuitsAndTestCases(AsyncInformation infos, BackgroundWorker bw, TestUnit parent, INode<TestUnitOrCaseOrVariantHolder> node)
       {
+         if (bw.CancellationPending)
+         {
+            return;
+         }
          if (node.Data.TestUnit != null)
          {
             TestUnit txTestUnitFrom = node.Data.TestUnit;
