@@ -560,6 +560,11 @@ namespace SybeNix.Main.UI.TestUnitsAndCases.ExportImport.Project
         /// </summary>
         private static void doFillWithTestSuitsAndTestCases(AsyncInformation infos, BackgroundWorker bw, TestUnit parent, INode<TestUnitOrCaseOrVariantHolder> node)
         {
+            if (bw.CancellationPending)
+            {
+                throw new OperationCanceledException();
+            }
+
             if (node.Data.TestUnit != null)
             {
                 var testUnit = node.Data.TestUnit;
