@@ -146,8 +146,8 @@ public class QuickStyleFieldsControl : ExtendedUserControlBase
         int count = quickStyleFieldsTreeList.TotalNodeCount;
         buttonEdit.Enabled = AllowEdit && quickStyleFieldsTreeList.Selection.Count == 1;
         buttonNew.Enabled = AllowNew;
-        // Delete ignores AllowEdit and AllowNew; any non-empty selection enables it.
-        buttonDelete.Enabled = quickStyleFieldsTreeList.Selection.Count > 0;
+        // Delete requires AllowEdit; any non-empty selection then enables it.
+        buttonDelete.Enabled = AllowEdit && quickStyleFieldsTreeList.Selection.Count > 0;
         buttonMoveUp.Enabled = AllowEdit && quickStyleFieldsTreeList.Selection.Count == 1
                                && quickStyleFieldsTreeList.Selection[0].GetIndex(quickStyleFieldsTreeList) > 0;
         buttonMoveDown.Enabled = AllowEdit && quickStyleFieldsTreeList.Selection.Count == 1
