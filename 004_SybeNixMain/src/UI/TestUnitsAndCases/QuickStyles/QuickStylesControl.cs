@@ -174,7 +174,11 @@ namespace SybeNix.Main.UI.TestUnitsAndCases.QuickStyles
             // is the style shown in the dialog. A double-click with several rows selected still
             // calls this; PerformClick does nothing while the button is disabled.
             QuickStyle aQuickStyle =
-                (QuickStyle)stylesGridView.GetRow(stylesGridView.GetSelectedRows()[0]);
+                stylesGridView.GetRow(stylesGridView.GetSelectedRows()[0]) as QuickStyle;
+            if (aQuickStyle == null)
+            {
+                return;
+            }
 
             using (QuickStyleEditForm aEdit = new QuickStyleEditForm())
             {
@@ -222,7 +226,11 @@ namespace SybeNix.Main.UI.TestUnitsAndCases.QuickStyles
                 // by one.
                 foreach (int aIndex in stylesGridView.GetSelectedRows())
                 {
-                    QuickStyle aQuickStyle = (QuickStyle)stylesGridView.GetRow(aIndex);
+                    QuickStyle aQuickStyle = stylesGridView.GetRow(aIndex) as QuickStyle;
+                    if (aQuickStyle == null)
+                    {
+                        continue;
+                    }
                     aQuickStyle.Delete();
                 }
                 // Rebinding happens only after the loop, so the row handles from GetSelectedRows
