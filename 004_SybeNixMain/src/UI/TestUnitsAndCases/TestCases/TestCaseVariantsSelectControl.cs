@@ -462,6 +462,9 @@ namespace SybeNix.Main.UI.TestUnitsAndCases.TestCases
                     .SetButtonText(DialogResult.No, Properties.Resources.SR_Cancel)) == DialogResult.Yes;
                 if (doIt)
                 {
+                    foreach (TestCaseVariant variantToDelete in variantsToDelete)
+                        variantToDelete.Delete();
+
                     foreach (TestVariantPresetValueGroup presetValueGroup in variantsToAdd)
                     {
                         // The variant is stored before its values are created, because each value
