@@ -70,7 +70,7 @@ namespace SybeNix.Main.UI.TestUnitsAndCases.TestCasesQuick
             gc.Caption = field.Name;
             // A minimum width of 28 fits a narrow spin editor.
             gc.Width = Math.Max(field.FieldInfo.DefaultWidthInGrids, 28);
-            gc.UnboundType = UnboundColumnType.Boolean;
+            gc.UnboundType = UnboundColumnType.Integer;
             gc.Visible = true;
             // This is reset a few lines below from the field info, which decides the final value.
             gc.OptionsColumn.FixedWidth = true;
