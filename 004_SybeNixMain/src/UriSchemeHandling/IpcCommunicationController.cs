@@ -69,6 +69,8 @@ namespace SybeNix.Main.UriSchemeHandling {
 
         void IDisposable.Dispose() {
             this.doDispose();
+
+            GC.SuppressFinalize(this);
         }
 
         /// <summary>
