@@ -55,9 +55,9 @@ namespace SybeNix.Main.UserManagement
         {
             get
             {
-                // Index 0 is rejected as well as -1, so the first directory-type entry never
-                // counts as a valid choice.
-                bool returnValue = ldapDirectoryTypeComboBox.SelectedIndex > 0 &&
+                // Only -1 (no selection) is rejected; every directory-type entry, including the
+                // first, counts as a valid choice.
+                bool returnValue = ldapDirectoryTypeComboBox.SelectedIndex >= 0 &&
                        ldapServerTextBox.Text.Trim().Length > 0 &&
                        ldapBaseDNTextBox.Text.Trim().Length > 0 &&
                        userObjectClassTextExit.Text.Trim().Length > 0 &&
