@@ -340,7 +340,7 @@ namespace SybeNix.Main.UserManagement
                 string password = passwordTextBox.Text.Trim();
                 UserManagementPasswordComplexityController passwordComplexityController = new UserManagementPasswordComplexityController(MainHost.Current.CurrentProject);
                 string message;
-                if (passwordComplexityController.DoesFulfillPasswordComplexity(password, out message))
+                if (isLdapCheckBox.Checked || passwordComplexityController.DoesFulfillPasswordComplexity(password, out message))
                 {
                     _user.Password = passwordTextBox.Text.Trim();
 
