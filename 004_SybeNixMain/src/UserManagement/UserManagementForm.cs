@@ -560,6 +560,20 @@ namespace SybeNix.Main.UserManagement
 
             if (result == DialogResult.Yes)
             {
+                // eigenen Benutzer nicht löschen
+                if (String.Compare(_currentUser.SamName, deleteUser.SamName, StringComparison.OrdinalIgnoreCase) == 0)
+                {
+                    MyMessageBox.Show(new MyMessageBoxInformation
+                    {
+                        Owner = this,
+                        Caption = $"SybeNix Management {AppVersionInfo.Version.Major}",
+                        Text = Resources.SR_UserManagementForm_CannotRemoveMyself,
+                        Buttons = MessageBoxButtons.OK,
+                        Icon = MessageBoxIcon.Exclamation
+                    });
+                    return;
+                }
+
                 using (IDisposable l = deleteUser.Project.LockManager.Lock(deleteUser))
                 {
                     deleteUser.Delete();
