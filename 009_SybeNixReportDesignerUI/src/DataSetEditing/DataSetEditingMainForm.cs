@@ -568,12 +568,10 @@ namespace SybeNix.ReportDesigner.UI.DataSetEditing
         {
             if (MyMessageBox.Show(new MyMessageBoxInformation() { Owner = this, Text = Resources.ReportDesigner_SR_ConfirmDeleteQuery, Caption = ApplicationTitle, Buttons = MessageBoxButtons.YesNo, Icon = MessageBoxIcon.Question, DefaultButton = MessageBoxDefaultButton.Button2 }.SetButtonText(DialogResult.Yes, Resources.SR_Delete).SetButtonText(DialogResult.No, Resources.SR_Cancel)) == DialogResult.Yes)
             {
-                // Row handles are collected before the loop starts, and rows are removed by object
+                // Selected rows are collected before the loop starts, and rows are removed by object
                 // reference from the underlying list.
-                foreach (int rowHandle in queriesGridView.GetSelectedRows())
+                foreach (ZetaReportDesignerQueryDefinition dataMember in queriesGridView.GetSelectedRows().Select(rowHandle => (ZetaReportDesignerQueryDefinition)queriesGridView.GetRow(rowHandle)).ToList())
                 {
-                    ZetaReportDesignerQueryDefinition dataMember =
-                        (ZetaReportDesignerQueryDefinition)queriesGridView.GetRow(rowHandle);
                     _dataDefinition.Queries.Remove(dataMember);
                 }
 
@@ -631,9 +629,8 @@ namespace SybeNix.ReportDesigner.UI.DataSetEditing
         {
             if (MyMessageBox.Show(new MyMessageBoxInformation() { Owner = this, Text = Resources.ReportDesigner_SR_ConfirmDeleteRelation, Caption = ApplicationTitle, Buttons = MessageBoxButtons.YesNo, Icon = MessageBoxIcon.Question, DefaultButton = MessageBoxDefaultButton.Button2 }.SetButtonText(DialogResult.Yes, Resources.SR_Delete).SetButtonText(DialogResult.No, Resources.SR_Cancel)) == DialogResult.Yes)
             {
-                foreach (int rowHandle in relationsGridView.GetSelectedRows())
+                foreach (ZetaReportDesignerRelationDefinition dataMember in relationsGridView.GetSelectedRows().Select(rowHandle => (ZetaReportDesignerRelationDefinition)relationsGridView.GetRow(rowHandle)).ToList())
                 {
-                    ZetaReportDesignerRelationDefinition dataMember = (ZetaReportDesignerRelationDefinition)relationsGridView.GetRow(rowHandle);
                     _dataDefinition.Relations.Remove(dataMember);
                 }
 
