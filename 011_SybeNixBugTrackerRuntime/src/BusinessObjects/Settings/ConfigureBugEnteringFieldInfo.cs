@@ -62,8 +62,12 @@ namespace SybeNix.BugTrackerRuntime.BusinessObjects.Settings
 				XmlHelper.ReadAttribute(out _inputRequired, itemNode.Attributes["inputRequired"], false);
 				XmlHelper.ReadAttribute(out _name, itemNode.Attributes["name"], String.Empty);
 				_orderPosition = ConvertHelper.ToInt32(itemNode.Attributes["orderPosition"].InnerText);
+			}
+			XmlAttribute fieldTypeAttr = itemNode.Attributes["fieldType"];
+			if (!_isChildMode || fieldTypeAttr != null)
+			{
 				// The field type is stored as its integer enum value.
-				_fieldType = (FieldType)ConvertHelper.ToInt32(itemNode.Attributes["fieldType"].InnerText, 3);
+				_fieldType = (FieldType)ConvertHelper.ToInt32(fieldTypeAttr.InnerText, 3);
 			}
 			XmlHelper.ReadAttribute(out _symbolicName, itemNode.Attributes["symbolicName"], String.Empty);
 			XmlHelper.ReadAttribute(out _defaultValue, itemNode.Attributes["defaultValue"], String.Empty);
