@@ -190,14 +190,13 @@ namespace SybeNix.BugTrackerRuntime.Module
 			Dictionary<string, string> ads;
 			GetBugTrackerApiInstance(this, bugTrackerAware, advancedSettings, WebProxy, out bt, out rtchProvider, out ads);
 
-			// The caller's advancedSettings go into the issue unexpanded, while the API settings
-			// get the merged and expanded copy.
+			// The issue and the API settings both get the merged and expanded copy.
 			IssueInformation newIssueInformation = new IssueInformation
 			{
 				ProjectID = rtchProvider.LookupBugTrackerProjectID()
                 ,Summary = summary
 				,Description = description
-				,AdvancedSettings = advancedSettings
+				,AdvancedSettings = ads
                 ,Attachments = getAttachments(attachments)
 			};
 
@@ -290,7 +289,7 @@ namespace SybeNix.BugTrackerRuntime.Module
 
 		/// <summary>
 		/// Adds the description (and the attachments) as a note on the issue already linked to
-		/// this item. Unlike adding an issue, the note carries the merged and expanded advanced
+		/// this item. Like a new issue, the note carries the merged and expanded advanced
 		/// settings.
 		/// </summary>
 		public void DoUpdateBugTrackerItem(BugTrackerItem bugTrackerItem, string description, AttachmentCollection attachments, Dictionary<string, string> advancedSettings)
