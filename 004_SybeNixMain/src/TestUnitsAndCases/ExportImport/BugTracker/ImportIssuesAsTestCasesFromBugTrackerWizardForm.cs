@@ -487,8 +487,15 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.BugTracker
                 else if (filterKindIDsCheckEdit.Checked)
                 {
                     // Next is allowed only if the text yields at least one number.
-                    var ids = ImportWorkItemsFromTfsWizardForm.GetNumbers(filterKindIDsTextEdit.Text);
-                    allowNext = ids.Length > 0;
+                    try
+                    {
+                        var ids = ImportWorkItemsFromTfsWizardForm.GetNumbers(filterKindIDsTextEdit.Text);
+                        allowNext = ids.Length > 0;
+                    }
+                    catch (Exception)
+                    {
+                        allowNext = false;
+                    }
                 }
                 else if (filterKindTitleCheckEdit.Checked)
                 {
