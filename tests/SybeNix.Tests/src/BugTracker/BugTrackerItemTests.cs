@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Ralvenor.VoyagerLibrary.Tools.Storage;
 using System.Net;
@@ -10,8 +12,11 @@ using SybeNix.BugTrackerRuntime.Module;
 using SybeNix.PlugInConnector.Common;
 using SybeNix.Runtime.Code.AppHost;
 using SybeNix.Runtime.Code.BusinessLogic.Base;
+using SybeNix.Runtime.Code.BusinessLogic.Attachments;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
+using SybeNix.Tests.Main.AppHost;
 using SybeNix.Tests.Runtime;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace SybeNix.Tests.BugTracker
@@ -149,6 +154,53 @@ namespace SybeNix.Tests.BugTracker
                 finally
                 {
                     Host.CurrentInstance = previous;
+                    listener.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void AnIssueFiledWithPlaceholdersInItsSettingsReachesTheTrackerExpanded()
+        {
+            var port = new Random().Next(20000, 60000);
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            var asked = Task.Run(() =>
+            {
+                var context = listener.GetContext();
+                string body;
+                using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                {
+                    body = reader.ReadToEnd();
+                }
+                var answer = Encoding.UTF8.GetBytes("{\"IssueID\":42}");
+                context.Response.OutputStream.Write(answer, 0, answer.Length);
+                context.Response.Close();
+                return body;
+            });
+            using (var host = new MainHostProject())
+            {
+                try
+                {
+                    var project = host.MainHost.CurrentProject;
+                    var tester = project.UserManager.CreateNewUser();
+                    tester.SamName = "tester";
+                    tester.Store();
+                    project.Settings.CurrentUserSamName = "tester";
+                    var module = new Module(project);
+                    new ProjectPropertyGridProvider(module, project).BugTrackerWebServiceUrl = "http://127.0.0.1:" + port + "/tracker";
+                    var result = project.TestRunManager.CreateNewPlannedTestCaseResultItem();
+                    result.Store();
+
+                    module.DoAddBugTrackerItem(result, "Login fails", "Press login", new AttachmentCollection(),
+                        new Dictionary<string, string> { { "Reporter", "$(UserName)" } });
+
+                    Assert.Equal(Environment.UserName, (string)JObject.Parse(asked.Result)["AdvancedSettings"]["Reporter"]);
+                    Assert.Equal(42, module.BugTrackerItemManager.GetBugTrackerItemsForObject(result).Single().IssueID);
+                }
+                finally
+                {
                     listener.Close();
                 }
             }
