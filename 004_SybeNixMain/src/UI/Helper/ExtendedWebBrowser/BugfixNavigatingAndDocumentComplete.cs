@@ -23,9 +23,9 @@ namespace SybeNix.Main.UI.Helper.ExtendedWebBrowser
 				{
 					if (kv.Contains("="))
 					{
-						// Empty pieces are dropped, so "a=" yields only "a", and "a=b=c" has three
-						// parts; both take the else branch.
-						string[] parts = kv.Split(new[] { '=' }, StringSplitOptions.RemoveEmptyEntries);
+						// Empty pieces are kept, so "a=" yields "a" with an empty value, and "a=b=c"
+						// has three parts and takes the else branch.
+						string[] parts = kv.Split(new[] { '=' }, StringSplitOptions.None);
 						if (parts.Length == 2)
 						{
 							// Only values are URL-decoded, and a repeated key keeps its last
