@@ -42,5 +42,40 @@ namespace SybeNix.Tests.Main.TestPlansAndRuns
                 Assert.Equal(new[] { "1.1", "1.2" }, stored.Select(c => c.HeadingNumber));
             }
         }
+
+        [Fact]
+        public void A_planned_test_case_dropped_after_a_sibling_is_stored_after_it()
+        {
+            using (var hostProject = new MainHostProject())
+            using (var tree = new ExtendedTreeListControl())
+            {
+                var project = hostProject.MainHost.CurrentProject;
+                var plan = project.TestPlanManager.CreateNewTestPlan();
+                plan.Name = "Smoke test";
+                plan.Store();
+                var unit = project.TestRunManager.CreateNewPlannedTestUnit();
+                unit.Title = "Accounts";
+                unit.TestPlan = plan;
+                unit.Store();
+                var context = new TreeItemHolderContext(null);
+                var unitNode = tree.AppendNode(new object[] { unit.Title }, null, new PlannedTestUnitTreeItemHolder(context) { Item = unit });
+                foreach (var title in new[] { "Log in", "Change password", "Log out" })
+                {
+                    var testCase = project.TestRunManager.CreateNewPlannedTestCase();
+                    testCase.TestCaseTitle = title;
+                    testCase.PlannedTestUnit = unit;
+                    testCase.Store();
+                    tree.AppendNode(new object[] { title }, unitNode, new PlannedTestCaseTreeItemHolder(context) { Item = testCase });
+                }
+
+                tree.DoDropElement(new[] { unitNode.Nodes[2] }, unitNode.Nodes[0], ExtendedTreeDropOperationType.ReorderAsSiblingAfter);
+                var stored = project.TestRunManager.GetPlannedTestUnitByID(unit.ID).PlannedTestCases;
+                Assert.Equal(new[] { "Log in", "Log out", "Change password" }, stored.Select(c => c.TestCaseTitle));
+
+                tree.DoDropElement(new[] { unitNode.Nodes[0] }, unitNode.Nodes[1], ExtendedTreeDropOperationType.ReorderAsSiblingAfter);
+                stored = project.TestRunManager.GetPlannedTestUnitByID(unit.ID).PlannedTestCases;
+                Assert.Equal(new[] { "Log out", "Log in", "Change password" }, stored.Select(c => c.TestCaseTitle));
+            }
+        }
     }
 }
