@@ -100,7 +100,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus
 				_insideUpdateUI = true;
 				try
 				{
-					Owner.UpdateUI();
+					Owner?.UpdateUI();
 				}
 				finally
 				{

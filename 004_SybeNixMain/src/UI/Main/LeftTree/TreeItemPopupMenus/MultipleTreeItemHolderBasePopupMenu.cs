@@ -106,7 +106,7 @@ namespace SybeNix.Main.UI.Main.LeftTree.TreeItemPopupMenus
 
                 try
                 {
-                    this.Owner.UpdateUI();
+                    this.Owner?.UpdateUI();
                 }
                 finally
                 {
