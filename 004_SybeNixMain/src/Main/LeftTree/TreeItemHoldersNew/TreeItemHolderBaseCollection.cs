@@ -170,8 +170,8 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew
             var connectedNode = n.ConnectedNode;
             var parent = n.Parent;
             n.Item.Delete();
-            connectedNode.RemoveNode( connectedNode.TreeList );
             n.NotifyRemoved( connectedNode );
+            connectedNode.RemoveNode( connectedNode.TreeList );
             // The HashSet renumbers a parent only once even when several of its children were
             // deleted; parents without a tree node are skipped.
             if ( parent?.ConnectedNode != null )
