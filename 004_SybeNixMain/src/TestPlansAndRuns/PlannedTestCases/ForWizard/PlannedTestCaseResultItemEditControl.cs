@@ -396,7 +396,8 @@ namespace SybeNix.Main.TestPlansAndRuns.PlannedTestCases.ForWizard
 
             // Same condition under which FillItemToControls hands the item to the bug tracker
             // control.
-            if(MainHost.Current.BugTrackerModule.IsEnabled &&
+            if(MainHost.Current.BugTrackerModule != null &&
+               MainHost.Current.BugTrackerModule.IsEnabled &&
                MainHost.Current.BugTrackerModule.AllowMultipleBugsPerTestCase)
             {
                 bugTrackerItemsControl.NotifyStored(PlannedTestCaseResultItem);
@@ -412,7 +413,8 @@ namespace SybeNix.Main.TestPlansAndRuns.PlannedTestCases.ForWizard
             _editControl?.NotifyFillItemToControls();
             attachmentsControl.Initialize(PlannedTestCaseResultItem);
 
-            if(MainHost.Current.BugTrackerModule.IsEnabled &&
+            if(MainHost.Current.BugTrackerModule != null &&
+               MainHost.Current.BugTrackerModule.IsEnabled &&
                MainHost.Current.BugTrackerModule.AllowMultipleBugsPerTestCase)
             {
                 bugTrackerItemsControl.NotifyLoaded(this.PlannedTestCaseResultItem);
@@ -443,7 +445,7 @@ namespace SybeNix.Main.TestPlansAndRuns.PlannedTestCases.ForWizard
                 if(MainHost.Current.BugTrackerModule.AllowMultipleBugsPerTestCase)
                 {
                     bugTrackerItemsControl.Initialize(PlannedTestCaseResultItem);
-                    bugTrackerItemsControl.AllowEdit = true;
+                    bugTrackerItemsControl.AllowEdit = !_isReadOnly;
                 }
                 else
                 {
