@@ -127,18 +127,14 @@ namespace SybeNix.Main.UI.TestPlansAndRuns.PlannedTestUnits
 
                 ensureTreeFilled();
 
-                // Every node is first unchecked and then checked again if its tag has the same
-                // runtime type as any item in the given tree, so the match is by type only, not by
-                // identity; passing one test case checks every test case node. The value must not
-                // be null.
+                // Every node is first unchecked and then checked again if its tag holds an item of
+                // the given tree. The value must not be null.
                 testSuitsTreeView.NodesIterator.DoOperation(n =>
                 {
                     n.Checked = false;
                     foreach (var item in value.All.Nodes)
                     {
-                        // Null tags would throw here, so every node in the tree is expected to
-                        // carry a holder in Tag.
-                        if (n.Tag.GetType() == item.Data.Value.GetType())
+                        if (n.Tag is TreeItemHolderBase holder && Equals(holder.Item, item.Data.Value))
                         {
                             n.Checked = true;
                         }
