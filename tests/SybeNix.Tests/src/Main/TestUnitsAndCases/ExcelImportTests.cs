@@ -60,5 +60,46 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
                 Host.CurrentInstance = previous;
             }
         }
+
+        [Fact]
+        public void An_attribute_column_new_to_the_project_gets_one_style_field_of_its_name_for_all_rows()
+        {
+            var previous = Host.CurrentInstance;
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                Host.CurrentInstance = new ProjectHost(project);
+                var data = new DataTable("Cases");
+                data.Columns.Add("Name", typeof(string));
+                data.Columns.Add("Reviewer", typeof(string));
+                data.Rows.Add("Wrong password", "Anna");
+                data.Rows.Add("Logout", "Ben");
+                var workbook = new Workbook();
+                workbook.Worksheets.Clear();
+                workbook.Worksheets.Add("Cases").Cells.ImportDataTable(data, true, 0, 0, true);
+                var file = new FileInfo(Path.Combine(folder.Folder.FullName, "cases.xlsx"));
+                workbook.Save(file.FullName, FileFormatType.Xlsx);
+
+                var root = project.TestUnitManager.CreateNewTestUnit();
+                root.Title = "Imported";
+                root.Store();
+                var associations = new ExcelImportAssociationInformationCollection
+                {
+                    new ExcelImportAssociationInformation { SourceFieldName = "Name", SourceFieldType = ExcelImportSourceFieldType.Field, DestinationFieldType = ExcelImportDestinationFieldType.TestCaseName },
+                    new ExcelImportAssociationInformation { SourceFieldName = "Reviewer", SourceFieldType = ExcelImportSourceFieldType.Field, DestinationFieldType = ExcelImportDestinationFieldType.Attribute, DestinationAttributeName = "Reviewer" }
+                };
+
+                new TestCaseExcelImportController(project).Import(new ExcelImportInformation
+                {
+                    Project = project, ParentTestUnit = root, SourceFilePath = file, SheetRangeName = "Cases", FirstRowContainsHeader = true, RowCount = 2,
+                    Associations = associations
+                }, null);
+
+                var fields = project.AttributeManager.GetAllAttributeStyles().SelectMany(style => project.AttributeManager.GetAttributeStyleFields(style)).ToList();
+                Assert.Single(fields, field => field.Name == "Reviewer");
+                Assert.Equal(new[] { "Anna", "Ben" }, root.ChildTestCases.OrderBy(c => c.Title == "Logout").Select(c => project.AttributeManager.GetCumulatedAttributeValue(c, "Reviewer")));
+                Host.CurrentInstance = previous;
+            }
+        }
     }
 }
