@@ -472,7 +472,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestVariantPresets
                     items.Add(i);
                 }
 
-                var combinations = Chooser.Choose<int>(items.ToArray(), maxIndex + 1).ToList();
+                var combinations = Chooser.Choose<int>(items.ToArray(), availables.Select(a => a.Variant).Distinct().Count()).ToList();
 
                 // The combination with no values goes in first. It is rejected as a duplicate if
                 // it is already present.
@@ -487,8 +487,8 @@ namespace SybeNix.Main.TestUnitsAndCases.TestVariantPresets
                     // A number's position in the combination selects the variant group, and its
                     // value selects the value within that group. With variant A (2 values) and B
                     // (3 values), a combination starting [2, 0] picks A's second value and nothing
-                    // from B. Positions past the last group and numbers past a group's value count
-                    // yield null and are dropped, so many combinations reduce to the same set.
+                    // from B. Numbers past a group's value count yield null and are dropped, so many
+                    // combinations reduce to the same set.
                     foreach (var itemNumberPlusOne in res)
                     {
                         AvailableTestVariantPresetCombinationModel item = getItemAtIndex(groupIndex, itemNumberPlusOne - 1);
