@@ -67,6 +67,35 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
         }
 
         [Fact]
+        public void Add_all_in_the_preset_edit_form_makes_the_combinations_of_every_test_variant()
+        {
+            using (var hostProject = new MainHostProject())
+            using (var form = new TestVariantPresetEditFormNew())
+            {
+                var manager = hostProject.MainHost.CurrentProject.TestVariantManager;
+                var preset = presetWithChrome(hostProject.MainHost.CurrentProject);
+                foreach (var title in new[] { "OS", "Language" })
+                {
+                    var variant = manager.CreateNewTestVariant();
+                    variant.Title = title;
+                    variant.Store();
+                    var value = manager.CreateNewTestVariantValue();
+                    value.Title = title + " value";
+                    value.TestVariant = variant;
+                    value.Store();
+                }
+                form.Initialize(preset);
+                form.Show();
+                var grid = all(form).OfType<GridControl>().Single(g => g.Name == "assignedVariantsGridControl");
+                all(form).OfType<XtraTabControl>().Single().SelectedTabPage = all(form).OfType<XtraTabPage>().Single(p => all(p).Contains(grid));
+
+                all(form).OfType<Button>().Single(b => b.Name == "buttonAddAll").PerformClick();
+
+                Assert.Equal(8, ((GridView)grid.MainView).DataRowCount);
+            }
+        }
+
+        [Fact]
         public void The_presets_page_shows_how_many_value_groups_each_preset_has()
         {
             using (var hostProject = new MainHostProject())
