@@ -796,7 +796,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestVariantPresets
                 return;
             }
 
-            var row = (DataRowView)assignedVariantsGridView.GetRow(e.ListSourceRow);
+            var row = (DataRowView)assignedVariantsGridView.DataController.GetListSourceRow(e.ListSourceRow);
             if (row == null)
             {
                 return;
