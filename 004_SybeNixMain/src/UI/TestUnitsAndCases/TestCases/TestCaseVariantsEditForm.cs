@@ -456,7 +456,7 @@ namespace SybeNix.Main.UI.TestUnitsAndCases.TestCases
 
                 // The candidate indices are 0..max, where 0 means "no value from this group". For
                 // example, groups of 2 and 3 values give max = 3, the list {0,1,2,3}, and
-                // Choose(..., 4).
+                // Choose(..., 2).
                 List<int> list = new List<int>();
                 for (int i = 0; i <= max; i++)
                     list.Add(i);
@@ -464,7 +464,7 @@ namespace SybeNix.Main.UI.TestUnitsAndCases.TestCases
                 // Each selection is read as one index per group, in group order. Indices past a
                 // group's size are dropped by getItemAtIndex, so shorter groups simply contribute
                 // nothing.
-                var opts = Chooser.Choose(list.ToArray(), max + 1);
+                var opts = Chooser.Choose(list.ToArray(), availableVariantsListView.Groups.Count);
                 // The empty combination is the standard row, so it is added first. If it already
                 // exists, addOneItemCombination returns false and this is ignored.
                 addOneItemCombination(new List<ListViewItem>()); // Add standard settings

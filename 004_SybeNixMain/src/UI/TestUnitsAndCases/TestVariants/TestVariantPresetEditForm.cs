@@ -628,9 +628,9 @@ namespace SybeNix.Main.UI.TestUnitsAndCases.TestVariants
                     list.Add (i);
                 }
 
-                // Chooser.Choose is asked for combinations of max + 1 of these offsets. Each
-                // combination is read with one offset per group, in group order.
-                var combinationList = Chooser.Choose<int> (list.ToArray (), (max + 1));
+                // Chooser.Choose is asked for combinations of as many of these offsets as there
+                // are groups. Each combination is read with one offset per group, in group order.
+                var combinationList = Chooser.Choose<int> (list.ToArray (), availableVariantsListView.Groups.Count);
 
                 // for each combination found, get all items from the base list
 
