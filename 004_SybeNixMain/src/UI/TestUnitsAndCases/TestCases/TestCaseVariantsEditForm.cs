@@ -741,7 +741,10 @@ namespace SybeNix.Main.UI.TestUnitsAndCases.TestCases
             // Shrinks or grows the value collection to the number of checked items. The values are
             // then paired with the checked items by position. Trimming removes from the front.
             while (itemValues.Count > itemsToReplaceWith.Count)
+            {
+                itemValues[0].Delete();
                 itemValues.RemoveAt(0);
+            }
 
             {
                 while (itemValues.Count < itemsToReplaceWith.Count)
