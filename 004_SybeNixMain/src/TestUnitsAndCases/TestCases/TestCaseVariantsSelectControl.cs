@@ -458,6 +458,9 @@ namespace SybeNix.Main.TestUnitsAndCases.TestCases {
                     Icon = MessageBoxIcon.Question,
                     DefaultButton = MessageBoxDefaultButton.Button2,
                 }.SetButtonText(DialogResult.Yes, Resources.SR_Add).SetButtonText(DialogResult.No, Resources.SR_Cancel)) == DialogResult.Yes) {
+                    foreach (TestCaseVariant variant in toDelete) {
+                        variant.Delete();
+                    }
                     foreach (TestVariantPresetValueGroup p in toAdd) {
                         // Each new variant is stored before its values are created, because every
                         // value points to it through TestCaseVariant.
