@@ -1,5 +1,9 @@
 using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UI;
+using ExtendedControlsLibrary.Specialized.MessageBox;
 using SybeNix.ReportDesigner.UI.DataSetEditing;
 using SybeNix.ReportRuntime.Code;
 using SybeNix.Runtime.Code.BusinessLogic.Projects;
@@ -35,6 +39,42 @@ namespace SybeNix.Tests.ReportDesigner
                 Assert.Equal("UseFromOriginalReport", dataDefinition.PreCalculationAreas);
                 Assert.Contains("TestCases", dataDefinition.GetTableNames());
                 Assert.Contains("Title", dataDefinition.GetQueryColumns("SELECT TOP 1 * FROM [TestCases]").Select(column => column.ColumnName));
+            }
+        }
+
+        [Fact]
+        public void Deleting_several_selected_queries_deletes_those_queries()
+        {
+            using (var folder = new ProjectFolder())
+            using (var report = new XtraReport())
+            using (var form = new DataSetEditingMainForm())
+            using (var timer = new Timer { Interval = 50 })
+            {
+                var connectionString = ProjectHelper.GetConnectionString(new ZlpFileOrDirectoryInfo(folder.Folder.FullName));
+                var dataDefinition = new ZetaReportDesignerDataDefinition
+                {
+                    ConnectionString = connectionString,
+                    ConnectionName = ZetaReportDesignerDataDefinition.GetConnectionName(connectionString)
+                };
+                foreach (var name in new[] { "A", "B", "C" })
+                {
+                    dataDefinition.Queries.Add(new ZetaReportDesignerQueryDefinition { Name = name, Query = "SELECT * FROM [TestCases]" });
+                }
+                form.Initialize(dataDefinition, false, report);
+                form.Show();
+                var view = (GridView)((GridControl)form.Controls.Find("queriesGridControl", true).Single()).MainView;
+                view.ClearSelection();
+                view.SelectRow(0);
+                view.SelectRow(1);
+
+                // Yes to the question whether to delete.
+                timer.Tick += (s, e) => Application.OpenForms.OfType<MyMessageBoxTemplateForm>().FirstOrDefault()?
+                    .Controls.OfType<Button>().Single(b => (DialogResult)b.Tag == DialogResult.Yes).PerformClick();
+                timer.Start();
+                ((Button)form.Controls.Find("buttonDeleteQuery", true).Single()).PerformClick();
+                timer.Stop();
+
+                Assert.Equal(new[] { "C" }, dataDefinition.Queries.Select(query => query.Name));
             }
         }
 
