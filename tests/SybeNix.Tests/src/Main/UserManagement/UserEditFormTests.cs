@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
+using ExtendedControlsLibrary.Specialized.MessageBox;
 using SybeNix.Main.UserManagement;
 using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using SybeNix.Tests.Main.AppHost;
@@ -52,6 +53,36 @@ namespace SybeNix.Tests.Main.UserManagement
 
                 Assert.Equal(true, testersTicked);
                 Assert.Equal(new[] { "Devs", "Testers" }, user.Groups.Cast<UserGroup>().Select(g => g.Name).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
+        public void An_LDAP_user_without_a_local_password_is_stored_on_OK()
+        {
+            using (var hostProject = new MainHostProject())
+            using (var timer = new Timer { Interval = 50 })
+            {
+                hostProject.MainHost.CurrentProject.Settings.PasswordMinimumLength = 6;
+                var user = hostProject.MainHost.CurrentProject.UserManager.CreateNewUser();
+                user.SamName = "quinn";
+                user.Name = "Quinn";
+                user.IsLdapUser = true;
+                user.Store();
+
+                using (var form = new UserEditForm { User = user })
+                {
+                    // A warning about the password is answered, and the form closed.
+                    timer.Tick += (s, e) =>
+                    {
+                        var box = Application.OpenForms.OfType<MyMessageBoxTemplateForm>().FirstOrDefault();
+                        if (box == null) return;
+                        box.Controls.OfType<Button>().First().PerformClick();
+                        form.Close();
+                    };
+                    timer.Start();
+                    form.Shown += (s, e) => form.AcceptButton.PerformClick();
+                    Assert.Equal(DialogResult.OK, form.ShowDialog());
+                }
             }
         }
     }
