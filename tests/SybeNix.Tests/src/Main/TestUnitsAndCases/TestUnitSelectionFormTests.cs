@@ -51,5 +51,35 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
                 Assert.Equal("Password reset", title);
             }
         }
+
+        [Fact]
+        public void Select_all_in_the_tree_of_test_units_alone_allows_OK()
+        {
+            using (var hostProject = new MainHostProject())
+            {
+                var project = hostProject.MainHost.CurrentProject;
+                project.Settings.CurrentUserSamName = project.Settings.AutoLoginUserName;
+                var unit = project.TestUnitManager.CreateNewTestUnit();
+                unit.Title = "Login";
+                unit.Store();
+                var okEnabled = false;
+
+                using (var form = new TestUnitSelectionForm())
+                {
+                    // Test units only, as when test cases are created from requirements.
+                    form.DisplayTestCases = false;
+                    form.Shown += (s, e) => form.BeginInvoke((Action)(() =>
+                    {
+                        var tree = form.Controls.Find("selectedTestUnitsAndCasesControl", true)[0];
+                        ((Button)tree.Controls.Find("buttonSelectAll", true)[0]).PerformClick();
+                        okEnabled = form.Controls.Find("buttonOK", true)[0].Enabled;
+                        form.Close();
+                    }));
+                    form.ShowDialog();
+                }
+
+                Assert.True(okEnabled);
+            }
+        }
     }
 }
