@@ -400,12 +400,7 @@ namespace SybeNix.Main.BugTracker.LinkingToExistingBugTrackerItems {
                     buttonNext.Enabled = string.IsNullOrWhiteSpace(filterKindManualQueryComboBox.Text) == false;
                 }
                 else if( filterKindIDsCheckEdit.Checked ) {
-                    try {
-                        buttonNext.Enabled = TestUnitsAndCases.ExportImport.Tfs.ImportWorkItemsFromTfsWizardForm.GetNumbers(filterKindIDsTextEdit.Text).Length > 0;
-                    }
-                    catch( Exception ) {
-                        buttonNext.Enabled = false;
-                    }
+                    buttonNext.Enabled = TestUnitsAndCases.ExportImport.Tfs.ImportWorkItemsFromTfsWizardForm.HasNumbers(filterKindIDsTextEdit.Text);
                 }
                 else if( filterKindTitleCheckEdit.Checked ) {
                     buttonNext.Enabled = true;

@@ -487,15 +487,7 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.BugTracker
                 else if (filterKindIDsCheckEdit.Checked)
                 {
                     // Next is allowed only if the text yields at least one number.
-                    try
-                    {
-                        var ids = ImportWorkItemsFromTfsWizardForm.GetNumbers(filterKindIDsTextEdit.Text);
-                        allowNext = ids.Length > 0;
-                    }
-                    catch (Exception)
-                    {
-                        allowNext = false;
-                    }
+                    allowNext = ImportWorkItemsFromTfsWizardForm.HasNumbers(filterKindIDsTextEdit.Text);
                 }
                 else if (filterKindTitleCheckEdit.Checked)
                 {

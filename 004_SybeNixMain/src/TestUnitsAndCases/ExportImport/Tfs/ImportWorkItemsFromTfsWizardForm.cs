@@ -256,11 +256,7 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Tfs {
                 if ( filterKindSavedQueryCheckEdit.Checked ) {
                     allowNext = filterKindSavedQueryComboBox.SelectedIndex >= 0;
                 } else if ( filterKindIDsCheckEdit.Checked ) {
-                    try {
-                        allowNext = GetNumbers( filterKindIDsTextEdit.Text ).Length > 0;
-                    } catch ( Exception ) {
-                        allowNext = false;
-                    }
+                    allowNext = HasNumbers( filterKindIDsTextEdit.Text );
                 } else if ( filterKindTitleCheckEdit.Checked ) {
                     // Type index 0 is the "all work items" entry, so any selection from 0 upward
                     // is valid.
@@ -314,6 +310,17 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Tfs {
         }
 
         /// <summary>
+        /// Whether the text gives at least one ID; text that GetNumbers refuses gives none.
+        /// </summary>
+        internal static bool HasNumbers( [CanBeNull]string text ) {
+            try {
+                return GetNumbers( text ).Length > 0;
+            } catch ( Exception ) {
+                return false;
+            }
+        }
+
+        /// <summary>
         /// Expands a comma list with dash ranges into ID strings. Example: "3,5-7,x" gives
         /// "3","5","6","7","x". A range is expanded only when its start is non-zero and its end is
         /// greater. "7-5" and "0-3" are kept as the raw text, and "-5" or "5-" become "5". Null or
@@ -329,8 +336,8 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Tfs {
                     string[] rangeParts = range.Split( new[] {
                                                                   "-"
                                                               }, StringSplitOptions.RemoveEmptyEntries );
-                    // Three or more dash parts, as in "1-2-3", throw. UpdateUI calls this on each
-                    // edit of the ID box and treats the exception as invalid input.
+                    // Three or more dash parts, as in "1-2-3", throw. HasNumbers, which UpdateUI
+                    // calls on each edit of the ID box, treats the exception as invalid input.
                     if ( rangeParts.Length > 2 ) {
                         throw new Exception( Resources.NumberRanges );
                     }
