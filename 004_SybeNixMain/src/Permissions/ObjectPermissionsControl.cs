@@ -427,7 +427,7 @@ namespace SybeNix.Main.Permissions
 
 			// Delete stays enabled only if at least one selected row belongs directly to this
 			// item. Inherited rows are never deleted here, and the delete loop skips them too.
-			if (buttonDelete.Enabled && !permissionGroupsGridView.GetSelectedRows().Select(item => permissionGroupsGridView.GetRow(item) as ObjectPermissionWrapper).Any(op => op != null && op.Permission.ObjectID == _elementToEdit.ID))
+			if (buttonDelete.Enabled && !getSelectedPermissions().Any(permission => permission.ObjectID == _elementToEdit.ID))
 			{
 				buttonDelete.Enabled = false;
 			}
@@ -515,6 +515,14 @@ namespace SybeNix.Main.Permissions
 
 			permissionGroupsGridControl.DataSource = permWrapperList;
 			permissionGroupsGridView.RefreshData();
+		}
+
+		/// <summary>
+		/// The permissions of the selected rows; selected category group rows have none.
+		/// </summary>
+		private IEnumerable<ObjectPermission> getSelectedPermissions()
+		{
+			return permissionGroupsGridView.GetSelectedRows().Select(item => permissionGroupsGridView.GetRow(item) as ObjectPermissionWrapper).Where(op => op != null).Select(op => op.Permission);
 		}
 
 		private bool canAddPermission(ObjectPermission permission)
@@ -629,12 +637,11 @@ namespace SybeNix.Main.Permissions
 			}.SetButtonText(System.Windows.Forms.DialogResult.Yes, Resources.SR_Delete)
 				.SetButtonText(System.Windows.Forms.DialogResult.No, Resources.SR_Cancel)) == DialogResult.Yes)
 			{
-				foreach (int selectedRow in permissionGroupsGridView.GetSelectedRows())
+				foreach (var selectedPermission in getSelectedPermissions())
 				{
-					var selectedPermission = (permissionGroupsGridView.GetRow(selectedRow) as ObjectPermissionWrapper)?.Permission;
 					// Inherited permissions are left alone, as the confirmation text tells the
-					// user. Selected category group rows have no permission.
-					if (selectedPermission != null && selectedPermission.ObjectID == _elementToEdit.ID)
+					// user.
+					if (selectedPermission.ObjectID == _elementToEdit.ID)
 					{
 						selectedPermission.Delete();
 					}
@@ -652,7 +659,7 @@ namespace SybeNix.Main.Permissions
 				var objPermList = new ObjectPermissionCollection();
 				// The clipboard gets the permission objects themselves, not the wrappers, and
 				// inherited ones are included.
-				objPermList.AddRange(permissionGroupsGridView.GetSelectedRows().Select(item => permissionGroupsGridView.GetRow(item) as ObjectPermissionWrapper).Where(op => op != null).Select(op => op.Permission));
+				objPermList.AddRange(getSelectedPermissions());
 
 				using (new WaitCursor(this, WaitCursorOption.AnimateSilencing))
 				{
