@@ -26,23 +26,10 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
                 var unit = project.TestUnitManager.CreateNewTestUnit();
                 unit.Title = "Login";
                 unit.Store();
-                foreach (var (title, steps) in new[] { ("Password reset", "Press reset"), ("Logout button", "Press logout") })
-                {
-                    var testCase = project.TestCaseManager.CreateNewTestCase();
-                    testCase.TestUnit = unit;
-                    testCase.Title = title;
-                    testCase.Store();
-                    var variant = project.TestCaseManager.CreateNewTestCaseVariant();
-                    variant.TestCase = testCase;
-                    variant.IsPrimary = true;
-                    variant.TestStepsDescription = steps;
-                    variant.Store();
-                }
+                TestCaseExportImportTests.addCase(project, unit, "Password reset", "Press reset");
+                TestCaseExportImportTests.addCase(project, unit, "Logout button", "Press logout");
 
-                var found = new List<string>();
-                var worker = new BackgroundWorker { WorkerReportsProgress = true };
-                worker.ProgressChanged += (sender, e) => found.Add(((SearchForAllResultItem)e.UserState).Name);
-                SearchForAllController.PerformSearch(worker, new SearchForAllInfo { SearchFor = "reset", SearchIn = SearchForAllInWhat.EntireTree }, project);
+                var found = search(project, new SearchForAllInfo { SearchFor = "reset", SearchIn = SearchForAllInWhat.EntireTree });
 
                 Assert.Contains("Password reset", found);
                 Assert.DoesNotContain("Logout button", found);
@@ -63,30 +50,30 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
                 unit.Store();
                 // The first test case has two variants, so the second test case's ID is also the ID
                 // of a variant of the first.
-                foreach (var (title, steps) in new[] { ("Password reset", new[] { "Press reset", "Press reset twice" }), ("Logout button", new[] { "Click the red icon" }) })
-                {
-                    var testCase = project.TestCaseManager.CreateNewTestCase();
-                    testCase.TestUnit = unit;
-                    testCase.Title = title;
-                    testCase.Store();
-                    foreach (var step in steps)
-                    {
-                        var variant = project.TestCaseManager.CreateNewTestCaseVariant();
-                        variant.TestCase = testCase;
-                        variant.IsPrimary = step == steps[0];
-                        variant.TestStepsDescription = step;
-                        variant.Store();
-                    }
-                }
+                var reset = TestCaseExportImportTests.addCase(project, unit, "Password reset", "Press reset");
+                var variant = project.TestCaseManager.CreateNewTestCaseVariant();
+                variant.TestCase = reset;
+                variant.TestStepsDescription = "Press reset twice";
+                variant.Store();
+                TestCaseExportImportTests.addCase(project, unit, "Logout button", "Click the red icon");
 
-                var found = new List<string>();
-                var worker = new BackgroundWorker { WorkerReportsProgress = true };
-                worker.ProgressChanged += (sender, e) => found.Add(((SearchForAllResultItem)e.UserState).Name);
-                SearchForAllController.PerformSearch(worker, new SearchForAllInfo { SearchFor = "red icon", SearchIn = SearchForAllInWhat.SelectedTreeNode, CurrentlySelectedObjectInTree = unit }, project);
+                var found = search(project, new SearchForAllInfo { SearchFor = "red icon", SearchIn = SearchForAllInWhat.SelectedTreeNode, CurrentlySelectedObjectInTree = unit });
 
                 Assert.Contains("Logout button", found);
                 Assert.DoesNotContain("Password reset", found);
             }
+        }
+
+        /// <summary>
+        /// The names of the results that the search reports, in the order reported.
+        /// </summary>
+        private static List<string> search(SybeNix.Runtime.Code.BusinessLogic.Projects.Project project, SearchForAllInfo info)
+        {
+            var found = new List<string>();
+            var worker = new BackgroundWorker { WorkerReportsProgress = true };
+            worker.ProgressChanged += (sender, e) => found.Add(((SearchForAllResultItem)e.UserState).Name);
+            SearchForAllController.PerformSearch(worker, info, project);
+            return found;
         }
     }
 }

@@ -82,7 +82,7 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
             }
         }
 
-        private static TestCase addCase(SybeNix.Runtime.Code.BusinessLogic.Projects.Project project, SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits.TestUnit unit, string title, string steps)
+        internal static TestCase addCase(SybeNix.Runtime.Code.BusinessLogic.Projects.Project project, SybeNix.Runtime.Code.BusinessLogic.TestUnitsAndCases.TestUnits.TestUnit unit, string title, string steps)
         {
             var testCase = project.TestCaseManager.CreateNewTestCase();
             testCase.TestUnit = unit;
