@@ -106,16 +106,16 @@ namespace SybeNix.Main.Helper.ExtendedControl
             }
             // The duplicate check ignores case and uses the text before trimming.
             var found = Properties.Items.Cast<string>().FirstOrDefault(hi => string.Compare(hi, text, StringComparison.OrdinalIgnoreCase) == 0);
+            if (found != null)
+            {
+                Properties.Items.Remove(found);
+            }
+
             // Null or empty text adds nothing, but the size cap below still runs.
             if (!string.IsNullOrEmpty(text))
             {
                 text = text.Trim(); //#14942: Trim ComboBox-Entries for List-Building
                 Properties.Items.Insert(0, text);
-            }
-
-            if (found != null)
-            {
-                Properties.Items.Remove(found);
             }
 
             // For example, 10 items plus a new one makes 11, and the oldest (last) entry is
