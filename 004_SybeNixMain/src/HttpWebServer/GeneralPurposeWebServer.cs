@@ -43,7 +43,9 @@ namespace SybeNix.Main.HttpWebServer
 
 			filePath = locateImage(filePath);
 
-			if (ZlpIOHelper.FileExists(filePath))
+			// Only images inside the current project's folder are served.
+			var projectFolderPath = MainHost.Current.CurrentProject?.BaseFolderPathFlat;
+			if (!string.IsNullOrEmpty(projectFolderPath) && isPathInsideFolder(projectFolderPath, filePath) && ZlpIOHelper.FileExists(filePath))
 			{
 				try
 				{
@@ -263,7 +265,7 @@ namespace SybeNix.Main.HttpWebServer
 			var fileFull = ZlpPathHelper.GetFullPath(filePath);
 
 			return fileFull.Equals(baseFull, StringComparison.OrdinalIgnoreCase) ||
-				fileFull.StartsWith(baseFull + "\\", StringComparison.OrdinalIgnoreCase);
+				fileFull.StartsWith(baseFull + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase);
 		}
 
 		#endregion

@@ -41,7 +41,11 @@ namespace SybeNix.Main.Code.HttpWebServer
 				filePath = PathHelper.ConvertFileUrlToFilePath(filePath);
 			}
 			
-			if (ZlpIOHelper.FileExists(filePath))
+			// Only images inside the current project's folder are served.
+			var projectFolderPath = Runtime.Code.AppHost.Host.Current.CurrentProject?.BaseFolderPathFlat;
+			if (!string.IsNullOrEmpty(projectFolderPath) &&
+				ZlpPathHelper.GetFullPath(filePath).StartsWith(ZlpPathHelper.GetFullPath(projectFolderPath).TrimEnd('\\', '/') + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase) &&
+				ZlpIOHelper.FileExists(filePath))
 			{
 				try
 				{

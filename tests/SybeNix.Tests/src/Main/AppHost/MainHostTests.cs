@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.IO;
+using System.Net;
 using SybeNix.BugTrackerRuntime.Module;
 using SybeNix.Runtime.Code.App;
 using Xunit;
@@ -23,6 +26,35 @@ namespace SybeNix.Tests.Main.AppHost
             {
                 // The first argument of the test run is the tests' assembly, given plainly as a path.
                 Assert.EndsWith("SybeNix.Tests.dll", new SybeNixCommandLineInfo(hostProject.MainHost).ProjectFileOrFolderPath.FullName);
+            }
+        }
+
+        [Fact]
+        public void The_web_server_sends_scaled_images_of_the_project_folder_only()
+        {
+            using (var hostProject = new MainHostProject())
+            using (var image = new Bitmap(40, 30))
+            {
+                var inside = hostProject.MainHost.CurrentProject.AttachmentsBaseFolderPath.CheckCreate().CombineFile("inside.png").FullName;
+                var outside = Path.Combine(Path.GetTempPath(), "sybenix-outside-" + Guid.NewGuid().ToString("N") + ".png");
+                image.Save(inside);
+                image.Save(outside);
+                var server = hostProject.MainHost.WebServer;
+                try
+                {
+                    using (var client = new WebClient())
+                    {
+                        Func<string, string> url = path => server.GetImageGetBaseUrl() + "?width=20&height=20&path=" + Uri.EscapeDataString(path);
+                        Assert.NotEmpty(client.DownloadData(url(inside)));
+                        var error = Assert.Throws<WebException>(() => client.DownloadData(url(outside)));
+                        Assert.Equal(HttpStatusCode.NotFound, ((HttpWebResponse)error.Response).StatusCode);
+                    }
+                }
+                finally
+                {
+                    server.Uninitialize();
+                    File.Delete(outside);
+                }
             }
         }
     }
