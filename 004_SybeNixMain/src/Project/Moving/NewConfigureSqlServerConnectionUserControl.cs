@@ -201,7 +201,7 @@ namespace SybeNix.Main.Project.Moving {
 
         /// <summary>
         /// Keys are prefixed with the parent's name, so this needs a parent. The database is stored
-        /// as its list position.
+        /// by its name.
         /// </summary>
         public void SaveSettings() {
             PersistanceHelper.SaveValue(base.Parent.Name + "MoveWizard.Sql.ServerName", serverNameComboBox.Text);
@@ -209,7 +209,7 @@ namespace SybeNix.Main.Project.Moving {
             PersistanceHelper.SaveValue(base.Parent.Name + "MoveWizard.Sql.UserName", userNameTextBox.Text);
             // Only the password is stored encrypted.
             PersistanceHelper.SaveValue(base.Parent.Name + "MoveWizard.Sql.Password", StringHelper.EncryptString(passwordTextBox.Text));
-            PersistanceHelper.SaveValue(base.Parent.Name + "MoveWizard.Sql.Database", databaseComboBox.SelectedIndex);
+            PersistanceHelper.SaveValue(base.Parent.Name + "MoveWizard.Sql.Database", databaseComboBox.Text);
         }
 
         public void RestoreSettings() {
@@ -226,12 +226,9 @@ namespace SybeNix.Main.Project.Moving {
                 databaseComboBox_DropDown(null, null);
             }
 
-            // Read after the list is refilled, because the saved value is a position in that list
-            // rather than a name. A stored -1 passes the check and clears the selection.
-            int index = ConvertHelper.ToInt32(PersistanceHelper.RestoreValue(base.Parent.Name + "MoveWizard.Sql.Database", databaseComboBox.SelectedIndex));
-            if (index < databaseComboBox.Properties.Items.Count) {
-                databaseComboBox.SelectedIndex = index;
-            }
+            // Read after the list is refilled, because the saved name is looked up in that list. A
+            // name the list no longer holds clears the selection.
+            databaseComboBox.SelectedIndex = databaseComboBox.Properties.Items.IndexOf(PersistanceHelper.RestoreValue(base.Parent.Name + "MoveWizard.Sql.Database", databaseComboBox.Text) as string);
         }
 
         /// <summary>

@@ -149,7 +149,7 @@ namespace SybeNix.Main.UI.Project.Moving
 			PersistanceHelper.SaveValue(Parent.Name + @"MoveWizard.Sql.Authentication", authenticationComboBox.SelectedIndex);
 			PersistanceHelper.SaveValue(Parent.Name + @"MoveWizard.Sql.UserName", userNameTextBox.Text);
 			PersistanceHelper.SaveValue(Parent.Name + @"MoveWizard.Sql.Password", StringHelper.EncryptString(passwordTextBox.Text));
-			PersistanceHelper.SaveValue(Parent.Name + @"MoveWizard.Sql.Database", databaseComboBox.SelectedIndex);
+			PersistanceHelper.SaveValue(Parent.Name + @"MoveWizard.Sql.Database", databaseComboBox.Text);
 		}
 
 		public void RestoreSettings()
@@ -162,19 +162,14 @@ namespace SybeNix.Main.UI.Project.Moving
 			passwordTextBox.Text = StringHelper.DecryptString(PersistanceHelper.RestoreValue(Parent.Name + @"MoveWizard.Sql.Password", StringHelper.EncryptString(passwordTextBox.Text)) as string);
 			UpdateUI();
 
-			// The database list must be filled before the saved index is applied, because that
-			// index counts positions in this sorted list. The index is applied only if it is below
-			// the item count.
+			// The database list must be filled before the saved name is looked up in it. A name the
+			// list no longer holds clears the selection.
 			if (databaseComboBox.Enabled)
 			{
 				// trigger; fill in the database list
 				databaseComboBox_DropDown(null, null);
 			}
-			// The setting stores the position, not the name. It therefore selects whichever
-			// database sorts to that position on the server now.
-			int selectedIndex = ConvertHelper.ToInt32(PersistanceHelper.RestoreValue(Parent.Name + @"MoveWizard.Sql.Database", databaseComboBox.SelectedIndex));
-			if (selectedIndex < databaseComboBox.Items.Count)
-				databaseComboBox.SelectedIndex = selectedIndex;
+			databaseComboBox.SelectedIndex = databaseComboBox.Items.IndexOf(PersistanceHelper.RestoreValue(Parent.Name + @"MoveWizard.Sql.Database", databaseComboBox.Text) as string);
 		}
 
 		#endregion
