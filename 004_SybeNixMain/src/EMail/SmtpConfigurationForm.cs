@@ -84,14 +84,12 @@ namespace SybeNix.Main.EMail
 				
 			useDefaultCredentialsCheckEdit.Checked = lProject.Settings.SmtpUseDefaultCredentials;
 			
-			// With default credentials these fields stay empty, and FillControlsToItem leaves the
-			// stored user, domain and password unchanged.
-			if ( ! lProject.Settings.SmtpUseDefaultCredentials ) 
-			{
-				userTextEdit.Text = lProject.Settings.SmtpUserName;
-				domainTextEdit.Text = lProject.Settings.SmtpUserDomain;
-				passwordTextEdit.Text = lProject.Settings.SmtpUserPassword;
-			}
+			// Filled also with default credentials, when the fields are hidden, so the stored user,
+			// domain and password show again if the box is unchecked. FillControlsToItem leaves
+			// them unchanged while default credentials are on.
+			userTextEdit.Text = lProject.Settings.SmtpUserName;
+			domainTextEdit.Text = lProject.Settings.SmtpUserDomain;
+			passwordTextEdit.Text = lProject.Settings.SmtpUserPassword;
 						
 		}
 		

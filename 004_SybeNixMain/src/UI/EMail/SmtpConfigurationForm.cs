@@ -70,13 +70,11 @@ namespace SybeNix.Main.UI.EMail
         ? string.Empty
         : prj.Settings.SmtpPort.ToString(CultureInfo.InvariantCulture);
       useDefaultCredentialsCheckEdit.Checked = prj.Settings.SmtpUseDefaultCredentials;
-      // Credential fields are filled only when they will be shown, so they start empty otherwise.
-      if (!prj.Settings.SmtpUseDefaultCredentials)
-      {
-        userTextEdit.Text = prj.Settings.SmtpUserName;
-        domainTextEdit.Text = prj.Settings.SmtpUserDomain;
-        passwordTextEdit.Text = prj.Settings.SmtpUserPassword;
-      }
+      // Credential fields are filled also while hidden, so the stored values show again when the
+      // default credentials box is unchecked.
+      userTextEdit.Text = prj.Settings.SmtpUserName;
+      domainTextEdit.Text = prj.Settings.SmtpUserDomain;
+      passwordTextEdit.Text = prj.Settings.SmtpUserPassword;
 
     }
 
