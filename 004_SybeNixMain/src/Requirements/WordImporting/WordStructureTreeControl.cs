@@ -174,18 +174,6 @@ namespace SybeNix.Main.Requirements.WordImporting
 
 							traverseInfo.TreeTraversalContinueType = ExtendedTreeTraversalContinueType.Continue;
 						});
-
-						// After the subtree takes the clicked node's state, the direct children
-						// end up unchecked either way. Each one cleared lowers the count.
-						foreach (DevExpress.XtraTreeList.Nodes.TreeListNode child in e.Node.Nodes)
-						{
-							if (child.Checked)
-							{
-								_checkCount--;
-
-								child.Checked = false;
-							}
-						}
 					}
 					finally
 					{
