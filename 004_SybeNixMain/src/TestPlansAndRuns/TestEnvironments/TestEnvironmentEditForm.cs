@@ -175,8 +175,6 @@ namespace SybeNix.Main.TestPlansAndRuns.TestEnvironments
             titleTextBox.Properties.Appearance.Font = (Font)resources.GetObject("titleTextBox.Properties.Appearance.Font");
             titleTextBox.Properties.Appearance.Options.UseFont = true;
             titleTextBox.Properties.NullValuePrompt = resources.GetString("titleTextBox.Properties.NullValuePrompt");
-            titleTextBox.Properties.ReadOnly = true;
-            titleTextBox.TabStop = false;
             // 
             // label2
             // 

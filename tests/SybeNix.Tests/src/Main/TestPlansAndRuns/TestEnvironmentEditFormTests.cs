@@ -1,3 +1,4 @@
+using DevExpress.XtraEditors;
 using SybeNix.Main.Helper.MultiLineEditors;
 using SybeNix.Main.TestPlansAndRuns.TestEnvironments;
 using SybeNix.Tests.Main.AppHost;
@@ -28,6 +29,31 @@ namespace SybeNix.Tests.Main.TestPlansAndRuns
                 }
 
                 Assert.Contains("German locale", environment.DescriptionRaw);
+            }
+        }
+
+        [Fact]
+        public void A_user_allowed_to_edit_the_environment_can_edit_its_name()
+        {
+            using (var hostProject = new MainHostProject())
+            {
+                var environment = hostProject.MainHost.CurrentProject.TestEnvironmentManager.CreateNewTestEnvironment();
+                environment.Name = "Windows 11";
+                environment.Store();
+
+                bool editable = false;
+                using (var form = new TestEnvironmentEditForm { TestEnvironment = environment })
+                {
+                    form.Shown += (s, e) =>
+                    {
+                        var title = (TextEdit)form.Controls.Find("titleTextBox", true)[0];
+                        editable = title.Enabled && !title.Properties.ReadOnly;
+                        form.Close();
+                    };
+                    form.ShowDialog();
+                }
+
+                Assert.True(editable);
             }
         }
     }
