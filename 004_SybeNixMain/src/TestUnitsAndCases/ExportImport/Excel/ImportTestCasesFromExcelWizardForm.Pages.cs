@@ -298,8 +298,6 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Excel
                     this.attributeNameComboBox.Properties.Items.Clear();
                     this.attributeTypeComboBox.Properties.Items.Clear();
 
-                    this.associationsTreeView.Nodes.Clear();
-
                     foreach (string macroName in ExcelImportHelper.GetSourceMacroNames())
                     {
                         var node = this.sourceMacrosTreeView.AppendNode(new object[] { macroName }, null, macroName);
@@ -369,6 +367,7 @@ namespace SybeNix.Main.TestUnitsAndCases.ExportImport.Excel
                         storeBindingLists(ref info);
                     }
                     this._everRefilledBindingsLists = true;
+                    this.associationsTreeView.Nodes.Clear();
                     this.restoreBindingLists();
                 }
                 finally

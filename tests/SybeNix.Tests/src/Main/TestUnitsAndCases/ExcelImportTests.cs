@@ -1,9 +1,17 @@
+using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Aspose.Cells;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Ralvenor.VoyagerLibrary.Tools.Storage;
 using SybeNix.Main.TestUnitsAndCases.ExportImport.Excel;
 using SybeNix.Runtime.Code.AppHost;
+using SybeNix.Tests.Main.AppHost;
 using SybeNix.Tests.Runtime;
 using Xunit;
 
@@ -99,6 +107,69 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
                 Assert.Single(fields, field => field.Name == "Reviewer");
                 Assert.Equal(new[] { "Anna", "Ben" }, root.ChildTestCases.OrderBy(c => c.Title == "Logout").Select(c => project.AttributeManager.GetCumulatedAttributeValue(c, "Reviewer")));
                 Host.CurrentInstance = previous;
+            }
+        }
+
+        [Fact]
+        public void The_wizard_keeps_the_associations_when_the_user_goes_back_and_changes_the_header_option()
+        {
+            var storage = PersistanceHelper.Storage;
+            using (var hostProject = new MainHostProject())
+            using (var wizard = new ImportTestCasesFromExcelWizardForm())
+            {
+                var folder = hostProject.MainHost.CurrentProject.BaseFolderPath.FullName;
+                PersistanceHelper.Storage = new PersistentXmlFilePairStorage { FilePath = Path.Combine(folder, "settings.xml") };
+                var data = new DataTable("Cases");
+                data.Columns.Add("Name", typeof(string));
+                data.Rows.Add("Wrong password");
+                var workbook = new Workbook();
+                workbook.Worksheets.Clear();
+                workbook.Worksheets.Add("Cases").Cells.ImportDataTable(data, true, 0, 0, true);
+                workbook.Save(Path.Combine(folder, "cases.xlsx"), FileFormatType.Xlsx);
+                T find<T>(string name) where T : Control => (T)typeof(ImportTestCasesFromExcelWizardForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wizard);
+                var buttons = find<Control>("wizardControl").Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>();
+                // The preview follows an option change after half a second.
+                void pump()
+                {
+                    for (var i = 0; i < 40; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(25); }
+                }
+                void click(string text)
+                {
+                    buttons.Single(b => b.Text == text).PerformClick();
+                    pump();
+                }
+                var header = find<CheckEdit>("firstRowContainsHeadlineCheckBox");
+                var associations = find<TreeList>("associationsTreeView");
+                string[] shown() => associations.Nodes.Cast<TreeListNode>().Select(n => n[0] + " > " + n[1]).ToArray();
+                try
+                {
+                    wizard.Initialize(null);
+                    wizard.Show();
+                    find<Control>("sourceFilePathTextBox").Text = Path.Combine(folder, "cases.xlsx");
+                    click("Next >");
+                    header.Checked = true;
+                    pump();
+                    click("Next >");
+                    var sources = find<TreeList>("sourceFieldsTreeView");
+                    sources.FocusedNode = sources.Nodes.Cast<TreeListNode>().Single(n => (string)n[0] == "Name");
+                    var destinations = find<TreeList>("destinationFieldsTreeView");
+                    destinations.FocusedNode = destinations.Nodes.Cast<TreeListNode>().Single(n => Equals(n.Tag, ExcelImportDestinationFieldType.TestCaseName));
+                    find<Button>("buttonConnect").PerformClick();
+                    var before = shown();
+                    click("< Back");
+                    header.Checked = false;
+                    pump();
+                    header.Checked = true;
+                    pump();
+                    click("Next >");
+
+                    Assert.Contains(before, a => a.StartsWith("Name"));
+                    Assert.Equal(before, shown());
+                }
+                finally
+                {
+                    PersistanceHelper.Storage = storage;
+                }
             }
         }
     }
