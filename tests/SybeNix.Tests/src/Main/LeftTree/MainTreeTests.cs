@@ -6,7 +6,10 @@ using SybeNix.Main.AppHost;
 using SybeNix.Main.Helper.ExtendedTree;
 using SybeNix.Main.Main.LeftTree;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew;
+using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestUnitsAndCases;
 using SybeNix.Runtime.Code.AppHost;
+using SybeNix.Runtime.Code.BusinessLogic.Permissions;
+using SybeNix.Runtime.Code.BusinessLogic.UserManagement;
 using SybeNix.Tests.Runtime;
 using Xunit;
 
@@ -81,6 +84,37 @@ namespace SybeNix.Tests.Main.LeftTree
                 tree.SelectOneNode(tree.AppendNode(new object[] { "Locked account" }, null));
 
                 Assert.NotEqual(SystemColors.HighlightText, ((TreeView)tree).Nodes.Cast<TreeNode>().Single(n => n.Tag == first).ForeColor);
+            }
+        }
+
+        [Fact]
+        public void A_test_manager_who_may_only_read_a_test_case_may_copy_it_in_a_multiple_selection_but_not_cut_it()
+        {
+            using (var folder = new ProjectFolder())
+            {
+                var project = folder.Project;
+                project.Settings.IsUserManagementDisabled = false;
+                var group = project.UserManager.CreateNewUserGroup();
+                group.Name = "Test managers";
+                group.Role = UserRole.TestManager;
+                group.Store();
+                var user = project.UserManager.CreateNewUser();
+                user.SamName = "anna";
+                user.Store();
+                UserManager.AddUserToGroup(user, group);
+                project.Settings.CurrentUserSamName = user.SamName;
+                var testCase = project.TestCaseManager.CreateNewTestCase();
+                testCase.Title = "Wrong password";
+                testCase.Store();
+                var permission = project.ObjectPermissionManager.CreateNewObjectPermission();
+                permission.Object = testCase;
+                permission.UserGroup = group;
+                permission.AllowedPermissions = AllowedObjectPermissions.Read;
+                permission.Store();
+
+                var holder = new TestCaseTreeItemHolder(new TreeItemHolderContext(null)) { Item = testCase };
+                Assert.False(holder.MultiSelectCanCut);
+                Assert.True(holder.MultiSelectCanCopy);
             }
         }
     }

@@ -149,14 +149,14 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestUnitsAndCases
         }
 
         /// <summary>
-        /// Copy permission is checked with the cut rule from the controller.
+        /// Copy permission is checked with the copy rule from the controller.
         /// </summary>
         public override bool MultiSelectCanCopy
         {
             get
             {
                 return new TestCaseUserActionsController(Item.Project,
-                    Item.Project.Settings.CurrentUser).CanCutTestCase(Item);
+                    Item.Project.Settings.CurrentUser).CanCopyTestCase(Item);
             }
         }
 

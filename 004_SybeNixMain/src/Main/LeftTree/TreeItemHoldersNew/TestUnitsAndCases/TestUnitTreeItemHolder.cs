@@ -122,7 +122,7 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemHoldersNew.TestUnitsAndCases
             get
             {
                 return new TestUnitUserActionsController(Item.Project,
-                    Item.Project.Settings.CurrentUser).CanCutTestUnit(Item);
+                    Item.Project.Settings.CurrentUser).CanCopyTestUnit(Item);
             }
         }
 
