@@ -211,20 +211,18 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits {
 						return TestUnitController.BuildTreeFromFlatTestCases(testCases.ToArray());
 					} else {
 						ITree<TestUnitOrCaseOrVariantHolder> result = NodeTree<TestUnitOrCaseOrVariantHolder>.NewTree();
-						INode<TestUnitOrCaseOrVariantHolder> parent;
-						// The single parent node uses the first selected case's TestUnit, and
-						// every selected case is added under it, including cases from other units.
-						if(MustHaveParentTestSuitForTestCase) {
-							TestUnitOrCaseOrVariantHolder dummyParent = new TestUnitOrCaseOrVariantHolder(_selectedDataSource.First().TestCase.TestUnit);
-							parent = result.AddChild(dummyParent);
-						}else
-							parent = null;
+						// Each selected case is added under a node of its own TestUnit, one node
+						// per unit.
+						Dictionary<int, INode<TestUnitOrCaseOrVariantHolder>> parents = new Dictionary<int, INode<TestUnitOrCaseOrVariantHolder>>();
 						_selectedDataSource.ForEach(testCase => {
 							TestUnitOrCaseOrVariantHolder tuc = new TestUnitOrCaseOrVariantHolder(testCase.TestCase);
-							if(parent == null)
+							if(!MustHaveParentTestSuitForTestCase)
 								result.AddChild(tuc);
-							else
-								parent.AddChild(tuc);
+							else {
+								if(!parents.ContainsKey(testCase.TestCase.TestUnit.ID))
+									parents[testCase.TestCase.TestUnit.ID] = result.AddChild(new TestUnitOrCaseOrVariantHolder(testCase.TestCase.TestUnit));
+								parents[testCase.TestCase.TestUnit.ID].AddChild(tuc);
+							}
 						});
 						return result;
 					}

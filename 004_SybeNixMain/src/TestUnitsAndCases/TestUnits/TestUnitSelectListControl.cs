@@ -119,27 +119,21 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits
         //
         ITree<TestUnitOrCaseOrVariantHolder> result = NodeTree<TestUnitOrCaseOrVariantHolder>.NewTree();
 
-        // add test unit if there, and make it the parent
-        INode<TestUnitOrCaseOrVariantHolder> parent;
-        // In flat mode the single parent node is the test unit of whichever case the HashSet
-        // yields first. Every selected case is added under that node, whatever its own test unit
-        // is.
-        if (MustHaveParentTestSuitForTestCase)
-        {
-          TestUnitOrCaseOrVariantHolder parentHolder = new TestUnitOrCaseOrVariantHolder(_selectedItemBag.First().TestUnit);
-          parent = result.AddChild(parentHolder);
-        }
-        else
-          parent = null;
+        // add the test unit of each case if there, once per unit, and make it that case's parent
+        Dictionary<int, INode<TestUnitOrCaseOrVariantHolder>> parents = new Dictionary<int, INode<TestUnitOrCaseOrVariantHolder>>();
 
         // add all children
         _selectedItemBag.ForEach(testCase =>
         {
           TestUnitOrCaseOrVariantHolder testCaseHolder = new TestUnitOrCaseOrVariantHolder(testCase);
-          if (parent == null)
+          if (!MustHaveParentTestSuitForTestCase)
             result.AddChild(testCaseHolder);
           else
-            parent.AddChild(testCaseHolder);
+          {
+            if (!parents.ContainsKey(testCase.TestUnit.ID))
+              parents[testCase.TestUnit.ID] = result.AddChild(new TestUnitOrCaseOrVariantHolder(testCase.TestUnit));
+            parents[testCase.TestUnit.ID].AddChild(testCaseHolder);
+          }
         });
 
         return result;

@@ -1,8 +1,10 @@
 using System;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using SybeNix.Main.TestUnitsAndCases.TestUnits;
 using SybeNix.Tests.Main.AppHost;
@@ -49,6 +51,77 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
                 }
 
                 Assert.Equal("Password reset", title);
+            }
+        }
+
+        private static void addCase(SybeNix.Runtime.Code.BusinessLogic.Projects.Project project, string unitTitle, string title)
+        {
+            var unit = project.TestUnitManager.CreateNewTestUnit();
+            unit.Title = unitTitle;
+            unit.Store();
+            var testCase = project.TestCaseManager.CreateNewTestCase();
+            testCase.TestUnit = unit;
+            testCase.Title = title;
+            testCase.Store();
+        }
+
+        private static T find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        private static void waitFor(Func<bool> done)
+        {
+            for (var i = 0; i < 300 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        // Shows the List tab and runs act on its control once the grid is filled and the filter box is enabled again.
+        private static void onFilledList(TestUnitSelectionForm form, Action<Control> act)
+        {
+            form.Shown += (s, e) => form.BeginInvoke((Action)(() =>
+            {
+                find<XtraTabControl>(form, "tabControl").SelectedTabPage = find<XtraTabPage>(form, "testCasesListTabPage");
+                var list = find<Control>(form, "selectedTestCasesListFilterControl");
+                var view = (GridView)find<GridControl>(list, "testCasesGridControl").MainView;
+                var filter = find<Control>(list, "filterComboBox");
+                waitFor(() => view.DataRowCount > 0 && filter.Enabled);
+                act(list);
+                form.Close();
+            }));
+            form.ShowDialog();
+        }
+
+        [Fact]
+        public void Test_cases_of_two_units_added_in_the_list_stand_each_under_its_own_unit()
+        {
+            using (var hostProject = new MainHostProject())
+            {
+                var project = hostProject.MainHost.CurrentProject;
+                project.Settings.CurrentUserSamName = project.Settings.AutoLoginUserName;
+                addCase(project, "Login", "Password reset");
+                addCase(project, "Logout", "Logout button");
+                string[] units = null;
+
+                using (var form = new TestUnitSelectionForm())
+                {
+                    // As when test cases are added to a test plan: no test case without its unit.
+                    form.MustHaveParentTestUnitForTestCase = true;
+                    onFilledList(form, list =>
+                    {
+                        find<CheckEdit>(list, "keepTreeStructureCheckEdit").Checked = false;
+                        find<Button>(list, "buttonSelectAll").PerformClick();
+                        find<Button>(list, "buttonSelect").PerformClick();
+                        units = ((ITestSuitSelectControl)list).SelectedItems.DirectChildren
+                            .Select(unit => unit.Data.TestUnit.Title + ": " + string.Join(", ", unit.DirectChildren.Select(c => c.Data.TestCase.Title)))
+                            .OrderBy(text => text).ToArray();
+                    });
+                }
+
+                Assert.Equal(new[] { "Login: Password reset", "Logout: Logout button" }, units);
             }
         }
 
