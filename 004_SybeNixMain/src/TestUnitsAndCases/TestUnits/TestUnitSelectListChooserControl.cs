@@ -329,9 +329,10 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits {
 				}
 			}
 			// Set outside the switch, so these two buttons follow the grid selections in every
-			// state.
-			buttonSelect.Enabled = testCasesGridView.SelectedRowsCount > 0;
-			buttonDeselect.Enabled = selectedTestCasesGridView.SelectedRowsCount > 0;
+			// state but Filtering, in which a worker reads and writes the lists they move rows
+			// between.
+			buttonSelect.Enabled = testCasesGridView.SelectedRowsCount > 0 && _state != SearchForAllStateMachineState.Filtering;
+			buttonDeselect.Enabled = selectedTestCasesGridView.SelectedRowsCount > 0 && _state != SearchForAllStateMachineState.Filtering;
 			// Refreshing makes both grids query their unbound attribute columns again.
 			selectedTestCasesGridView.RefreshData();
 			testCasesGridView.RefreshData();

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
 using SybeNix.Main.TestUnitsAndCases.TestUnits;
 using SybeNix.Tests.Main.AppHost;
@@ -122,6 +123,32 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
                 }
 
                 Assert.Equal(new[] { "Login: Password reset", "Logout: Logout button" }, units);
+            }
+        }
+
+        [Fact]
+        public void Add_is_disabled_while_the_list_of_test_cases_is_filtered_again()
+        {
+            using (var hostProject = new MainHostProject())
+            {
+                var project = hostProject.MainHost.CurrentProject;
+                project.Settings.CurrentUserSamName = project.Settings.AutoLoginUserName;
+                addCase(project, "Login", "Password reset");
+                var addEnabled = true;
+
+                using (var form = new TestUnitSelectionForm())
+                {
+                    onFilledList(form, list =>
+                    {
+                        var filter = find<ButtonEdit>(list, "filterComboBox");
+                        find<Button>(list, "buttonSelectAll").PerformClick();
+                        filter.PerformClick(new EditorButton(ButtonPredefines.Redo));
+                        addEnabled = find<Button>(list, "buttonSelect").Enabled;
+                        waitFor(() => filter.Enabled);
+                    });
+                }
+
+                Assert.False(addEnabled);
             }
         }
 
