@@ -78,6 +78,11 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits {
 		/// Shown in the selected grid while a selected-list filter is active.
 		/// </summary>
 		private readonly List<TestCaseChooseModel> _selectedDataSourceFiltered = new List<TestCaseChooseModel>();
+		/// <summary>
+		/// Output buffer of doFilterSelected. The UI thread copies it into
+		/// _selectedDataSourceFiltered on completion.
+		/// </summary>
+		private readonly List<TestCaseChooseModel> _selectedDataSourceFilterBuffer = new List<TestCaseChooseModel>();
 		private bool _everAddedAttributeColumns;
 		/// <summary>
 		/// Also suppresses the available-list filter TextChanged handling.
@@ -974,13 +979,13 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits {
 			bw.CheckThrowCancel();
 			bool reviewEnabled = project.Settings.ReviewSettings.EnableReview && project.Settings.ReviewSettings.AllowUsageOfUnreviewedItems == false;
 			TestCaseTreeController testCaseTreeController = new TestCaseTreeController(project, user);
-			_selectedDataSourceFiltered.Clear();
+			_selectedDataSourceFilterBuffer.Clear();
 			int prog = 0;
 			foreach(TestCase testCase in allTestCases) {
 				if(testCaseTreeController.CanViewTestCase(testCase)
 				   && (!reviewEnabled || testCase.ReviewState == Runtime.Code.BusinessLogic.Reviews.ReviewItemState.Reviewed)
 					&& _selectedDataSource.Any(x => x.TestCase.ID == testCase.ID)) {
-					_selectedDataSourceFiltered.Add(_selectedDataSource.First(x => x.TestCase.ID == testCase.ID));
+					_selectedDataSourceFilterBuffer.Add(_selectedDataSource.First(x => x.TestCase.ID == testCase.ID));
 				}
 				if(prog % 10 == 0) {
 					bw.CheckThrowCancel();
@@ -1090,6 +1095,8 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits {
 		/// </summary>
 		private void fillSelectedBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs runWorkerCompletedEventArgs) {
 			selectedTestCasesGridControl.DataSource = null;
+			_selectedDataSourceFiltered.Clear();
+			_selectedDataSourceFiltered.AddRange(_selectedDataSourceFilterBuffer);
 			selectedTestCasesGridControl.DataSource = _selectedDataSourceFiltered;
 			_state = SearchForAllStateMachineState.Filtered;
 			UpdateUI();

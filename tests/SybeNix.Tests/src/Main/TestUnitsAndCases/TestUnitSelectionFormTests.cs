@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
@@ -149,6 +151,44 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
                 }
 
                 Assert.False(addEnabled);
+            }
+        }
+
+        [Fact]
+        public void The_chosen_test_cases_keep_showing_the_last_filter_result_until_the_next_filter_completes()
+        {
+            using (var hostProject = new MainHostProject())
+            {
+                var project = hostProject.MainHost.CurrentProject;
+                project.Settings.CurrentUserSamName = project.Settings.AutoLoginUserName;
+                addCase(project, "Login", "Password reset");
+                addCase(project, "Logout", "Logout button");
+                var shownWhileFiltering = -1;
+
+                using (var form = new TestUnitSelectionForm())
+                {
+                    onFilledList(form, list =>
+                    {
+                        find<Button>(list, "buttonSelectAll").PerformClick();
+                        find<Button>(list, "buttonSelect").PerformClick();
+                        var filter = find<ButtonEdit>(list, "filterSelectedComboBox");
+                        var grid = find<GridControl>(list, "selectedTestCasesGridControl");
+                        var typingTimer = (System.Windows.Forms.Timer)typeof(TestUnitSelectListChooserControl)
+                            .GetField("filterSelectedStartTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+                        foreach (var text in new[] { "Password", "Nothing like this" })
+                        {
+                            filter.Text = text;
+                            typingTimer.Stop();
+                            filter.PerformClick(new EditorButton(ButtonPredefines.Redo));
+                            // The filter runs to its end; its result is not taken over before the UI thread handles its completion.
+                            Thread.Sleep(1000);
+                            shownWhileFiltering = ((IList)grid.DataSource).Count;
+                            waitFor(() => filter.Enabled);
+                        }
+                    });
+                }
+
+                Assert.Equal(1, shownWhileFiltering);
             }
         }
 
