@@ -145,7 +145,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits {
 		/// </summary>
 		private void dataSourceAttributeWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
 			if (_attributeWorkerShouldRun && !_dataSourceAttributeWorker.IsBusy)
-				_dataSourceAttributeWorker.RunWorkerAsync();
+				_dataSourceAttributeWorker.RunWorkerAsync(_dataSource.ToList());
 			_attributeWorkerShouldRun = false;
 			UpdateUI();
 		}
@@ -153,7 +153,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits {
 		private void dataSourceAttributeWorker_DoWork(object sender, DoWorkEventArgs e) {
 			BackgroundWorker bw = sender as BackgroundWorker;
 			try {
-				doAttributes(bw);
+				doAttributes(bw, (List<TestCaseChooseModel>) e.Argument);
 			} catch(OperationCanceledException) {
 				e.Cancel = true;
 			}
@@ -162,35 +162,36 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits {
 		/// <summary>
 		/// Only rows with IsProcessed false are handled, so a repeated run touches just the rows
 		/// added since the last one. prog counts only those rows, so cancellation is checked on the
-		/// 1st, 11th, 21st newly processed row.
+		/// 1st, 11th, 21st newly processed row. rows is a copy of _dataSource taken on the UI thread
+		/// at the start, so a fill or a move on the UI thread meanwhile does not shift the rows.
 		/// </summary>
-		private void doAttributes(BackgroundWorker bw) {
+		private void doAttributes(BackgroundWorker bw, List<TestCaseChooseModel> rows) {
 			bw.CheckThrowCancel();
 			AttributeStyle attributeStyle = MainHost.Current.CurrentProject.Settings.SettingsAttributeStyles.GetDefaultAttributeStyleFor(AttributeStyleFor.TestCases);
 			int prog = 0;
-			for (int i = 0; i < _dataSource.Count; i++) {
-				if (!_dataSource[i].IsProcessed) {
+			for (int i = 0; i < rows.Count; i++) {
+				if (!rows[i].IsProcessed) {
 					if (attributeStyle != null) {
-						IAttributeAware attributeAware = _dataSource[i].TestCase;
+						IAttributeAware attributeAware = rows[i].TestCase;
 						foreach (var field in attributeStyle.ListDisplayableFields) {
 							var attribute = attributeAware.GetAttribute(field);
 							// A null or empty attribute leaves no key in the dictionary.
 							// gridView_CustomUnboundColumnData then leaves the cell value unset,
 							// and the cell shows empty.
 							if (!DBObjectBase.IsNullOrEmpty(attribute)) {
-								((IDictionary<string, object>)_dataSource[i].Attributes)[field.Name] = attribute.Value;
+								((IDictionary<string, object>)rows[i].Attributes)[field.Name] = attribute.Value;
 							}
 						}
 					}
 
 					var statisticManager = new StatisticManager(MainHost.Current.CurrentProject);
-					TestCase testCase = _dataSource[i].TestCase;
-					_dataSource[i].AvgDuration = statisticManager.GetAverageTestResultTimeSpan(testCase.ID);
-					_dataSource[i].MinDuration = statisticManager.GetFastestTestResultTimeSpan(testCase.ID);
-					_dataSource[i].MaxDuration = statisticManager.GetSlowestTestResultTimeSpan(testCase.ID);
+					TestCase testCase = rows[i].TestCase;
+					rows[i].AvgDuration = statisticManager.GetAverageTestResultTimeSpan(testCase.ID);
+					rows[i].MinDuration = statisticManager.GetFastestTestResultTimeSpan(testCase.ID);
+					rows[i].MaxDuration = statisticManager.GetSlowestTestResultTimeSpan(testCase.ID);
 					// Set last, so UpdateUI keeps the filter boxes disabled until the attributes
 					// and all three durations of every row are present.
-					_dataSource[i].IsProcessed = true;
+					rows[i].IsProcessed = true;
 					
 					if (prog%10 == 0) {
 						bw.CheckThrowCancel();
@@ -474,7 +475,7 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits {
 				if (_dataSourceAttributeWorker.IsBusy)
 					_attributeWorkerShouldRun = true;
 				else
-					_dataSourceAttributeWorker.RunWorkerAsync();
+					_dataSourceAttributeWorker.RunWorkerAsync(_dataSource.ToList());
 				// These keys must match the ones passed to PersistsState in saveHistory.
 				new XtraGridState(testCasesGridView).RestoreState("testCasesGridView");
 				new XtraGridState(selectedTestCasesGridView).RestoreState("selectedTestCasesGridView");
