@@ -148,6 +148,12 @@ namespace SybeNix.Main.TestUnitsAndCases.TestUnits {
 				_dataSourceAttributeWorker.RunWorkerAsync(_dataSource.ToList());
 			_attributeWorkerShouldRun = false;
 			UpdateUI();
+			// As for the fill worker, an error is logged and rethrown on the UI thread. The rows
+			// left unprocessed keep the filter boxes disabled.
+			if(e.Error != null) {
+				Ralvenor.VoyagerLibrary.Logging.LogCentral.Current.LogError("Error during loading the attributes.", e.Error);
+				throw new ApplicationException(Resources.SR_TestSuitSelectFilterControl_fillBackgroundWorkerRunWorkerCompleted_Filtering, e.Error);
+			}
 		}
 
 		private void dataSourceAttributeWorker_DoWork(object sender, DoWorkEventArgs e) {
