@@ -3,9 +3,14 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList.Nodes;
+using ExtendedControlsLibrary.Skinning.CustomComboBoxEdit;
+using ExtendedControlsLibrary.Specialized.MessageBox;
+using SybeNix.Main.ErrorHandling;
 using SybeNix.Main.Main.LeftTree;
 using SybeNix.Main.Main.LeftTree.TreeItemHoldersNew;
 using SybeNix.Main.TestPlansAndRuns.TestPlans;
+using SybeNix.Main.TestPlansAndRuns.TestRuns;
+using SybeNix.Runtime.Code.BusinessLogic.TestPlansAndRuns.TestRuns;
 using SybeNix.Runtime.Code.BusinessObjects.Base;
 using SybeNix.Tests.Main.AppHost;
 using Xunit;
@@ -57,6 +62,51 @@ namespace SybeNix.Tests.Main.LeftTree
                     ((Timer)s).Stop();
                     ok.PerformClick();
                 });
+            }
+        }
+
+        [Fact]
+        public void A_copy_as_new_test_run_into_another_environment_is_not_refused_for_the_active_source_run()
+        {
+            using (var hostProject = new MainHostProject())
+            using (var control = new MainTreeControlNew())
+            using (var timer = new Timer { Interval = 50 })
+            {
+                var project = hostProject.MainHost.CurrentProject;
+                project.Settings.CurrentUserSamName = project.Settings.AutoLoginUserName;
+                project.Settings.AllowOnlyOneActiveTestRunPerTestEnvironment = true;
+                var plan = project.TestPlanManager.CreateNewTestPlan();
+                plan.Name = "Smoke test";
+                plan.Store();
+                var run = project.TestRunManager.CreateNewTestRun();
+                run.Name = "Run 1";
+                run.TestPlan = plan;
+                run.CheckSetEnvironment("Windows");
+                run.State = TestRunState.Running;
+                run.Store();
+
+                // The tree stands in no form, as selecting the copy's node tells only a main window.
+                var tree = control.TreeView;
+                tree.Fill();
+                var root = tree.GetTestPlansRootNode();
+                root.ExpandAll();
+                var holder = (TreeItemHolderBase)tree.LocateNodeIntelligent(run, root).Tag;
+
+                // The copy goes to Linux, with OK; a refusal is closed so that the test goes on.
+                timer.Tick += (s, e) =>
+                {
+                    Application.OpenForms.OfType<MyMessageBoxTemplateForm>().FirstOrDefault()?.Close();
+                    var clone = Application.OpenForms.OfType<CloneTestRunForm>().SingleOrDefault();
+                    if (clone == null) return;
+                    clone.Controls.OfType<MyComboBoxEdit>().First().Text = "Linux";
+                    clone.AcceptButton.PerformClick();
+                };
+                timer.Start();
+                var more = (BarSubItem)holder.PopupMenu.ItemLinks.Single(l => l.Caption == "More").Item;
+                // The copy has no test cases, so starting it stops with the message that says so.
+                Assert.IsType<MessageBoxException>(Record.Exception(() => more.ItemLinks.Single(l => l.Caption == "Copy as new test run").Item.PerformClick()));
+
+                Assert.Equal(new[] { "Linux", "Windows" }, plan.TestRuns.Select(r => r.TestEnvironment.Name).OrderBy(n => n));
             }
         }
 

@@ -105,21 +105,21 @@ namespace SybeNix.Main.Main.LeftTree.TreeItemPopupMenus.TestPlansAndRuns
 				DialogResult dr = form.ShowDialog(testRunTreeItemHolder.ObservableControl);
 				if (dr == DialogResult.OK)
 				{
-					// Check that this DB still has the old environment
-					// (It may have been cloned, e.g. by another instance of the program)						
-					if (MainHost.Current.CurrentProject.Settings.AllowOnlyOneActiveTestRunPerTestEnvironment == true &&
-					    testRunTreeItemHolder.Item.TestEnvironment.GetActiveTestRunCount() >= 1)
-					{
-						NotifyOnlyOneActiveTestRunAllowed();
-						return;
-					}
-					
 					// Read values
 					string title;
 					string environment;
 					TestRunCloneMode cloneMode;
 					form.ReadValues(out title, out environment, out cloneMode);
 
+					// The limit applies to the environment the copy goes to, found by its name as
+					// the clone finds it; an environment that does not exist yet has no runs.
+					if (MainHost.Current.CurrentProject.Settings.AllowOnlyOneActiveTestRunPerTestEnvironment == true &&
+					    testRunTreeItemHolder.Item.TestPlan.TestEnvironments.FirstOrDefault(
+					        e => string.Equals(e.Name, environment, StringComparison.OrdinalIgnoreCase))?.GetActiveTestRunCount() >= 1)
+					{
+						NotifyOnlyOneActiveTestRunAllowed();
+						return;
+					}
 					
 					TreeListNode nodeTestRun = null;
 					TestRun originalTestRunWhenCreated = null;

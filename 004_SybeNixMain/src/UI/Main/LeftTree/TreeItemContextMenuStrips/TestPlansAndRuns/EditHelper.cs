@@ -2,6 +2,7 @@ namespace SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips.TestPlansAndRu
 {
     using System;
     using System.ComponentModel;
+    using System.Linq;
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
     using DevExpress.XtraTreeList.Nodes;
@@ -101,22 +102,26 @@ namespace SybeNix.Main.UI.Main.LeftTree.TreeItemContextMenuStrips.TestPlansAndRu
 
                 if (form.ShowDialog(testRunTreeItemHolder.ObservableControl) == DialogResult.OK)
                 {
-                    // The limit is checked against the environment of the source run, before any
-                    // cloning work is done, so nothing is created when it is already reached.
+                    string title;
+                    string environment;
+                    TestRunCloneMode cloneMode;
+                    form.ReadValues(out title, out environment, out cloneMode);
+
+                    // The limit is checked against the environment the copy goes to, found by its
+                    // name as the clone finds it, before any cloning work is done, so nothing is
+                    // created when it is already reached. An environment that does not exist yet
+                    // has no runs.
                     if (AppHost.Host.Current.CurrentProject.Settings.AllowOnlyOneActiveTestRunPerTestEnvironment)
                     {
-                        int nActiveTestRuns = testRunTreeItemHolder.Item.TestEnvironment.GetActiveTestRunCount();
+                        TestEnvironment targetEnvironment = testRunTreeItemHolder.Item.TestPlan.TestEnvironments.FirstOrDefault(
+                            e => string.Equals(e.Name, environment, StringComparison.OrdinalIgnoreCase));
+                        int nActiveTestRuns = targetEnvironment == null ? 0 : targetEnvironment.GetActiveTestRunCount();
                         if (nActiveTestRuns >= 1)
                         {
                             NotifyOnlyOneActiveTestRunAllowed();
                             return;
                         }
                     }
-
-                    string title;
-                    string environment;
-                    TestRunCloneMode cloneMode;
-                    form.ReadValues(out title, out environment, out cloneMode);
 
                     TreeListNode node = null;
                     TestRun testRun = null;
