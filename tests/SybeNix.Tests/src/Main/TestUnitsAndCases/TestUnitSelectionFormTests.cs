@@ -11,6 +11,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
 using SybeNix.Main.TestUnitsAndCases.TestUnits;
 using SybeNix.Tests.Main.AppHost;
+using SybeNix.Tests.Runtime.TestUnitsAndCases;
 using Xunit;
 
 namespace SybeNix.Tests.Main.TestUnitsAndCases
@@ -57,17 +58,6 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
             }
         }
 
-        private static void addCase(SybeNix.Runtime.Code.BusinessLogic.Projects.Project project, string unitTitle, string title)
-        {
-            var unit = project.TestUnitManager.CreateNewTestUnit();
-            unit.Title = unitTitle;
-            unit.Store();
-            var testCase = project.TestCaseManager.CreateNewTestCase();
-            testCase.TestUnit = unit;
-            testCase.Title = title;
-            testCase.Store();
-        }
-
         private static T find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];
@@ -105,8 +95,8 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
             {
                 var project = hostProject.MainHost.CurrentProject;
                 project.Settings.CurrentUserSamName = project.Settings.AutoLoginUserName;
-                addCase(project, "Login", "Password reset");
-                addCase(project, "Logout", "Logout button");
+                TestCaseExportTests.addCase(project, "Login", "Password reset");
+                TestCaseExportTests.addCase(project, "Logout", "Logout button");
                 string[] units = null;
 
                 using (var form = new TestUnitSelectionForm())
@@ -135,7 +125,7 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
             {
                 var project = hostProject.MainHost.CurrentProject;
                 project.Settings.CurrentUserSamName = project.Settings.AutoLoginUserName;
-                addCase(project, "Login", "Password reset");
+                TestCaseExportTests.addCase(project, "Login", "Password reset");
                 var addEnabled = true;
 
                 using (var form = new TestUnitSelectionForm())
@@ -161,8 +151,8 @@ namespace SybeNix.Tests.Main.TestUnitsAndCases
             {
                 var project = hostProject.MainHost.CurrentProject;
                 project.Settings.CurrentUserSamName = project.Settings.AutoLoginUserName;
-                addCase(project, "Login", "Password reset");
-                addCase(project, "Logout", "Logout button");
+                TestCaseExportTests.addCase(project, "Login", "Password reset");
+                TestCaseExportTests.addCase(project, "Logout", "Logout button");
                 var shownWhileFiltering = -1;
 
                 using (var form = new TestUnitSelectionForm())

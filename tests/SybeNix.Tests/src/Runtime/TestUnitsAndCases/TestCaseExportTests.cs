@@ -10,7 +10,7 @@ namespace SybeNix.Tests.Runtime.TestUnitsAndCases
 {
     public class TestCaseExportTests
     {
-        private static TestCase addCase(Project project, string unitTitle, string title)
+        internal static TestCase addCase(Project project, string unitTitle, string title)
         {
             var unit = project.TestUnitManager.CreateNewTestUnit();
             unit.Title = unitTitle;
